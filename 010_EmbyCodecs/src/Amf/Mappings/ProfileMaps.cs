@@ -1,0 +1,20 @@
+using Emby.Media.Model.Enums;
+using System.Collections.Generic;
+
+namespace Emby.Codecs.Amf.Mappings
+{
+    internal static class ProfileMaps
+    {
+        /// <summary>
+        /// Expression-bodied, so each access builds a new dictionary that callers may change
+        /// without affecting others.
+        /// </summary>
+        public static Dictionary<int, AvcProfiles> AvcProfileMap => new()
+        {
+            {66, AvcProfiles.Baseline },
+            {77, AvcProfiles.Main },
+            {100, AvcProfiles.High },
+            {256, AvcProfiles.Constrained },
+        };
+    }
+}

@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using Emby.Codecs.Vaapi.Codecs.Behavior;
+using Emby.Codecs.Vaapi.Interfaces;
+using Emby.Media.Model.Enums;
+using Emby.Media.Model.Types;
+using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
+using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
+
+namespace Emby.Codecs.Vaapi.Codecs.Decoders;
+
+/// <inheritdoc />
+public sealed class VideoDecoderMp2Vaapi : VideoDecoderMP2Base, IVaapiCodec, IHasVideoDecoderBehavior
+{
+    /// <summary>
+    /// The device info precedes the profile list here. The command generator is supplied by the
+    /// codec info rather than built in this class.
+    /// </summary>
+    public VideoDecoderMp2Vaapi(IVaapiCodecInfo vaapiCodecInfo, Mpeg2ProfileWithLevelList profilesWithLevel, List<ColorFormats> colorFormats) : base(
+        vaapiCodecInfo.DeviceInfo, profilesWithLevel, vaapiCodecInfo.CommandGenerator)
+    {
+        Name = vaapiCodecInfo.Name;
+        SecondaryFrameworkCodec = vaapiCodecInfo.SecondaryCodecTag;
+        VaapiCodecInfo = vaapiCodecInfo;
+        Description = vaapiCodecInfo.Description;
+        SupportedColorFormats = colorFormats.AsReadOnly();
+        IsEnabledByDefault = Vaapi.VaapiDecodersEnableByDefault;
+        // Priority drops by one per adapter index, giving each device's MPEG-2 decoder a distinct
+        // value.
+        DefaultPriority = Vaapi.VaapiDecodersDefaultBasePriority - vaapiCodecInfo.DeviceInfo.Adapter;
+    }
+
+    /// <inheritdoc />
+    public override bool IsEnabledByDefault { get; }
+    
+    /// <inheritdoc />
+    public override int DefaultPriority { get; }
+
+    /// <inheritdoc />
+    public IVaapiCodecInfo VaapiCodecInfo { get; }
+
+
+    /// <inheritdoc />
+    public override Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
+    {
+        // The software mpeg2video decoder is returned. Hardware decoding comes from the hwaccel
+        // input option, not from this decoder type.
+        return new Ffmpeg.Lib.VideoDecoders.mpeg2video();
+    }
+
+    /// <inheritdoc />
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Vaapi;
+
+    /// <inheritdoc />
+    public override string FrameworkCodec => "mpeg2_vaapi";
+
+    /// <inheritdoc />
+    public override string SecondaryFrameworkCodec { get; }
+
+    /// <inheritdoc />
+    public override bool IsHardwareCodec => true;
+
+    /// <inheritdoc />
+    IVideoDecoderBehavior IHasVideoDecoderBehavior.Behavior => new VaapiDecoderBehavior();
+}

@@ -1,0 +1,26 @@
+using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
+
+namespace Emby.Server.MediaEncoding.Codecs.Implementations.VideoToolbox;
+
+/// <summary>
+/// Listed only when FFmpeg reports a decoder named by FrameworkCodec; built with no profile list,
+/// device info or commands.
+/// </summary>
+public sealed class VideoDecoderH264VideoToolbox : VideoDecoderH264Base
+{
+    public VideoDecoderH264VideoToolbox()
+        : base(null, null, null)
+    {
+
+        Name = "VideoToolbox H.264";
+    }
+
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
+    {
+        return null;
+    }
+
+    public override string SecondaryFrameworkCodec => "exp";
+
+    public override string FrameworkCodec => "h264_videotoolbox";
+}

@@ -1,0 +1,65 @@
+using Emby.Ffmpeg.Model.Contracts;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Ffmpeg.Model.Tools;
+using Emby.Media.Model.Enums;
+using MediaBrowser.Model.Logging;
+using System;
+using System.Collections.Generic;
+
+namespace Emby.Ffmpeg.Lib.AudioDecoders
+{
+    /// <summary>
+    /// Describes FFmpeg's "amrnb" decoder. It has no tunable options and runs without threading.
+    /// </summary>
+    [Serializable]
+    public sealed class amrnb : AudioDecoderBase
+    {
+        private const string ConstKey = "amrnb";
+        private const string ConstDescription = "AMR-NB (Adaptive Multi-Rate NarrowBand)";
+
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMethod | GeneralCaps.ChannelConf;
+
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
+
+        private static readonly IEnumerable<SampleRates> ConstSampleRates = new SampleRates[]
+        {};
+
+        /// <summary>
+        /// Only LPlanarFltp is listed. The amrwb class lists Flt instead, so the two narrow and
+        /// wide band classes do not share a format.
+        /// </summary>
+        private static readonly IEnumerable<SampleFormats> ConstSampleFormats = new SampleFormats[]
+        {
+            SampleFormats.LPlanarFltp
+        };
+
+        /// <summary>
+        /// Left empty, as is the sample rate list, so no layout is named here.
+        /// </summary>
+        private static readonly IEnumerable<ChannelLayouts> ConstChannelLayouts = new ChannelLayouts[]
+        {};
+
+        #region .ctor
+
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+        public amrnb()
+            : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstSampleRates,
+                ConstSampleFormats, ConstChannelLayouts, OptionDefinitions)
+        {
+        }
+
+        #endregion
+
+        #region AudioDecoderBase
+
+        #endregion
+
+        #region Options
+
+        #endregion
+    }
+}

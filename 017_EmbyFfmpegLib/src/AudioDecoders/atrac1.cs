@@ -1,0 +1,65 @@
+using Emby.Ffmpeg.Model.Contracts;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Ffmpeg.Model.Tools;
+using Emby.Media.Model.Enums;
+using MediaBrowser.Model.Logging;
+using System;
+using System.Collections.Generic;
+
+namespace Emby.Ffmpeg.Lib.AudioDecoders
+{
+    /// <summary>
+    /// Describes FFmpeg's "atrac1" decoder. It has no options, runs without threading, and DrMethod
+    /// is its only general capability.
+    /// </summary>
+    [Serializable]
+    public sealed class atrac1 : AudioDecoderBase
+    {
+        private const string ConstKey = "atrac1";
+        private const string ConstDescription = "ATRAC1 (Adaptive TRansform Acoustic Coding)";
+
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMethod;
+
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
+
+        private static readonly IEnumerable<SampleRates> ConstSampleRates = new SampleRates[]
+        {};
+
+        /// <summary>
+        /// LPlanarFltp is the only sample format listed, shared with atrac3 and atrac3al.
+        /// </summary>
+        private static readonly IEnumerable<SampleFormats> ConstSampleFormats = new SampleFormats[]
+        {
+            SampleFormats.LPlanarFltp
+        };
+
+        /// <summary>
+        /// Left empty, as is the sample rate list, so no layout is named here.
+        /// </summary>
+        private static readonly IEnumerable<ChannelLayouts> ConstChannelLayouts = new ChannelLayouts[]
+        {};
+
+        #region .ctor
+
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+        public atrac1()
+            : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstSampleRates,
+                ConstSampleFormats, ConstChannelLayouts, OptionDefinitions)
+        {
+        }
+
+        #endregion
+
+        #region AudioDecoderBase
+
+        #endregion
+
+        #region Options
+
+        #endregion
+    }
+}

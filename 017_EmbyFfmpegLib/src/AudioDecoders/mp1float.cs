@@ -1,0 +1,57 @@
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Media.Model.Enums;
+
+namespace Emby.Ffmpeg.Lib.AudioDecoders
+{
+    /// <summary>
+    /// Fixed description of one decoder with no tunable options. It is the float counterpart of
+    /// mp1.
+    /// </summary>
+    [System.Serializable]
+    public sealed class mp1float : AudioDecoderBase
+    {
+        #region Private fields
+
+        /// <summary>
+        /// Its description is the same as mp1's, so only this key tells the two apart.
+        /// </summary>
+        private const string ConstKey = "mp1float";
+        private const string ConstDescription = "MP1 (MPEG audio layer 1)";
+        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)130;
+        private const ThreadingCaps ConstThreadingCaps = 0;
+        private static readonly SampleRates[] ConstSampleRates = new SampleRates[0];
+        /// <summary>
+        /// Planar float is listed before packed float, mirroring the planar-first order in mp1.
+        /// </summary>
+        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.FltP, SampleFormats.Flt };
+        private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[0];
+
+        #endregion
+
+        #region Constructor
+
+        /// <inheritdoc />
+        /// <summary>
+        /// Default constructor.
+        /// </summary>
+        public mp1float()
+            : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstSampleRates,
+                   ConstSampleFormats, ConstChannelLayouts, OptionDefinitions)
+        {
+        }
+
+        #endregion
+
+        #region Public properties    
+
+        /// <summary>
+        /// Option Definitions used to map AV Option properties from Decoders.
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+        #endregion
+
+    } //End of class mp1float
+} //End of namespace Emby.Ffmpeg.Lib.AudioDecoders

@@ -1,0 +1,90 @@
+using System;
+using System.ComponentModel;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Encoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Media.Model.Enums;
+
+namespace Emby.Ffmpeg.Lib.AudioEncoders
+{
+    [Serializable]
+    public sealed class AdpcmSwfEncoder : AudioEncoderBase
+    {
+        #region Constant Declarations
+
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.AudioParam;
+
+        private const string ConstKey = "adpcm_swf";
+
+        private const string ConstDescription = "ADPCM Shockwave Flash";
+
+        /// <summary>
+        /// SmallLastFrame is not set, so the last frame is not allowed to be shorter than the rest.
+        /// </summary>
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DirectRendering;
+
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
+
+        private static readonly SampleRates[] ConstSampleRates = { };
+
+        /// <summary>
+        /// Only interleaved signed 16-bit input is listed.
+        /// </summary>
+        private static readonly SampleFormats[] ConstSampleFormats =
+{
+SampleFormats.S16
+};
+
+        private static readonly ChannelLayouts[] ConstChannelLayouts =
+{
+ChannelLayouts.Mono,
+ChannelLayouts.Stereo
+};
+
+        #endregion
+
+        #region Constructors
+
+        public AdpcmSwfEncoder() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstSampleRates, ConstSampleFormats, ConstChannelLayouts, OptionDefinitions)
+        {
+        }
+
+        #endregion
+
+        #region Option Definitions
+
+        /// <summary>
+        /// This collection is shared by every instance and built before the constructor passes it
+        /// to the base. block_size defaults to 1024 and accepts 32 through 8192.
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
+        {
+            new OptionDefInt("block_size", "set the block size", 1024, ConstFlags1, 32, 8192)
+        };
+
+        #endregion
+
+        #region Options
+
+        /// <summary>
+        /// Keep DefaultValue aligned with the 1024 default in OptionDefinitions.
+        /// </summary>
+        [Description("Set the block size")]
+        [DefaultValue(1024)]
+        public int? block_size
+        {
+            get
+            {
+                // This key must equal the option name defined above.
+                return Options.Int["block_size"];
+            }
+            set
+            {
+                Options.Int["block_size"] = value;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Encoders;
+using Emby.Ffmpeg.Model.Features.Outputs;
+using Emby.Ffmpeg.Model.Features.Streams.Formats;
+using Emby.Ffmpeg.Model.Helpers;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Media.Model.Enums;
+
+namespace Emby.Ffmpeg.Lib.AudioEncoders
+{
+    #region Generated Code
+
+    [Serializable]
+    public sealed class pcm_s8 : AudioEncoderBase
+    {
+        #region Constants
+
+        private const String ConstKey = "pcm_s8";
+        private const String ConstDescription = "PCM signed 8-bit";
+        #region FFmpeg Capabilities
+        /// <summary>
+        /// Variable accepts frames of any sample count.
+        /// </summary>
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Variable;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
+        #endregion
+        #region Samples and Channels
+        /// <summary>
+        /// Any change to these shared static arrays affects every instance.
+        /// </summary>
+        private static readonly SampleRates[] ConstSampleRates = {};
+        /// <summary>
+        /// Input frames are unsigned 8-bit; the signed 8-bit output named by the key comes from the
+        /// encoder's conversion, e.g. input 128 becomes 0.
+        /// </summary>
+        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.Sample_Fmt_U8 };
+        private static readonly ChannelLayouts[] ConstChannelLayouts = {};
+        #endregion
+        #endregion
+        // FFMpeg <OPTIONS />
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+        public pcm_s8() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstSampleRates, ConstSampleFormats, ConstChannelLayouts, OptionDefinitions) { }
+    }
+
+    #endregion
+}

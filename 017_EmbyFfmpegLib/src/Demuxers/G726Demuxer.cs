@@ -1,0 +1,55 @@
+using System.ComponentModel;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Muxers;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+
+namespace Emby.Ffmpeg.Lib.Demuxers
+{
+    [System.Serializable]
+    public sealed class G726Demuxer : DemuxerBase
+    {
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+        private const string ConstKey = "g726";
+        private const string ConstDescription = "raw big-endian G.726 ('left aligned')";
+
+        /// <summary>
+        /// No file extension maps to this reader.
+        /// </summary>
+        private static readonly string[] ConstExtensions = { };
+
+        public G726Demuxer() : base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions)
+        {
+        }
+
+        public static OptionDefCollection OptionDefinitions { get; }
+
+        static G726Demuxer()
+        {
+            // Options and limits are the same as in G726LeDemuxer; change both together.
+            var defs = new OptionDefCollection
+            {
+                new OptionDefInt ("code_size", "Bits per G.726 code", 4, ConstFlags1, 2, 5),
+                new OptionDefInt ("sample_rate", "", 8000, ConstFlags1, 0, int.MaxValue)
+            };
+
+            OptionDefinitions = defs;
+        }
+
+        [Description("Bits per G.726 code")]
+        [DefaultValue(4)]
+        public int? code_size
+        {
+            get => Options.Int["code_size"];
+            set => Options.Int["code_size"] = value;
+        }
+
+        [Description("The sample_rate")]
+        [DefaultValue(8000)]
+        public int? sample_rate
+        {
+            get => Options.Int["sample_rate"];
+            set => Options.Int["sample_rate"] = value;
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using Emby.Ffmpeg.Model.Features.Muxers;
+using Emby.Ffmpeg.Model.Options.Collections;
+
+namespace Emby.Ffmpeg.Lib.Demuxers
+{
+  /// <summary>
+  /// Microsoft Paint (MSP))
+  /// </summary>
+  [Serializable]
+  public sealed class MicrosoftPaintDemuxer : DemuxerBase
+  {
+    #region Private fields...
+
+    private const string ConstKey = @"msp";
+    private const string ConstDescription = @"Microsoft Paint (MSP))";
+    /// <summary>
+    /// No extension is listed; an empty array is passed rather than null.
+    /// </summary>
+    private static readonly string[] ConstExtensions = new string[0];
+
+    #endregion
+
+    /// <summary>
+    /// Every instance shares the one static option collection, which defines no options.
+    /// </summary>
+    public MicrosoftPaintDemuxer() : base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions)
+    {
+    }
+
+    #region Public properties...
+
+    /// <summary>
+    /// Gets the option definitions.
+    /// </summary>
+    /// <value>
+    /// The option definitions.
+    /// </value>
+    public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+    #endregion
+  }
+}

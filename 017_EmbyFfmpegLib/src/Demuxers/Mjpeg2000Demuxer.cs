@@ -1,0 +1,55 @@
+#pragma warning disable CS0419, CS1570, CS1573, CS1574, CS1580, CS1581, CS1584, CS1591, CS1712
+namespace Emby.Ffmpeg.Lib.Demuxers
+{
+    using Emby.Ffmpeg.Model.Enums;
+    using Emby.Ffmpeg.Model.Features.Muxers;
+    using Emby.Ffmpeg.Model.Options.Collections;
+    using Emby.Ffmpeg.Model.Options.Definitions;
+    using Emby.Media.Model.Types;
+    using System.ComponentModel;
+    using System;
+    [System.Serializable]
+    public sealed class Mjpeg2000Demuxer : DemuxerBase
+    {
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+
+
+        /// <summary>
+        /// The key is "mjpeg_2000", with an underscore, and differs from the class name.
+        /// </summary>
+        private const string ConstKey = "mjpeg_2000";
+        private const string ConstDescription = "raw MJPEG 2000 video";
+        /// <summary>
+        /// "j2k" is the only extension listed.
+        /// </summary>
+        private static readonly string[] ConstExtensions = new[] { "j2k" };
+
+        public Mjpeg2000Demuxer()
+            : base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions)
+        {
+        }
+
+        /// <summary>
+        /// These are the same two options as in the MJPEG demuxer. framerate has no default.
+        /// raw_packet_size defaults to 1024 and has a minimum of 1, so a size of 0 is out of range.
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
+        {
+            new OptionDefVideoRate(Key: "framerate", Description: "", DefaultValue: null, Flags: ConstFlags1),
+            new OptionDefInt(Key: "raw_packet_size", Description: "", DefaultValue: 1024, Flags: ConstFlags1, RangeMin: 1, RangeMax: int.MaxValue),
+        };
+
+        /// <summary>
+        /// The framerate
+        /// </summary>
+        [Description("The framerate")]
+        [DefaultValue(null)]
+        public Rational? framerate { get => Options.VideoRate["framerate"]; set => Options.VideoRate["framerate"] = value; }
+        /// <summary>
+        /// The raw_packet_size
+        /// </summary>
+        [Description("The raw_packet_size")]
+        [DefaultValue(1024)]
+        public int? raw_packet_size { get => Options.Int["raw_packet_size"]; set => Options.Int["raw_packet_size"] = value; }
+    }
+}

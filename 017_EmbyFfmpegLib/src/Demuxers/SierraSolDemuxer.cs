@@ -1,0 +1,35 @@
+using Emby.Ffmpeg.Model.Features.Muxers;
+using Emby.Ffmpeg.Model.Options.Collections;
+
+namespace Emby.Ffmpeg.Lib.Demuxers
+{
+    /// <summary>
+    /// SOL demuxer
+    /// </summary>
+    [System.Serializable]
+    public sealed class SierraSolDemuxer : DemuxerBase
+    {
+        private const string ConstKey = "sol";
+
+        private const string ConstDescription = "Sierra SOL";
+
+        /// <summary>
+        /// Both the extension array and the option collection are empty, so this class supplies
+        /// only its key and description.
+        /// </summary>
+        private static readonly string[] ConstExtensions = { };
+
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+        /// <summary>
+        /// Initializes a new instance of the demuxer
+        /// </summary>
+        public SierraSolDemuxer() : base(ConstKey, 
+            ConstDescription,
+            ConstExtensions,
+            OptionDefinitions)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Muxers;
+using Emby.Ffmpeg.Model.Options;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Media.Model.Enums;
+
+using System;
+using System.ComponentModel;
+
+namespace Emby.Ffmpeg.Lib.Demuxers
+{
+    /// <summary>
+    /// dvbtxt (dvbtxt)
+    /// </summary>
+    [Serializable]
+    public sealed class dvbtxt : DemuxerBase
+    {
+        #region Const/Static
+        
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvDecoding;
+
+        private const string ConstKey = @"dvbtxt";
+        private const string ConstDescription = @"dvbtxt";
+
+        /// <summary>
+        /// No file extensions are listed. The description is just the key repeated.
+        /// </summary>
+        private static readonly string[] ConstExtensions = new string[] { };
+        
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
+        {
+            new OptionDefInt("raw_packet_size", @"", 1024, ConstFlags1, 1, int.MaxValue),
+
+        };
+                
+        #endregion
+
+        #region Constructors
+
+        public dvbtxt() : base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions)
+        {
+
+        }
+
+        #endregion
+
+        #region Properties
+
+        #region Get/Set Options
+        /// <summary>
+        /// DefaultValue(1024) must match the definition's default, or the two will disagree.
+        /// </summary>
+        [Description(@"The raw_packet_size")]
+        [DefaultValue(1024)]
+        public int? raw_packet_size
+        {
+            get => Options.Int["raw_packet_size"];
+            set => Options.Int["raw_packet_size"] = value;
+        }
+        #endregion
+
+        #endregion
+    }
+}

@@ -1,0 +1,58 @@
+using System.ComponentModel;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Muxers;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Media.Model.Enums;
+
+
+namespace Emby.Ffmpeg.Lib.Demuxers
+{
+    [System.Serializable]
+    public sealed class f64le : DemuxerBase
+    {
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
+        private const string ConstKey = "f64le";
+        private const string ConstDescription = "PCM 64-bit floating-point little-endian";
+        private static readonly string[] ConstExtensions = new string[]
+        {
+        };
+        public f64le() : base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions)
+        {
+        }
+        /// <summary>
+        /// Headerless 64-bit PCM relies on these settings for layout. The default 44100 Hz and one
+        /// channel with 8-byte samples give 352800 bytes per second.
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
+        {
+                new OptionDefInt("sample_rate", "", 44100, ConstFlags1, 0, int.MaxValue),
+                new OptionDefInt("channels", "", 1, ConstFlags1, 0, int.MaxValue),
+                new OptionDefChannelLayout("ch_layout", null, default, ConstFlags1),
+        };
+        /// <summary>
+        /// The attribute's 44100 must match the definition's default. The "sample_rate" key must
+        /// match its definition name exactly.
+        /// </summary>
+        [Description("The sample_rate")]
+        [DefaultValue(44100)]
+        public int? sample_rate
+        {
+            get { return Options.Int["sample_rate"]; }
+            set { Options.Int["sample_rate"] = value; }
+        }
+        [Description("The channels")]
+        [DefaultValue(1)]
+        public int? channels
+        {
+            get { return Options.Int["channels"]; }
+            set { Options.Int["channels"] = value; }
+        }
+        [Description("The ch_layout")]
+        public ChannelLayouts? ch_layout
+        {
+            get { return Options.ChannelLayout["ch_layout"]; }
+            set { Options.ChannelLayout["ch_layout"] = value; }
+        }
+    }
+}

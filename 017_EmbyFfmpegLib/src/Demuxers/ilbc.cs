@@ -1,0 +1,35 @@
+using System;
+using Emby.Ffmpeg.Model.Features.Muxers;
+using Emby.Ffmpeg.Model.Options.Collections;
+
+namespace Emby.Ffmpeg.Lib.Demuxers
+{
+	/// <summary>
+	/// iLBC storage demuxer.
+	/// Defined in file: ./libavformat/ilbc.c.
+	/// </summary>
+	[Serializable]
+	public sealed class ilbc : DemuxerBase
+	{
+		/// <summary>
+		/// The base class receives this key as the format name. The option collection is empty, so
+		/// nothing beyond key, description and extensions is configurable.
+		/// </summary>
+		private const string ConstKey = "ilbc";
+		private const string ConstDescription = "iLBC storage";
+		private static readonly string[] ConstExtensions = new string[0];
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="ilbc"/> class.
+		/// </summary>
+		public ilbc() : base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions)
+		{
+		}
+
+		/// <summary>
+		/// Gets the option definitions.
+		/// </summary>
+		/// <value>The option definitions.</value>
+		public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+	}
+}

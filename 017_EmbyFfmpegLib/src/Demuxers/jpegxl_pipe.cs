@@ -1,0 +1,121 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Muxers;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Media.Model.Types;
+
+namespace Emby.Ffmpeg.Lib.Demuxers
+{
+  /// <summary>
+  /// jpegxl_pipe
+  /// </summary>
+  [Serializable]
+  public sealed class jpegxl_pipe : DemuxerBase
+  {
+    #region Constants
+
+    /// <summary>
+    /// Each option definition below is marked with this decoding-parameter flag.
+    /// </summary>
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+    private const string ConstKey = "jpegxl_pipe";
+    private const string ConstDescription = "piped jpegxl sequence";
+    /// <summary>
+    /// No extensions are claimed; an empty array rather than null goes to the base constructor.
+    /// </summary>
+    private static readonly string[] ConstExtensions = new string[0];
+
+    #endregion
+
+    #region Constructors
+
+    /// <summary>
+    /// jpegxl_pipe
+    /// </summary>
+    public jpegxl_pipe() : base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions) { }
+
+    #endregion
+
+    #region Defaults
+
+    /// <summary>
+    /// The option definitions for this class
+    /// </summary>
+    public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
+    {
+      new OptionDefInt("frame_size", "force frame size in bytes", 0, ConstFlags1, 0, int.MaxValue),
+      new OptionDefVideoRate("framerate", "set the video framerate", null, ConstFlags1),
+      new OptionDefString("pixel_format", "set video pixel format", null, ConstFlags1),
+      new OptionDefImageSize("video_size", "set video size", null, ConstFlags1),
+      new OptionDefBool("loop", "force loop over input file sequence", false, "False", ConstFlags1)
+    };
+
+    #endregion
+
+    #region Options
+
+    /// <summary>
+    /// Force frame size in bytes
+    /// </summary>
+    [DefaultValue(0)]
+    [Description("Force frame size in bytes")]
+    public int? frame_size
+    {
+      // The key must equal the "frame_size" definition name. The range is 0 to int.MaxValue
+      // (2147483647), and the default is 0.
+      get => Options.Int["frame_size"];
+      set => Options.Int["frame_size"] = value;
+    }
+
+    /// <summary>
+    /// Set the video framerate
+    /// </summary>
+    [DefaultValue(null)]
+    [Description("Set the video framerate")]
+    public Rational? framerate
+    {
+      // The definition's default is null, matching the DefaultValue attribute.
+      get => Options.VideoRate["framerate"];
+      set => Options.VideoRate["framerate"] = value;
+    }
+
+    /// <summary>
+    /// Set video pixel format
+    /// </summary>
+    [Description("Set video pixel format")]
+    public string pixel_format
+    {
+      // This property has no DefaultValue attribute; the definition alone gives the null default.
+      get => Options.String["pixel_format"];
+      set => Options.String["pixel_format"] = value;
+    }
+
+    /// <summary>
+    /// Set video size
+    /// </summary>
+    [Description("Set video size")]
+    public Size? video_size
+    {
+      get => Options.ImageSize["video_size"];
+      set => Options.ImageSize["video_size"] = value;
+    }
+
+    /// <summary>
+    /// Force loop over input file sequence
+    /// </summary>
+    [DefaultValue(false)]
+    [Description("Force loop over input file sequence")]
+    public bool? loop
+    {
+      // The definition pairs the false default with its string form "False"; both must change
+      // together.
+      get => Options.Bool["loop"];
+      set => Options.Bool["loop"] = value;
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,29 @@
+using System;
+using Emby.Ffmpeg.Model.Features.Muxers;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Media.Model.Types;
+using static Emby.Ffmpeg.Model.Enums.AvOptionFlags;
+
+namespace Emby.Ffmpeg.Lib.Demuxers
+{
+	[Serializable]
+	public sealed class nsp : DemuxerBase
+	{
+		private const string ConstKey = "nsp";
+		private const string ConstDescription = "Computerized Speech Lab NSP";
+
+		/// <summary>
+		/// Empty collection: this format takes no reader options.
+		/// </summary>
+		public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(
+		);
+
+		/// <summary>
+		/// The single extension is the same as the key.
+		/// </summary>
+		private static readonly string[] ConstExtensions = new string[] {"nsp"};
+
+		public nsp() : base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions) { }
+	}
+}

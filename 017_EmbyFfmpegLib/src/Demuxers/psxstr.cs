@@ -1,0 +1,41 @@
+#pragma warning disable 1591
+using System;
+using Emby.Ffmpeg.Model.Features.Muxers;
+using Emby.Ffmpeg.Model.Formats;
+using Emby.Ffmpeg.Model.Options;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+
+namespace Emby.Ffmpeg.Lib.Demuxers
+{
+	[Serializable]
+	public sealed class psxstr : DemuxerBase
+	{
+		#region Constructors
+
+		/// <summary>
+		/// Identity comes only from the static members below.
+		/// </summary>
+		public psxstr()
+			: base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions)
+		{
+		}
+
+		#endregion
+
+		#region Fields
+
+		private const string ConstKey = "psxstr";
+		private const string ConstDescription = "Sony Playstation STR";
+		/// <summary>
+		/// Empty: no file extension is declared for this format.
+		/// </summary>
+		private static readonly string[] ConstExtensions = { };
+		/// <summary>
+		/// Empty: this demuxer declares no options.
+		/// </summary>
+		public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+		#endregion
+	}
+}

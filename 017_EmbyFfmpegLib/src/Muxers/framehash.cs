@@ -1,0 +1,75 @@
+/*GENERATED FILE - NO MODIFICATIONS EXPECTED*/
+
+using Emby.Ffmpeg.Common;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Muxers;
+using Emby.Ffmpeg.Model.Options.Collections;
+using MediaBrowser.Model.Serialization;
+using System.ComponentModel;
+using System;
+using Emby.Media.Model.Enums;
+using Emby.Ffmpeg.Model.Options.Definitions;
+
+namespace Emby.Ffmpeg.Lib.Muxers
+{
+	/// <summary>
+	/// Testing format with no file extensions and a null MIME type. It defaults to raw video and
+	/// PCM_S16LE audio.
+	/// </summary>
+	[Serializable]
+	public sealed class framehash : MuxerBase
+	{
+		public static OptionDefCollection OptionDefinitions { get; }
+
+
+		const AvOptionFlags ConstFlags1 = AvOptionFlags.Flag1;
+		const string ConstKey = "framehash";
+		const string ConstDescription = "Per-frame hash testing";
+		static readonly string[] ConstExtensions = {
+		};
+		const string ConstMimeType = null;
+		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.RAWVIDEO;
+		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_S16LE;
+		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
+
+		/// <summary>
+		/// This runs once before any instance exists, so the constructor always passes the filled
+		/// collection.
+		/// </summary>
+		static framehash()
+		{
+			// format_version defaults to 2 and accepts only 1 or 2. hash has no default value.
+			OptionDefCollection optionDefinitions = new OptionDefCollection
+			{
+				new OptionDefString(nameof(hash), "set hash to use", default, AvOptionFlags.Flag1),
+				new OptionDefInt(nameof(format_version), "file format version", 2, AvOptionFlags.Flag1, 1, 2),
+			};
+			OptionDefinitions = optionDefinitions;
+		}
+
+		public framehash() :
+			base(ConstKey, ConstDescription, ConstExtensions, ConstMimeType, ConstVideoCodec, ConstAudioCodec, ConstSubtitleCodec, OptionDefinitions)
+		{
+		}
+
+		[Description("Set hash to use")]
+		[DefaultValue(default(string))]
+		public string hash
+		{
+			// The key comes from nameof, as in the definition above, so renaming the property
+			// keeps both in step.
+			get => Options.String[nameof(hash)];
+			set => Options.String[nameof(hash)] = value;
+		}
+
+
+		[Description("File format version")]
+		[DefaultValue(2)]
+		public int? format_version
+		{
+			get => Options.Int[nameof(format_version)];
+			set => Options.Int[nameof(format_version)] = value;
+		}
+
+	}
+}

@@ -1,0 +1,39 @@
+using Emby.Ffmpeg.Interops;
+using Emby.Ffmpeg.Model.Architecture;
+using Emby.Ffmpeg.Model.Encoders;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Encoders;
+using Emby.Ffmpeg.Model.Options;
+using Emby.Ffmpeg.Model.Options.Builders;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Ffmpeg.Model.Options.Definitions.Base;
+using Emby.Ffmpeg.Model.Options.Indexers;
+using Emby.Ffmpeg.Model.Options.MetaData;
+using Emby.Ffmpeg.Numerics;
+using System;
+
+namespace Emby.Ffmpeg.Lib.SubtitleEncoders
+{
+    /// <summary>
+    /// Encoder for key "xsub" with no settings. Both capability values are 0.
+    /// </summary>
+    [System.SerializableAttribute()]
+    public sealed class xsub : Emby.Ffmpeg.Model.Features.Encoders.SubtitleEncoderBase
+    {
+        private const string ConstKey = "xsub";
+        private const string ConstDescription = "DivX subtitles (XSUB)";
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = ((Emby.Ffmpeg.Model.Enums.GeneralCaps)(0));
+        private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = ((Emby.Ffmpeg.Model.Enums.ThreadingCaps)(0));
+        
+        public xsub() : 
+                base("xsub", "DivX subtitles (XSUB)", ((Emby.Ffmpeg.Model.Enums.GeneralCaps?)(0)), ((Emby.Ffmpeg.Model.Enums.ThreadingCaps?)(0)), OptionDefinitions)
+        {
+        }
+        
+        /// <summary>
+        /// Empty inline collection, so it is never null.
+        /// </summary>
+        public static Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection OptionDefinitions {get;} = new Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection();
+    }
+}

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+
+namespace Emby.Ffmpeg.Lib.VideoDecoders
+{
+    //
+    // Summary:
+    //     H.263 / H.263-1996 (h263)
+    //
+    //     H.263+ / H.263-1998 / H.263 version 2 (h263p)
+    [System.Serializable]
+    public sealed class h263p : Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase
+    {
+        /// <summary>
+        /// This description is the same string used by h263, so the key is the only field that
+        /// distinguishes the two entries.
+        /// </summary>
+        private const string ConstKey = "h263p";
+
+        private const string ConstDescription = "H.263 / H.263-1996, H.263+ / H.263-1998 / H.263 version 2";
+
+        /// <summary>
+        /// Caps value 11, threading 0 and hardware device 13 match h263; the base call repeats 11
+        /// and 0 as literals.
+        /// </summary>
+        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)11;
+
+        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps)0;
+
+        private static readonly HardwareDevice[] ConstHwDevices = new Emby.Ffmpeg.Model.Enums.HardwareDevice[1]{(Emby.Ffmpeg.Model.Enums.HardwareDevice)13};
+
+        /// <summary>
+        /// Two pixel formats, 84 then 1, both with endian 0, the same list as h263.
+        /// </summary>
+        private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats = new Emby.Media.Model.Types.PixelFormat[2]
+        {
+            new Emby.Media.Model.Types.PixelFormat((Emby.Media.Model.Enums.ColorFormats)84, (Emby.Media.Model.Enums.Endian)0),
+            new Emby.Media.Model.Types.PixelFormat((Emby.Media.Model.Enums.ColorFormats)1, (Emby.Media.Model.Enums.Endian)0)
+        };
+
+        //
+        // Summary:
+        //     Options that can be applied to this decoder (null options allowed)
+        public static Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection OptionDefinitions { get; } = new Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection();
+
+        /// <summary>
+        /// All instances share the static, empty options collection.
+        /// </summary>
+        public h263p()
+            : base("h263p", "H.263 / H.263-1996, H.263+ / H.263-1998 / H.263 version 2", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>((Emby.Ffmpeg.Model.Enums.GeneralCaps)11), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>((Emby.Ffmpeg.Model.Enums.ThreadingCaps)0), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
+        {
+        }
+    }
+}

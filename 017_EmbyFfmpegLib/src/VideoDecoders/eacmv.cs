@@ -1,0 +1,37 @@
+using System;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Media.Model.Types;
+
+namespace Emby.Ffmpeg.Lib.VideoDecoders
+{
+    /// <summary>
+    ///     Structure for : eacmv = Electronic Arts CMV video (decoders: eacmv )
+    /// </summary>
+    [Serializable]
+    public sealed class eacmv : VideoDecoderBase
+    {
+        private const string ConstKey = "eacmv";
+        /// <summary>
+        /// Zero-length and static, so no hardware devices are listed and all instances share this
+        /// array.
+        /// </summary>
+        private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];
+        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[0];
+        private const string ConstDescription = @"Electronic Arts CMV video";
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayedDecoder;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
+        /// <summary>
+        /// Static, so one collection, empty at start, is shared by every eacmv instance.
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+        /// <summary>
+        /// Arguments follow the base constructor's order.
+        /// </summary>
+        public eacmv() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions)
+        {
+        }
+    }
+}

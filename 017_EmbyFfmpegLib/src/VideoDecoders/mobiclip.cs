@@ -1,0 +1,69 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using Emby.Ffmpeg.Model.Attributes;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Media.Model.Types;
+
+namespace Emby.Ffmpeg.Lib.VideoDecoders;
+
+/// <summary>
+/// The <see cref="mobiclip" /> class.
+/// Implements the <see cref="VideoDecoderBase" />
+/// </summary>
+/// <seealso cref="VideoDecoderBase" />
+[Serializable]
+[SuppressMessage("Style", "IDE1006: Benennungsstile", Justification = "Matching decoder name")]
+[SuppressMessage("ReSharper", "InconsistentNaming", Justification = "Matching decoder name")]
+public sealed class mobiclip : VideoDecoderBase
+{
+	/// <summary>
+	/// Must equal the FFmpeg decoder name, which the lowercase class name mirrors.
+	/// </summary>
+	private const string ConstKey = "mobiclip";
+	private const string ConstDescription = "MobiClip Video";
+    /// <summary>
+    /// Only direct rendering is declared.
+    /// </summary>
+    private const GeneralCaps ConstGeneralCaps = 0
+        | GeneralCaps.DirectRendering
+        ;
+
+    // ReSharper disable once UnusedMember.Local
+    private const ThreadingCaps ConstThreadingCaps = 0
+        | ThreadingCaps.None
+        ;
+
+    /// <summary>
+    /// No hardware device is declared, so this entry describes a software decoder.
+    /// </summary>
+    private static readonly HardwareDevice[] ConstHwDevices = { };
+
+    /// <summary>
+    /// No output pixel formats are listed, and the option collection is empty, so the decoder has
+    /// no tunable settings.
+    /// </summary>
+    private static readonly PixelFormat[] ConstPixelFormats = { };
+
+    /// <summary>
+    /// Initializes a new instance of the <see cref="mobiclip"/> class.
+    /// </summary>
+    public mobiclip()
+        : base(
+        ConstKey,
+        ConstDescription,
+        ConstGeneralCaps,
+        ConstThreadingCaps,
+        ConstHwDevices,
+        ConstPixelFormats,
+        OptionDefinitions)
+    {
+    }
+
+    /// <summary>
+    /// Gets the option definitions.
+    /// </summary>
+    /// <value>The option definitions.</value>
+    public static OptionDefCollection OptionDefinitions { get; } = new();
+}

@@ -1,0 +1,140 @@
+using System;
+using System.ComponentModel;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Media.Model.Enums;
+using Emby.Media.Model.Types;
+
+namespace Emby.Ffmpeg.Lib.VideoDecoders
+{
+    /// <summary>
+    /// CUDA-only MPEG-1 decoder. Every capability and option is fixed at compile time, and each
+    /// instance hands the same shared arrays and collection to the base constructor.
+    /// </summary>
+    [Serializable]
+    public sealed class mpeg1_cuvid : VideoDecoderBase
+    {
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Video;
+        private const string ConstKey = "mpeg1_cuvid";
+        private const string ConstDescription = "Nvidia CUVID MPEG1VIDEO decoder";
+        /// <summary>
+        /// Flagged Hardware with Avoid_Probing. It declares no slice threading, so the threading
+        /// caps stay None.
+        /// </summary>
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.Avoid_Probing | GeneralCaps.Hardware;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
+        private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.CUDA };
+
+        private static readonly PixelFormat[] ConstPixelFormats =
+                            {
+                                 new PixelFormat(ColorFormats.AV_PIX_FMT_CUDA, Endian.None),
+                                 new PixelFormat(ColorFormats.AV_PIX_FMT_NV12, Endian.None),
+                                 new PixelFormat(ColorFormats.AV_PIX_FMT_P010, Endian.LE),
+                                 new PixelFormat(ColorFormats.AV_PIX_FMT_P016, Endian.LE)
+                             };
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="mpeg1_cuvid" /> class.
+        /// </summary>
+        public mpeg1_cuvid()
+          : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions)
+        {
+        }
+
+        /// <summary>
+        /// Member order sets the underlying values 0, 1, 2, and these must match the integers in
+        /// the deint definition. Reordering the members would remap stored settings.
+        /// </summary>
+        public enum deintEnum
+        {
+            [Description("Weave deinterlacing (do nothing)")]
+            weave,
+            [Description("Bob deinterlacing")]
+            bob,
+            [Description("Adaptive deinterlacing")] 
+            adaptive
+        }
+
+        /// <summary>
+        /// Each key must match the string used by the property accessors below. The deint range of
+        /// 0 to 2 mirrors deintEnum.
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
+        {
+            new OptionDefEnum("deint", "Set deinterlacing mode", 0, AvOptionFlags.Decoding | AvOptionFlags.Video, 0, 2,
+                null,
+                new EnumValueCollection
+                {
+                    {0, "weave", "Weave deinterlacing (do nothing)", ConstFlags1},
+                    {1, "bob", "Bob deinterlacing", ConstFlags1},
+                    {2, "adaptive", "Adaptive deinterlacing", ConstFlags1}
+                }
+            ),
+            new OptionDefString("gpu", "GPU to be used for decoding", null, ConstFlags1),
+            new OptionDefInt("surfaces", "Maximum surfaces to be used for decoding", 25, ConstFlags1, 0, int.MaxValue),
+            new OptionDefBool("drop_second_field", "Drop second field when deinterlacing", false, 
+                $"{false}", ConstFlags1),
+            new OptionDefString("crop", "Crop (top)x(bottom)x(left)x(right)", null, ConstFlags1),
+            new OptionDefString("resize", "Resize (width)x(height)", null, ConstFlags1),
+        };
+
+        [Description("Set deinterlacing mode")]
+        [DefaultValue(0)]
+        public deintEnum? deint
+        {
+            get
+            {
+                // Null means the option holds no value, so the getter returns null rather than the
+                // default 0 (weave).
+                int? value = Options.Int["deint"];
+                if (value == null ) return null;
+                // The cast does not check the range, so a stored 3 would come back as an unnamed
+                // deintEnum value.
+                deintEnum ret = (deintEnum)value;
+                return ret;
+            }
+            // A null enum converts to a null int and is stored as such.
+            set { Options.Int["deint"] = (int?)value; }
+        }
+
+        [Description("GPU to be used for decoding")]
+        public string gpu
+        {
+            get { return Options.String["gpu"]; }
+            set { Options.String["gpu"] = value; }
+        }
+
+        [Description("Maximum surfaces to be used for decoding")]
+        [DefaultValue(25)]
+        public int? surfaces
+        {
+            get { return Options.Int["surfaces"]; }
+            set { Options.Int["surfaces"] = value; }
+        }
+
+        [Description("Drop second field when deinterlacing")]
+        [DefaultValue(false)]
+        public bool? drop_second_field
+        {
+            get { return Options.Bool["drop_second_field"]; }
+            set { Options.Bool["drop_second_field"] = value; }
+        }
+
+        [Description("Crop (top)x(bottom)x(left)x(right)")]
+        public string crop
+        {
+            get { return Options.String["crop"]; }
+            set { Options.String["crop"] = value; }
+        }
+
+        [Description("Resize (width)x(height)")]
+        public string resize
+        {
+            get { return Options.String["resize"]; }
+            set { Options.String["resize"] = value; }
+        }
+    }
+
+}

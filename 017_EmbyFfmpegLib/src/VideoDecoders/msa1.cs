@@ -1,0 +1,42 @@
+using Emby.Media.Model.Enums;
+using Emby.Media.Model.Types;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+
+namespace Emby.Ffmpeg.Lib.VideoDecoders
+{
+    // ReSharper disable once InconsistentNaming
+    [System.Serializable]
+    public sealed class msa1 : VideoDecoderBase
+    {
+        /// <summary>
+        /// Empty and shared, so msa1 exposes no settable options.
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+        //
+        // video decoder: 'msa1'
+        //  - type: video
+        //  - general-capabilities
+        //   . dr1
+        //  - options:
+        //
+
+        private const string ConstKey = "msa1";
+        private const string ConstDescription = "MS ATC Screen";
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
+        /// <summary>
+        /// Empty arrays: no hardware device and no advertised pixel formats.
+        /// </summary>
+        private static readonly HardwareDevice[] ConstHwDevices = { };
+        private static readonly PixelFormat[] ConstPixelFormats = { };
+
+        public msa1()
+            : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats,
+                OptionDefinitions)
+        {
+        }
+    }
+}

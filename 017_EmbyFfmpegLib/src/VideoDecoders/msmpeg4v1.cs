@@ -1,0 +1,48 @@
+using Emby.Media.Model.Enums;
+using Emby.Media.Model.Types;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+
+namespace Emby.Ffmpeg.Lib.VideoDecoders
+{
+    // ReSharper disable once InconsistentNaming
+    [System.Serializable]
+    public sealed class msmpeg4v1 : VideoDecoderBase
+    {
+        /// <summary>
+        /// Empty and shared, so msmpeg4v1 exposes no settable options.
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+        //
+        // video decoder: 'msmpeg4v1'
+        //  - type: video
+        //  - general-capabilities
+        //   . draw-horiz-band
+        //   . dr1
+        //  - supported-pixel-formats
+        //   . 'yuv420p'
+        //  - options:
+        //
+
+        private const string ConstKey = "msmpeg4v1";
+        private const string ConstDescription = "MPEG-4 part 2 Microsoft variant version 1";
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.Dr1;
+        /// <summary>
+        /// No threading capability is declared, so decoding is not advertised as parallel.
+        /// </summary>
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
+        private static readonly HardwareDevice[] ConstHwDevices = { };
+        /// <summary>
+        /// yuv420p is the only advertised output format, with native byte order.
+        /// </summary>
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.Yuv420P, Endian.Native) };
+
+        public msmpeg4v1()
+            : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats,
+                OptionDefinitions)
+        {
+        }
+    }
+}

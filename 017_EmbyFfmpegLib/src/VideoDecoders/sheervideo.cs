@@ -1,0 +1,69 @@
+using System;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+
+namespace Emby.Ffmpeg.Lib.VideoDecoders
+{
+    /// <summary>
+    /// Defines the <see cref="sheervideo" />
+    /// </summary>
+    [Serializable]
+    public sealed class sheervideo : VideoDecoderBase
+    {
+        #region Fields
+
+        /// <summary>
+        /// Defines the ConstKey
+        /// </summary>
+        private const string ConstKey = "sheervideo";
+
+        /// <summary>
+        /// Defines the ConstDescription
+        /// </summary>
+        private const string ConstDescription = "BitJazz SheerVideo";
+
+        /// <summary>
+        /// Defines the ConstGeneralCaps
+        /// </summary>
+        private const GeneralCaps ConstGeneralCaps =
+            GeneralCaps.DR1 | GeneralCaps.ParamChange;
+
+        /// <summary>
+        /// Defines the ConstThreadingCaps
+        /// </summary>
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads;
+
+        /// <summary>
+        /// Defines the ConstHwDevices
+        /// </summary>
+        private static readonly HardwareDevice[] ConstHwDevices = Array.Empty<HardwareDevice>();
+
+        /// <summary>
+        /// Defines the ConstPixelFormats
+        /// </summary>
+        private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats =
+            Array.Empty<Media.Model.Types.PixelFormat>();
+
+        /// <summary>
+        /// Gets the OptionDefinitions
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="sheervideo"/> class.
+        /// </summary>
+        public sheervideo()
+            : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices,
+                ConstPixelFormats, OptionDefinitions)
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+
+namespace Emby.Ffmpeg.Lib.VideoDecoders
+{
+    /// <summary>
+    /// Defines the <see cref="svq1" />
+    /// </summary>
+    [Serializable]
+    public sealed class svq1 : VideoDecoderBase
+    {
+        #region Fields
+
+        /// <summary>
+        /// Defines the ConstKey
+        /// </summary>
+        private const string ConstKey = "svq1";
+
+        /// <summary>
+        /// Defines the ConstDescription
+        /// </summary>
+        private const string ConstDescription =
+            "Sorenson Vector Quantizer 1 / Sorenson Video 1 / SVQ1";
+
+        /// <summary>
+        /// Defines the ConstGeneralCaps
+        /// </summary>
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+
+        /// <summary>
+        /// Defines the ConstThreadingCaps
+        /// </summary>
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NoThreads;
+
+        /// <summary>
+        /// Defines the ConstHwDevices
+        /// </summary>
+        private static readonly HardwareDevice[] ConstHwDevices = Array.Empty<HardwareDevice>();
+
+        /// <summary>
+        /// Defines the ConstPixelFormats
+        /// </summary>
+        private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats =
+        {
+            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.Yuv410P, Media.Model.Enums.Endian.Native)
+        };
+
+        /// <summary>
+        /// Gets the OptionDefinitions
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="svq1"/> class.
+        /// </summary>
+        public svq1()
+            : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices,
+                ConstPixelFormats, OptionDefinitions)
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+
+namespace Emby.Ffmpeg.Lib.VideoDecoders
+{
+    /// <summary>
+    /// Defines the <see cref="tdsc" />
+    /// </summary>
+    [Serializable]
+    public sealed class tdsc : VideoDecoderBase
+    {
+        #region Fields
+
+        /// <summary>
+        /// Defines the ConstKey
+        /// </summary>
+        private const string ConstKey = "tdsc";
+
+        /// <summary>
+        /// Defines the ConstDescription
+        /// </summary>
+        private const string ConstDescription = "TDSC";
+
+        /// <summary>
+        /// Defines the ConstGeneralCaps
+        /// </summary>
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+
+        /// <summary>
+        /// Defines the ConstThreadingCaps
+        /// </summary>
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NoThreads;
+
+        /// <summary>
+        /// Defines the ConstHwDevices
+        /// </summary>
+        private static readonly HardwareDevice[] ConstHwDevices = Array.Empty<HardwareDevice>();
+
+        /// <summary>
+        /// Defines the ConstPixelFormats
+        /// </summary>
+        private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats =
+            Array.Empty<Media.Model.Types.PixelFormat>();
+
+        /// <summary>
+        /// Gets the OptionDefinitions
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="tdsc"/> class.
+        /// </summary>
+        public tdsc()
+            : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices,
+                ConstPixelFormats, OptionDefinitions)
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Media.Model.Types;
+
+namespace Emby.Ffmpeg.Lib.VideoDecoders
+{
+    /// <summary>
+    /// Class vb.
+    /// </summary>
+    [Serializable]
+    public sealed class vb : VideoDecoderBase
+    {
+        /// <summary>
+        /// The const hw devices
+        /// </summary>
+        private static readonly HardwareDevice[] ConstHwDevices = { };
+        /// <summary>
+        /// The const pixel formats
+        /// </summary>
+        private static readonly PixelFormat[] ConstPixelFormats = { };
+
+        /// <summary>
+        /// The const key
+        /// </summary>
+        private const string ConstKey = "vb";
+        /// <summary>
+        /// The const description
+        /// </summary>
+        private const string ConstDescription = "Beam Software VB";
+        /// <summary>
+        /// The const general caps
+        /// </summary>
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        /// <summary>
+        /// The const threading caps
+        /// </summary>
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Nothing;
+
+        /// <summary>
+        /// Gets the option definitions.
+        /// </summary>
+        /// <value>The option definitions.</value>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="vb"/> class.
+        /// </summary>
+        public vb() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions) { }
+    }
+}

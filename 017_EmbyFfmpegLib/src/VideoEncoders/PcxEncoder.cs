@@ -1,0 +1,65 @@
+using System;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Encoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Media.Model.Enums;
+using Emby.Media.Model.Types;
+
+namespace Emby.Ffmpeg.Lib.VideoEncoders
+{
+    /// <summary>
+    /// Encoder entry for the "pcx" key. It lists no hardware device and no tunable options.
+    /// </summary>
+    [Serializable]
+    public sealed class PcxEncoder : VideoEncoderBase
+    {
+        private const string ConstKey = "pcx";
+
+        private const string ConstDescription =
+            "PC Paintbrush PCX image";
+
+        private const GeneralCaps ConstGeneralCaps =
+            GeneralCaps.None;
+
+        private const ThreadingCaps ConstThreadingCaps =
+            ThreadingCaps.None;
+
+        private static readonly HardwareDevice[] ConstHwDevices =
+        {
+        };
+
+        /// <summary>
+        /// Every entry uses Endian.None because no component here is wider than one byte. Sources
+        /// in any other layout are not on this list.
+        /// </summary>
+        private static readonly PixelFormat[] ConstPixelFormats =
+        {
+            new(ColorFormats.Rgb24, Endian.None),
+            new(ColorFormats.Rgb8, Endian.None),
+            new(ColorFormats.Bgr8, Endian.None),
+            new(ColorFormats.Rgb4Byte, Endian.None),
+            new(ColorFormats.Bgr4Byte, Endian.None),
+            new(ColorFormats.Gray8, Endian.None),
+            new(ColorFormats.Pal8, Endian.None),
+            new(ColorFormats.Monoblack, Endian.None)
+        };
+
+        public PcxEncoder()
+            : base(
+                ConstKey,
+                ConstDescription,
+                ConstGeneralCaps,
+                ConstThreadingCaps,
+                ConstHwDevices,
+                ConstPixelFormats,
+                OptionDefinitions
+            )
+        {
+        }
+
+        /// <summary>
+        /// An empty collection: the base constructor gets no option definitions for this key.
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new();
+    }
+}

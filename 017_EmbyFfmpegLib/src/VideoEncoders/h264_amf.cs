@@ -1,0 +1,594 @@
+#pragma warning disable
+
+using System;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Xml.Serialization;
+
+using Emby.Ffmpeg.Model.Options;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Ffmpeg.Model.Options.Indexers;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Encoders;
+using Emby.Media.Model.Types;
+using Emby.Ffmpeg.Model.FfmpegRunner;
+
+
+namespace Emby.Ffmpeg.Lib.VideoEncoders
+{
+    /// <summary>
+    /// Settings wrapper for the h264_amf encoder. Every property reads and writes one key in the
+    /// base class's Options store, and a null value means that key is unset.
+    /// </summary>
+    [Serializable]
+    public sealed class h264_amf : VideoEncoderBase
+    {
+        /// <summary>
+        /// Members are declared out of numeric order. cabac is 1 and cavlc is 2, matching the coder
+        /// choices in OptionDefinitions, so any reordering must keep the numbers rather than the
+        /// positions.
+        /// </summary>
+        public enum coderEnum
+        {
+            [Description("Automatic")]
+            auto = 0,
+            [Description("Context Adaptive Variable-Length Coding")]
+            cavlc = 2,
+            [Description("Context Adaptive Binary Arithmetic Coding")]
+            cabac = 1
+        }
+        /// <summary>
+        /// Each value is the level times ten. For example, choice key "4.1" is stored as 41 and
+        /// read back as _4_1, and auto is 0.
+        /// </summary>
+        public enum levelEnum
+        {
+            [Description("The auto value")]
+            auto = 0,
+            [Description("The 1.0 value")]
+            _1_0 = 10,
+            [Description("The 1.1 value")]
+            _1_1 = 11,
+            [Description("The 1.2 value")]
+            _1_2 = 12,
+            [Description("The 1.3 value")]
+            _1_3 = 13,
+            [Description("The 2.0 value")]
+            _2_0 = 20,
+            [Description("The 2.1 value")]
+            _2_1 = 21,
+            [Description("The 2.2 value")]
+            _2_2 = 22,
+            [Description("The 3.0 value")]
+            _3_0 = 30,
+            [Description("The 3.1 value")]
+            _3_1 = 31,
+            [Description("The 3.2 value")]
+            _3_2 = 32,
+            [Description("The 4.0 value")]
+            _4_0 = 40,
+            [Description("The 4.1 value")]
+            _4_1 = 41,
+            [Description("The 4.2 value")]
+            _4_2 = 42,
+            [Description("The 5.0 value")]
+            _5_0 = 50,
+            [Description("The 5.1 value")]
+            _5_1 = 51,
+            [Description("The 5.2 value")]
+            _5_2 = 52,
+            [Description("The 6.0 value")]
+            _6_0 = 60,
+            [Description("The 6.1 value")]
+            _6_1 = 61,
+            [Description("The 6.2 value")]
+            _6_2 = 62
+        }
+        /// <summary>
+        /// Values must equal the profile choice values in OptionDefinitions, because the property
+        /// only casts between this enum and the stored integer.
+        /// </summary>
+        public enum profileEnum
+        {
+            [Description("The main value")]
+            main = 77,
+            [Description("The high value")]
+            high = 100,
+            [Description("The constrained_baseline value")]
+            constrained_baseline = 256,
+            [Description("The constrained_high value")]
+            constrained_high = 257
+        }
+        /// <summary>
+        /// balanced is 0, but the stored default for quality is 1, so an untouched encoder prefers
+        /// speed. The numbers must stay equal to the quality choice values in OptionDefinitions.
+        /// </summary>
+        public enum qualityEnum
+        {
+            [Description("Prefer Speed")]
+            speed = 1,
+            [Description("Balanced")]
+            balanced = 0,
+            [Description("Prefer Quality")]
+            quality = 2
+        }
+        public enum rcEnum
+        {
+            [Description("Constant Quantization Parameter")]
+            cqp = 0,
+            [Description("Constant Bitrate")]
+            cbr = 1,
+            [Description("Peak Contrained Variable Bitrate")]
+            vbr_peak = 2,
+            [Description("Latency Constrained Variable Bitrate")]
+            vbr_latency = 3
+        }
+        public enum usageEnum
+        {
+            [Description("Generic Transcoding")]
+            transcoding = 0,
+            [Description("The ultralowlatency value")]
+            ultralowlatency = 1,
+            [Description("The lowlatency value")]
+            lowlatency = 2,
+            [Description("Webcam")]
+            webcam = 3
+        }
+        /// <summary>
+        /// This flag value is shared only by the three QP definitions; every other definition uses
+        /// 0.
+        /// </summary>
+        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)17;
+
+        /// <summary>
+        /// Passed to the base as the encoder's key. It equals the class name.
+        /// </summary>
+        private const string ConstKey = "h264_amf";
+
+        private const string ConstDescription = "AMD AMF H.264 Encoder";
+
+        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)16394;
+
+        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps)0;
+
+        /// <summary>
+        /// DirectX is the only hardware device listed for this encoder.
+        /// </summary>
+        private static readonly HardwareDevice[] ConstHwDevices = new[] { HardwareDevice.directx };
+
+        /// <summary>
+        /// Includes the hardware surface formats d3d11 and dxva2_vld next to the plain nv12, p010le
+        /// and yuv420p layouts.
+        /// </summary>
+        private static readonly PixelFormat[] ConstPixelFormats = new[] { PixelFormat.d3d11, PixelFormat.dxva2_vld, PixelFormat.nv12, PixelFormat.p010le, PixelFormat.yuv420p };
+
+        /// <summary>
+        /// One static table is handed to the base by every instance. Its keys must match the string
+        /// keys used by the properties below, and its defaults must agree with their DefaultValue
+        /// attributes. Changing one without the other leaves the two out of step.
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
+        {
+            new OptionDefPairDouble {Key = "usage", DefaultValue = 0, Description = "Encoder Usage", Flags = (AvOptionFlags)0, AvOptionsList = new[] { new OptionDefChoice {Key = "transcoding", DefaultValue = 0, Description = "Generic Transcoding"}, new OptionDefChoice {Key = "ultralowlatency", DefaultValue = 1, Description = "The ultralowlatency value"}, new OptionDefChoice {Key = "lowlatency", DefaultValue = 2, Description = "The lowlatency value"}, new OptionDefChoice {Key = "webcam", DefaultValue = 3, Description = "Webcam"}}},
+            new OptionDefPairDouble {Key = "profile", DefaultValue = 77, Description = "Profile", Flags = (AvOptionFlags)0, AvOptionsList = new[] { new OptionDefChoice {Key = "main", DefaultValue = 77, Description = "The main value"}, new OptionDefChoice {Key = "high", DefaultValue = 100, Description = "The high value"}, new OptionDefChoice {Key = "constrained_baseline", DefaultValue = 256, Description = "The constrained_baseline value"}, new OptionDefChoice {Key = "constrained_high", DefaultValue = 257, Description = "The constrained_high value"}}},
+            new OptionDefPairDouble {Key = "level", DefaultValue = 0, Description = "Profile Level", Flags = (AvOptionFlags)0, AvOptionsList = new[] { new OptionDefChoice {Key = "auto", DefaultValue = 0, Description = "The auto value"}, new OptionDefChoice {Key = "1.0", DefaultValue = 10, Description = "The 1.0 value"}, new OptionDefChoice {Key = "1.1", DefaultValue = 11, Description = "The 1.1 value"}, new OptionDefChoice {Key = "1.2", DefaultValue = 12, Description = "The 1.2 value"}, new OptionDefChoice {Key = "1.3", DefaultValue = 13, Description = "The 1.3 value"}, new OptionDefChoice {Key = "2.0", DefaultValue = 20, Description = "The 2.0 value"}, new OptionDefChoice {Key = "2.1", DefaultValue = 21, Description = "The 2.1 value"}, new OptionDefChoice {Key = "2.2", DefaultValue = 22, Description = "The 2.2 value"}, new OptionDefChoice {Key = "3.0", DefaultValue = 30, Description = "The 3.0 value"}, new OptionDefChoice {Key = "3.1", DefaultValue = 31, Description = "The 3.1 value"}, new OptionDefChoice {Key = "3.2", DefaultValue = 32, Description = "The 3.2 value"}, new OptionDefChoice {Key = "4.0", DefaultValue = 40, Description = "The 4.0 value"}, new OptionDefChoice {Key = "4.1", DefaultValue = 41, Description = "The 4.1 value"}, new OptionDefChoice {Key = "4.2", DefaultValue = 42, Description = "The 4.2 value"}, new OptionDefChoice {Key = "5.0", DefaultValue = 50, Description = "The 5.0 value"}, new OptionDefChoice {Key = "5.1", DefaultValue = 51, Description = "The 5.1 value"}, new OptionDefChoice {Key = "5.2", DefaultValue = 52, Description = "The 5.2 value"}, new OptionDefChoice {Key = "6.0", DefaultValue = 60, Description = "The 6.0 value"}, new OptionDefChoice {Key = "6.1", DefaultValue = 61, Description = "The 6.1 value"}, new OptionDefChoice {Key = "6.2", DefaultValue = 62, Description = "The 6.2 value"}}},
+            new OptionDefPairDouble {Key = "quality", DefaultValue = 1, Description = "Quality Preference", Flags = (AvOptionFlags)0, AvOptionsList = new[] { new OptionDefChoice {Key = "speed", DefaultValue = 1, Description = "Prefer Speed"}, new OptionDefChoice {Key = "balanced", DefaultValue = 0, Description = "Balanced"}, new OptionDefChoice {Key = "quality", DefaultValue = 2, Description = "Prefer Quality"}}},
+            new OptionDefPairDouble {Key = "rc", DefaultValue = -1, Description = "Rate Control Method", Flags = (AvOptionFlags)0, AvOptionsList = new[] { new OptionDefChoice {Key = "cqp", DefaultValue = 0, Description = "Constant Quantization Parameter"}, new OptionDefChoice {Key = "cbr", DefaultValue = 1, Description = "Constant Bitrate"}, new OptionDefChoice {Key = "vbr_peak", DefaultValue = 2, Description = "Peak Contrained Variable Bitrate"}, new OptionDefChoice {Key = "vbr_latency", DefaultValue = 3, Description = "Latency Constrained Variable Bitrate"}}},
+            new OptionDefPairBool {Key = "enforce_hrd", DefaultValue = 0, Description = "Enforce HRD", Flags = (AvOptionFlags)0},
+            new OptionDefPairBool {Key = "filler_data", DefaultValue = 0, Description = "Filler Data Enable", Flags = (AvOptionFlags)0},
+            new OptionDefPairBool {Key = "vbaq", DefaultValue = 0, Description = "Enable VBAQ", Flags = (AvOptionFlags)0},
+            new OptionDefPairBool {Key = "frame_skipping", DefaultValue = 0, Description = "Rate Control Based Frame Skip", Flags = (AvOptionFlags)0},
+            new OptionDefPair {Key = "qp_i", DefaultValue = -1, Description = "Quantization Parameter for I-Frame", Flags = ConstFlags1},
+            new OptionDefPair {Key = "qp_p", DefaultValue = -1, Description = "Quantization Parameter for P-Frame", Flags = ConstFlags1},
+            new OptionDefPair {Key = "qp_b", DefaultValue = -1, Description = "Quantization Parameter for B-Frame", Flags = ConstFlags1},
+            new OptionDefPairBool {Key = "preanalysis", DefaultValue = 0, Description = "Pre-Analysis Mode", Flags = (AvOptionFlags)0},
+            new OptionDefPair {Key = "max_au_size", DefaultValue = 0, Description = "Maximum Access Unit Size for rate control (in bits)", Flags = (AvOptionFlags)0},
+            new OptionDefPair {Key = "header_spacing", DefaultValue = -1, Description = "Header Insertion Spacing", Flags = (AvOptionFlags)0},
+            new OptionDefPair {Key = "bf_delta_qp", DefaultValue = 4, Description = "B-Picture Delta QP", Flags = (AvOptionFlags)0},
+            new OptionDefPairBool {Key = "bf_ref", DefaultValue = 1, Description = "Enable Reference to B-Frames", Flags = (AvOptionFlags)0},
+            new OptionDefPair {Key = "bf_ref_delta_qp", DefaultValue = 4, Description = "Reference B-Picture Delta QP", Flags = (AvOptionFlags)0},
+            new OptionDefPair {Key = "intra_refresh_mb", DefaultValue = 0, Description = "Intra Refresh MBs Number Per Slot in Macroblocks", Flags = (AvOptionFlags)0},
+            new OptionDefPairDouble {Key = "coder", DefaultValue = 0, Description = "Coding Type", Flags = (AvOptionFlags)0, AvOptionsList = new[] { new OptionDefChoice {Key = "auto", DefaultValue = 0, Description = "Automatic"}, new OptionDefChoice {Key = "cabac", DefaultValue = 1, Description = "Context Adaptive Binary Arithmetic Coding"}, new OptionDefChoice {Key = "cavlc", DefaultValue = 2, Description = "Context Adaptive Variable-Length Coding"}}},
+            new OptionDefPairBool {Key = "me_half_pel", DefaultValue = 1, Description = "Enable ME Half Pixel", Flags = (AvOptionFlags)0},
+            new OptionDefPairBool {Key = "me_quarter_pel", DefaultValue = 1, Description = "Enable ME Quarter Pixel", Flags = (AvOptionFlags)0},
+            new OptionDefPairBool {Key = "aud", DefaultValue = 0, Description = "Inserts AU Delimiter NAL unit", Flags = (AvOptionFlags)0},
+            new OptionDefPairBool {Key = "log_to_dbg", DefaultValue = 0, Description = "Enable AMF logging to debug output", Flags = (AvOptionFlags)0}
+        };
+
+        /// <summary>
+        /// The base receives the key, description, capability values, device list, pixel formats
+        /// and option table. This constructor sets up nothing else.
+        /// </summary>
+        public h264_amf() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions)
+        {
+        }
+
+        [Description("Encoder Usage")]
+        [DefaultValue(0)]
+        public usageEnum? usage
+        {
+            get
+            {
+                // The store gives null when the option has not been set. That null is passed
+                // through, so "unset" stays distinct from the default 0.
+                int? valueOrDefault = Options.Int["usage"];
+                if (!valueOrDefault.HasValue)
+                {
+                    return null;
+                }
+                // The cast does not check the value against the enum, so any stored integer is
+                // returned, listed or not.
+                return (usageEnum?)valueOrDefault;
+            }
+            set
+            {
+                // The cast keeps null as null and otherwise writes the member's numeric value, not
+                // its name.
+                Options.Int["usage"] = (int?)value;
+            }
+        }
+        [Description("Profile")]
+        [DefaultValue(77)]
+        public profileEnum? profile
+        {
+            get
+            {
+                int? valueOrDefault = Options.Int["profile"];
+                if (!valueOrDefault.HasValue)
+                {
+                    return null;
+                }
+                return (profileEnum?)valueOrDefault;
+            }
+            set
+            {
+                Options.Int["profile"] = (int?)value;
+            }
+        }
+        /// <summary>
+        /// A stored 31 reads back as _3_1. A value such as 35 also casts and is returned as an
+        /// unnamed member.
+        /// </summary>
+        [Description("Profile Level")]
+        [DefaultValue(0)]
+        public levelEnum? level
+        {
+            get
+            {
+                int? valueOrDefault = Options.Int["level"];
+                if (!valueOrDefault.HasValue)
+                {
+                    return null;
+                }
+                return (levelEnum?)valueOrDefault;
+            }
+            set
+            {
+                Options.Int["level"] = (int?)value;
+            }
+        }
+        /// <summary>
+        /// The attribute default of 1 is speed, not balanced, which is 0.
+        /// </summary>
+        [Description("Quality Preference")]
+        [DefaultValue(1)]
+        public qualityEnum? quality
+        {
+            get
+            {
+                int? valueOrDefault = Options.Int["quality"];
+                if (!valueOrDefault.HasValue)
+                {
+                    return null;
+                }
+                return (qualityEnum?)valueOrDefault;
+            }
+            set
+            {
+                Options.Int["quality"] = (int?)value;
+            }
+        }
+        /// <summary>
+        /// The default of -1 matches no rcEnum member. Because the getter casts without checking, a
+        /// stored -1 comes back as an unnamed rcEnum value rather than null or one of the listed
+        /// methods.
+        /// </summary>
+        [Description("Rate Control Method")]
+        [DefaultValue(-1)]
+        public rcEnum? rc
+        {
+            get
+            {
+                int? valueOrDefault = Options.Int["rc"];
+                if (!valueOrDefault.HasValue)
+                {
+                    return null;
+                }
+                return (rcEnum?)valueOrDefault;
+            }
+            set
+            {
+                Options.Int["rc"] = (int?)value;
+            }
+        }
+        /// <summary>
+        /// The table stores boolean defaults as 0 and 1, while these attributes use false and true.
+        /// Both must change together.
+        /// </summary>
+        [Description("Enforce HRD")]
+        [DefaultValue(false)]
+        public bool? enforce_hrd
+        {
+            get
+            {
+                return Options.Bool["enforce_hrd"];
+            }
+            set
+            {
+                Options.Bool["enforce_hrd"] = value;
+            }
+        }
+        [Description("Filler Data Enable")]
+        [DefaultValue(false)]
+        public bool? filler_data
+        {
+            get
+            {
+                return Options.Bool["filler_data"];
+            }
+            set
+            {
+                Options.Bool["filler_data"] = value;
+            }
+        }
+        [Description("Enable VBAQ")]
+        [DefaultValue(false)]
+        public bool? vbaq
+        {
+            get
+            {
+                return Options.Bool["vbaq"];
+            }
+            set
+            {
+                Options.Bool["vbaq"] = value;
+            }
+        }
+        [Description("Rate Control Based Frame Skip")]
+        [DefaultValue(false)]
+        public bool? frame_skipping
+        {
+            get
+            {
+                return Options.Bool["frame_skipping"];
+            }
+            set
+            {
+                Options.Bool["frame_skipping"] = value;
+            }
+        }
+        /// <summary>
+        /// qp_i, qp_p and qp_b share ConstFlags1 and default to -1. The raw integer is read and
+        /// written with no range check in this class.
+        /// </summary>
+        [Description("Quantization Parameter for I-Frame")]
+        [DefaultValue(-1)]
+        public int? qp_i
+        {
+            get
+            {
+                return Options.Int["qp_i"];
+            }
+            set
+            {
+                Options.Int["qp_i"] = value;
+            }
+        }
+        [Description("Quantization Parameter for P-Frame")]
+        [DefaultValue(-1)]
+        public int? qp_p
+        {
+            get
+            {
+                return Options.Int["qp_p"];
+            }
+            set
+            {
+                Options.Int["qp_p"] = value;
+            }
+        }
+        [Description("Quantization Parameter for B-Frame")]
+        [DefaultValue(-1)]
+        public int? qp_b
+        {
+            get
+            {
+                return Options.Int["qp_b"];
+            }
+            set
+            {
+                Options.Int["qp_b"] = value;
+            }
+        }
+        [Description("Pre-Analysis Mode")]
+        [DefaultValue(false)]
+        public bool? preanalysis
+        {
+            get
+            {
+                return Options.Bool["preanalysis"];
+            }
+            set
+            {
+                Options.Bool["preanalysis"] = value;
+            }
+        }
+        /// <summary>
+        /// The size is in bits, not bytes. The default is 0.
+        /// </summary>
+        [Description("Maximum Access Unit Size for rate control (in bits)")]
+        [DefaultValue(0)]
+        public int? max_au_size
+        {
+            get
+            {
+                return Options.Int["max_au_size"];
+            }
+            set
+            {
+                Options.Int["max_au_size"] = value;
+            }
+        }
+        /// <summary>
+        /// The default is -1 in both the table and the attribute. The value is stored unchecked.
+        /// </summary>
+        [Description("Header Insertion Spacing")]
+        [DefaultValue(-1)]
+        public int? header_spacing
+        {
+            get
+            {
+                return Options.Int["header_spacing"];
+            }
+            set
+            {
+                Options.Int["header_spacing"] = value;
+            }
+        }
+        /// <summary>
+        /// Both B-picture delta QPs default to 4. Keep this attribute and the table entry equal
+        /// when changing either.
+        /// </summary>
+        [Description("B-Picture Delta QP")]
+        [DefaultValue(4)]
+        public int? bf_delta_qp
+        {
+            get
+            {
+                return Options.Int["bf_delta_qp"];
+            }
+            set
+            {
+                Options.Int["bf_delta_qp"] = value;
+            }
+        }
+        /// <summary>
+        /// bf_ref, me_half_pel and me_quarter_pel are the only switches that default to true (1 in
+        /// the table).
+        /// </summary>
+        [Description("Enable Reference to B-Frames")]
+        [DefaultValue(true)]
+        public bool? bf_ref
+        {
+            get
+            {
+                return Options.Bool["bf_ref"];
+            }
+            set
+            {
+                Options.Bool["bf_ref"] = value;
+            }
+        }
+        [Description("Reference B-Picture Delta QP")]
+        [DefaultValue(4)]
+        public int? bf_ref_delta_qp
+        {
+            get
+            {
+                return Options.Int["bf_ref_delta_qp"];
+            }
+            set
+            {
+                Options.Int["bf_ref_delta_qp"] = value;
+            }
+        }
+        [Description("Intra Refresh MBs Number Per Slot in Macroblocks")]
+        [DefaultValue(0)]
+        public int? intra_refresh_mb
+        {
+            get
+            {
+                return Options.Int["intra_refresh_mb"];
+            }
+            set
+            {
+                Options.Int["intra_refresh_mb"] = value;
+            }
+        }
+        /// <summary>
+        /// Reads and writes use the numeric codes, so cavlc stores 2 even though it is declared
+        /// before cabac.
+        /// </summary>
+        [Description("Coding Type")]
+        [DefaultValue(0)]
+        public coderEnum? coder
+        {
+            get
+            {
+                int? valueOrDefault = Options.Int["coder"];
+                if (!valueOrDefault.HasValue)
+                {
+                    return null;
+                }
+                return (coderEnum?)valueOrDefault;
+            }
+            set
+            {
+                Options.Int["coder"] = (int?)value;
+            }
+        }
+        [Description("Enable ME Half Pixel")]
+        [DefaultValue(true)]
+        public bool? me_half_pel
+        {
+            get
+            {
+                return Options.Bool["me_half_pel"];
+            }
+            set
+            {
+                Options.Bool["me_half_pel"] = value;
+            }
+        }
+        [Description("Enable ME Quarter Pixel")]
+        [DefaultValue(true)]
+        public bool? me_quarter_pel
+        {
+            get
+            {
+                return Options.Bool["me_quarter_pel"];
+            }
+            set
+            {
+                Options.Bool["me_quarter_pel"] = value;
+            }
+        }
+        [Description("Inserts AU Delimiter NAL unit")]
+        [DefaultValue(false)]
+        public bool? aud
+        {
+            get
+            {
+                return Options.Bool["aud"];
+            }
+            set
+            {
+                Options.Bool["aud"] = value;
+            }
+        }
+        [Description("Enable AMF logging to debug output")]
+        [DefaultValue(false)]
+        public bool? log_to_dbg
+        {
+            get
+            {
+                return Options.Bool["log_to_dbg"];
+            }
+            set
+            {
+                Options.Bool["log_to_dbg"] = value;
+            }
+        }
+    }
+}

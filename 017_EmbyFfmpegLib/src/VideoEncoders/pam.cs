@@ -1,0 +1,55 @@
+namespace Emby.Ffmpeg.Lib.VideoEncoders
+{
+    using Emby.Ffmpeg.Model.Enums;
+    using Emby.Ffmpeg.Model.Features.Encoders;
+    using Emby.Ffmpeg.Model.Options.Collections;
+    using Emby.Media.Model.Enums;
+    using Emby.Media.Model.Types;
+
+    /// <summary>
+    /// PAM (Portable AnyMap) image Video encoder.
+    /// </summary>
+    [System.Serializable]
+    public sealed class pam : VideoEncoderBase
+    {
+		private const string ConstKey = "pam";
+		private const string ConstDescription = "PAM (Portable AnyMap) image";
+		private const GeneralCaps ConstGeneralCaps = (GeneralCaps)2;
+		private const ThreadingCaps ConstThreadingCaps = 0;
+
+		/// <summary>
+		/// An empty array rather than null, so code enumerating this encoder's hardware devices
+		/// finds none instead of a null reference.
+		/// </summary>
+		private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];
+
+		/// <summary>
+		/// The four BE formats (RGB48BE, RGBA64BE, GRAY16BE, YA16BE) are tagged Endian.Big and the
+		/// rest Endian.Native. Keep each tag matching the byte order in its format name.
+		/// </summary>
+		private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
+		{
+			new PixelFormat(ColorFormats.AV_PIX_FMT_RGB24, Endian.Native),
+			new PixelFormat(ColorFormats.AV_PIX_FMT_RGBA, Endian.Native),
+			new PixelFormat(ColorFormats.AV_PIX_FMT_RGB48BE, Endian.Big),
+			new PixelFormat(ColorFormats.AV_PIX_FMT_RGBA64BE, Endian.Big),
+			new PixelFormat(ColorFormats.AV_PIX_FMT_GRAY8, Endian.Native),
+			new PixelFormat(ColorFormats.AV_PIX_FMT_YA8, Endian.Native),
+			new PixelFormat(ColorFormats.AV_PIX_FMT_GRAY16BE, Endian.Big),
+			new PixelFormat(ColorFormats.AV_PIX_FMT_YA16BE, Endian.Big),
+			new PixelFormat(ColorFormats.AV_PIX_FMT_MONOBLACK, Endian.Native),
+		};
+
+		/// <summary>
+		/// Constructors the pam class.
+		/// </summary>
+		public pam()
+        : base("pam", "PAM (Portable AnyMap) image", ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions)
+        { }
+
+		/// <summary>
+		/// Gets the option definitions of the pam class.
+		/// </summary>
+		public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Encoders;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Media.Model.Enums;
+using Emby.Media.Model.Types;
+
+namespace Emby.Ffmpeg.Lib.VideoEncoders
+{
+    /// <summary>
+    /// Class r210.
+    /// </summary>
+    [Serializable]
+    public sealed class r210 : VideoEncoderBase
+    {
+        /// <summary>
+        /// Os the m_ const key
+        /// </summary>
+        private const string ConstKey = "r210";
+
+        /// <summary>
+        /// Os the m_ const description
+        /// </summary>
+        private const string ConstDescription = "Uncompressed RGB 10-bit";
+
+        /// <summary>
+        /// Os the m_ const general caps
+        /// </summary>
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.ExperimentalSupport;
+
+        /// <summary>
+        /// Os the m_ const threading caps
+        /// </summary>
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
+        /// <summary>
+        /// Os the m_ const hw devices
+        /// </summary>
+        private static readonly HardwareDevice[] ConstHwDevices =
+        {
+        };
+
+        /// <summary>
+        /// Os the m_ const pixel formats
+        /// </summary>
+        private static readonly PixelFormat[] ConstPixelFormats =
+        {
+        new PixelFormat(ColorFormats.AV_PIX_FMT_GBRP10LE, Endian.Little)            };
+
+        /// <summary>
+        /// Gets the option definitions.
+        /// </summary>
+        /// <value>The option definitions.</value>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
+        {
+        };
+
+        #region Properties
+
+        #endregion
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="r210"/> class.
+        /// </summary>
+        public r210() : base(ConstKey,
+            ConstDescription,
+            ConstGeneralCaps,
+            ConstThreadingCaps,
+            ConstHwDevices,
+            ConstPixelFormats,
+            OptionDefinitions)
+        {
+        }
+    }
+}

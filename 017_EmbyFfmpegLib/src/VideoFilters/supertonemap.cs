@@ -1,0 +1,83 @@
+using System;
+using System.ComponentModel;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Filters;
+using Emby.Ffmpeg.Model.Features.Filters.Pins;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+
+namespace Emby.Ffmpeg.Lib.VideoFilters
+{
+    /// <summary>
+    /// HDR tone mapping with Nv12 frames in and out. Slice threading is on; timeline and commands
+    /// are off.
+    /// </summary>
+    [Serializable]
+    public sealed class supertonemap : VideoFilterBase
+    {
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+        private const String ConstKey = "supertonemap";
+        private const String ConstDescription = "Fast conversion to/from different dynamic ranges";
+        private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, new Media.Model.Enums.ColorFormats[] { Media.Model.Enums.ColorFormats.Nv12 }) };
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, new Media.Model.Enums.ColorFormats[] { Media.Model.Enums.ColorFormats.Nv12 }) };
+        private const Boolean ConstSliceThreading = true;
+        private const Boolean ConstTimeline = false;
+        private const Boolean ConstCommands = false;
+        public supertonemap()
+            : base("supertonemap", "Fast conversion to/from different dynamic ranges", ConstInputs, ConstOutputs, true, false, false, OptionDefinitions)
+        {
+        }
+        /// <summary>
+        /// The tonemap default 7 is bt2390 in tonemapEnum. Each ConstValue carries its enum member,
+        /// so each name, enum member and stored int form one mapping. desat is bounded to 0–10 with
+        /// a default of 2, and peak to 0–1000 with a default of 0. param has no bounds and defaults
+        /// to null.
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
+        {
+            new OptionDefInt("tonemap", "Tonemap algorithm selection", 7, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam){ConstValues = new Object[]{new ConstValue("none", "Do not apply any tone map.", tonemapEnum.none), new ConstValue("linear", "Do a linear tone map with TONEMAP_PARAM as constant coefficient.", tonemapEnum.linear), new ConstValue("gamma", "Like linear, but also raise the value to the power of (1 / TONEMAP_PARAM).", tonemapEnum.gamma), new ConstValue("clip", "Like linear, but also clip values greater than (1 / TONEMAP_PARAM).", tonemapEnum.clip), new ConstValue("reinhard", "Local tone map using reinhard operator. Higher value of TONEMAP_PARAM will retain more detail and will also increase the average brightness of the output.", tonemapEnum.reinhard), new ConstValue("hable", "Use the 6-parameter filmic operator from John Hable. The TONEMAP_PARAM gives the percentage of linear blend to apply to the output (i.e. 0.0 is full Hable, 1.0 is almost same as input). This preserves more details in the dark and saturated regions compared to Reinhard while having a less contrasty image.", tonemapEnum.hable), new ConstValue("mobius", "Similar to hable, however with a different adjustment formula.", tonemapEnum.mobius), new ConstValue("bt2390", "ITU BT.2390 EETF", tonemapEnum.bt2390)}},
+            new OptionDefDouble("param", "Tonemap parameter", null, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
+            new OptionDefDouble("desat", "Desaturation strength", 2, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam){Min = 0, Max = 10},
+            new OptionDefDouble("peak", "Signal peak override", 0, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam){Min = 0, Max = 1000},
+        };
+        /// <summary>
+        /// The cast from int? to tonemapEnum? does not validate, so a stored int outside 0–7 comes
+        /// back as an unnamed enum value rather than an error. Null maps to null in both
+        /// directions.
+        /// </summary>
+        [Description("Tonemap algorithm selection")]
+        [DefaultValue(7)]
+        public tonemapEnum? tonemap { get => (tonemapEnum?)Options.Int["tonemap"]; set => Options.Int["tonemap"] = (int?)value; }
+        [Description("Tonemap parameter")]
+        public double? param { get => Options.Double["param"]; set => Options.Double["param"] = value; }
+        [Description("Desaturation strength")]
+        [DefaultValue(2)]
+        public double? desat { get => Options.Double["desat"]; set => Options.Double["desat"] = value; }
+        [Description("Signal peak override")]
+        [DefaultValue(0)]
+        public double? Peak { get => Options.Double["peak"]; set => Options.Double["peak"] = value; }
+        /// <summary>
+        /// These numbers are what the "tonemap" option stores. The definition's default 7 and
+        /// DefaultValue(7) both mean bt2390, so renumbering changes the meaning of stored settings.
+        /// </summary>
+        public enum tonemapEnum
+        {
+            [Description("The none value")]
+            none = 0,
+            [Description("The linear value")]
+            linear = 1,
+            [Description("The gamma value")]
+            gamma = 2,
+            [Description("The clip value")]
+            clip = 3,
+            [Description("The reinhard value")]
+            reinhard = 4,
+            [Description("The hable value")]
+            hable = 5,
+            [Description("The mobius value")]
+            mobius = 6,
+            [Description("The bt2390 value")]
+            bt2390 = 7,
+        }
+    }
+}

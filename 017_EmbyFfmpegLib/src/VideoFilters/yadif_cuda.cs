@@ -1,0 +1,170 @@
+using System.ComponentModel;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Filters;
+using Emby.Ffmpeg.Model.Features.Filters.Pins;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Ffmpeg.Model.Options.Indexers;
+using System;
+using Emby.Media.Model.Enums;
+using Emby.Media.Model.Types;
+
+namespace Emby.Ffmpeg.Lib.VideoFilters {
+    /// <summary>
+    /// CUDA variant of yadif. It takes the same three options, but both pins accept only a single
+    /// format.
+    /// </summary>
+    [Serializable]
+    public sealed class yadif_cuda : VideoFilterBase
+    {
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const string ConstKey = @"yadif_cuda";
+        private const string ConstDescription = @"Deinterlace CUDA frames";
+        /// <summary>
+        /// Input and output name the same single format, so frames are never converted between
+        /// pins.
+        /// </summary>
+        private static readonly InputPin[] ConstInputs = {
+            new VideoInputPin("default", 0, new ColorFormats[] { (ColorFormats) 84 })
+        };
+        private static readonly OutputPin[] ConstOutputs = {
+            new VideoOutputPin("default", 0, new ColorFormats[] { (ColorFormats) 84 })
+        };
+        /// <summary>
+        /// Unlike yadif, slice threading is off here, while timeline support stays on.
+        /// </summary>
+        private const bool ConstSliceThreading = false;
+        private const bool ConstTimeline = true;
+        private const bool ConstCommands = false;
+
+        public yadif_cuda()
+            : base(
+                ConstKey,
+                ConstDescription,
+                ConstInputs,
+                ConstOutputs,
+                ConstSliceThreading,
+                ConstTimeline,
+                ConstCommands,
+                OptionDefinitions)
+        {
+        }
+
+        /// <summary>
+        /// This mirrors yadif's definitions key for key. If the two are edited, keep ranges,
+        /// defaults and item numbers in step.
+        /// </summary>
+        public static OptionDefCollection OptionDefinitions {
+            get;
+        } = new OptionDefCollection
+            {
+                new OptionDefEnum(
+                    key: @"mode",
+                    description: @"specify the interlacing mode",
+                    defaultValue: 0,
+                    flags: ConstFlags1,
+                    min: 0,
+                    max: 3,
+                    type: null,
+                    items: new EnumValueCollection
+                           {
+                               { 0, @"send_frame", @"send one frame for each frame", ConstFlags1 },
+                               { 1, @"send_field", @"send one frame for each field", ConstFlags1 },
+                               { 2, @"send_frame_nospatial", @"send one frame for each frame, but skip spatial interlacing check", ConstFlags1 },
+                               { 3, @"send_field_nospatial", @"send one frame for each field, but skip spatial interlacing check", ConstFlags1 }
+                           }),
+                new OptionDefEnum(
+                    key: @"parity",
+                    description: @"specify the assumed picture field parity",
+                    defaultValue: -1,
+                    flags: ConstFlags1,
+                    min: -1,
+                    max: 1,
+                    type: null,
+                    items: new EnumValueCollection
+                           {
+                               { 0, @"tff", @"assume top field first", ConstFlags1 },
+                               { 1, @"bff", @"assume bottom field first", ConstFlags1 },
+                               { -1, @"auto", @"auto detect parity", ConstFlags1 }
+                           }),
+                new OptionDefEnum(
+                    key: @"deint",
+                    description: @"specify which frames to deinterlace",
+                    defaultValue: 0,
+                    flags: ConstFlags1,
+                    min: 0,
+                    max: 1,
+                    type: null,
+                    items: new EnumValueCollection
+                           {
+                               { 0, @"all", @"deinterlace all frames", ConstFlags1 },
+                               { 1, @"interlaced", @"only deinterlace frames marked as interlaced", ConstFlags1 }
+                           })
+            };
+
+        /// <summary>
+        /// The nullable getter returns null when the option is unset; DefaultValue does not fill it
+        /// in.
+        /// </summary>
+        [Description(@"Specify the interlacing mode")]
+        [DefaultValue(0)]
+        public modeEnum? mode {
+            get => (modeEnum?)Options.Int[@"mode"];
+            set => Options.Int[@"mode"] = (int?)value;
+        }
+
+        [Description(@"Specify the assumed picture field parity")]
+        [DefaultValue(-1)]
+        public parityEnum? parity {
+            get => (parityEnum?)Options.Int[@"parity"];
+            set => Options.Int[@"parity"] = (int?)value;
+        }
+
+        [Description(@"Specify which frames to deinterlace")]
+        [DefaultValue(0)]
+        public deintEnum? deint {
+            get => (deintEnum?)Options.Int[@"deint"];
+            set => Options.Int[@"deint"] = (int?)value;
+        }
+
+        public enum modeEnum
+        {
+            [Description(@"Send one frame for each frame")]
+            send_frame,
+
+            [Description(@"Send one frame for each field")]
+            send_field,
+
+            [Description(@"Send one frame for each frame, but skip spatial interlacing check")]
+            send_frame_nospatial,
+
+            [Description(@"Send one frame for each field, but skip spatial interlacing check")]
+            send_field_nospatial
+        }
+
+        /// <summary>
+        /// auto = -1 is explicit, so tff and bff keep 0 and 1 even though auto is listed last.
+        /// </summary>
+        public enum parityEnum
+        {
+            [Description(@"Assume top field first")]
+            tff,
+
+            [Description(@"Assume bottom field first")]
+            bff,
+
+            [Description(@"Auto detect parity")]
+            auto = -1
+        }
+
+        public enum deintEnum
+        {
+            [Description(@"Deinterlace all frames")]
+            all,
+
+            [Description(@"Only deinterlace frames marked as interlaced")]
+            interlaced
+        }
+
+        }
+}

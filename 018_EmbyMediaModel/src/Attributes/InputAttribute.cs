@@ -1,0 +1,17 @@
+using System;
+
+namespace Emby.Media.Model.Attributes
+{
+    /// <summary>
+    /// A marker on a field that carries no value; its presence alone counts.
+    /// </summary>
+    [AttributeUsage(
+        AttributeTargets.Field,
+        AllowMultiple = false)]
+    public class InputAttribute : Attribute
+    {
+        public InputAttribute()
+        {
+        }
+    }
+}

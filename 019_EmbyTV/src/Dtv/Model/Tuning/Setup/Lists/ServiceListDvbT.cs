@@ -1,0 +1,14 @@
+using System;
+using System.Xml.Serialization;
+using Emby.TV.Dtv.Model.Tuning;
+
+namespace Emby.TV.Dtv.Model.Tuning.Setup.Lists
+{
+    public sealed class ServiceListDvbT : ServiceListBase<DvbTerrestrialService, TuningInfoDvbT, TransponderListDvbT>
+    {
+        /// <summary>
+        /// Returns its own type so that SaveToXmlFile writes this class as the root.
+        /// </summary>
+        public override Type SerializationType => typeof(ServiceListDvbT);
+    }
+}

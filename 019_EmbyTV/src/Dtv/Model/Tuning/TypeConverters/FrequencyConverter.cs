@@ -1,0 +1,44 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+
+namespace Emby.TV.Dtv.Model.Tuning.TypeConverters
+{
+	public class FrequencyConverter : TypeConverter
+	{
+		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+		{
+			return sourceType == typeof(long) || sourceType == typeof(string);
+		}
+
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			return destinationType == typeof(long) || destinationType == typeof(string);
+		}
+
+		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+		{
+			if (value is string str)
+			{
+				// Separators and unit suffixes are removed before parsing, so "11,778,000 Hz"
+				// produced by ConvertTo reads back as 11778000. Any other leftover text makes
+				// long.Parse throw FormatException.
+				str = str.RemoveAndTrim(new[] { ".", ",", ";", ":", "khz", "kHz", "KHz", "hz", "Hz", "HZ" });
+				return long.Parse(str);
+			}
+			return base.ConvertFrom(context, culture, value);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+		{
+			if (destinationType == typeof(string))
+			{
+				// The group separator comes from the current culture, for example "11,778,000 Hz".
+				if (value is long n)
+					return $"{n:N0} Hz";
+				return value.ToString();
+			}
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+}

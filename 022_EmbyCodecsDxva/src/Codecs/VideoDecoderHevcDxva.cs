@@ -1,0 +1,59 @@
+using Emby.Codecs.Dxva.Interfaces;
+using Emby.Ffmpeg.Lib.VideoDecoders;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Media.Model.Enums;
+using Emby.Media.Model.Types;
+using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
+using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
+using System.Linq;
+
+namespace Emby.Codecs.Dxva.Codecs;
+
+/// <summary>
+///     A DirectX video codec for HEVC video codec with profile and levels.
+/// </summary>
+public sealed class VideoDecoderHevcDxva : VideoDecoderHevcBase, IDxvaCodec, IHasVideoDecoderBehavior
+{
+    /// <summary>
+    /// Only the main HEVC level list is passed; this DXVA2 variant takes no high-profile list.
+    /// </summary>
+    public VideoDecoderHevcDxva(IDxvaCodecInfo dxvaCodecInfo, HevcProfileWithLevelList profilesWithLevel)
+        : base(dxvaCodecInfo.DeviceInfo, profilesWithLevel, dxvaCodecInfo.CommandGenerator)
+    {
+        Name = dxvaCodecInfo.Name;
+        SecondaryFrameworkCodec = dxvaCodecInfo.SecondaryCodecTag;
+        DxvaCodecInfo = dxvaCodecInfo;
+        Description = dxvaCodecInfo.Description;
+
+        // ToList takes a snapshot, so later changes to the source sequence are not seen here.
+        SupportedColorFormats = dxvaCodecInfo.ColorFormats.ToList().AsReadOnly();
+
+        IsEnabledByDefault = Dxva.DxvaDecodersEnableByDefault;
+        // The adapter index is subtracted from the base, so with base B, adapter 2 gets B - 2.
+        DefaultPriority = Dxva.DxvaDecodersDefaultBasePriority - dxvaCodecInfo.DeviceInfo.Adapter;
+    }
+
+    public override bool IsEnabledByDefault { get; }
+
+    public override int DefaultPriority { get; }
+
+    public IDxvaCodecInfo DxvaCodecInfo { get; }
+
+    public override VideoDecoderBase CreateFfmpegDecoder()
+    {
+        return new hevc();
+    }
+
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.DxVa;
+
+    public override string FrameworkCodec => "hevc_dxva2";
+
+    public override string SecondaryFrameworkCodec { get; }
+
+    public override bool IsHardwareCodec => true;
+
+    /// <summary>
+    /// Each access builds a new DxVaDecoderBehavior.
+    /// </summary>
+    IVideoDecoderBehavior IHasVideoDecoderBehavior.Behavior => new DxVaDecoderBehavior();
+}

@@ -1,0 +1,60 @@
+using Emby.Codecs.Dxva.Interfaces;
+using Emby.Ffmpeg.Lib.VideoDecoders;
+using Emby.Ffmpeg.Model.Features.Decoders;
+using Emby.Media.Model.Enums;
+using Emby.Media.Model.Types;
+using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
+using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
+using System.Linq;
+
+namespace Emby.Codecs.Dxva.CodecsDx11;
+
+/// <summary>
+///     A DirectX video codec for AV1 video codec with profile and levels.
+/// </summary>
+public sealed class VideoDecoderAv1Dx11va : VideoDecoderAv1Base, IDxvaCodec, IHasVideoDecoderBehavior
+{
+    /// <summary>
+    /// Name, tag and description come from the probed codec info. The base class takes the device
+    /// info and the command generator.
+    /// </summary>
+    public VideoDecoderAv1Dx11va(IDxvaCodecInfo dxvaCodecInfo, Av1ProfileWithLevelList profilesWithLevel)
+        : base(profilesWithLevel, dxvaCodecInfo.DeviceInfo, dxvaCodecInfo.CommandGenerator)
+    {
+        Name = dxvaCodecInfo.Name;
+        SecondaryFrameworkCodec = dxvaCodecInfo.SecondaryCodecTag;
+        DxvaCodecInfo = dxvaCodecInfo;
+        Description = dxvaCodecInfo.Description;
+
+        // ToList takes a snapshot, so later changes to the source sequence are not seen here.
+        SupportedColorFormats = dxvaCodecInfo.ColorFormats.ToList().AsReadOnly();
+
+        IsEnabledByDefault = Dx11va.Dx11vaDecodersEnableByDefault;
+        // The adapter index is subtracted from the base, so with base B, adapter 2 gets B - 2.
+        DefaultPriority = Dx11va.Dx11vaDecodersDefaultBasePriority - dxvaCodecInfo.DeviceInfo.Adapter;
+    }
+
+    public override bool IsEnabledByDefault { get; }
+
+    public override int DefaultPriority { get; }
+
+    public IDxvaCodecInfo DxvaCodecInfo { get; }
+
+    public override VideoDecoderBase CreateFfmpegDecoder()
+    {
+        return new av1();
+    }
+
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Dx11Va;
+
+    public override string FrameworkCodec => "av1_d3d11va";
+
+    public override string SecondaryFrameworkCodec { get; }
+
+    public override bool IsHardwareCodec => true;
+
+    /// <summary>
+    /// Each access builds a new behavior instance.
+    /// </summary>
+    IVideoDecoderBehavior IHasVideoDecoderBehavior.Behavior => new Dx11VaDecoderBehavior();
+}

@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using System.Linq;
+using Emby.Media.Model.Streams;
+
+namespace Emby.Ffmpeg.Model.Containers
+{
+  /// <summary>
+  /// Base for a media source with its tracks; track lists keep the order given at construction, so
+  /// the first and second of each kind depend on it.
+  /// </summary>
+  public abstract class StreamContainerBase
+  {
+    private readonly List<StreamBase> streams;
+
+    /// <summary>
+    /// The input is copied, so later changes to the caller's sequence do not reach this container.
+    /// </summary>
+    protected StreamContainerBase(IEnumerable<StreamBase> streams) => this.streams = streams.ToList();
+
+    protected StreamContainerBase() => this.streams = new List<StreamBase>();
+
+    public string Protocol { get; set; }
+
+    public string Url { get; set; }
+
+    public string ContainerFormat { get; set; }
+
+    /// <summary>
+    /// Each read builds a new copy, so callers cannot alter the stored tracks.
+    /// </summary>
+    public IReadOnlyList<StreamBase> Streams => this.streams.ToList().AsReadOnly();
+
+    public IReadOnlyList<VideoStream> VideoStreams => this.streams.OfType<VideoStream>().ToList().AsReadOnly();
+
+    public IReadOnlyList<AudioStream> AudioStreams => this.streams.OfType<AudioStream>().ToList().AsReadOnly();
+
+    public IReadOnlyList<SubtitleStream> SubtitleStreams => this.streams.OfType<SubtitleStream>().ToList().AsReadOnly();
+
+    /// <summary>
+    /// Null, not an exception, when no track of that kind exists; each read rebuilds the filtered
+    /// list.
+    /// </summary>
+    public VideoStream VideoStream0 => this.VideoStreams.Count > 0 ? this.VideoStreams[0] : (VideoStream) null;
+
+    public AudioStream AudioStream0 => this.AudioStreams.Count > 0 ? this.AudioStreams[0] : (AudioStream) null;
+
+    public AudioStream AudioStream1 => this.AudioStreams.Count > 1 ? this.AudioStreams[1] : (AudioStream) null;
+
+    public SubtitleStream SubtitleStream0 => this.SubtitleStreams.Count > 0 ? this.SubtitleStreams[0] : (SubtitleStream) null;
+
+    public SubtitleStream SubtitleStream1 => this.SubtitleStreams.Count > 1 ? this.SubtitleStreams[1] : (SubtitleStream) null;
+
+    public override string ToString()
+    {
+      List<string> list = this.streams.Select<StreamBase, string>(new System.Func<StreamBase, string>(StreamContainerBase.FormatStream)).ToList<string>();
+      list.Insert(0, "  Streams:");
+      string str = string.Join(System.Environment.NewLine, (IEnumerable<string>) list);
+      // The header line ends with "\n" while stream lines use Environment.NewLine.
+      return string.Format("Protocol: {0}, Url: {1}, ContainerFormat: {2}", (object) this.Protocol, (object) this.Url, (object) this.ContainerFormat) + "\n" + str;
+    }
+
+    private static string FormatStream(StreamBase stream) => string.Format("    #{0}: {1} - {2}", (object) stream.Index, (object) stream.StreamType, (object) stream.CodecName);
+  }
+}
