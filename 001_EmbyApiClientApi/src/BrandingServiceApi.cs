@@ -19,7 +19,7 @@ namespace Emby.ApiClient.Api
         /// using an ApiClient object
         /// </summary>
         /// <param name="apiClient">an instance of ApiClient</param>
-        public BrandingServiceApi(ApiClient apiClient)
+        public BrandingServiceApi(Client.ApiClient apiClient)
         {
             // Not null-checked; a null client fails only when an operation is called.
             this.ApiClient = apiClient; 
@@ -48,7 +48,7 @@ namespace Emby.ApiClient.Api
         /// Gets the instance of the APIClient
         /// </summary>
         /// <value>The API client.</value>              
-        public ApiClient ApiClient {get;} 
+        public Client.ApiClient ApiClient {get;} 
         #region Operations
 
 

@@ -16,7 +16,7 @@ namespace Emby.ApiClient.Api
     /// Initializes a new instance of the <see cref="DynamicHlsServiceApi"/> class.
     /// </summary>
     /// <param name="apiClient"> an instance of ApiClient</param>
-        public DynamicHlsServiceApi(ApiClient apiClient)
+        public DynamicHlsServiceApi(Client.ApiClient apiClient)
         {
             // Precondition: apiClient and its RestClient must be non-null. Every request method
             // dereferences ApiClient.RestClient, and nothing here checks it, so a null client only
@@ -44,7 +44,7 @@ namespace Emby.ApiClient.Api
         /// Gets the API client.
         /// </summary>
         /// <value>An instance of the ApiClient</value>
-        public ApiClient ApiClient {get;}
+        public Client.ApiClient ApiClient {get;}
 
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Emby.ApiClient.Api
         /// using Configuration object
         /// </summary>
         /// <param name="apiClient">An instance of ApiClient</param>
-        public ItemsServiceApi(ApiClient apiClient)
+        public ItemsServiceApi(Client.ApiClient apiClient)
         {
             // Every request built below goes through this client's RestClient, so the base URL and
             // any default headers or authentication come from the instance passed in here.
@@ -38,7 +38,7 @@ namespace Emby.ApiClient.Api
         /// Gets an instance of the ApiClient being used by this API client.
         /// </summary>
         /// <value>An instance of the ApiClient</value>
-        public ApiClient ApiClient {get; private set;}
+        public Client.ApiClient ApiClient {get; private set;}
 
         /// <summary>
         /// Gets items based on a query. 

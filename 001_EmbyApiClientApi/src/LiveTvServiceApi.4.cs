@@ -13,13 +13,6 @@ namespace Emby.ApiClient.Api
   public partial class LiveTvServiceApi : IApiAccessor
   {
 
-    /// <summary>
-    /// Set only outside this file and never reassigned here. Both methods dereference it on every
-    /// call, so a null value throws NullReferenceException. That happens at the first non-null
-    /// argument, or at the send step if every argument is null.
-    /// </summary>
-    public Client.ApiClient ApiClient { get; }
-
     /// <param name="channelIds">Filter by channels that belong to a given channel. The channel type must be provided. (optional)</param>
     /// <param name="artistType">Optional filter by artist type. Allows multiple, comma delimited. (optional)</param>
     /// <param name="maxOfficialRating">Optional filter by maximum official rating (PG, PG-13, TV-MA, etc). (optional)</param>

@@ -1,7 +1,6 @@
 using RestSharp;
 using Emby.ApiClient.Client;
 using Emby.ApiClient.Model;
-using ServiceStack.Text;
 using System.Collections.Generic;
 
 namespace Emby.ApiClient.Api

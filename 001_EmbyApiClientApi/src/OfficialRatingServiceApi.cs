@@ -15,7 +15,7 @@ namespace Emby.ApiClient.Api
         /// Initializes a new instance of the <see cref="OfficialRatingServiceApi"/> class.
         /// </summary>
         /// <param name="apiClient"> an instance of ApiClient</param>
-        public OfficialRatingServiceApi(ApiClient apiClient)
+        public OfficialRatingServiceApi(Client.ApiClient apiClient)
         {
             // The client is stored as given, with no null check. A null here is not caught until
             // GetBasePath or GetOfficialratings dereferences it and throws NullReferenceException.
@@ -34,7 +34,7 @@ namespace Emby.ApiClient.Api
         /// Gets the <see cref="Emby.ApiClient.Client.ApiClient"/> for making HTTP requests.
         /// </summary>
         /// <value>An instance of the ApiClient</value>
-        public ApiClient ApiClient { get; }
+        public Client.ApiClient ApiClient { get; }
 
         /// <summary>
         /// Gets a list of official ratings for items contained in the library.

@@ -15,7 +15,7 @@ namespace Emby.ApiClient.Api
         /// Initializes a new instance of the <see cref="ScheduledTaskServiceApi"/> class
         /// </summary>
         /// <param name="apiClient"> an instance of ApiClient</param>
-        public ScheduledTaskServiceApi(ApiClient apiClient)
+        public ScheduledTaskServiceApi(Client.ApiClient apiClient)
         {
             // Stored as given, and every call in this class sends its request through this
             // client's RestClient.
@@ -32,7 +32,7 @@ namespace Emby.ApiClient.Api
             return this.ApiClient.RestClient.Options.BaseUrl?.ToString();
         }
 
-        public ApiClient ApiClient { get; }
+        public Client.ApiClient ApiClient { get; }
 
         /// <exception cref="ApiException">Thrown when fails to make API call</exception>
         /// <param name="id"></param>

@@ -9,12 +9,6 @@ namespace Emby.ApiClient.Api
 {
 public partial class TagServiceApi : IApiAccessor
 {
-    /// <summary>
-    /// Only read here, never assigned in the lines shown. Every query parameter is rendered through
-    /// its ParameterToString, and the request is sent through its RestClient. So whatever base
-    /// address, authentication and serializer settings that client holds apply to each call.
-    /// </summary>
-    public Client.ApiClient ApiClient { get; }
     /// <param name="minIndexNumber">
     /// Optional filter by minimum index number.
     /// </param>

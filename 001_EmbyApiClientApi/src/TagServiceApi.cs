@@ -10,7 +10,7 @@ namespace Emby.ApiClient.Api
     /// <summary>
     /// Represents a collection of functions to interact with the API endpoints
     /// </summary>
-    public class TagServiceApi : Emby.ApiClient.Client.IApiAccessor
+    public partial class TagServiceApi : Emby.ApiClient.Client.IApiAccessor
     {
         /// <summary>
         /// Holds the given client as is; every call made by this class goes through its RestClient,

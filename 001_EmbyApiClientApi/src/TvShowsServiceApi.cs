@@ -18,7 +18,7 @@ namespace Emby.ApiClient.Api
         /// Initializes a new instance of the <see cref="TvShowsServiceApi"/> class
         /// </summary>
         /// <param name="apiClient">An instance of ApiClient</param>
-        public TvShowsServiceApi(ApiClient apiClient)
+        public TvShowsServiceApi(Client.ApiClient apiClient)
         {
             // The client is stored as given and shared by every call, so all requests use its
             // RestClient, base URL and settings.
@@ -40,7 +40,7 @@ namespace Emby.ApiClient.Api
         /// Gets the API client.
         /// </summary>
         /// <value>An instance of the ApiClient</value>
-        public ApiClient ApiClient {get;}
+        public Client.ApiClient ApiClient {get;}
         /// <summary>
         /// Gets a list of episodes for a tv season
         /// </summary>

@@ -1,8 +1,14 @@
 #nullable disable
 
+using System;
 using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using MediaBrowser.Controller.Api;
+using MediaBrowser.Controller.Configuration;
 using MediaBrowser.Controller.Net;
 using MediaBrowser.Model.Configuration;
+using MediaBrowser.Model.Serialization;
 using MediaBrowser.Model.Services;
 
 namespace Emby.Api;
@@ -75,4 +81,73 @@ public sealed class UpdateNamedConfiguration : IRequiresRequestStream, IReturnVo
     /// </summary>
     /// <value>The request stream.</value>
     public Stream RequestStream { get; set; }
+}
+
+public sealed class SystemService : BaseApiService
+{
+    private readonly IServerConfigurationManager _configurationManager;
+    private readonly IJsonSerializer _jsonSerializer;
+
+    public SystemService(IServerConfigurationManager configurationManager, IJsonSerializer jsonSerializer)
+    {
+        _configurationManager = configurationManager;
+        _jsonSerializer = jsonSerializer;
+    }
+
+    public object Get(GetConfiguration request)
+    {
+        return ToOptimizedResult(_configurationManager.Configuration);
+    }
+
+    public object Get(GetNamedConfiguration request)
+    {
+        return ToOptimizedResult(_configurationManager.GetConfiguration(request.Key));
+    }
+
+    /// <summary>
+    /// Every server configuration property takes the posted value.
+    /// </summary>
+    public void Post(UpdateConfiguration request)
+    {
+        var configuration = _configurationManager.Configuration;
+
+        foreach (var property in typeof(ServerConfiguration).GetProperties().Where(i => i.CanWrite))
+        {
+            property.SetValue(configuration, property.GetValue(request));
+        }
+
+        _configurationManager.SaveConfiguration();
+    }
+
+    /// <summary>
+    /// Only the properties that the posted JSON object names take its values; names match
+    /// ignoring case.
+    /// </summary>
+    public void Post(UpdatePartialConfiguration request)
+    {
+        var body = (JsonObject)JsonNode.Parse(request.RequestStream);
+        var configuration = _configurationManager.Configuration;
+
+        foreach (var property in typeof(ServerConfiguration).GetProperties().Where(i => i.CanWrite))
+        {
+            var value = body.FirstOrDefault(i => string.Equals(i.Key, property.Name, StringComparison.OrdinalIgnoreCase));
+
+            if (value.Key != null)
+            {
+                property.SetValue(configuration, _jsonSerializer.DeserializeFromString(value.Value?.ToJsonString() ?? "null", property.PropertyType));
+            }
+        }
+
+        _configurationManager.SaveConfiguration();
+    }
+
+    /// <summary>
+    /// The body is read as the type of the named configuration.
+    /// </summary>
+    public void Post(UpdateNamedConfiguration request)
+    {
+        var type = _configurationManager.GetConfiguration(request.Key).GetType();
+
+        _configurationManager.SaveConfiguration(request.Key, _jsonSerializer.DeserializeFromStream(request.RequestStream, type));
+    }
 }

@@ -24,6 +24,49 @@ using Series = MediaBrowser.Controller.Entities.TV.Series;
 
 namespace Emby.Api
 {
+    [Route("/Shows/NextUp", "GET", Summary = "Gets a list of next up episodes")]
+    public sealed class GetNextUpEpisodes : BaseItemsRequest, IReturn<QueryResult<BaseItemDto>>
+    {
+        public string SeriesId { get; set; }
+
+        public bool LegacyNextUp { get; set; }
+    }
+
+    [Route("/Shows/Upcoming", "GET", Summary = "Gets a list of upcoming episodes")]
+    public sealed class GetUpcomingEpisodes : BaseItemsRequest, IReturn<QueryResult<BaseItemDto>>
+    {
+    }
+
+    [Route("/Shows/Missing", "GET", Summary = "Gets a list of missing episodes")]
+    public sealed class GetMissingEpisodes : BaseItemsRequest, IReturn<QueryResult<BaseItemDto>>
+    {
+        public bool IncludeUnaired { get; set; }
+
+        public bool IncludeSpecials { get; set; }
+    }
+
+    [Route("/Shows/{Id}/Seasons", "GET", Summary = "Gets seasons for a tv series")]
+    public sealed class GetSeasons : BaseItemsRequest, IReturn<QueryResult<BaseItemDto>>
+    {
+        public string Id { get; set; }
+    }
+
+    [Route("/Shows/{Id}/Episodes", "GET", Summary = "Gets episodes for a tv season")]
+    public sealed class GetEpisodes : BaseItemsRequest, IReturn<QueryResult<BaseItemDto>>
+    {
+        public string Id { get; set; }
+
+        public int? Season { get; set; }
+
+        public string SeasonId { get; set; }
+    }
+
+    [Route("/Shows/{Id}/Orders", "GET", Summary = "Gets the episode orders of a tv series")]
+    public sealed class GetOrders : IReturn<NameIdPair[]>
+    {
+        public string Id { get; set; }
+    }
+
     /// <summary>
     /// Every endpoint here needs an authenticated caller. Per-user checks happen inside each
     /// handler, and only when a user resolves.

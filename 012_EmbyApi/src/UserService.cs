@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using MediaBrowser.Common.Extensions;
 using MediaBrowser.Controller.Configuration;
 using MediaBrowser.Controller.Devices;
 using MediaBrowser.Controller.Dto;
@@ -9,9 +10,11 @@ using MediaBrowser.Controller.Entities;
 using MediaBrowser.Controller.Net;
 using MediaBrowser.Controller.Session;
 using MediaBrowser.Controller.Api;
+using MediaBrowser.Model.Configuration;
 using MediaBrowser.Model.Dto;
 using MediaBrowser.Model.Querying;
 using MediaBrowser.Model.Services;
+using MediaBrowser.Model.Users;
 
 namespace Emby.Api
 {
@@ -98,5 +101,119 @@ namespace Emby.Api
     [Authenticated(Roles = "Admin")]
     public sealed class GetUserCopyDataOptions : IReturn<FullUserCopyDataOptions>
     {
+    }
+
+    /// <summary>
+    /// The user list handlers; the forgot-password ones are in 024's half of this class.
+    /// </summary>
+    public sealed partial class UserService
+    {
+        private static readonly string[] CopyOptionNames = { "Configuration", "Policy", "HomeSections" };
+
+        public object Get(GetUsers request)
+        {
+            return ToOptimizedResult(GetUsers(request.IsHidden, request.IsDisabled).Select(ToDto).ToArray());
+        }
+
+        public object Get(GetUsersResult request)
+        {
+            return ToOptimizedResult(ToResult(GetUsers(request.IsHidden, request.IsDisabled), request));
+        }
+
+        /// <summary>
+        /// The first letters of the user names, upper case.
+        /// </summary>
+        public object Get(GetUsersPrefixesResult request)
+        {
+            return ToOptimizedResult(GetUsers(request.IsHidden, request.IsDisabled)
+                .Select(i => i.Name.Substring(0, 1).ToUpperInvariant())
+                .Distinct()
+                .Select(i => new NameIdPair { Name = i, Id = i })
+                .ToArray());
+        }
+
+        /// <summary>
+        /// The users for whom the library finds the item.
+        /// </summary>
+        public object Get(GetUsersForItemAccess request)
+        {
+            var item = LibraryManager.GetItemById(request.ItemId) ?? throw new ResourceNotFoundException(ResourceExceptionType.Item, request.ItemId);
+
+            var users = GetUsers(request.IsHidden, request.IsDisabled)
+                .Where(i => LibraryManager.GetItemList(new InternalItemsQuery(i) { ItemIds = new[] { item.InternalId }, Recursive = true }).Length > 0)
+                .ToArray();
+
+            return ToOptimizedResult(ToResult(users, request));
+        }
+
+        public object Get(GetUserCopyDataOptions request)
+        {
+            return ToOptimizedResult(new FullUserCopyDataOptions
+            {
+                CopyOptions = CopyOptionNames.Select(i => new NameIdPair { Name = i, Id = i }).ToArray()
+            });
+        }
+
+        /// <summary>
+        /// Copies the chosen kinds of data of the route's user to each target user: the settings,
+        /// the policy, or the home sections (which replace the target's own).
+        /// </summary>
+        public void Post(CopyData request)
+        {
+            var source = GetUserForRequest(request.UserId, false);
+            var cancellationToken = Request.CancellationToken;
+
+            foreach (var target in request.ToUserIds.Select(i => GetUserForRequest(i, false)).ToArray())
+            {
+                if (request.CopyOptions.Contains("Configuration", StringComparer.OrdinalIgnoreCase))
+                {
+                    UserManager.UpdateConfiguration(target.InternalId, Copy(source.Configuration));
+                }
+
+                if (request.CopyOptions.Contains("Policy", StringComparer.OrdinalIgnoreCase))
+                {
+                    UserManager.UpdateUserPolicy(target.InternalId, Copy(source.Policy));
+                }
+
+                if (request.CopyOptions.Contains("HomeSections", StringComparer.OrdinalIgnoreCase))
+                {
+                    var targetSections = UserManager.GetHomeSections(target.InternalId, cancellationToken).Sections;
+                    UserManager.DeleteHomeSections(target.InternalId, targetSections.Select(i => i.Id).ToArray(), cancellationToken);
+
+                    foreach (var section in UserManager.GetHomeSections(source.InternalId, cancellationToken).Sections)
+                    {
+                        UserManager.AddHomeSection(target.InternalId, Copy(section), cancellationToken);
+                    }
+                }
+            }
+        }
+
+        private T Copy<T>(T value)
+        {
+            return _jsonSerializer.DeserializeFromString<T>(_jsonSerializer.SerializeToString(value));
+        }
+
+        private User[] GetUsers(bool? isHidden, bool? isDisabled)
+        {
+            return UserManager.Users
+                .Where(i => !isHidden.HasValue || i.Policy.IsHidden == isHidden.Value)
+                .Where(i => !isDisabled.HasValue || i.Policy.IsDisabled == isDisabled.Value)
+                .OrderBy(i => i.Name, StringComparer.OrdinalIgnoreCase)
+                .ToArray();
+        }
+
+        private UserDto ToDto(User user)
+        {
+            return UserManager.GetUserDto(user, Request.RemoteIp);
+        }
+
+        private QueryResult<UserDto> ToResult(User[] users, BaseUserRequest request)
+        {
+            return new QueryResult<UserDto>
+            {
+                TotalRecordCount = users.Length,
+                Items = users.Skip(request.StartIndex ?? 0).Take(request.Limit ?? int.MaxValue).Select(ToDto).ToArray()
+            };
+        }
     }
 }

@@ -492,6 +492,7 @@ public class LibVipsImageProcessor : IImageEncoder, ISupportsImageData
         var tuple = LoadThumbnail(inputPath, autoOrient, orientation, options.Image, quality, options);
         using var image = tuple.Item1;
         var imageSize = tuple.Item2;
+        orientation = tuple.Item3;
 
         // Reported before the early return, so the size is recorded even when the original file is
         // served.

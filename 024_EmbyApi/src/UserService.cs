@@ -28,7 +28,7 @@ namespace Emby.Api
         public string Pin { get; set; }
     }
 
-    public sealed class UserService : BaseApiService
+    public sealed partial class UserService : BaseApiService
     {
         private readonly ISessionManager _sessionMananger;
         private readonly IServerConfigurationManager _config;

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using Emby.ProcessRun.CoreProcess;
 using MediaBrowser.Model.Logging;
+using MediaBrowser.Model.ProcessRun.Metrics;
 
 namespace Emby.ProcessRun.Extensions
 {
@@ -43,6 +44,11 @@ namespace Emby.ProcessRun.Extensions
                     return cpuUsageDictionary.Select(t=>new Tuple<double,double>(t.Key.TotalSeconds, t.Value)).ToArray();
                 }
             }
+        }
+
+        public ProcessStatistics GetStatistics()
+        {
+            return new ProcessStatistics { CurrentCpu = CurrentCpu, AverageCpu = AverageCpu };
         }
 
         public override void OnProcessStarted(ICoreProcess process)

@@ -13,7 +13,7 @@ using MediaBrowser.Model.Session;
 
 namespace Emby.Api.Session
 {
-    internal class SessionEventsWebSocketListener : BasePeriodicWebSocketListener<SessionEventInfo, SessionListenerState>
+    internal class SessionEventsWebSocketListener : BasePeriodicWebSocketListener<SessionEventInfo, SessionsListenerState>
     {
         private readonly ISessionManager _sessionManager;
 
@@ -64,13 +64,13 @@ namespace Emby.Api.Session
             SendData(e.SessionInfo, "SessionStarted", true).FireAndForget(Logger);
         }
 
-        protected List<Tuple<IWebSocketConnection, CancellationTokenSource, SessionListenerState>> GetActiveConnectionsToSendTo(
+        protected List<Tuple<IWebSocketConnection, CancellationTokenSource, SessionsListenerState>> GetActiveConnectionsToSendTo(
             SessionInfo
                 sessionWithEvent, bool force)
         {
             lock (ActiveConnections)
             {
-                var list = new List<Tuple<IWebSocketConnection, CancellationTokenSource, SessionListenerState>>();
+                var list = new List<Tuple<IWebSocketConnection, CancellationTokenSource, SessionsListenerState>>();
                 foreach (var connection in ActiveConnections)
                 {
                     if (connection.Item1.State == System.Net.WebSockets.WebSocketState.Open &&
@@ -227,7 +227,7 @@ namespace Emby.Api.Session
         }
 
         protected override Task<SessionEventInfo> GetDataToSend(IWebSocketConnection connection,
-            SessionListenerState state, CancellationToken cancellationToken)
+            SessionsListenerState state, CancellationToken cancellationToken)
         {
             return
                 Task.FromResult(
@@ -236,12 +236,12 @@ namespace Emby.Api.Session
                         null));
         }
 
-        private SessionInfo FilterSessions(SessionInfo[] sessions, SessionListenerState state)
+        private SessionInfo FilterSessions(SessionInfo[] sessions, SessionsListenerState state)
         {
             return sessions.FirstOrDefault(i => IsListeningToSession(i, state));
         }
 
-        private bool IsListeningToSession(SessionInfo sessionWithEvent, SessionListenerState state)
+        private bool IsListeningToSession(SessionInfo sessionWithEvent, SessionsListenerState state)
         {
             if (!string.Equals(state.SessionId, sessionWithEvent.Id, StringComparison.OrdinalIgnoreCase))
             {
@@ -251,7 +251,7 @@ namespace Emby.Api.Session
             return true;
         }
 
-        protected override void ParseMessageParams(string[] values, SessionListenerState state)
+        protected override void ParseMessageParams(string[] values, SessionsListenerState state)
         {
             base.ParseMessageParams(values, state);
 
@@ -396,5 +396,6 @@ namespace Emby.Api.Session
         public int ActiveWithinSeconds { get; set; }
         public bool IsPlaying { get; set; }
         public bool IncludeAllSessionsIfAdmin { get; set; } = true;
+        public string SessionId { get; set; }
     }
 }

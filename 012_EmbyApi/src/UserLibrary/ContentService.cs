@@ -7,6 +7,7 @@ using MediaBrowser.Controller.Api;
 using MediaBrowser.Controller.Drawing;
 using MediaBrowser.Controller.Dto;
 using MediaBrowser.Controller.Library;
+using MediaBrowser.Controller.Net;
 using MediaBrowser.Controller.LiveTv;
 using MediaBrowser.Controller.Playlists;
 using MediaBrowser.Controller.Session;
@@ -19,8 +20,6 @@ using MediaBrowser.Model.Library;
 using MediaBrowser.Model.Users;
 using CollectionType = MediaBrowser.Model.Entities.CollectionType;
 using MediaBrowser.Model.Globalization;
-using MediaBrowser.Controller.Collections;
-using MediaBrowser.Model.Playlists;
 using MediaBrowser.Model.Querying;
 using MediaBrowser.Model.Services;
 using MediaBrowser.Controller.Channels;
@@ -31,6 +30,46 @@ using MediaBrowser.Controller.Entities.TV;
 
 namespace Emby.Api.UserLibrary
 {
+    [Route("/Users/{UserId}/HomeSections", "GET", Summary = "Gets the home screen sections of a user")]
+    public sealed class GetHomeSections : IReturn<ContentSection[]>
+    {
+        public string UserId { get; set; }
+
+        public bool IsEditMode { get; set; }
+
+        public string DisplayMode { get; set; }
+    }
+
+    [Route("/Users/{UserId}/HomeSections/Delete", "POST", Summary = "Deletes home screen sections")]
+    public sealed class DeleteHomeSections : IReturnVoid
+    {
+        public string UserId { get; set; }
+
+        public string[] Ids { get; set; } = Array.Empty<string>();
+    }
+
+    [Route("/Users/{UserId}/HomeSections", "POST", Summary = "Adds a home screen section, or updates the one with its Id")]
+    public sealed class SaveHomeSection : ContentSection, IReturnVoid
+    {
+        public string UserId { get; set; }
+    }
+
+    [Route("/Users/{UserId}/HomeSections/Move", "POST", Summary = "Moves home screen sections to a new index")]
+    public sealed class MoveHomeSections : IReturnVoid
+    {
+        public string UserId { get; set; }
+
+        public string[] Ids { get; set; } = Array.Empty<string>();
+
+        public int NewIndex { get; set; }
+    }
+
+    [Route("/Users/{UserId}/HomeSections/{SectionId}/Items", "GET", Summary = "Gets the items of a home screen section")]
+    public sealed class GetSectionItems : BaseItemsRequest, IReturn<QueryResult<BaseItemDto>>
+    {
+        public string SectionId { get; set; }
+    }
+
     [Authenticated]
     public class ContentService : BaseContentService
     {

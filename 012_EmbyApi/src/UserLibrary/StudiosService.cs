@@ -1,5 +1,6 @@
 using System;
 using MediaBrowser.Common.Extensions;
+using MediaBrowser.Controller.Api;
 using MediaBrowser.Controller.Dto;
 using MediaBrowser.Controller.Entities;
 using MediaBrowser.Controller.Library;
@@ -11,6 +12,19 @@ using MediaBrowser.Model.Services;
 
 namespace Emby.Api.UserLibrary
 {
+    [Route("/Studios", "GET", Summary = "Gets all studios from a given item, folder, or the entire library")]
+    public sealed class GetStudios : GetItemsByName, IReturn<QueryResult<BaseItemDto>>
+    {
+    }
+
+    [Route("/Studios/{Name}", "GET", Summary = "Gets a studio, by name")]
+    public sealed class GetStudio : IReturn<BaseItemDto>
+    {
+        public string Name { get; set; }
+
+        public string UserId { get; set; }
+    }
+
     /// <summary>
     /// Every endpoint in this service requires an authenticated caller.
     /// </summary>
@@ -39,7 +53,7 @@ namespace Emby.Api.UserLibrary
             var dtoOptions = GetDtoOptions(AuthorizationContext, request);
 
             // The studio is looked up by its name from the route, not by an item id.
-            var item = GetStudio(request.Name);
+            var item = LibraryManager.GetStudio(request.Name);
 
             var user = GetUserForRequest(request.UserId, false);
 

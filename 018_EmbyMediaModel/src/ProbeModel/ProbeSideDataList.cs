@@ -29,7 +29,7 @@ namespace Emby.Media.Model.ProbeModel
                 list = new List<ProbeSideData>();
             }
 
-            var dictionary = jsonSerializer.DeserializeFromString<Dictionary<string, string>>(s);
+            var dictionary = jsonSerializer.DeserializeFromString<List<Dictionary<string, string>>>(s);
             s = jsonSerializer.SerializeToString(dictionary);
             
             return new ProbeSideDataList(list) { Json = (JsonString)s };

@@ -95,7 +95,7 @@ namespace Emby.Media.Model.Streams
 
 			if (BitsPerSample.HasValue)
 			{
-				bits.Add(BitsPerSample.Value.kbps().ToString());
+				bits.Add($"{BitsPerSample} bit");
 			}
 
 			if (SampleRate.HasValue)

@@ -52,7 +52,7 @@ namespace Emby.Media.Model.Streams {
 		public ExtendedVideoTypes ExtendedVideoType { get; set; }
 
 		[Category(CatVideo), DisplayAttribute(Name = "Extended Video Subtype", Description = "Industry profile and level definitions")]
-		public ExtendedVideoSubTypes ExtendedVideoSubtype { get; set; }
+		public ExtendedVideoSubtypes ExtendedVideoSubtype { get; set; }
 
 		[Category(CatVideo), DisplayAttribute(Name = "Color Transfer", Description = "Color Transfer")]
 		public ColorTransfers? ColorTransfer { get; set; }

@@ -182,23 +182,23 @@ namespace Emby.Media.Common.DataConversion
                 // with compatibility 1 gives 13081. The cast succeeds even when the enum has no
                 // member with that value.
                 int subtype = 13000 + (sideDataDolbyVision.dv_profile * 10) + sideDataDolbyVision.dv_bl_signal_compatibility_id;
-                targetStream.ExtendedVideoSubtype = (ExtendedVideoSubTypes)subtype;
-                targetStream.ExtendedVideoType = ExtendedVideoTypes.DOVI;
+                targetStream.ExtendedVideoSubtype = (ExtendedVideoSubtypes)subtype;
+                targetStream.ExtendedVideoType = ExtendedVideoTypes.DolbyVision;
             }
             else if (sideDataHdr10Plus != null && targetStream.ColorTransfer == ColorTransfers.smpte2084)
             {
-                targetStream.ExtendedVideoSubtype = ExtendedVideoSubTypes.HDR10Plus;
-                targetStream.ExtendedVideoType = ExtendedVideoTypes.HDR10Plus;
+                targetStream.ExtendedVideoSubtype = ExtendedVideoSubtypes.Hdr10Plus0;
+                targetStream.ExtendedVideoType = ExtendedVideoTypes.Hdr10Plus;
             }
             else if (targetStream.ColorTransfer == ColorTransfers.smpte2084)
             {
-                targetStream.ExtendedVideoSubtype = ExtendedVideoSubTypes.HDR10;
-                targetStream.ExtendedVideoType = ExtendedVideoTypes.HDR10;
+                targetStream.ExtendedVideoSubtype = ExtendedVideoSubtypes.Hdr10;
+                targetStream.ExtendedVideoType = ExtendedVideoTypes.Hdr10;
             }
             else if (targetStream.ColorTransfer == ColorTransfers.arib_std_b67)
             {
-                targetStream.ExtendedVideoSubtype = ExtendedVideoSubTypes.HLG;
-                targetStream.ExtendedVideoType = ExtendedVideoTypes.HLG;
+                targetStream.ExtendedVideoSubtype = ExtendedVideoSubtypes.HyperLogGamma;
+                targetStream.ExtendedVideoType = ExtendedVideoTypes.HyperLogGamma;
             }
         }
 

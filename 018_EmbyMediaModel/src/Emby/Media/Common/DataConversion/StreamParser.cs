@@ -40,9 +40,9 @@ namespace Emby.Media.Common.DataConversion
             targetStream.IsForced = sourceStream.IsForced;
             targetStream.IsExternal = sourceStream.IsExternal;
 
-            targetStream.Tags.Title = sourceStream.Title;
-            targetStream.Tags.Language = sourceStream.Language;
-            targetStream.Tags.Comment = sourceStream.Comment;
+            targetStream.Title = sourceStream.Title;
+            targetStream.Language = sourceStream.Language;
+            targetStream.Comment = sourceStream.Comment;
 
             targetStream.CodecTimeBase = ParseRational(sourceStream.CodecTimeBase, nameof(targetStream.CodecTimeBase), ctx);
         }
@@ -51,7 +51,7 @@ namespace Emby.Media.Common.DataConversion
         {
             // Errors are reported under the source property name "Codec", unlike the other fields,
             // which use the target name.
-            targetStream.VideoCodec = ParseEnumUseAlias<VideoMediaTypes>(sourceStream.Codec, nameof(sourceStream.Codec), ctx);
+            targetStream.VideoCodec = ParseEnumUseAlias<VideoMediaTypes>(sourceStream.Codec, nameof(sourceStream.Codec), ctx).GetValueOrDefault();
             targetStream.TimeBase = ParseRational(sourceStream.TimeBase, nameof(targetStream.TimeBase), ctx);
 
             targetStream.ColorTransfer = ParseEnumUseAlias<ColorTransfers>(sourceStream.ColorTransfer, nameof(targetStream.ColorTransfer), ctx);
@@ -68,7 +68,7 @@ namespace Emby.Media.Common.DataConversion
             targetStream.IsAnamorphic = sourceStream.IsAnamorphic;
             targetStream.RefFrames = sourceStream.RefFrames;
 
-            targetStream.VideoSize = GetSize(sourceStream.Width, sourceStream.Height);
+            targetStream.VideoSize = GetSize(sourceStream.Width, sourceStream.Height).AsResolution();
             // Frame rates arrive as numbers, so they are never recorded as parsing errors. A NaN
             // or infinite Single throws OverflowException in the decimal cast.
             targetStream.AverageFrameRate = ParseRational(sourceStream.AverageFrameRate);
@@ -83,7 +83,7 @@ namespace Emby.Media.Common.DataConversion
 
         private static void ParseAudioProperties(MediaBrowser.Model.Entities.MediaStream sourceStream, AudioStream targetStream, ParsingContext ctx)
         {
-            targetStream.AudioCodec = ParseEnumUseAlias<AudioMediaTypes>(sourceStream.Codec, nameof(sourceStream.Codec), ctx);
+            targetStream.AudioCodec = ParseEnumUseAlias<AudioMediaTypes>(sourceStream.Codec, nameof(sourceStream.Codec), ctx).GetValueOrDefault();
             targetStream.TimeBase = ParseRational(sourceStream.TimeBase, nameof(targetStream.TimeBase), ctx);
 
             targetStream.ChannelLayout = ParseEnumUseAlias<ChannelLayouts>(sourceStream.ChannelLayout, nameof(targetStream.ChannelLayout), ctx);
@@ -99,7 +99,7 @@ namespace Emby.Media.Common.DataConversion
 
         private static void ParseSubtitleProperties(MediaBrowser.Model.Entities.MediaStream sourceStream, SubtitleStream targetStream, ParsingContext ctx)
         {
-            targetStream.SubtitleCodec = ParseEnumUseAlias<SubtitleMediaTypes>(sourceStream.Codec, nameof(sourceStream.Codec), ctx);
+            targetStream.SubtitleCodec = ParseEnumUseAlias<SubtitleMediaTypes>(sourceStream.Codec, nameof(sourceStream.Codec), ctx).GetValueOrDefault();
             targetStream.TimeBase = ParseRational(sourceStream.TimeBase, nameof(targetStream.TimeBase), ctx);
 
             targetStream.Extradata = sourceStream.Extradata;

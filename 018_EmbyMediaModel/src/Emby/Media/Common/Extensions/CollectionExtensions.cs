@@ -6,15 +6,6 @@ namespace Emby.Media.Common.Extensions
     public static class CollectionExtensions
     {
         /// <summary>
-        /// Passes default(TValue) as the fallback so the null check lives only in the
-        /// three-argument overload.
-        /// </summary>
-        public static TValue GetValueOrDefault<TKey, TValue>(this IReadOnlyDictionary<TKey, TValue> dictionary, TKey key)
-        {
-            return dictionary.GetValueOrDefault(key, default);
-        }
-
-        /// <summary>
         /// Returns defaultValue when the key is absent. The dictionary must not be null.
         /// </summary>
         public static TValue GetValueOrDefault<TKey, TValue>(

@@ -199,7 +199,7 @@ namespace Emby.Media.Common.Extensions
             return EnumCache.FindByRelatedGuid<T>(relatedGuid);
         }
 
-        public static T? EnumFromAlias<T>(string value) where T : struct, Enum => FindByAlias<T>(value).FirstOrDefault();
+        public static T? EnumFromAlias<T>(this string value) where T : struct, Enum => FindByAlias<T>(value).Select(e => (T?)e).FirstOrDefault();
 
         /// <summary>
         /// Splits, trims, drops empty parts and unrecognised names, then removes duplicates in
@@ -218,7 +218,7 @@ namespace Emby.Media.Common.Extensions
         /// The enum name is tried before aliases; if several values share an alias, the first match
         /// wins. Null or empty input gives null.
         /// </summary>
-        public static T? EnumFromStringOrAlias<T>(string value) where T : struct, Enum
+        public static T? EnumFromStringOrAlias<T>(this string value) where T : struct, Enum
         {
             if (string.IsNullOrEmpty(value)) return null;
             if (EnumCache.TryParse<T>(value, out var asEnum))

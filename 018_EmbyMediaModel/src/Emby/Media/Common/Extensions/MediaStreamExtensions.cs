@@ -4,8 +4,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using Emby.Media.Common.DataConversion;
-using Emby.Media.Model.Extensions;
-using Emby.Media.Model.Interfaces;
 using Emby.Media.Model.Streams;
 using MediaBrowser.Model.Entities;
 
@@ -44,28 +42,28 @@ namespace Emby.Media.Common.Extensions
         public static VideoStream AsVideoStream(this MediaStream mediaStream)
         {
             var videoStream = new VideoStream(mediaStream);
-            MediaStreamParser.ParseStreamProperties(mediaStream, videoStream);
+            StreamParser.ParseStreamProperties(mediaStream, videoStream);
             return videoStream;
         }
 
         public static AudioStream AsAudioStream(this MediaStream mediaStream)
         {
             var audioStream = new AudioStream(mediaStream);
-            MediaStreamParser.ParseStreamProperties(mediaStream, audioStream);
+            StreamParser.ParseStreamProperties(mediaStream, audioStream);
             return audioStream;
         }
 
         public static SubtitleStream AsSubtitleStream(this MediaStream mediaStream)
         {
             var subtitleStream = new SubtitleStream(mediaStream);
-            MediaStreamParser.ParseStreamProperties(mediaStream, subtitleStream);
+            StreamParser.ParseStreamProperties(mediaStream, subtitleStream);
             return subtitleStream;
         }
 
         public static AttachmentStream AsAttachmentStream(this MediaStream mediaStream)
         {
             var attachmentStream = new AttachmentStream(mediaStream);
-            MediaStreamParser.ParseStreamProperties(mediaStream, attachmentStream);
+            StreamParser.ParseStreamProperties(mediaStream, attachmentStream);
             return attachmentStream;
         }
 

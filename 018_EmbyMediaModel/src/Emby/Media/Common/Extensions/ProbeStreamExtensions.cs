@@ -1,5 +1,4 @@
 using Emby.Media.Common.DataConversion;
-using Emby.Media.Model.Extensions;
 using Emby.Media.Model.ProbeModel;
 using Emby.Media.Model.Streams;
 using MediaBrowser.Model.Entities;

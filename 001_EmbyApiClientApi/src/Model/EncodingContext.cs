@@ -1,0 +1,11 @@
+namespace Emby.ApiClient.Model
+{
+    /// <summary>
+    /// Whether a transcoding profile is for streaming or for a static file.
+    /// </summary>
+    public enum EncodingContext
+    {
+        Streaming,
+        Static
+    }
+}

@@ -1,0 +1,11 @@
+namespace Emby.ApiClient.Model
+{
+    /// <summary>
+    /// Sort direction.
+    /// </summary>
+    public enum SortOrder
+    {
+        Ascending,
+        Descending
+    }
+}

@@ -1,0 +1,11 @@
+namespace Emby.Model.ProcessRun
+{
+    public interface IProcessResult
+    {
+        int? ExitCode { get; }
+
+        string StandardOutput { get; }
+
+        string StandardError { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Emby.Model.ProcessRun
+{
+    public interface IProcessRunnerWithOutput
+    {
+        IProcessResult Result { get; }
+    }
+}

@@ -1,0 +1,59 @@
+// The start of the media server: creates the core stand-in on a data folder, hands it the part assemblies in the build
+// and the parts' objects it can't find by itself, runs the entry points and serves HTTP on 127.0.0.1 until stopped.
+using System;
+using System.Globalization;
+using System.Reflection;
+using System.Threading;
+using Emby.ProcessRun.Manager;
+using MediaBrowser.ServerCore;
+
+namespace MediaServer
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            var dataPath = "data";
+            var port = 8200;
+            for (var i = 0; i + 1 < args.Length; i += 2)
+            {
+                switch (args[i])
+                {
+                    case "--data":
+                        dataPath = args[i + 1];
+                        break;
+                    case "--port":
+                        port = int.Parse(args[i + 1], CultureInfo.InvariantCulture);
+                        break;
+                    default:
+                        throw new ArgumentException("Unknown option " + args[i] + "; use --data <folder> --port <n>");
+                }
+            }
+
+            using var stopped = new ManualResetEventSlim();
+            Console.CancelKeyPress += (s, e) =>
+            {
+                e.Cancel = true;
+                stopped.Set();
+            };
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => stopped.Set();
+            using var host = Start(dataPath, port);
+            stopped.Wait();
+            host.Resolve<IProcessManager>().StopAllProcesses().GetAwaiter().GetResult();
+        }
+
+        /// <summary>Starts the server on the data folder and port (0 takes a free one); tests start it this way too.</summary>
+        public static ServerHost Start(string dataPath, int port)
+        {
+            var host = new ServerHost(dataPath, port);
+            host.Register<IProcessManager>(new ProcessManager());
+            host.AddParts(new Assembly[]
+            {
+                typeof(Emby.Security.RequiresRegistration).Assembly,
+                typeof(Emby.Api.BrandingService).Assembly,
+            });
+            host.Start();
+            return host;
+        }
+    }
+}

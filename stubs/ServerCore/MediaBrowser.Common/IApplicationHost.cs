@@ -1,0 +1,17 @@
+// Stand-in for the server core: the application host that resolves the core's services and the parts' exports.
+using System;
+using System.Collections.Generic;
+
+namespace MediaBrowser.Common
+{
+    public interface IApplicationHost
+    {
+        string Name { get; }
+
+        Version ApplicationVersion { get; }
+
+        T Resolve<T>();
+
+        IEnumerable<T> GetExports<T>(bool manageLifetime = true);
+    }
+}

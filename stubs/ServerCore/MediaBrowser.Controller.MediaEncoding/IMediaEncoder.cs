@@ -1,0 +1,7 @@
+// Stand-in for the server core: the media encoder.
+namespace MediaBrowser.Controller.MediaEncoding
+{
+    public interface IMediaEncoder
+    {
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the server core: who signed a request in.
+using MediaBrowser.Controller.Entities;
+
+namespace MediaBrowser.Controller.Net
+{
+    public class AuthorizationInfo
+    {
+        public User User { get; set; }
+
+        public string Token { get; set; }
+    }
+}

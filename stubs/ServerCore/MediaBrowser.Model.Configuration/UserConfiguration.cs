@@ -1,0 +1,12 @@
+// Stand-in for the server core: the settings of a user.
+using System;
+
+namespace MediaBrowser.Model.Configuration
+{
+    public class UserConfiguration
+    {
+        public string[] LatestItemsExcludes { get; set; } = Array.Empty<string>();
+        public string[] MyMediaExcludes { get; set; } = Array.Empty<string>();
+        public bool HidePlayedInLatest { get; set; } = true;
+    }
+}

@@ -1,0 +1,36 @@
+// Stand-in for the server core: a playable source of an item or a channel.
+using System.Collections.Generic;
+using System.Linq;
+using MediaBrowser.Model.Entities;
+using MediaBrowser.Model.MediaInfo;
+
+namespace MediaBrowser.Model.Dto
+{
+    public class MediaSourceInfo
+    {
+        public string Id { get; set; }
+        public string Path { get; set; }
+        public MediaProtocol Protocol { get; set; }
+        public string Container { get; set; }
+        public int? Bitrate { get; set; }
+        public List<MediaStream> MediaStreams { get; set; } = new List<MediaStream>();
+        public bool RequiresOpening { get; set; }
+        public bool RequiresClosing { get; set; }
+        public int? BufferMs { get; set; }
+        public bool SupportsDirectPlay { get; set; }
+        public bool SupportsDirectStream { get; set; }
+        public bool SupportsTranscoding { get; set; }
+        public bool IsInfiniteStream { get; set; }
+        public bool IgnoreDts { get; set; }
+
+        /// <summary>Sets Bitrate, when it is not known, to the sum of the streams' known bit rates.</summary>
+        public void InferTotalBitrate()
+        {
+            var total = MediaStreams.Where(s => s.BitRate.HasValue).Sum(s => s.BitRate.Value);
+            if (!Bitrate.HasValue && total > 0)
+            {
+                Bitrate = total;
+            }
+        }
+    }
+}

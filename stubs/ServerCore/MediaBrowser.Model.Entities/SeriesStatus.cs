@@ -1,0 +1,9 @@
+// Stand-in for the server core: the airing status of a series.
+namespace MediaBrowser.Model.Entities
+{
+    public enum SeriesStatus
+    {
+        Continuing,
+        Ended
+    }
+}

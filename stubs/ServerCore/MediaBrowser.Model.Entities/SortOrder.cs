@@ -1,0 +1,9 @@
+// Stand-in for the server core: a sort direction.
+namespace MediaBrowser.Model.Entities
+{
+    public enum SortOrder
+    {
+        Ascending,
+        Descending
+    }
+}

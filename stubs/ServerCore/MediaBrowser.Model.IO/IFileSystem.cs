@@ -1,0 +1,31 @@
+// Stand-in for the server core: file system access.
+using System;
+using System.Collections.Generic;
+
+namespace MediaBrowser.Model.IO
+{
+    public interface IFileSystem
+    {
+        void CreateDirectory(string path);
+
+        string GetDirectoryName(string path);
+
+        void CopyFile(string source, string target, bool overwrite);
+
+        bool SupportsPathNatively(string path);
+
+        string GetValidFilename(string filename);
+
+        IEnumerable<FileSystemMetadata> GetFiles(string path);
+
+        /// <summary>The file or folder at the path; Exists is false when there is none.</summary>
+        FileSystemMetadata GetFileSystemInfo(string path);
+
+        DateTimeOffset GetLastWriteTimeUtc(FileSystemMetadata info);
+
+        DateTimeOffset GetLastWriteTimeUtc(string path, bool fileExists);
+
+        /// <summary>The files of the folder with one of the extensions (all when null).</summary>
+        IEnumerable<FileSystemMetadata> GetFiles(string path, string[] extensions, bool enableCaseSensitiveExtensions, bool recursive);
+    }
+}

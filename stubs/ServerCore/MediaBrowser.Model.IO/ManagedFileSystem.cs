@@ -1,0 +1,64 @@
+// Stand-in for the server core: IFileSystem over System.IO.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace MediaBrowser.Model.IO
+{
+    public class ManagedFileSystem : IFileSystem
+    {
+        // Names that are invalid on any platform the server runs on, not only this one.
+        private static readonly char[] InvalidFilenameChars = "\"<>|:*?\\/".ToCharArray().Concat(Enumerable.Range(0, 32).Select(i => (char)i)).ToArray();
+
+        public void CreateDirectory(string path) => Directory.CreateDirectory(path);
+
+        public string GetDirectoryName(string path) => Path.GetDirectoryName(path);
+
+        public void CopyFile(string source, string target, bool overwrite) => File.Copy(source, target, overwrite);
+
+        public bool SupportsPathNatively(string path) => !path.Contains("://", StringComparison.Ordinal);
+
+        public string GetValidFilename(string filename)
+        {
+            var chars = filename.ToCharArray();
+            for (var i = 0; i < chars.Length; i++)
+            {
+                if (Array.IndexOf(InvalidFilenameChars, chars[i]) != -1)
+                {
+                    chars[i] = ' ';
+                }
+            }
+
+            return new string(chars);
+        }
+
+        public FileSystemMetadata GetFileSystemInfo(string path)
+        {
+            FileSystemInfo info = Directory.Exists(path) ? new DirectoryInfo(path) : new FileInfo(path);
+            return new FileSystemMetadata { FullName = info.FullName, Name = info.Name, Extension = info.Extension, Exists = info.Exists, LastWriteTimeUtc = info.Exists ? info.LastWriteTimeUtc : default };
+        }
+
+        public DateTimeOffset GetLastWriteTimeUtc(FileSystemMetadata info) => info.LastWriteTimeUtc;
+
+        public DateTimeOffset GetLastWriteTimeUtc(string path, bool fileExists) => File.GetLastWriteTimeUtc(path);
+
+        public IEnumerable<FileSystemMetadata> GetFiles(string path, string[] extensions, bool enableCaseSensitiveExtensions, bool recursive)
+        {
+            var comparison = enableCaseSensitiveExtensions ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+            return new DirectoryInfo(path).EnumerateFiles("*", recursive ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly)
+                .Where(f => extensions == null || extensions.Any(e => string.Equals(e, f.Extension, comparison)))
+                .Select(f => new FileSystemMetadata { FullName = f.FullName, Name = f.Name, Extension = f.Extension, Exists = true, LastWriteTimeUtc = f.LastWriteTimeUtc, CreationTimeUtc = f.CreationTimeUtc });
+        }
+
+        public IEnumerable<FileSystemMetadata> GetFiles(string path)
+        {
+            if (!Directory.Exists(path))
+            {
+                return Enumerable.Empty<FileSystemMetadata>();
+            }
+
+            return new DirectoryInfo(path).EnumerateFiles().Select(f => new FileSystemMetadata { FullName = f.FullName, Name = f.Name, Extension = f.Extension });
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the server core: creates network sockets.
+namespace MediaBrowser.Model.Net
+{
+    public interface ISocketFactory
+    {
+    }
+}

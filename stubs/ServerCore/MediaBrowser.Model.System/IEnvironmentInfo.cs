@@ -1,0 +1,8 @@
+// Stand-in for the server core: facts about the machine the server runs on.
+namespace MediaBrowser.Model.System
+{
+    public interface IEnvironmentInfo
+    {
+        OperatingSystem OperatingSystem { get; }
+    }
+}

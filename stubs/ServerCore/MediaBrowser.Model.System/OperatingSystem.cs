@@ -1,0 +1,10 @@
+// Stand-in for the server core: the operating system the server runs on.
+namespace MediaBrowser.Model.System
+{
+    public enum OperatingSystem
+    {
+        Windows,
+        Linux,
+        OSX
+    }
+}

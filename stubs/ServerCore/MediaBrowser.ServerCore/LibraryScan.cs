@@ -1,0 +1,62 @@
+// Stand-in for the server core: the library scan. The library is the file loaded at the start, so a scan runs the
+// parts' post-scan tasks over it, one after the other; and the clean-up members those tasks call.
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using MediaBrowser.Common;
+using MediaBrowser.Controller;
+using MediaBrowser.Controller.Entities;
+using MediaBrowser.Controller.Library;
+using MediaBrowser.Model.Logging;
+using MediaBrowser.Model.Net;
+
+namespace MediaBrowser.ServerCore
+{
+    public partial class LibraryManager
+    {
+        private readonly IApplicationHost _appHost;
+        private readonly ILogger _logger;
+
+        public LibraryManager(IServerApplicationPaths paths, ILogger logger, IApplicationHost appHost)
+            : this(paths, logger)
+        {
+            _appHost = appHost;
+            _logger = logger;
+        }
+
+        public async Task ValidateMediaLibrary(IProgress<double> progress, CancellationToken cancellationToken)
+        {
+            var tasks = _appHost?.GetExports<ILibraryPostScanTask>().ToList() ?? new System.Collections.Generic.List<ILibraryPostScanTask>();
+            for (var i = 0; i < tasks.Count; i++)
+            {
+                cancellationToken.ThrowIfCancellationRequested();
+                try
+                {
+                    await tasks[i].Run(new Progress<double>(), cancellationToken).ConfigureAwait(false);
+                }
+                catch (Exception ex) when (!(ex is OperationCanceledException))
+                {
+                    _logger.ErrorException("Error in post-scan task {0}", ex, tasks[i].GetType().Name);
+                }
+
+                progress.Report(100.0 * (i + 1) / tasks.Count);
+            }
+        }
+
+        public void DeleteItems(long[] ids)
+        {
+            foreach (var item in ids.Select(GetItemById).Where(i => i != null))
+            {
+                DeleteItem(item);
+            }
+        }
+
+        public bool IsVideoFile(ReadOnlySpan<char> path) => MimeTypes.GetMimeType(path).StartsWith("video/", StringComparison.Ordinal);
+
+        private bool IsDeadTag(BaseItem item)
+        {
+            return item is Tag && !AllItems().Any(i => i.Tags.Contains(item.Name, StringComparer.OrdinalIgnoreCase));
+        }
+    }
+}

@@ -1,0 +1,73 @@
+// Stand-in for the server core: its localization. Its texts come from the resource table it is given (the server's
+// string resources); a phrase that the table lacks, or with no table, stays as it is given. The culture of a request's
+// thread follows the client's locale.
+using System;
+using System.Globalization;
+using System.Resources;
+using MediaBrowser.Model.Globalization;
+
+namespace MediaBrowser.ServerCore
+{
+    public class LocalizationManager : ILocalizationManager
+    {
+        private readonly ResourceManager _resources;
+
+        public LocalizationManager()
+        {
+        }
+
+        public LocalizationManager(ResourceManager resources)
+        {
+            _resources = resources;
+        }
+
+        public string GetLocalizedString(string phrase) => GetLocalizedString(phrase, null);
+
+        public string GetLocalizedString(string phrase, string culture)
+        {
+            CultureInfo info = null;
+            try
+            {
+                info = string.IsNullOrEmpty(culture) ? null : CultureInfo.GetCultureInfo(culture);
+            }
+            catch (CultureNotFoundException)
+            {
+            }
+
+            return _resources?.GetString(phrase, info) ?? phrase;
+        }
+
+        public void SetCurrentThreadCulture(string locale)
+        {
+            if (string.IsNullOrEmpty(locale))
+            {
+                return;
+            }
+
+            try
+            {
+                CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = CultureInfo.GetCultureInfo(locale);
+            }
+            catch (CultureNotFoundException)
+            {
+            }
+        }
+
+        public CountryInfo FindCountryInfo(ReadOnlySpan<char> country)
+        {
+            var name = country.ToString();
+            foreach (var culture in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
+            {
+                var region = new RegionInfo(culture.Name);
+                if (name.Equals(region.TwoLetterISORegionName, StringComparison.OrdinalIgnoreCase)
+                    || name.Equals(region.ThreeLetterISORegionName, StringComparison.OrdinalIgnoreCase)
+                    || name.Equals(region.EnglishName, StringComparison.OrdinalIgnoreCase))
+                {
+                    return new CountryInfo { Name = region.TwoLetterISORegionName, DisplayName = region.EnglishName, TwoLetterISORegionName = region.TwoLetterISORegionName, ThreeLetterISORegionName = region.ThreeLetterISORegionName };
+                }
+            }
+
+            return null;
+        }
+    }
+}
