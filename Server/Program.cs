@@ -2,9 +2,13 @@
 // and the parts' objects it can't find by itself, runs the entry points and serves HTTP on 127.0.0.1 until stopped.
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Emby.ProcessRun.Manager;
+using Emby.Web.GenericUI.Model.Interfaces;
+using MediaBrowser.Common.Plugins;
+using MediaBrowser.Controller.Drawing;
 using MediaBrowser.ServerCore;
 
 namespace MediaServer
@@ -51,8 +55,18 @@ namespace MediaServer
             {
                 typeof(Emby.Security.RequiresRegistration).Assembly,
                 typeof(Emby.Api.BrandingService).Assembly,
+                typeof(Emby.Drawing.LibVips.LibVipsImageProcessor).Assembly,
+                typeof(Emby.LocalMetadata.Images.CollectionLegacyImageProvider).Assembly,
+                typeof(Emby.Server.Implementations.Help.HelpProvider).Assembly,
+                typeof(Tvdb.Plugin).Assembly,
+                typeof(Emby.Web.GenericUI.Api.GenericUIApiService).Assembly,
             });
+
+            // The image processor gets its encoder, which needs the processor in turn.
+            var imageProcessor = host.Register(new ImageProcessor());
+            imageProcessor.ImageEncoder = (IImageEncoder)host.CreateInstance(typeof(Emby.Drawing.LibVips.LibVipsImageProcessor));
             host.Start();
+            host.Resolve<IUIPagesManager>().RegisterPluginPageControllers(host.GetExports<IPlugin>().ToArray());
             return host;
         }
     }

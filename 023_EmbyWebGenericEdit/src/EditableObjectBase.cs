@@ -11,6 +11,7 @@ using Emby.Web.GenericEdit.PropertyDiff;
 using Emby.Web.GenericEdit.Validation;
 using MediaBrowser.Model.GenericEdit;
 using MediaBrowser.Model.Serialization;
+using IEditableObject = MediaBrowser.Model.GenericEdit.IEditableObject;
 
 namespace Emby.Web.GenericEdit
 {

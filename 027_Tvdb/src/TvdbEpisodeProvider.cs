@@ -21,7 +21,7 @@ using Tvdb.Common;
 namespace Tvdb
 {
     // ReSharper disable once ClassNeverInstantiated.Global: Instantiated by D.I.
-    internal class TvdbEpisodeProvider : TvdbBaseProvider<Episode, EpisodeInfo>, IRemoteMetadataProviderWithOptions<Episode, EpisodeInfo>, IRemoteMetadataProvider<Episode, EpisodeInfo>
+    public class TvdbEpisodeProvider : TvdbBaseProvider<Episode, EpisodeInfo>, IRemoteMetadataProviderWithOptions<Episode, EpisodeInfo>, IRemoteMetadataProvider<Episode, EpisodeInfo>
     {
         /// <summary>
         /// Set by every constructor call, so it holds the most recently built instance.

@@ -154,11 +154,14 @@ namespace Tvdb
 
             // Each remote id is merged into the provider ids, overwriting any existing value with
             // the same key.
-            foreach (var seriesId in data.remoteIds)
+            if (data.remoteIds != null)
             {
-                var id = seriesId.GetProviderId();
+                foreach (var seriesId in data.remoteIds)
+                {
+                    var id = seriesId.GetProviderId();
 
-                series.ProviderIds[id.Key] = id.Value;
+                    series.ProviderIds[id.Key] = id.Value;
+                }
             }
 
             var preferredLanguage = EntryPoint.Instance.ConvertToTvdbLanguage(language);

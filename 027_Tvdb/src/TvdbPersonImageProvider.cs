@@ -67,7 +67,7 @@ namespace Tvdb
         {
             var list = new List<RemoteImageInfo>();
             // People without an image yield an empty list rather than an entry with an empty URL.
-            if (!string.IsNullOrEmpty(data.image))
+            if (!string.IsNullOrEmpty(data?.image))
             {
                 list.Add(new RemoteImageInfo
                 {

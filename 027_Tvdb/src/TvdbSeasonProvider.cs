@@ -121,7 +121,7 @@ namespace Tvdb
             // entry. It also lets later lookups through the same directory service skip the
             // request.
             var cacheKey = "tvdb-season-" + seriesTvdbId + "-" + seasonTvdbId;
-            if (!directoryService.TryGetFromCache(cacheKey, out var result))
+            if (!directoryService.TryGetFromCache(cacheKey, out TvdbSeason result))
             {
                 result = await FetchMainResult(seasonTvdbId, cancellationToken).ConfigureAwait(false);
                 directoryService.AddOrUpdateCache(cacheKey, result);

@@ -392,7 +392,7 @@ namespace Tvdb
 
             var list = new List<NameIdPair>();
 
-            foreach (var seasonType in series.seasonTypes ?? new List<TvdbSeasonType>())
+            foreach (var seasonType in series?.seasonTypes ?? new List<TvdbSeasonType>())
             {
                 // The alternate name is preferred; name is used only when it is empty.
                 var seasonName = seasonType.alternateName;
@@ -474,7 +474,7 @@ namespace Tvdb
                 var translatedEpisode = TvdbEpisodeProvider.FindEpisode(translatedEpisodesData, id);
                 if (translatedEpisode == null)
                 {
-                    break;
+                    continue;
                 }
                 // Each field is filled from the earliest language that has a non-empty value;
                 // later languages only fill what is still empty.

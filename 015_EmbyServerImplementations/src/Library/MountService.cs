@@ -10,10 +10,12 @@ using MediaBrowser.Model.Services;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Emby.Server.Implementations.HttpServer;
 using MediaBrowser.Common.Extensions;
+using SharpCompress.Archives.Rar;
 
 
 
@@ -67,8 +69,11 @@ namespace Emby.Server.Implementations.Library
 
         private async Task<Tuple<ReadOnlyMemory<char>, string, long>> GetEmbeddedFileInfo(string archive, CancellationToken cancellationToken)
         {
-            var filename = "Attack on Titan - S01E25 - Wall- Assault on Stohess, Part 3 - WEBDL-720p.mkv".AsMemory();
-            var length = 341526260;
+            // The inner file is the archive's first video file; its name and length come from the archive's entries.
+            using var rar = RarArchive.Open(archive);
+            var entry = rar.Entries.First(i => !i.IsDirectory && _libraryManager.IsVideoFile(i.Key));
+            var filename = entry.Key.AsMemory();
+            var length = entry.Size;
 
             _libraryManager.IsVideoFile(filename.Span);
             var mimeType = MimeTypes.GetMimeType(filename.Span);
@@ -107,7 +112,7 @@ namespace Emby.Server.Implementations.Library
             var processStartInfo = new ProcessOptions
             {
                 FileName = Path.Combine(_appPaths.ProgramDataPath, "UnRAR.exe"),
-                Arguments = string.Format("p -inul \"{0}\"", archive?.Replace("\"", string.Empty)),
+                Arguments = string.Format("p -inul \"{0}\" \"{1}\"", archive?.Replace("\"", string.Empty), filename.ToString()),
                 CreateNoWindow = true,
                 EnableRaisingEvents = true,
                 ErrorDialog = false,

@@ -7,8 +7,6 @@ using MediaBrowser.Model.Plugins.UI.Views.Enums;
 using System;
 using MediaBrowser.Model.GenericEdit;
 using MediaBrowser.Model.Serialization;
-using MediaBrowser.Model.Startup;
-using CommandDescription = Emby.Web.GenericUI.Model.CommandDescription;
 
 namespace Emby.Web.GenericUI.Common
 {

@@ -1,6 +1,5 @@
 using Emby.Web.GenericUI.Model.Enums;
 using Emby.Web.GenericUI.Model.Interfaces;
-using Emby.Web.GenericUI.Service;
 using MediaBrowser.Model.GenericEdit;
 using System.Collections.Generic;
 

@@ -54,8 +54,8 @@ namespace Emby.Web.GenericEdit.Factory
 
             var result = new EditorRoot(
                 title: rootTitle,
-                children: editors.ToArray(),
-				conditions: conditions.ToArray(),
+                editorItems: editors.ToArray(),
+				propertyConditions: conditions.ToArray(),
                 postbackActions: postbackActions.ToArray(),
                 titleButton: titleButton);
 
@@ -137,7 +137,7 @@ namespace Emby.Web.GenericEdit.Factory
                             }
 
                             // Now create a parent group to contain the child groups.
-                            childEditor = editorFactory.CreateEditorGroup(descriptor, parentId, options, childEditors);
+                            childEditor = editorFactory.CreateEditorGroup(descriptor, parentId, options, childEditors, null);
                         }
                     }
                     else if (isComplexObject)
@@ -156,13 +156,13 @@ namespace Emby.Web.GenericEdit.Factory
                             var childProperties = TypeDescriptor.GetProperties(singleEditableObject);
                             var childEditors = CreateEditors(childObject, childProperties,
                                 groupParentId, options, editorFactory, conditions, postbackActions);
-                            childEditor = editorFactory.CreateEditorGroup(descriptor, parentId, options, childEditors);
+                            childEditor = editorFactory.CreateEditorGroup(descriptor, parentId, options, childEditors, null);
                         }
                         else
                         {
                             var childEditors = CreateEditors(editObject, descriptor.GetChildProperties(),
                                 groupParentId, options, editorFactory, conditions, postbackActions);
-                            childEditor = editorFactory.CreateEditorGroup(descriptor, parentId, options, childEditors);
+                            childEditor = editorFactory.CreateEditorGroup(descriptor, parentId, options, childEditors, null);
                         }
                     }
                     else

@@ -117,7 +117,7 @@ internal class EditorFactoryBase
         {
             var showRadioGroupAttribute = descriptor.Attributes.OfType<SelectShowRadioGroupAttribute>().Any();
 
-            result = new EditorSelectSingle(selectOptions, descriptor.Name, parentId, selectSourceAttribute?.SourcePropertyName, sourcePropertyName2: null, showRadioGroupAttribute);
+            result = new EditorSelectSingle(selectOptions, descriptor.Name, parentId, selectSourceAttribute?.SourcePropertyName, itemsSourceId: null, showRadioGroupAttribute);
         }
         else
         {
@@ -425,7 +425,7 @@ internal class EditorFactoryBase
             new EditorSelectOption("true",  trueText),
             new EditorSelectOption("false", falseText),
         };
-        var result = new EditorSelectSingle(selectOptions, descriptor.Name, parentId, null, sourcePropertyName2: null, false);
+        var result = new EditorSelectSingle(selectOptions, descriptor.Name, parentId, null, itemsSourceId: null, false);
 
         ApplyCommonSettings(result, descriptor, options);
         // Forced after ApplyCommonSettings, so a nullable boolean can always be cleared, even with
@@ -566,11 +566,11 @@ internal class EditorFactoryBase
 
         // A missing grid attribute passes null for its source names; it does not throw.
         var result = new EditorDxGrid(descriptor.Name, parentId, hasSortColumns, isBuilder,
-            sourcePropertyName: sourceAttribute?.SourcePropertyName,
-            sourcePropertyName2: sourceAttribute?.Source2PropertyName,
-            selectSourcePropertyName: selectAttribute?.SourcePropertyName,
-            filterPropertyName: filterAttribute?.FilterPropertyName,
-            gridDataFilterPropertyName: filterAttribute?.DataFilterPropertyName);
+            dataSourceId: sourceAttribute?.SourcePropertyName,
+            dataSource2Id: sourceAttribute?.Source2PropertyName,
+            selectionSourceId: selectAttribute?.SourcePropertyName,
+            filterSourceId: filterAttribute?.FilterPropertyName,
+            datafilterSourceId: filterAttribute?.DataFilterPropertyName);
 
         ApplyCommonSettings(result, descriptor, options);
         return result;

@@ -42,7 +42,7 @@ namespace MediaBrowser.Controller.Library
 
         HomeSections GetHomeSections(long userId, CancellationToken cancellationToken);
 
-        /// <summary>Stores the section at the end, giving it a new id.</summary>
+        /// <summary>Stores the section at the end; a section without an Id gets a new one, else it keeps its own.</summary>
         void AddHomeSection(long userId, ContentSection section, CancellationToken cancellationToken);
 
         void UpdateHomeSection(long userId, ContentSection section, CancellationToken cancellationToken);

@@ -1,4 +1,5 @@
-// Stand-in for the server core: the MIME type of a file name, from ASP.NET Core's table of extensions.
+// Stand-in for the server core: the MIME type of a file name, from ASP.NET Core's table of extensions with the
+// media types it lacks.
 using System;
 using Microsoft.AspNetCore.StaticFiles;
 
@@ -6,7 +7,15 @@ namespace MediaBrowser.Model.Net
 {
     public static class MimeTypes
     {
-        private static readonly FileExtensionContentTypeProvider Provider = new FileExtensionContentTypeProvider();
+        private static readonly FileExtensionContentTypeProvider Provider = new FileExtensionContentTypeProvider
+        {
+            Mappings =
+            {
+                [".mkv"] = "video/x-matroska",
+                [".mka"] = "audio/x-matroska",
+                [".m3u8"] = "application/x-mpegURL"
+            }
+        };
 
         public static string GetMimeType(ReadOnlySpan<char> path)
         {

@@ -14,7 +14,7 @@ namespace MediaBrowser.ServerCore
             PropertyNameCaseInsensitive = true,
             DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
             NumberHandling = JsonNumberHandling.AllowReadingFromString,
-            Converters = { new JsonStringEnumConverter(), new JsonStringConverter(), new LenientStringConverter(), new RawDeserializeConverterFactory(new JsonSerializer()) }
+            Converters = { new JsonStringEnumConverter(), new JsonStringConverter(), new LenientStringConverter(), new RawDeserializeConverterFactory(new JsonSerializer()), new RuntimeTypeConverterFactory() }
         };
 
         public void SerializeToStream(object obj, Stream stream) => System.Text.Json.JsonSerializer.Serialize(stream, obj, obj?.GetType() ?? typeof(object), Options);

@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Text.Json;
 using System.Threading;
+using MediaBrowser.Common;
 using MediaBrowser.Common.Extensions;
 using MediaBrowser.Controller;
 using MediaBrowser.Controller.Entities;
@@ -27,8 +28,13 @@ namespace MediaBrowser.ServerCore
         private readonly Dictionary<long, BaseItem> _items = new Dictionary<long, BaseItem>();
         private readonly UserRootFolder _root = new UserRootFolder { Name = "Media Folders", InternalId = -1 };
 
-        public LibraryManager(IServerApplicationPaths paths, ILogger logger)
+        private readonly IApplicationHost _appHost;
+        private readonly ILogger _logger;
+
+        public LibraryManager(IServerApplicationPaths paths, ILogger logger, IApplicationHost appHost = null)
         {
+            _appHost = appHost;
+            _logger = logger;
             BaseItem.LibraryManager = this;
             var file = Path.Combine(paths.DataPath, "library.json");
             if (!File.Exists(file))

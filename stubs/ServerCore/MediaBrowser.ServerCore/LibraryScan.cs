@@ -15,16 +15,6 @@ namespace MediaBrowser.ServerCore
 {
     public partial class LibraryManager
     {
-        private readonly IApplicationHost _appHost;
-        private readonly ILogger _logger;
-
-        public LibraryManager(IServerApplicationPaths paths, ILogger logger, IApplicationHost appHost)
-            : this(paths, logger)
-        {
-            _appHost = appHost;
-            _logger = logger;
-        }
-
         public async Task ValidateMediaLibrary(IProgress<double> progress, CancellationToken cancellationToken)
         {
             var tasks = _appHost?.GetExports<ILibraryPostScanTask>().ToList() ?? new System.Collections.Generic.List<ILibraryPostScanTask>();

@@ -44,6 +44,8 @@ namespace MediaBrowser.ServerCore
             configuration.AddParts(new[] { new CoreConfigurationFactory() });
             Register(new UserManager(ApplicationPaths, json));
             Register(new HttpResultFactory());
+            Register(new LibraryManager(ApplicationPaths, LogManager.GetLogger("LibraryManager"), this));
+            Register(new ProcessFactory());
             Register(PluginSecurityManager.Current);
             SystemId = "local-" + Environment.MachineName.ToLowerInvariant();
         }
@@ -234,11 +236,11 @@ namespace MediaBrowser.ServerCore
         {
             try
             {
-                return assembly.GetExportedTypes();
+                return assembly.GetTypes();
             }
             catch (ReflectionTypeLoadException ex)
             {
-                return ex.Types.Where(t => t != null && t.IsPublic);
+                return ex.Types.Where(t => t != null);
             }
         }
 

@@ -113,7 +113,7 @@ namespace MediaBrowser.ServerCore
 
         public void AddHomeSection(long userId, ContentSection section, CancellationToken cancellationToken)
         {
-            section.Id = Guid.NewGuid().ToString("N");
+            section.Id ??= Guid.NewGuid().ToString("N");
             Change(userId, r => (r.HomeSections ??= new List<ContentSection>()).Add(section));
         }
 

@@ -113,8 +113,8 @@ namespace Emby.Web.GenericUI.Control.ViewHosts
         }
 		
         /// <summary>
-        /// A non-null view returned from save is wrapped in a host and returned. Null falls through
-        /// to the base RunCommand.
+        /// A non-null view returned from save is wrapped in a host and returned. Null keeps this
+        /// page as the current view.
         /// </summary>
         public override async Task<IUIView> OnSaveCommand(string itemId, string commandId, string data)
         {
@@ -123,7 +123,7 @@ namespace Emby.Web.GenericUI.Control.ViewHosts
             {
                 return CreateUIViewHost(stagePluginView);
             }
-            return await base.RunCommand(itemId, commandId, data).ConfigureAwait(false);
+            return this;
         }
         public override void OnDialogResult(IUIView dialogView, bool completedOk, object data)
         {

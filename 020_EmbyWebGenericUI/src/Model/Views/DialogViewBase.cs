@@ -1,6 +1,5 @@
 using Emby.Web.GenericUI.Common;
 using Emby.Web.GenericUI.Model.Enums;
-using Emby.Web.GenericUI.Model.Extensions;
 using Emby.Web.GenericUI.Model.Interfaces;
 using System;
 using System.Collections.Generic;
@@ -15,7 +14,6 @@ using MediaBrowser.Model.Logging;
 using MediaBrowser.Common.Plugins;
 using MediaBrowser.Common.Net;
 using MediaBrowser.Model.Configuration;
-using MediaBrowser.Model.MediaInfo;
 using MediaBrowser.Model.Notifications;
 using MediaBrowser.Model.Plugins;
 using MediaBrowser.Model.Session;
@@ -25,7 +23,6 @@ using MediaBrowser.Model.Services;
 using System.Web;
 using MediaBrowser.Model.System;
 using MediaBrowser.Model.Plugins.UI.Views;
-using Emby.Web.GenericUI.Service;
 
 namespace Emby.Web.GenericUI.Model.Views
 {

@@ -2,7 +2,6 @@ using Emby.Web.GenericUI.Common;
 using Emby.Web.GenericUI.Model.Enums;
 using Emby.Web.GenericUI.Model.Interfaces;
 using Emby.Web.GenericUI.Model.Views;
-using Emby.Web.GenericUI.Service;
 using MediaBrowser.Model.Dto;
 using MediaBrowser.Model.Events;
 using MediaBrowser.Model.GenericEdit;
@@ -35,7 +34,6 @@ namespace Emby.Web.GenericUI.Model.Views
             PageId = pageId;
             PluginId = providerId;
             PreviousUIView = previousUIView;
-            PluginId = null;
             ViewType = UIViewType.RegularPage;
 
             commands = new List<UICommand>();

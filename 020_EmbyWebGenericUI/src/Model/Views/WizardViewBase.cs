@@ -2,17 +2,16 @@ using Emby.Web.GenericUI.Common;
 using Emby.Web.GenericUI.Model.Enums;
 using Emby.Web.GenericUI.Model.Interfaces;
 using Emby.Web.GenericUI.Model.Views;
-using Emby.Web.GenericUI.Service;
 using MediaBrowser.Model.Events;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Emby.Web.GenericUI.Model.Extensions;
 using MediaBrowser.Model.GenericEdit;
 using MediaBrowser.Model.Dto;
 using System.Web;
 using MediaBrowser.Model.Plugins.UI.Views;
+using MediaBrowser.Model.System;
 
 namespace Emby.Web.GenericUI.Model.Views
 {

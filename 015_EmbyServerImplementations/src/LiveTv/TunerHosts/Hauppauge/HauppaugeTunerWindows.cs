@@ -22,7 +22,6 @@ using MediaBrowser.Model.IO;
 using MediaBrowser.Model.LiveTv;
 using MediaBrowser.Model.Logging;
 using MediaBrowser.Model.Serialization;
-using MediaBrowser.Model.Threading;
 using MediaBrowser.Model.Net;
 using MediaBrowser.Model.MediaInfo;
 using MediaBrowser.Model.Entities;
@@ -506,6 +505,10 @@ namespace Emby.Server.Implementations.LiveTv.TunerHosts.Hauppauge
             }
         }
 
+#if NETFRAMEWORK
+        // BinaryFormatter is refused by .NET 10 (obsolete as an error, and it throws at run time); nothing calls these
+        // two methods, so they build only on .NET Framework.
+
         /// <summary>
         /// Binary data serialization.
         /// </summary>
@@ -537,6 +540,7 @@ namespace Emby.Server.Implementations.LiveTv.TunerHosts.Hauppauge
                 return binaryFormatter.Deserialize(memoryStream);
             }
         }
+#endif
 
         /// <summary>
         /// Used to create a secured deserialization object for pipe communications.

@@ -1,0 +1,10 @@
+// Stand-in for the server core: the kind of a transcoding job.
+namespace MediaBrowser.Controller.MediaEncoding
+{
+    public enum TranscodingJobType
+    {
+        Progressive,
+        Hls,
+        Dash
+    }
+}
