@@ -51,6 +51,7 @@ namespace MediaServer
         {
             var host = new ServerHost(dataPath, port);
             host.Register<IProcessManager>(new ProcessManager());
+            host.Register(new LocalizationManager(Emby.Resources.Resources.ResourceManager));
             host.AddParts(new Assembly[]
             {
                 typeof(Emby.Security.RequiresRegistration).Assembly,
@@ -60,6 +61,7 @@ namespace MediaServer
                 typeof(Emby.Server.Implementations.Help.HelpProvider).Assembly,
                 typeof(Tvdb.Plugin).Assembly,
                 typeof(Emby.Web.GenericUI.Api.GenericUIApiService).Assembly,
+                typeof(Emby.Notifications.NotificationManager).Assembly,
             });
 
             // The image processor gets its encoder, which needs the processor in turn.

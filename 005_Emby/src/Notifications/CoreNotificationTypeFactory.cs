@@ -102,7 +102,7 @@ namespace Emby.Notifications
                     CategoryId = NotificationCategory.Users,
                     CategoryName = _localizationManager.GetLocalizedString("Users", lang),
                     Name = _localizationManager.GetLocalizedString("HeaderRemoveFromFavorites", lang),
-                    Id = "item.rate"
+                    Id = "item.unrate"
                 },
                 new NotificationTypeInfo
                 {

@@ -335,7 +335,7 @@ namespace Emby.Notifications
             {
                 EventId = "library.new",
                 Item = item,
-                Title = string.Format(_localizationManager.GetLocalizedString("NewMediaOnServerName"), item.GetStandaloneDisplayName(), _appHost.Name),
+                Title = string.Format(_localizationManager.GetLocalizedString("NewMediaOnServerName"), item.GetStandaloneDisplayName(), _appHost.FriendlyName),
                 Description = item.Overview
             });
         }
@@ -344,7 +344,7 @@ namespace Emby.Notifications
         {
             string eventId;
 
-            // Only played-state toggles and rating changes are reported. Every other save reason
+            // Only played-state toggles and favourite changes are reported. Every other save reason
             // is ignored.
             if (e.SaveReason == UserDataSaveReason.TogglePlayed)
             {
@@ -359,7 +359,15 @@ namespace Emby.Notifications
             }
             else if (e.SaveReason == UserDataSaveReason.UpdateUserRating)
             {
-                eventId = "item.rate";
+                // Adding to and removing from favourites are two types of the catalogue.
+                if (e.UserData.IsFavorite)
+                {
+                    eventId = "item.rate";
+                }
+                else
+                {
+                    eventId = "item.unrate";
+                }
             }
             else
             {

@@ -68,6 +68,9 @@ namespace MediaBrowser.Controller.Entities
 
         public MediaUrl[] RemoteTrailers { get; set; } = Array.Empty<MediaUrl>();
 
+        /// <summary>Each user's data of the item (played, favourite, resume position...), keyed by the user's id.</summary>
+        public Dictionary<string, UserItemData> UserData { get; set; }
+
         public void SetGenres(IEnumerable<string> names) => Genres = names.Where(n => !string.IsNullOrWhiteSpace(n)).Distinct(StringComparer.OrdinalIgnoreCase).ToArray();
 
         public void SetStudios(IEnumerable<string> names) => Studios = names.Where(n => !string.IsNullOrWhiteSpace(n)).Distinct(StringComparer.OrdinalIgnoreCase).ToArray();

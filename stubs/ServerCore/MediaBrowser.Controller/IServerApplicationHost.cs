@@ -1,6 +1,8 @@
 // Stand-in for the server core: the media server's application host.
 using System;
+using System.Collections.Generic;
 using MediaBrowser.Common;
+using MediaBrowser.Controller.Codecs;
 using MediaBrowser.Model.Updates;
 
 namespace MediaBrowser.Controller
@@ -24,5 +26,8 @@ namespace MediaBrowser.Controller
         string GetLocalApiUrl(string host);
 
         PackageVersionClass SystemUpdateLevel { get; }
+
+        /// <summary>The codec providers of the part assemblies.</summary>
+        IEnumerable<ICodecProvider> CodecProviders { get; }
     }
 }

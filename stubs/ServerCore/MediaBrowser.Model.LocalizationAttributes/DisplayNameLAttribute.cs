@@ -12,6 +12,12 @@ namespace MediaBrowser.Model.LocalizationAttributes
         {
         }
 
+        /// <summary>A display name given as text (empty: none).</summary>
+        public DisplayNameLAttribute(string displayName)
+            : base(displayName)
+        {
+        }
+
         /// <summary>The text of a resource class's static property, else the key itself.</summary>
         internal static string GetText(string resourceKey, Type resourceType)
         {

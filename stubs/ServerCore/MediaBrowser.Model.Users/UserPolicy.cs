@@ -1,4 +1,6 @@
 // Stand-in for the server core: what a user may do.
+using System;
+
 namespace MediaBrowser.Model.Users
 {
     public class UserPolicy
@@ -7,5 +9,8 @@ namespace MediaBrowser.Model.Users
         public bool IsHidden { get; set; }
         public bool IsDisabled { get; set; }
         public bool EnableLiveTvAccess { get; set; } = true;
+        /// <summary>When off, the user sees only the libraries in EnabledFolders (ids) and what is outside any library.</summary>
+        public bool EnableAllFolders { get; set; } = true;
+        public string[] EnabledFolders { get; set; } = Array.Empty<string>();
     }
 }

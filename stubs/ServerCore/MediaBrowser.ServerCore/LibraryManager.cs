@@ -1,6 +1,7 @@
 // Stand-in for the server core: the library, loaded from library.json in the data folder and queried in memory.
 // The file is an array of items: {"Type": "Series", "InternalId": 2, "ParentId": 1, "Name": ..., other BaseItem
 // members}; Type is the name of an item class (Folder, CollectionFolder, Series, Season, Episode, Movie, Studio, Tag...).
+// An item's "UserData" holds each user's data of it, by user id: {"<user id>": {"Played": true, "PlaybackPositionTicks": ...}}.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -222,7 +223,7 @@ namespace MediaBrowser.ServerCore
         /// <summary>The items that match each field of the query that is set, in the query's order.</summary>
         private IEnumerable<BaseItem> Query(InternalItemsQuery query)
         {
-            var names = new Func<long[], string[]>(ids => ids.Select(GetItemById).Where(i => i != null).Select(i => i.Name).ToArray());
+            var names = new Func<long[], string[]>(ids => (ids ?? Array.Empty<long>()).Select(GetItemById).Where(i => i != null).Select(i => i.Name).ToArray());
             var studios = names(query.StudioIds);
             var tags = names(query.TagIds);
             var genres = names(query.GenreIds);
@@ -232,8 +233,19 @@ namespace MediaBrowser.ServerCore
                 items = items.Where(i => IsUnder(i, query.Parent, query.Recursive));
             }
 
+            var excludedViews = query.ExcludeUserViewIdStrings ?? Array.Empty<string>();
+            var now = DateTimeOffset.UtcNow;
             items = items.Where(i =>
-                (query.Ancestors.Length == 0 || query.Ancestors.Any(a => IsUnder(i, a, true)))
+                (query.User == null || IsAllowed(i, query.User))
+                && (query.CollectionTypes.Length == 0 || GetCollectionFolders(i).OfType<CollectionFolder>().Any(f => query.CollectionTypes.Contains(f.CollectionType, StringComparer.OrdinalIgnoreCase)))
+                && !GetCollectionFolders(i).Any(f => excludedViews.Contains(f.GetClientId(), StringComparer.OrdinalIgnoreCase) || excludedViews.Contains(f.IdString, StringComparer.OrdinalIgnoreCase))
+                && (query.AlbumIds.Length == 0 || query.AlbumIds.Contains(i.ParentId))
+                && (!query.IsPlayed.HasValue || (GetUserData(i, query.User)?.Played ?? false) == query.IsPlayed.Value)
+                && (!query.IsFavorite.HasValue || (GetUserData(i, query.User)?.IsFavorite ?? false) == query.IsFavorite.Value)
+                && (!query.IsResumable.HasValue || (GetUserData(i, query.User)?.PlaybackPositionTicks > 0) == query.IsResumable.Value)
+                && (!query.IsHiddenFromResume.HasValue || (GetUserData(i, query.User)?.HideFromResume ?? false) == query.IsHiddenFromResume.Value)
+                && (!query.IsInProgress.HasValue || (i.EndDate > now && (i.PremiereDate ?? i.DateCreated) <= now) == query.IsInProgress.Value)
+                && (query.Ancestors.Length == 0 || query.Ancestors.Any(a => IsUnder(i, a, true)))
                 && (query.ItemIds.Length == 0 || query.ItemIds.Contains(i.InternalId))
                 && (query.IncludeItemTypes.Length == 0 || query.IncludeItemTypes.Contains(i.GetType().Name, StringComparer.OrdinalIgnoreCase))
                 && !query.ExcludeItemTypes.Contains(i.GetType().Name, StringComparer.OrdinalIgnoreCase)
@@ -251,7 +263,21 @@ namespace MediaBrowser.ServerCore
                 && (!query.IsUnaired.HasValue || (i.PremiereDate.HasValue && i.PremiereDate > DateTimeOffset.UtcNow) == query.IsUnaired.Value)
                 && (!query.IsLocked.HasValue || i.IsLocked == query.IsLocked.Value)
                 && (!query.IsDeadTag.HasValue || IsDeadTag(i) == query.IsDeadTag.Value));
-            return Order(items, query.OrderBy);
+            return Order(items, query.OrderBy, query.User);
+        }
+
+        /// <summary>A user who may not see all libraries sees the enabled ones (by client id or Guid) and what is outside any library.</summary>
+        private bool IsAllowed(BaseItem item, User user)
+        {
+            var libraries = GetCollectionFolders(item);
+            return user.Policy.EnableAllFolders || libraries.Count == 0
+                || libraries.Any(f => user.Policy.EnabledFolders.Contains(f.GetClientId(), StringComparer.OrdinalIgnoreCase) || user.Policy.EnabledFolders.Contains(f.IdString, StringComparer.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The user's data of the item (its UserData entry under the user's id); null for none.</summary>
+        private static UserItemData GetUserData(BaseItem item, User user)
+        {
+            return user == null || item.UserData == null ? null : item.UserData.FirstOrDefault(d => Guid.TryParse(d.Key, out var id) && id == user.Id).Value;
         }
 
         private static BaseItem GetSeries(BaseItem item)
@@ -275,7 +301,7 @@ namespace MediaBrowser.ServerCore
                 : name.Contains(searchTerm, StringComparison.OrdinalIgnoreCase);
         }
 
-        private static IEnumerable<BaseItem> Order(IEnumerable<BaseItem> items, (string, SortOrder)[] orderBy)
+        private static IEnumerable<BaseItem> Order(IEnumerable<BaseItem> items, (string, SortOrder)[] orderBy, User user)
         {
             IOrderedEnumerable<BaseItem> ordered = null;
             foreach (var (field, order) in orderBy ?? Array.Empty<(string, SortOrder)>())
@@ -287,6 +313,7 @@ namespace MediaBrowser.ServerCore
                     "ProductionYear" => i => i.ProductionYear,
                     "IndexNumber" => i => i.IndexNumber,
                     "ParentIndexNumber" => i => i.ParentIndexNumber,
+                    "DatePlayed" => i => GetUserData(i, user)?.LastPlayedDate,
                     _ => i => i.SortName ?? i.Name
                 };
                 ordered = ordered == null

@@ -126,6 +126,8 @@ namespace MediaBrowser.ServerCore
 
         public IEnumerable<T> GetExports<T>(bool manageLifetime = true) => GetExports(typeof(T)).Cast<T>().ToList();
 
+        public IEnumerable<MediaBrowser.Controller.Codecs.ICodecProvider> CodecProviders => GetExports<MediaBrowser.Controller.Codecs.ICodecProvider>();
+
         public IEnumerable<object> GetExports(Type type)
         {
             return GetExportTypes(type).Select(GetOrCreate).Where(o => o != null).ToList();
