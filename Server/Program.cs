@@ -4,6 +4,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using Emby.ProcessRun.Manager;
 using Emby.Web.GenericUI.Model.Interfaces;
@@ -35,12 +36,14 @@ namespace MediaServer
             }
 
             using var stopped = new ManualResetEventSlim();
-            Console.CancelKeyPress += (s, e) =>
+            using var interrupt = PosixSignalRegistration.Create(PosixSignal.SIGINT, Stop);
+            using var terminate = PosixSignalRegistration.Create(PosixSignal.SIGTERM, Stop);
+            void Stop(PosixSignalContext context)
             {
-                e.Cancel = true;
+                context.Cancel = true;
                 stopped.Set();
-            };
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => stopped.Set();
+            }
+
             using var host = Start(dataPath, port);
             stopped.Wait();
             host.Resolve<IProcessManager>().StopAllProcesses().GetAwaiter().GetResult();

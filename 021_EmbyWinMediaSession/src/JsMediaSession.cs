@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Emby.Client.JsModules.Modules.Playback;
 using Emby.Client.Model.Common;
@@ -130,6 +131,11 @@ namespace Emby.WinMediaSession
         public BaseItemDto CurrentItem()
         {
             return playState?.NowPlayingItem;
+        }
+
+        public MediaSourceInfo CurrentMediaSource()
+        {
+            return playState?.NowPlayingItem?.MediaSources?.FirstOrDefault();
         }
 
         public void PreviousTrack()

@@ -18,6 +18,8 @@ namespace Emby.ApiClient.Model
 
         public string Type { get; set; }
 
+        public string ExtraType { get; set; }
+
         public string MediaType { get; set; }
 
         public string Overview { get; set; }

@@ -14,5 +14,7 @@ namespace Emby.ApiClient.Model
         public SubtitleDeliveryMethod? DeliveryMethod { get; set; }
 
         public string DeliveryUrl { get; set; }
+
+        public string Path { get; set; }
     }
 }

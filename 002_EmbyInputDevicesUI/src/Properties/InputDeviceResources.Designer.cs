@@ -187,7 +187,7 @@ namespace Emby.InputDevicesUI.Properties {
         /// </summary>
         public static string Go__Confirm {
             get {
-                return ResourceManager.GetString("Go_Confirm", resourceCulture);
+                return ResourceManager.GetString("Go__Confirm", resourceCulture);
             }
         }
         
@@ -205,7 +205,7 @@ namespace Emby.InputDevicesUI.Properties {
         /// </summary>
         public static string Hash__Enter {
             get {
-                return ResourceManager.GetString("Hash_Enter", resourceCulture);
+                return ResourceManager.GetString("Hash__Enter", resourceCulture);
             }
         }
         
@@ -214,7 +214,7 @@ namespace Emby.InputDevicesUI.Properties {
         /// </summary>
         public static string Home___Launch_Emby {
             get {
-                return ResourceManager.GetString("Home_Launch_Emby", resourceCulture);
+                return ResourceManager.GetString("Home___Launch_Emby", resourceCulture);
             }
         }
         
@@ -232,7 +232,7 @@ namespace Emby.InputDevicesUI.Properties {
         /// </summary>
         public static string Menu__Info {
             get {
-                return ResourceManager.GetString("Menu_Info", resourceCulture);
+                return ResourceManager.GetString("Menu__Info", resourceCulture);
             }
         }
         
@@ -277,7 +277,7 @@ namespace Emby.InputDevicesUI.Properties {
         /// </summary>
         public static string OK__Confirm {
             get {
-                return ResourceManager.GetString("OK_Confirm", resourceCulture);
+                return ResourceManager.GetString("OK__Confirm", resourceCulture);
             }
         }
         
@@ -358,7 +358,7 @@ namespace Emby.InputDevicesUI.Properties {
         /// </summary>
         public static string Skip__Next {
             get {
-                return ResourceManager.GetString("Skip_Next", resourceCulture);
+                return ResourceManager.GetString("Skip__Next", resourceCulture);
             }
         }
         
@@ -367,7 +367,7 @@ namespace Emby.InputDevicesUI.Properties {
         /// </summary>
         public static string Skip__Previous {
             get {
-                return ResourceManager.GetString("Skip_Previous", resourceCulture);
+                return ResourceManager.GetString("Skip__Previous", resourceCulture);
             }
         }
         
@@ -376,7 +376,7 @@ namespace Emby.InputDevicesUI.Properties {
         /// </summary>
         public static string Star__Clear {
             get {
-                return ResourceManager.GetString("Star_Clear", resourceCulture);
+                return ResourceManager.GetString("Star__Clear", resourceCulture);
             }
         }
         
@@ -385,7 +385,7 @@ namespace Emby.InputDevicesUI.Properties {
         /// </summary>
         public static string Volume__Mute {
             get {
-                return ResourceManager.GetString("Volume_Mute", resourceCulture);
+                return ResourceManager.GetString("Volume__Mute", resourceCulture);
             }
         }
         

@@ -19,14 +19,14 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// DR1 means the decoder writes into buffers the caller supplies. CHANNEL_CONF means the
         /// decoder itself reports the channel layout and sample rate.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_CHANNEL_CONF;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.ChannelConf;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates =
         {
         };
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.S16p,
+            SampleFormats.S16P,
             SampleFormats.S16
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts =

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// Only DR1 is set. Unlike MusepackSv8Decoder, CHANNEL_CONF is absent, so this decoder does
         /// not declare that it reports channel layout itself.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates =
         {
@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.S16p
+            SampleFormats.S16P
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts =
         {

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// Adds CHANNEL_CONF, which the SV7 entry lacks: the decoder reports channel layout and
         /// sample rate itself.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_CHANNEL_CONF;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.ChannelConf;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates =
         {
@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.S16p
+            SampleFormats.S16P
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts =
         {

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// Only DR1 is set, with no CHANNEL_CONF, so channel layout is not declared as
         /// decoder-reported.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates =
         {
@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.Fltp
+            SampleFormats.FLTP
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts =
         {

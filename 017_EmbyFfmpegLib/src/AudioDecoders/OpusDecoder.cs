@@ -17,14 +17,14 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// Marks the option as an audio decoding parameter in FFmpeg's AVOption flag terms.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM | AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.AudioParam;
         private const string ConstKey = "opus";
         private const string ConstDescription = "Opus";
         /// <summary>
         /// DELAY means the decoder holds frames back, so it must be flushed with empty input at end
         /// of stream to emit the rest.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DELAY | GeneralCaps.AV_CODEC_CAP_CHANNEL_CONF | GeneralCaps.AV_CODEC_CAP_DR1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.ChannelConf | GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates =
         {

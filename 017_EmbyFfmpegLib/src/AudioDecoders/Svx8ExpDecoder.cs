@@ -15,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         private const string ConstKey = "8svx_exp";
         private const string ConstDescription = "8SVX exponential";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMp1Caps;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NoThreadingCaps;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {
@@ -27,7 +27,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[]
         {
-            SampleFormats.u8p,
+            SampleFormats.U8P,
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]

@@ -18,8 +18,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// ChannelConfOptsCaps is combined with DrMp1Caps, which is the same pair the vorbis entry
         /// declares.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMp1Caps | GeneralCaps.ChannelConfOptsCaps;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NoThreadingCaps;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.ChannelConf;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {

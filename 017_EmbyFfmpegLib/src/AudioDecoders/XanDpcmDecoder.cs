@@ -18,8 +18,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// A single flag is set here, with no delay, subframe or channel option flags.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMp1Caps;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NoThreadingCaps;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {

@@ -82,7 +82,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// Same capability set as aac_fixed and aac_latm.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.Dr1 | GeneralCaps.Channel_conf);
+        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.ChannelConf);
         private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.None);
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {
@@ -92,7 +92,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[]
         {
-            SampleFormats.Fltp,
+            SampleFormats.FLTP,
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]
         {
@@ -102,71 +102,18 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDef()
+            new OptionDefEnum("dual_mono_mode", "Select the channel to decode for dual mono", -1, ConstFlags1, -1, 2, null, new EnumValueCollection
             {
-                // Min -1 to Max 2 spans every named value. The default "-1" is auto, the same as
-                // DefaultValueAttribute(-1) on the property.
-                Name = "dual_mono_mode",
-                Description = "Select the channel to decode for dual mono",
-                DefaultValue = "-1",
-                Min = -1,
-                Max = 2,
-                Type = OptionDefType.Int,
-                Flags = ConstFlags1,
-                KnownValues = new []
-                {
-                    new OptionKnownValue()
-                    {
-                        // Entries follow the enum's declaration order, not numeric order.
-                        Name = "auto",
-                        Value = "-1",
-                        Description = "Autoselection",
-                    }, 
-                    new OptionKnownValue()
-                    {
-                        Name = "main",
-                        Value = "1",
-                        Description = "Select Main/Left channel",
-                    }, 
-                    new OptionKnownValue()
-                    {
-                        Name = "sub",
-                        Value = "2",
-                        Description = "Select Sub/Right channel",
-                    }, 
-                    new OptionKnownValue()
-                    {
-                        Name = "both",
-                        Value = "0",
-                        Description = "Select both channels",
-                    }, 
-                },
-            }, 
-            new OptionDef()
+                { -1, "auto", "Autoselection", ConstFlags1 },
+                { 1, "main", "Select Main/Left channel", ConstFlags1 },
+                { 2, "sub", "Select Sub/Right channel", ConstFlags1 },
+                { 0, "both", "Select both channels", ConstFlags1 },
+            }),
+            new OptionDefEnum("channel_order", "Order in which the channels are to be exported", 0, ConstFlags1, null, 1, null, new EnumValueCollection
             {
-                Name = "channel_order",
-                Description = "Order in which the channels are to be exported",
-                DefaultValue = "0",
-                Max = 1,
-                Type = OptionDefType.Int,
-                Flags = ConstFlags1,
-                KnownValues = new []
-                {
-                    new OptionKnownValue()
-                    {
-                        // This name is plain "default", without the @ that the enum member needs.
-                        Name = "default",
-                        Value = "0",
-                        Description = "Normal libavcodec channel order",
-                    }, 
-                    new OptionKnownValue()
-                    {
-                        Name = "coded",
-                        Value = "1",
-                        Description = "Order in which the channels are coded in the bitstream",
-                    }, 
-                },
-            }, 
+                { 0, "default", "Normal libavcodec channel order", ConstFlags1 },
+                { 1, "coded", "Order in which the channels are coded in the bitstream", ConstFlags1 },
+            }),
         };
         /// <summary>
         /// Arguments go in the order the base constructor takes them; the static arrays are shared

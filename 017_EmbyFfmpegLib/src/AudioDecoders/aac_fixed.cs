@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private const string ConstKey = "aac_fixed";
         private const string ConstDescription = "AAC (Advanced Audio Coding)";
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.Dr1 | GeneralCaps.Channel_conf);
+        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.ChannelConf);
         private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.None);
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {
@@ -26,7 +26,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[]
         {
-            SampleFormats.S16p,
+            SampleFormats.S16P,
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]
         {

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// Same Dr1 | Channel_conf set as aac and aac_fixed.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.Dr1 | GeneralCaps.Channel_conf);
+        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.ChannelConf);
         private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.None);
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {
@@ -29,7 +29,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[]
         {
-            SampleFormats.Fltp,
+            SampleFormats.FLTP,
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]
         {

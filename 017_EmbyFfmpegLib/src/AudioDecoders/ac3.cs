@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// Every option below carries these flags, marking it as a decoding option for audio
         /// streams.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Audio;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.AudioParam;
         /// <summary>
         /// The base receives this as the decoder's key, so it must stay the exact decoder name.
         /// </summary>
@@ -43,7 +43,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.FloatP
+            SampleFormats.FLTP
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         #region Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Audio;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.AudioParam;
         /// <summary>
         /// This key is the only thing that tells the decoder apart from ac3, since both share the
         /// same description.

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         #region Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Audio;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.AudioParam;
         /// <summary>
         /// The base receives this as the decoder's key, so it must match the decoder name exactly.
         /// </summary>
@@ -38,7 +38,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.FloatP
+            SampleFormats.FLTP
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =

@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// With the delay capability, an FFmpeg decoder may hold back output and must be flushed at
         /// end of input to release its last frames.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayedFrames | GeneralCaps.SmallLastFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.SmallLastFrame;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         #endregion Constants

@@ -16,10 +16,10 @@ public sealed class adpcm_ima_ws : AudioDecoderBase
 {
     private const string ConstKey = "adpcm_ima_ws";
     private const string ConstDescription = "ADPCM IMA Westwood";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.U1;
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.U0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     private static readonly SampleRates[] ConstSampleRates = [];
-    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.s16, SampleFormats.s16p];
+    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.S16, SampleFormats.S16P];
     private static readonly ChannelLayouts[] ConstChannelLayouts = [];
 
     public adpcm_ima_ws() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps,

@@ -16,13 +16,13 @@ public sealed class adpcm_ms : AudioDecoderBase
 {
     private const string ConstKey = "adpcm_ms";
     private const string ConstDescription = "ADPCM Microsoft";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.U1;
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.U0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     private static readonly SampleRates[] ConstSampleRates = [];
     /// <summary>
     /// Lists two sample formats, where several sibling decoders list only one.
     /// </summary>
-    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.s16, SampleFormats.s16p];
+    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.S16, SampleFormats.S16P];
     private static readonly ChannelLayouts[] ConstChannelLayouts = [];
 
     public adpcm_ms() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps,

@@ -12,8 +12,8 @@ public sealed class adpcm_mtaf : AudioDecoderBase
 {
     private const string ConstKey = "adpcm_mtaf";
     private const string ConstDescription = "ADPCM MTAF";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.U1;
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.U0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     /// <summary>
     /// Static readonly fixes the array reference, not its contents. The same empty array is shared
     /// by every instance.
@@ -22,7 +22,7 @@ public sealed class adpcm_mtaf : AudioDecoderBase
     /// <summary>
     /// Only s16p is listed, so this decoder advertises a single sample format.
     /// </summary>
-    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.s16p];
+    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.S16P];
     private static readonly ChannelLayouts[] ConstChannelLayouts = [];
 
     public adpcm_mtaf() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps,

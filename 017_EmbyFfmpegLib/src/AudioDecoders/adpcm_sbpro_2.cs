@@ -16,10 +16,10 @@ public sealed class adpcm_sbpro_2 : AudioDecoderBase
 {
     private const string ConstKey = "adpcm_sbpro_2";
     private const string ConstDescription = "ADPCM Sound Blaster Pro 2-bit";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.U1;
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.U0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     private static readonly SampleRates[] ConstSampleRates = [];
-    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.s16];
+    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.S16];
     private static readonly ChannelLayouts[] ConstChannelLayouts = [];
 
     public adpcm_sbpro_2() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps,

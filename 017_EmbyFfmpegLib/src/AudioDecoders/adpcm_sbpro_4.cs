@@ -15,10 +15,10 @@ public sealed class adpcm_sbpro_4 : AudioDecoderBase
 {
     private const string ConstKey = "adpcm_sbpro_4";
     private const string ConstDescription = "ADPCM Sound Blaster Pro 4-bit";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.U1;
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.U0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     private static readonly SampleRates[] ConstSampleRates = [];
-    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.s16];
+    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.S16];
     private static readonly ChannelLayouts[] ConstChannelLayouts = [];
 
     public adpcm_sbpro_4() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps,

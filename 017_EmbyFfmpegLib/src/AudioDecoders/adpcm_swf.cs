@@ -15,10 +15,10 @@ public sealed class adpcm_swf : AudioDecoderBase
 {
     private const string ConstKey = "adpcm_swf";
     private const string ConstDescription = "ADPCM Shockwave Flash";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.U1;
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.U0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     private static readonly SampleRates[] ConstSampleRates = [];
-    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.s16];
+    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.S16];
     private static readonly ChannelLayouts[] ConstChannelLayouts = [];
 
     public adpcm_swf() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps,

@@ -15,10 +15,10 @@ public sealed class adpcm_thp : AudioDecoderBase
 {
     private const string ConstKey = "adpcm_thp";
     private const string ConstDescription = "ADPCM Nintendo THP";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.U1;
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.U0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     private static readonly SampleRates[] ConstSampleRates = [];
-    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.s16p];
+    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.S16P];
     private static readonly ChannelLayouts[] ConstChannelLayouts = [];
 
     public adpcm_thp() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps,

@@ -15,14 +15,14 @@ public sealed class adpcm_thp_le : AudioDecoderBase
 {
     private const string ConstKey = "adpcm_thp_le";
     private const string ConstDescription = "ADPCM Nintendo THP (little-endian)";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.U1;
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.U0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     private static readonly SampleRates[] ConstSampleRates = [];
     /// <summary>
     /// Only s16p. Static readonly fixes the reference but not the elements, and every instance
     /// shares this array.
     /// </summary>
-    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.s16p];
+    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.S16P];
     private static readonly ChannelLayouts[] ConstChannelLayouts = [];
 
     public adpcm_thp_le() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps,

@@ -15,8 +15,8 @@ public sealed class adpcm_vima : AudioDecoderBase
     /// <summary>
     /// Sets U7 in addition to U1. Every other decoder in this folder sets U1 alone.
     /// </summary>
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.U7 | GeneralCaps.U1;
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.U0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.None | GeneralCaps.DR1;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     private static readonly SampleRates[] ConstSampleRates = [];
     /// <summary>
     /// Empty, unlike every sibling, so this decoder lists no sample format.

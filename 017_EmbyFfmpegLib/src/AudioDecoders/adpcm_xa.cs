@@ -15,10 +15,10 @@ public sealed class adpcm_xa : AudioDecoderBase
 {
     private const string ConstKey = "adpcm_xa";
     private const string ConstDescription = "ADPCM CDROM XA";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.U1;
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.U0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     private static readonly SampleRates[] ConstSampleRates = [];
-    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.s16p];
+    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.S16P];
     private static readonly ChannelLayouts[] ConstChannelLayouts = [];
 
     public adpcm_xa() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps,

@@ -15,13 +15,13 @@ public sealed class adpcm_zork : AudioDecoderBase
 {
     private const string ConstKey = "adpcm_zork";
     private const string ConstDescription = "ADPCM Zork";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.U1;
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.U0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     /// <summary>
     /// An empty array rather than null. It is static, so all instances share it.
     /// </summary>
     private static readonly SampleRates[] ConstSampleRates = [];
-    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.s16];
+    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.S16];
     private static readonly ChannelLayouts[] ConstChannelLayouts = [];
 
     public adpcm_zork() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps,

@@ -1,9 +1,7 @@
-using Emby.Ffmpeg.Model.Contracts;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
-using Emby.Ffmpeg.Model.Tools;
 using Emby.Media.Model.Enums;
 using MediaBrowser.Model.Logging;
 using System;
@@ -24,11 +22,11 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstKey = "alac";
         private const string ConstDescription = "ALAC (Apple Lossless Audio Codec)";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMethod | GeneralCaps.ChannelConf
-                                                   | GeneralCaps.Threading;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.ChannelConf
+                                                   | GeneralCaps.OtherThreads;
 
         /// <summary>
-        /// Frame threading goes together with GeneralCaps.Threading above, so change the two
+        /// Frame threading goes together with GeneralCaps.OtherThreads above, so change the two
         /// together.
         /// </summary>
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;

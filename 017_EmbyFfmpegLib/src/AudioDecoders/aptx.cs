@@ -1,9 +1,7 @@
-using Emby.Ffmpeg.Model.Contracts;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
-using Emby.Ffmpeg.Model.Tools;
 using Emby.Media.Model.Enums;
 using MediaBrowser.Model.Logging;
 using System;
@@ -21,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstKey = "aptx";
         private const string ConstDescription = "aptX (Audio Processing Technology for Bluetooth)";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMethod;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -33,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly IEnumerable<SampleFormats> ConstSampleFormats = new SampleFormats[]
         {
-            SampleFormats.S32p
+            SampleFormats.S32P
         };
 
         /// <summary>
@@ -41,7 +39,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly IEnumerable<ChannelLayouts> ConstChannelLayouts = new ChannelLayouts[]
         {
-            ChannelLayouts.Stereo
+            ChannelLayouts.LayoutStereo
         };
 
         #region .ctor

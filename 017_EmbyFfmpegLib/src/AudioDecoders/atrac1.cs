@@ -1,9 +1,7 @@
-using Emby.Ffmpeg.Model.Contracts;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
-using Emby.Ffmpeg.Model.Tools;
 using Emby.Media.Model.Enums;
 using MediaBrowser.Model.Logging;
 using System;
@@ -21,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstKey = "atrac1";
         private const string ConstDescription = "ATRAC1 (Adaptive TRansform Acoustic Coding)";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMethod;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -33,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly IEnumerable<SampleFormats> ConstSampleFormats = new SampleFormats[]
         {
-            SampleFormats.LPlanarFltp
+            SampleFormats.FLTP
         };
 
         /// <summary>

@@ -1,9 +1,7 @@
-using Emby.Ffmpeg.Model.Contracts;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
-using Emby.Ffmpeg.Model.Tools;
 using Emby.Media.Model.Enums;
 using MediaBrowser.Model.Logging;
 using System;
@@ -23,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstDescription =
             "ATRAC3+ AL (Adaptive TRansform Acoustic Coding 3+ Advanced Lossless)";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMethod;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 

@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// touching the others.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = 0
-                                                    | GeneralCaps.UnknownCap00000002;
+                                                    | GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstDescription = "Bink Audio (RDFT)";
 
         private const GeneralCaps ConstGeneralCaps = 0
-                                                    | GeneralCaps.UnknownCap00000002;
+                                                    | GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstDescription = "Discworld II BMV audio";
 
         private const GeneralCaps ConstGeneralCaps = 0
-                                                    | GeneralCaps.UnknownCap00000002
+                                                    | GeneralCaps.DR1
                                                     | GeneralCaps.VariableFrameSize;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;

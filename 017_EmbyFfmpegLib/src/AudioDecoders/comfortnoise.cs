@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstDescription = "RFC 3389 comfort noise generator";
 
         private const GeneralCaps ConstGeneralCaps = 0
-                                                    | GeneralCaps.UnknownCap00000002
+                                                    | GeneralCaps.DR1
                                                     | GeneralCaps.VariableFrameSize;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
@@ -36,7 +36,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = new[]
         {
-            SampleFormats.Int16Packed
+            SampleFormats.S16
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]

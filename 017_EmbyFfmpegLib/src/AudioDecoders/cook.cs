@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// Only UnknownCap00000002 is set. VariableFrameSize is absent, unlike on bmv_audio or dca.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = 0
-                                                    | GeneralCaps.UnknownCap00000002;
+                                                    | GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = new[]
         {
-            SampleFormats.FloatPlanar
+            SampleFormats.FLTP
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]

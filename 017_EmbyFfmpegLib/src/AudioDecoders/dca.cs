@@ -24,14 +24,14 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// Every option and enum value below carries these flags, which mark them as audio decoder
         /// options.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio |
-                                                            AvOptionFlags.Decoder;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam |
+                                                            AvOptionFlags.Decoding;
 
         private const string ConstKey = "dca";
         private const string ConstDescription = "DCA (DTS Coherent Acoustics)";
 
         private const GeneralCaps ConstGeneralCaps = 0
-                                                    | GeneralCaps.UnknownCap00000002
+                                                    | GeneralCaps.DR1
                                                     | GeneralCaps.VariableFrameSize;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
@@ -70,7 +70,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
                 0, 
                 ConstFlags1,
                 min: 0, max: 1,
-                enumValues: new EnumValueCollection
+                values: new EnumValueCollection
                 {
                     { 0,  "default", "normal libavcodec channel order", ConstFlags1},
                     { 1,  "coded", "order in which the channels are coded in the bitstream", ConstFlags1},

@@ -21,10 +21,10 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstDescription = "DFPWM1a audio";
 
         /// <summary>
-        /// Only one flag is set. Add further flags as separate "| GeneralCaps.X" lines after the 0.
+        /// Only one flag is set. Add further flags as separate "| GeneralCaps.None" lines after the 0.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = 0
-                                                    | GeneralCaps.UnknownCap00000002;
+                                                    | GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 

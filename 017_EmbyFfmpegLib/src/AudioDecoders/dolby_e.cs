@@ -19,14 +19,14 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     [Serializable]
     public sealed class dolby_e : AudioDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio |
-                                                            AvOptionFlags.Decoder;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam |
+                                                            AvOptionFlags.Decoding;
 
         private const string ConstKey = "dolby_e";
         private const string ConstDescription = "Dolby E";
 
         private const GeneralCaps ConstGeneralCaps = 0
-                                                    | GeneralCaps.UnknownCap00000002
+                                                    | GeneralCaps.DR1
                                                     | GeneralCaps.VariableFrameSize;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
@@ -40,7 +40,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = new[]
         {
-            SampleFormats.FloatPlanar
+            SampleFormats.FLTP
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]
@@ -69,7 +69,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
                 0, 
                 ConstFlags1,
                 min: 0, max: 1,
-                enumValues: new EnumValueCollection
+                values: new EnumValueCollection
                 {
                     { 0,  "default", "normal libavcodec channel order", ConstFlags1},
                     { 1,  "coded", "order in which the channels are coded in the bitstream", ConstFlags1},

@@ -24,10 +24,10 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstDescription = "DSD (Direct Stream Digital), least significant bit first, planar";
 
         private const GeneralCaps ConstGeneralCaps = 0
-                                                    | GeneralCaps.UnknownCap00000002
+                                                    | GeneralCaps.DR1
                                                     | GeneralCaps.SmallLastFrame;
 
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.UnknownCap00000002;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {
@@ -38,7 +38,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = new[]
         {
-            SampleFormats.FloatPlanar
+            SampleFormats.FLTP
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]

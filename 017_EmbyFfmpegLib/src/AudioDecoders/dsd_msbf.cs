@@ -21,13 +21,13 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstDescription = "DSD (Direct Stream Digital), most significant bit first";
 
         private const GeneralCaps ConstGeneralCaps = 0
-                                                    | GeneralCaps.UnknownCap00000002
+                                                    | GeneralCaps.DR1
                                                     | GeneralCaps.SmallLastFrame;
 
         /// <summary>
         /// ThreadingCaps is UnknownCap00000002 rather than None, as on the other DSD entries.
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.UnknownCap00000002;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {
@@ -35,7 +35,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
 
         private static readonly SampleFormats[] ConstSampleFormats = new[]
         {
-            SampleFormats.FloatPlanar
+            SampleFormats.FLTP
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]

@@ -37,8 +37,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
 
         private const string ConstKey = "dsd_msbf_planar";
         private const string ConstDescription = "DSD (Direct Stream Digital), most significant bit first, planar";
-        private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1 | GeneralCaps.DELAY));
-        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.SLICE));
+        private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1 | GeneralCaps.Delay));
+        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.Slice));
 
         #endregion Private Fields
 

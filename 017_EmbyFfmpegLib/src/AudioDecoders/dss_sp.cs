@@ -36,8 +36,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
 
         private const string ConstKey = "dss_sp";
         private const string ConstDescription = "Digital Speech Standard - Standard Play mode (DSS SP)";
-        private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1 | GeneralCaps.CHANNEL_CONF));
-        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.NONE));
+        private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1 | GeneralCaps.ChannelConf));
+        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.None));
 
         #endregion Private Fields
 

@@ -38,7 +38,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstKey = "dst";
         private const string ConstDescription = "DST (Digital Stream Transfer)";
         private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1));
-        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.NONE));
+        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.None));
 
         #endregion Private Fields
 

@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstKey = "dvaudio";
         private const string ConstDescription = "Ulead DV Audio";
         private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1));
-        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.NONE));
+        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.None));
 
         #endregion Private Fields
 

@@ -54,13 +54,13 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
 
         private const string ConstKey = "evrc";
         private const string ConstDescription = "EVRC (Enhanced Variable Rate Codec)";
-        private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1 | GeneralCaps.CHANNEL_CONF));
-        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.NONE));
+        private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1 | GeneralCaps.ChannelConf));
+        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.None));
         /// <summary>
         /// The option is flagged as an audio decoding parameter, the same flag set the other
         /// decoders use.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = ((AvOptionFlags)(AvOptionFlags.DECODING_PARAM | AvOptionFlags.AUDIO_PARAM));
+        private const AvOptionFlags ConstFlags1 = ((AvOptionFlags)(AvOptionFlags.Decoding | AvOptionFlags.AudioParam));
         private const string ConstOption23 = "postfilter";
         private const string ConstOption24 = "enable postfilter";
         private const bool ConstOption25 = (bool)true;

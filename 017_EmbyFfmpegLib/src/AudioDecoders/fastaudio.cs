@@ -31,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstKey = "fastaudio";
         private const string ConstDescription = "MobiClip FastAudio";
         private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1));
-        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.NONE));
+        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.None));
 
         #endregion Private Fields
 

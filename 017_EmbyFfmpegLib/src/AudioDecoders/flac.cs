@@ -54,12 +54,12 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
 
         private const string ConstKey = "flac";
         private const string ConstDescription = "FLAC (Free Lossless Audio Codec)";
-        private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1 | GeneralCaps.DELAY | GeneralCaps.CHANNEL_CONF));
+        private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.ChannelConf));
         /// <summary>
         /// FRAME threading, unlike the SLICE or NONE declared by the other decoders here.
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.FRAME));
-        private const AvOptionFlags ConstFlags1 = ((AvOptionFlags)(AvOptionFlags.DECODING_PARAM | AvOptionFlags.AUDIO_PARAM));
+        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.Frame));
+        private const AvOptionFlags ConstFlags1 = ((AvOptionFlags)(AvOptionFlags.Decoding | AvOptionFlags.AudioParam));
         private const string ConstOption19 = "use_buggy_lpc";
         private const string ConstOption20 = "Emulate old buggy lavc behavior";
         private const bool ConstOption21 = (bool)false;

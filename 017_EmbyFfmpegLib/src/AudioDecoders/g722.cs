@@ -54,9 +54,9 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
 
         private const string ConstKey = "g722";
         private const string ConstDescription = "G.722 ADPCM";
-        private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1 | GeneralCaps.CHANNEL_CONF));
-        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.NONE));
-        private const AvOptionFlags ConstFlags1 = ((AvOptionFlags)(AvOptionFlags.DECODING_PARAM | AvOptionFlags.AUDIO_PARAM));
+        private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1 | GeneralCaps.ChannelConf));
+        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.None));
+        private const AvOptionFlags ConstFlags1 = ((AvOptionFlags)(AvOptionFlags.Decoding | AvOptionFlags.AudioParam));
         private const string ConstOption19 = "bits_per_codeword";
         private const string ConstOption20 = "Bits per G722 codeword";
         /// <summary>

@@ -15,14 +15,14 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// Applied to each option definition below: Audio plus Decoder, combined value 10.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Decoder; /*10*/
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Decoding; /*10*/
         private const string ConstKey = "g723_1";
         private const string ConstDescription = "G.723.1";
         /// <summary>
         /// The trailing 34 is the combined bit value. DelayFree alone is 2 in other decoders, so
         /// DrawHorizontalBand adds 32.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizontalBand | GeneralCaps.DelayFree; /*34*/
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.Delay; /*34*/
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None; /*0*/
         
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[0];

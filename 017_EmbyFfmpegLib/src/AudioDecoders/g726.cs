@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// Combined value 130. DelayFree alone is 2, so ModifiesDataInPlace adds 128.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.ModifiesDataInPlace | GeneralCaps.DelayFree; /*130*/
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None | GeneralCaps.Delay; /*130*/
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None; /*0*/
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// 130 = 128 (ModifiesDataInPlace) + 2 (DelayFree). It matches the g726 entry.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.ModifiesDataInPlace | GeneralCaps.DelayFree; /*130*/
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None | GeneralCaps.Delay; /*130*/
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None; /*0*/
 
         /// <summary>

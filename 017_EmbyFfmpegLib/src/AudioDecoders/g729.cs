@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// 34 = 32 (DrawHorizontalBand) + 2 (DelayFree), the same caps as g723_1.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizontalBand | GeneralCaps.DelayFree; /*34*/
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.Delay; /*34*/
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None; /*0*/
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// Only DelayFree is set, giving value 2. No other capability bits apply.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayFree; /*2*/
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay; /*2*/
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None; /*0*/
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// DelayFree only, value 2.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayFree; /*2*/
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay; /*2*/
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None; /*0*/
 
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[0];
@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// Float is the only listed sample format. Most decoders here leave this array empty. The
         /// array is static and shared by all instances, so it must stay unmodified.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = new[] { SampleFormats.Float };
+        private static readonly SampleFormats[] ConstSampleFormats = new[] { SampleFormats.FLT };
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[0];
 
         public hca()

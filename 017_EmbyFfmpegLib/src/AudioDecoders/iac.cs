@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// DelayFree alone, value 2.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayFree; /*2*/
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay; /*2*/
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None; /*0*/
 
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[0];
@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// This entry lists only Float, as hca and imc do. The array is static and shared across
         /// instances, so its element must not be replaced.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = new[] { SampleFormats.Float };
+        private static readonly SampleFormats[] ConstSampleFormats = new[] { SampleFormats.FLT };
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[0];
 
         public iac()

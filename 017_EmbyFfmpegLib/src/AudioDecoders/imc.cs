@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// 130 = 128 (ModifiesDataInPlace) + 2 (DelayFree).
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.ModifiesDataInPlace | GeneralCaps.DelayFree; /*130*/
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None | GeneralCaps.Delay; /*130*/
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None; /*0*/
 
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[0];
@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// Float is the only listed format. The static array is shared by all instances, so it must
         /// not be modified.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = new[] { SampleFormats.Float };
+        private static readonly SampleFormats[] ConstSampleFormats = new[] { SampleFormats.FLT };
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[0];
 
         public imc()

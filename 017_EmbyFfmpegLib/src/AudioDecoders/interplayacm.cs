@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// 10 = 8 (Experimental) + 2 (DelayFree). This is the only entry here with Experimental
         /// set.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Experimental | GeneralCaps.DelayFree; /*10*/
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Experimental | GeneralCaps.Delay; /*10*/
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None; /*0*/
 
         /// <summary>

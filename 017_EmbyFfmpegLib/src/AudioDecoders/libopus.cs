@@ -26,7 +26,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// Float is listed before 16-bit integer, and the base receives the order as written.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.Flt, SampleFormats.S16 };
+        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.FLT, SampleFormats.S16 };
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[0];
 
         #endregion

@@ -26,7 +26,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// The only declared output format is planar float. Rates and layouts are empty arrays, not
         /// null.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.FltP };
+        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.FLTP };
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[0];
 
         #endregion

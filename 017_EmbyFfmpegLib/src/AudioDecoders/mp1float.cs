@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// Planar float is listed before packed float, mirroring the planar-first order in mp1.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.FltP, SampleFormats.Flt };
+        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.FLTP, SampleFormats.FLT };
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[0];
 
         #endregion

@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         private const string ConstKey = "mp3float";
         private const string ConstDescription = "MP3 (MPEG audio layer 3)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_CHANNEL_CONF;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.ChannelConf;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates =
         {
@@ -25,8 +25,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.Fltp,
-            SampleFormats.Flt
+            SampleFormats.FLTP,
+            SampleFormats.FLT
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts =
         {

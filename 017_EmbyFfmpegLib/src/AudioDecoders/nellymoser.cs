@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// PARAM_CHANGE marks that stream parameters may change mid-stream. Only this entry among
         /// these sets it.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_CHANNEL_CONF | GeneralCaps.AV_CODEC_CAP_PARAM_CHANGE;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.ChannelConf | GeneralCaps.ParamChange;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates =
         {
@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.Flt
+            SampleFormats.FLT
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts =
         {

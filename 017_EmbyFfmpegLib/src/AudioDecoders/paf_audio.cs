@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         private const string ConstKey = "paf_audio";
         private const string ConstDescription = "Amazing Studio Packed Animation File Audio";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates =
         {

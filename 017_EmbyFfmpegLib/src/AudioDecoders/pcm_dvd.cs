@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// Unlike the other decoders here, this one also carries DELAY. The flags are combined
         /// bitwise, so both must stay set.
         /// </summary>
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.SMALL_LAST_FRAME | GeneralCaps.DELAY;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame | GeneralCaps.Delay;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = [];

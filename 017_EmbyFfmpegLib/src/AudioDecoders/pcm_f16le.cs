@@ -10,7 +10,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         const string ConstKey = "pcm_f16le";
         const string ConstDescription = "PCM 16.8 floating point little-endian";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.SMALL_LAST_FRAME;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = [];
@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// The output is reported as Flt whatever width the input has. The listed formats describe
         /// decoded samples, not the stored PCM.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.Flt];
+        private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.FLT];
         private static readonly ChannelLayouts[] ConstChannelLayouts = [];
         /// <summary>
         /// This is public and static, so one empty collection is shared by every instance and

@@ -10,7 +10,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         const string ConstKey = "pcm_f24le";
         const string ConstDescription = "PCM 24.0 floating point little-endian";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.SMALL_LAST_FRAME;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = [];
@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// The 24-bit float input is still reported as Flt. No format of that width is listed, so
         /// the output format stays Flt.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.Flt];
+        private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.FLT];
         private static readonly ChannelLayouts[] ConstChannelLayouts = [];
         /// <summary>
         /// One static collection serves all instances. Any option added here appears on every

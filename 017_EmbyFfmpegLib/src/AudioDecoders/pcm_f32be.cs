@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         const string ConstKey = "pcm_f32be";
         const string ConstDescription = "PCM 32-bit floating point big-endian";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.SMALL_LAST_FRAME;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = [];
@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// Big-endian input is reported as Flt, the same as pcm_f32le. Byte order appears only in
         /// the key and the description.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.Flt];
+        private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.FLT];
         private static readonly ChannelLayouts[] ConstChannelLayouts = [];
         public static OptionDefCollection OptionDefinitions { get; } = [];
 

@@ -10,7 +10,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         const string ConstKey = "pcm_f32le";
         const string ConstDescription = "PCM 32-bit floating point little-endian";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.SMALL_LAST_FRAME;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = [];
@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// Flt is shared with the big-endian variant. Only the key and the description tell the two
         /// decoders apart.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.Flt];
+        private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.FLT];
         private static readonly ChannelLayouts[] ConstChannelLayouts = [];
         public static OptionDefCollection OptionDefinitions { get; } = [];
 

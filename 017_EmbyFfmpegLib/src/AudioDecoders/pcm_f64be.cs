@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         const string ConstKey = "pcm_f64be";
         const string ConstDescription = "PCM 64-bit floating point big-endian";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.SMALL_LAST_FRAME;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = [];
@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// This uses Dbl, not Flt. The 64-bit float decoders are the only entries here that list a
         /// double-precision output format.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.Dbl];
+        private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.DBL];
         private static readonly ChannelLayouts[] ConstChannelLayouts = [];
         public static OptionDefCollection OptionDefinitions { get; } = [];
 

@@ -10,7 +10,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         const string ConstKey = "pcm_f64le";
         const string ConstDescription = "PCM 64-bit floating point little-endian";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.SMALL_LAST_FRAME;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = [];
@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// Dbl matches the 64-bit input. Little- and big-endian variants differ only in the key and
         /// the description.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.Dbl];
+        private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.DBL];
         private static readonly ChannelLayouts[] ConstChannelLayouts = [];
         public static OptionDefCollection OptionDefinitions { get; } = [];
 

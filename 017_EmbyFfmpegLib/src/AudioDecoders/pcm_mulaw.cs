@@ -10,7 +10,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         const string ConstKey = "pcm_mulaw";
         const string ConstDescription = "PCM mu-law / G.711 mu-law";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.SMALL_LAST_FRAME;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = [];

@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         const string ConstKey = "pcm_s16be";
         const string ConstDescription = "PCM signed 16-bit big-endian";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.SMALL_LAST_FRAME;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = [];

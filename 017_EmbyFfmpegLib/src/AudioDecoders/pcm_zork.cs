@@ -42,7 +42,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// <summary>
         /// Subframe support is the only general capability, so no delay or threading is claimed.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.SUBFRAMES;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Subframes;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 

@@ -1,14 +1,9 @@
 using System;
-using Emby.Ffmpeg.Enums.Decoders;
-using Emby.Ffmpeg.Interfaces;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Features.Decoders;
-using Emby.Ffmpeg.Model.Map.Audio;
-using Emby.Ffmpeg.Base.Enums;
 using Emby.Media.Model.Enums;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Structs;
 
 namespace Emby.Ffmpeg.Lib.AudioDecoders {
 	/// <summary>
@@ -25,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders {
 		/// Frame-thread capability is recorded here while ConstThreadingCaps stays None; the base
 		/// receives the two as separate values.
 		/// </summary>
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapFrameThreads;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.FrameThreads;
 		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 		#region Default Constructor
 		/// <summary>

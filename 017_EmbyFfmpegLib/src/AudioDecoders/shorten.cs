@@ -1,14 +1,9 @@
 using System;
-using Emby.Ffmpeg.Enums.Decoders;
-using Emby.Ffmpeg.Interfaces;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Features.Decoders;
-using Emby.Ffmpeg.Model.Map.Audio;
-using Emby.Ffmpeg.Base.Enums;
 using Emby.Media.Model.Enums;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Structs;
 
 namespace Emby.Ffmpeg.Lib.AudioDecoders {
 	/// <summary>
@@ -26,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders {
 		/// Flags combine with bitwise OR; the set matches the capabilities listed in the class
 		/// summary.
 		/// </summary>
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDelay | GeneralCaps.AvCodecCapAvoidProbing | GeneralCaps.AvCodecCapIntraOnly;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.IntraOnly;
 		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 		#region Default Constructor
 		/// <summary>
@@ -49,8 +44,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders {
 		/// step with the summary's format list.
 		/// </summary>
 		private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[] {
-			SampleFormats.S16p,
-			SampleFormats.U8p
+			SampleFormats.S16P,
+			SampleFormats.U8P
 		};
 		private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[] {
 			

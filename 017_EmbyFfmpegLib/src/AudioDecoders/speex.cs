@@ -1,14 +1,9 @@
 using System;
-using Emby.Ffmpeg.Enums.Decoders;
-using Emby.Ffmpeg.Interfaces;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Features.Decoders;
-using Emby.Ffmpeg.Model.Map.Audio;
-using Emby.Ffmpeg.Base.Enums;
 using Emby.Media.Model.Enums;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Structs;
 
 namespace Emby.Ffmpeg.Lib.AudioDecoders {
 	/// <summary>
@@ -24,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders {
 		/// <summary>
 		/// Same flag pair as sipr and siren: delay combined with avoid-probing by bitwise OR.
 		/// </summary>
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDelay | GeneralCaps.AvCodecCapAvoidProbing;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing;
 		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 		#region Default Constructor
 		/// <summary>

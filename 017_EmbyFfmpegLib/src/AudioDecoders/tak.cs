@@ -1,14 +1,9 @@
 using System;
-using Emby.Ffmpeg.Enums.Decoders;
-using Emby.Ffmpeg.Interfaces;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Features.Decoders;
-using Emby.Ffmpeg.Model.Map.Audio;
-using Emby.Ffmpeg.Base.Enums;
 using Emby.Media.Model.Enums;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Structs;
 
 namespace Emby.Ffmpeg.Lib.AudioDecoders {
 	/// <summary>
@@ -25,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders {
 		/// <summary>
 		/// Delay and small-last-frame flags combined with bitwise OR.
 		/// </summary>
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDelay | GeneralCaps.AvCodecCapSmallLastFrame;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.SmallLastFrame;
 		/// <summary>
 		/// Frame threading is declared here as a threading capability, not as a general flag,
 		/// unlike the frame_threads entries.

@@ -1,15 +1,10 @@
 using System;
 using System.ComponentModel;
-using Emby.Ffmpeg.Enums.Decoders;
-using Emby.Ffmpeg.Interfaces;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Features.Decoders;
-using Emby.Ffmpeg.Model.Map.Audio;
-using Emby.Ffmpeg.Base.Enums;
 using Emby.Media.Model.Enums;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Structs;
 
 namespace Emby.Ffmpeg.Lib.AudioDecoders {
 	/// <summary>
@@ -24,14 +19,14 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders {
 		/// Option flags for the downmix definition: it applies to decoding and to audio.
 		/// </summary>
 		private const AvOptionFlags ConstFlags1 =
-		    AvOptionFlags.AvOptFlagDecodingParam |
-		    AvOptionFlags.AvOptFlagAudioParam;
+		    AvOptionFlags.Decoding |
+		    AvOptionFlags.AudioParam;
 		/// <summary>
 		/// Key passed to the base; the downmix option below is defined against this decoder entry.
 		/// </summary>
 		private const string ConstKey = @"truehd";
 		private const string ConstDescription = @"TrueHD";
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDelay | GeneralCaps.AvCodecCapAvoidProbing;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing;
 		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 		#region Default Constructor
 		/// <summary>

@@ -1,15 +1,10 @@
 using System;
 using System.ComponentModel;
-using Emby.Ffmpeg.Enums.Decoders;
-using Emby.Ffmpeg.Interfaces;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Features.Decoders;
-using Emby.Ffmpeg.Model.Map.Audio;
-using Emby.Ffmpeg.Base.Enums;
 using Emby.Media.Model.Enums;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Structs;
 
 namespace Emby.Ffmpeg.Lib.AudioDecoders {
 	/// <summary>
@@ -24,11 +19,11 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders {
 		/// Shared flags for the password option: a decoding parameter for audio.
 		/// </summary>
 		private const AvOptionFlags ConstFlags1 =
-		    AvOptionFlags.AvOptFlagDecodingParam |
-		    AvOptionFlags.AvOptFlagAudioParam;
+		    AvOptionFlags.Decoding |
+		    AvOptionFlags.AudioParam;
 		private const string ConstKey = @"tta";
 		private const string ConstDescription = @"TTA (True Audio)";
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDelay | GeneralCaps.AvCodecCapSmallLastFrame;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.SmallLastFrame;
 		/// <summary>
 		/// Frame threading is declared as a threading capability here, beside delay and
 		/// small-last-frame in the general flags.

@@ -1,14 +1,9 @@
 using System;
-using Emby.Ffmpeg.Enums.Decoders;
-using Emby.Ffmpeg.Interfaces;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Features.Decoders;
-using Emby.Ffmpeg.Model.Map.Audio;
-using Emby.Ffmpeg.Base.Enums;
 using Emby.Media.Model.Enums;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Structs;
 
 namespace Emby.Ffmpeg.Lib.AudioDecoders {
 	/// <summary>
@@ -25,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders {
 		/// <summary>
 		/// Delay and avoid-probing joined by bitwise OR.
 		/// </summary>
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDelay | GeneralCaps.AvCodecCapAvoidProbing;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing;
 		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 		#region Default Constructor
 		/// <summary>
@@ -47,7 +42,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders {
 		/// Single planar float format; keep the summary's format list in step when changing it.
 		/// </summary>
 		private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[] {
-			SampleFormats.Fltp
+			SampleFormats.FLTP
 		};
 		/// <summary>
 		/// No layouts: passed to the base as an empty array, never null.

@@ -15,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         private const string ConstKey = "vorbis";
         private const string ConstDescription = "Vorbis";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMp1Caps | GeneralCaps.ChannelConfOptsCaps;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NoThreadingCaps;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.ChannelConf;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// This is an empty array, not null, so the base always receives an array instance even

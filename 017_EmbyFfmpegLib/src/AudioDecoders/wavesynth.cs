@@ -15,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         private const string ConstKey = "wavesynth";
         private const string ConstDescription = "Wave synthesis pseudo-codec";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMp1Caps;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NoThreadingCaps;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// Static readonly fixes only the reference; an empty array has no elements to change.

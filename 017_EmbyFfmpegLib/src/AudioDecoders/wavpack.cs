@@ -15,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// ThreadsCaps pairs with the frame and slice threading flags below. This is the only
         /// decoder here that declares any threading.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMp1Caps | GeneralCaps.ChannelConfOptsCaps | GeneralCaps.ThreadsCaps;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreadingCaps | ThreadingCaps.SliceThreadingCaps;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.ChannelConf | GeneralCaps.OtherThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame | ThreadingCaps.Slice;
 
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {

@@ -15,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// The three flags are combined with bitwise OR into one compile-time constant, so a test
         /// for any single flag finds it set.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMp1Caps | GeneralCaps.DelayCaps | GeneralCaps.SubframesCaps;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NoThreadingCaps;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.Subframes;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {
@@ -28,8 +28,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[]
         {
-            SampleFormats.s16p,
-            SampleFormats.s32p,
+            SampleFormats.S16P,
+            SampleFormats.S32P,
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]

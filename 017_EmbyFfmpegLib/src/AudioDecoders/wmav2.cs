@@ -15,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private const string ConstKey = "wmav2";
         private const string ConstDescription = "Windows Media Audio 2";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMp1Caps | GeneralCaps.DelayCaps;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NoThreadingCaps;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {
@@ -27,7 +27,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[]
         {
-            SampleFormats.fltp,
+            SampleFormats.FLTP,
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]

@@ -15,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         private const string ConstKey = "wmavoice";
         private const string ConstDescription = "Windows Media Audio Voice";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMp1Caps | GeneralCaps.DelayCaps | GeneralCaps.SubframesCaps;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NoThreadingCaps;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.Subframes;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {

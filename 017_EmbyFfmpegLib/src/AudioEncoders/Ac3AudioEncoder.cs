@@ -23,22 +23,22 @@ public sealed class Ac3AudioEncoder() : AudioEncoderBase(ConstKey, ConstDescript
     private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
     private const string ConstKey = "ac3";
     private const string ConstDescription = "ATSC A/52A (AC-3)";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
     private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     /// <summary>
     /// These are the only sample rates the encoder is declared to accept: 48, 44.1 and 32 kHz.
     /// </summary>
-    private static readonly SampleRates[] ConstSampleRates = [SampleRates.Hz48000, SampleRates.Hz44100, SampleRates.Hz32000];
+    private static readonly SampleRates[] ConstSampleRates = [SampleRates.Sr48000, SampleRates.Sr44100, SampleRates.Sr32000];
     /// <summary>
     /// Only planar 32-bit float input is declared, so other formats have to be converted before
     /// encoding.
     /// </summary>
-    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.Fltp];
+    private static readonly SampleFormats[] ConstSampleFormats = [SampleFormats.FLTP];
     /// <summary>
     /// These are the channel layouts this encoder is declared to accept, from mono up to 5.1 with
     /// back channels.
     /// </summary>
-    private static readonly ChannelLayouts[] ConstChannelLayouts = [ChannelLayouts.Mono, ChannelLayouts.Stereo, ChannelLayouts.Side, ChannelLayouts.TwoPointOne, ChannelLayouts.TwoPointTwo, ChannelLayouts.FivePointOne, ChannelLayouts.FivePointOneBack];
+    private static readonly ChannelLayouts[] ConstChannelLayouts = [ChannelLayouts.LayoutMono, ChannelLayouts.LayoutStereo, ChannelLayouts.Layout5Point1, ChannelLayouts.Layout2Point1, ChannelLayouts.Layout22, ChannelLayouts.Layout5Point1, ChannelLayouts.Layout5Point1Back];
     /// <summary>
     /// Each definition's first string is the option key. The typed properties below index Options
     /// by that same literal, so a key renamed here must also be renamed in its accessor. Named

@@ -16,13 +16,13 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// These flags mark block_size as an audio encoding option.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
 
         private const string ConstKey = "adpcm_ima_amv";
 
         private const string ConstDescription = "ADPCM IMA AMV";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DirectRendering;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -38,8 +38,8 @@ SampleFormats.S16
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =
 {
-ChannelLayouts.Mono,
-ChannelLayouts.Stereo
+ChannelLayouts.LayoutMono,
+ChannelLayouts.LayoutStereo
 };
 
         #endregion

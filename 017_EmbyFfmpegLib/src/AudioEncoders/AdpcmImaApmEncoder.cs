@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
     {
         #region Constant Declarations
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
 
         private const string ConstKey = "adpcm_ima_apm";
 
@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// SmallLastFrame allows the final frame to carry fewer samples than the ones before it.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DirectRendering | GeneralCaps.SmallLastFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.SmallLastFrame;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -38,8 +38,8 @@ SampleFormats.S16
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =
 {
-ChannelLayouts.Mono,
-ChannelLayouts.Stereo
+ChannelLayouts.LayoutMono,
+ChannelLayouts.LayoutStereo
 };
 
         #endregion

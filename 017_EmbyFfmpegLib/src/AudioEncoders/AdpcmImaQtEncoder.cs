@@ -13,13 +13,13 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
     {
         #region Constant Declarations
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
 
         private const string ConstKey = "adpcm_ima_qt";
 
         private const string ConstDescription = "ADPCM IMA QuickTime";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DirectRendering;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -36,8 +36,8 @@ SampleFormats.S16P
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =
 {
-ChannelLayouts.Mono,
-ChannelLayouts.Stereo
+ChannelLayouts.LayoutMono,
+ChannelLayouts.LayoutStereo
 };
 
         #endregion

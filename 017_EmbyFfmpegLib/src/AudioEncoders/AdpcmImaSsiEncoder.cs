@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
     {
         #region Constant Declarations
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
 
         private const string ConstKey = "adpcm_ima_ssi";
 
@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// With SmallLastFrame, the last frame may hold fewer samples than the frames before it.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DirectRendering | GeneralCaps.SmallLastFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.SmallLastFrame;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -38,8 +38,8 @@ SampleFormats.S16
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =
 {
-ChannelLayouts.Mono,
-ChannelLayouts.Stereo
+ChannelLayouts.LayoutMono,
+ChannelLayouts.LayoutStereo
 };
 
         #endregion

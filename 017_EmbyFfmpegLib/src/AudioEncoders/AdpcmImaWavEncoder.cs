@@ -13,13 +13,13 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
     {
         #region Constant Declarations
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
 
         private const string ConstKey = "adpcm_ima_wav";
 
         private const string ConstDescription = "ADPCM IMA WAV";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DirectRendering;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -35,8 +35,8 @@ SampleFormats.S16P
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =
 {
-ChannelLayouts.Mono,
-ChannelLayouts.Stereo
+ChannelLayouts.LayoutMono,
+ChannelLayouts.LayoutStereo
 };
 
         #endregion

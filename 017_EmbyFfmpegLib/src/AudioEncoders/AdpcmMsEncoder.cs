@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
     {
         #region Constant Declarations
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
 
         private const string ConstKey = "adpcm_ms";
 
@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// Without SmallLastFrame, every frame is expected to be full-size.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DirectRendering;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -38,8 +38,8 @@ SampleFormats.S16
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =
 {
-ChannelLayouts.Mono,
-ChannelLayouts.Stereo
+ChannelLayouts.LayoutMono,
+ChannelLayouts.LayoutStereo
 };
 
         #endregion

@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
     {
         #region Constant Declarations
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
 
         private const string ConstKey = "adpcm_swf";
 
@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// SmallLastFrame is not set, so the last frame is not allowed to be shorter than the rest.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DirectRendering;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -38,8 +38,8 @@ SampleFormats.S16
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =
 {
-ChannelLayouts.Mono,
-ChannelLayouts.Stereo
+ChannelLayouts.LayoutMono,
+ChannelLayouts.LayoutStereo
 };
 
         #endregion

@@ -35,7 +35,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[]
         {
-            SampleFormats.FltP
+            SampleFormats.FLTP
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]

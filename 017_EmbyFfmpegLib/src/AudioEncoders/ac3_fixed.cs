@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private const string ConstDescription = "ATSC A/52A (AC-3)";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.ExperimentalOptions;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Experimental;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -47,12 +47,12 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.Int16
+            SampleFormats.S16
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =
         {
-            ChannelLayouts.Stereo
+            ChannelLayouts.LayoutStereo
         };
 
         #endregion

@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private const string ConstDescription = "SEGA CRI ADX ADPCM";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.ExperimentalOptions | GeneralCaps.Delay;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Experimental | GeneralCaps.Delay;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -35,7 +35,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.Int16
+            SampleFormats.S16
         };
 
         /// <summary>

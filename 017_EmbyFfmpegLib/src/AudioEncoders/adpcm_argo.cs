@@ -29,7 +29,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private const string ConstDescription = "ADPCM Argonaut Games";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.ExperimentalOptions;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Experimental;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -44,7 +44,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =
         {
-            ChannelLayouts.Mono, ChannelLayouts.Stereo
+            ChannelLayouts.LayoutMono, ChannelLayouts.LayoutStereo
         };
 
         #endregion

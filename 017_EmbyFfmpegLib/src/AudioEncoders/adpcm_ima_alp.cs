@@ -29,7 +29,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private const string ConstDescription = "ADPCM IMA High Voltage Software ALP";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.ExperimentalOptions | GeneralCaps.SmallLastFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Experimental | GeneralCaps.SmallLastFrame;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -39,12 +39,12 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.Int16
+            SampleFormats.S16
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =
         {
-            ChannelLayouts.Mono, ChannelLayouts.Stereo
+            ChannelLayouts.LayoutMono, ChannelLayouts.LayoutStereo
         };
 
         #endregion

@@ -13,10 +13,10 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
     [Serializable]
     public sealed class alac : AudioEncoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Audio;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
         private const string ConstKey = "alac";
         private const string ConstDescription = "ALAC (Apple Lossless Audio Codec)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapSubframes;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Subframes;
         private const ThreadingCaps ConstThreadingCaps = global::Emby.Ffmpeg.Model.Enums.ThreadingCaps.None;
         private static readonly Media.Model.Enums.SampleRates[] ConstSampleRates = Array.Empty<Media.Model.Enums.SampleRates>();
         private static readonly Media.Model.Enums.SampleFormats[] ConstSampleFormats = new[]
@@ -27,8 +27,8 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private static readonly Media.Model.Enums.ChannelLayouts[] ConstChannelLayouts = new[]
         {
-            Media.Model.Enums.ChannelLayouts.Mono,
-            Media.Model.Enums.ChannelLayouts.Stereo
+            Media.Model.Enums.ChannelLayouts.LayoutMono,
+            Media.Model.Enums.ChannelLayouts.LayoutStereo
         };
 
         public alac() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstSampleRates, ConstSampleFormats, ConstChannelLayouts, OptionDefinitions)

@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
     {
         private const string ConstKey = "aptx_hd";
         private const string ConstDescription = "aptX HD (Audio Processing Technology for Bluetooth)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapSmallLastFrame | GeneralCaps.AvCodecCapSubframes;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame | GeneralCaps.Subframes;
         private const ThreadingCaps ConstThreadingCaps = global::Emby.Ffmpeg.Model.Enums.ThreadingCaps.None;
         private static readonly Media.Model.Enums.SampleRates[] ConstSampleRates = Array.Empty<Media.Model.Enums.SampleRates>();
         private static readonly Media.Model.Enums.SampleFormats[] ConstSampleFormats = new[]
@@ -25,8 +25,8 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private static readonly Media.Model.Enums.ChannelLayouts[] ConstChannelLayouts = new[]
         {
-            Media.Model.Enums.ChannelLayouts.Mono,
-            Media.Model.Enums.ChannelLayouts.Stereo
+            Media.Model.Enums.ChannelLayouts.LayoutMono,
+            Media.Model.Enums.ChannelLayouts.LayoutStereo
         };
 
         public aptx_hd() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstSampleRates, ConstSampleFormats, ConstChannelLayouts, OptionDefinitions)

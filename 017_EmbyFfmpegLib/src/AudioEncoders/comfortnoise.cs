@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
     {
         private const string ConstKey = "comfortnoise";
         private const string ConstDescription = "RFC 3389 comfort noise generator";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapSmallLastFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame;
         private const ThreadingCaps ConstThreadingCaps = global::Emby.Ffmpeg.Model.Enums.ThreadingCaps.None;
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private static readonly Media.Model.Enums.ChannelLayouts[] ConstChannelLayouts = new[]
         {
-            Media.Model.Enums.ChannelLayouts.Mono
+            Media.Model.Enums.ChannelLayouts.LayoutMono
         };
 
         public comfortnoise() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstSampleRates, ConstSampleFormats, ConstChannelLayouts, OptionDefinitions)

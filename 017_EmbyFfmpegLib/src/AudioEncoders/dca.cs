@@ -10,10 +10,10 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
     [Serializable]
     public sealed class dca : AudioEncoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Audio;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
         private const string ConstKey = "dca";
         private const string ConstDescription = "DCA (DTS Coherent Acoustics)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapSmallLastFrame | GeneralCaps.AvCodecCapChannelConf;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame | GeneralCaps.ChannelConf;
         private const ThreadingCaps ConstThreadingCaps = global::Emby.Ffmpeg.Model.Enums.ThreadingCaps.None;
         private static readonly Media.Model.Enums.SampleRates[] ConstSampleRates = Array.Empty<Media.Model.Enums.SampleRates>();
         private static readonly Media.Model.Enums.SampleFormats[] ConstSampleFormats = new[]
@@ -26,13 +26,13 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// </summary>
         private static readonly Media.Model.Enums.ChannelLayouts[] ConstChannelLayouts = new[]
         {
-            Media.Model.Enums.ChannelLayouts.Mono,
-            Media.Model.Enums.ChannelLayouts.Stereo,
-            Media.Model.Enums.ChannelLayouts._2Point1,
-            Media.Model.Enums.ChannelLayouts._5,
-            Media.Model.Enums.ChannelLayouts._5Point1,
-            Media.Model.Enums.ChannelLayouts._6Point1,
-            Media.Model.Enums.ChannelLayouts._7Point1
+            Media.Model.Enums.ChannelLayouts.LayoutMono,
+            Media.Model.Enums.ChannelLayouts.LayoutStereo,
+            Media.Model.Enums.ChannelLayouts.Layout2Point1,
+            Media.Model.Enums.ChannelLayouts.Layout5Point0,
+            Media.Model.Enums.ChannelLayouts.Layout5Point1Back,
+            Media.Model.Enums.ChannelLayouts.Layout6Point1,
+            Media.Model.Enums.ChannelLayouts.Layout7Point1
         };
 
         public dca() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstSampleRates, ConstSampleFormats, ConstChannelLayouts, OptionDefinitions)

@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
     {
         private const string ConstKey = "dfpwm";
         private const string ConstDescription = "DFPWM1a audio";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapSmallLastFrame | GeneralCaps.AvCodecCapVariableFrameSize;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame | GeneralCaps.VariableFrameSize;
         private const ThreadingCaps ConstThreadingCaps = global::Emby.Ffmpeg.Model.Enums.ThreadingCaps.None;
 
         private static readonly Media.Model.Enums.SampleRates[] ConstSampleRates = Array.Empty<Media.Model.Enums.SampleRates>();

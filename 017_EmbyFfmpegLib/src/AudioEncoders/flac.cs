@@ -21,10 +21,10 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// Shared by every option and enum value below, marking them as audio encoding options.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Encoding;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Encoding;
         private const string ConstKey = "flac";
         private const string ConstDescription = "FLAC (Free Lossless Audio Codec)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Delay | GeneralCaps.SmallLastFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.SmallLastFrame;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = { };

@@ -17,12 +17,12 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private const string ConstKey = "g722";
         private const string ConstDescription = "G.722 ADPCM";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.SmallLastFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.SmallLastFrame;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = { };
         private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.S16 };
-        private static readonly ChannelLayouts[] ConstChannelLayouts = { ChannelLayouts.Mono };
+        private static readonly ChannelLayouts[] ConstChannelLayouts = { ChannelLayouts.LayoutMono };
 
         #endregion
 

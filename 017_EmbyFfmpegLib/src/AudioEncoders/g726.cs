@@ -16,10 +16,10 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
     {
         #region Variables
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Encoding;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Encoding;
         private const string ConstKey = "g726";
         private const string ConstDescription = "G.726 ADPCM";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.SmallLastFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.SmallLastFrame;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = { };

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// The flags1
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="libopus"/> class.
@@ -80,11 +80,11 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <value>The option definitions.</value>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefInt("application", "Intended application type", (int)applicationEnum.audio, ConstFlags1, new []{ 2048, 2049, 2051 }, Enum.GetName(typeof(applicationEnum), applicationEnum.voip), Enum.GetName(typeof(applicationEnum), applicationEnum.audio), Enum.GetName(typeof(applicationEnum), applicationEnum.lowdelay)),
-            new OptionDefFloat("frame_duration", "Duration of a frame in milliseconds", 20, ConstFlags1, new []{ 2.5, 5.0, 10.0, 20.0, 40.0, 60.0 }),
+            new OptionDefInt("application", "Intended application type", (int)applicationEnum.audio, ConstFlags1, 2048, 2051),
+            new OptionDefFloat("frame_duration", "Duration of a frame in milliseconds", 20, ConstFlags1, 2.5, 60.0),
             new OptionDefInt("packet_loss", "Expected packet loss percentage", 0, ConstFlags1, 0, 100),
             new OptionDefBool("fec", "Enable inband FEC. Expected packet loss must be non-zero", false, ConstFlags1),
-            new OptionDefInt("vbr", "Variable bit rate mode", (int)vbrEnum.on, ConstFlags1, new []{ 0, 1, 2 }, Enum.GetName(typeof(vbrEnum), vbrEnum.off), Enum.GetName(typeof(vbrEnum), vbrEnum.on), Enum.GetName(typeof(vbrEnum), vbrEnum.constrained)),
+            new OptionDefInt("vbr", "Variable bit rate mode", (int)vbrEnum.on, ConstFlags1, 0, 2),
             new OptionDefInt("mapping_family", "Channel Mapping Family", -1, ConstFlags1, -1, 255),
             new OptionDefBool("apply_phase_inv", "Apply intensity stereo phase inversion", true, ConstFlags1)
         };

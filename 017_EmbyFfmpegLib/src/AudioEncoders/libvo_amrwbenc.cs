@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         #endregion
 
         #region Constants
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Flags1;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "libvo_amrwbenc";
         private const string ConstDescription = "Android VisualOn AMR-WB (Adaptive Multi-Rate Wide-Band)";
         /// <summary>
@@ -35,7 +35,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         private static readonly SampleRates[] ConstSampleRates = {
         };
         private static readonly SampleFormats[] ConstSampleFormats = {
-            SampleFormats.SignedInt16
+            SampleFormats.S16
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {
         };

@@ -29,10 +29,10 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// One flag value shared by every option definition of this encoder.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Flags1;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "libvorbis";
         private const string ConstDescription = "libvorbis";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1FlagOn | GeneralCaps.DelayFlagOn | GeneralCaps.SmallLastFrameFlagOn;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.SmallLastFrame;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// No sample rates or channel layouts are listed here. The only constraint given is the
@@ -41,7 +41,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         private static readonly SampleRates[] ConstSampleRates = {
         };
         private static readonly SampleFormats[] ConstSampleFormats = {
-            SampleFormats.FloatingPointPlanar
+            SampleFormats.FLTP
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {
         };

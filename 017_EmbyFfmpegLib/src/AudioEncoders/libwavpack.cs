@@ -48,7 +48,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// The delay capability means output can trail input, and the last frame may hold fewer
         /// samples than the rest.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DELAY | GeneralCaps.SMALL_LAST_FRAME;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.SmallLastFrame;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 

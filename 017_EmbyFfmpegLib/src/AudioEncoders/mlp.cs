@@ -26,7 +26,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// Caps combine with |. ExperimentalFlagOn marks the encoder experimental, and FFmpeg only
         /// uses such encoders when strictness is lowered, for example with -strict experimental.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayFlagOn | GeneralCaps.ExperimentalFlagOn;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.Experimental;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates = {
         };
@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// Only 32-bit signed samples are listed as input.
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = {
-            SampleFormats.SignedInt32
+            SampleFormats.S32
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {
         };

@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// Only 16-bit signed samples are listed as input.
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = {
-            SampleFormats.SignedInt16
+            SampleFormats.S16
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {
         };

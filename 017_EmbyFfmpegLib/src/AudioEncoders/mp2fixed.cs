@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// The input is 16-bit signed samples, the same as mp2.
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = {
-            SampleFormats.SignedInt16
+            SampleFormats.S16
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {
         };

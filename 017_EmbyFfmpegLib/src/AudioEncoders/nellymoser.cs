@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// This encoder has the same general caps as libvorbis.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1FlagOn | GeneralCaps.DelayFlagOn | GeneralCaps.SmallLastFrameFlagOn;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.SmallLastFrame;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates = {
         };
@@ -34,14 +34,14 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// list.
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = {
-            SampleFormats.FloatingPoint
+            SampleFormats.FLT
         };
         /// <summary>
         /// Mono is the only channel layout listed. No other encoder in this set restricts channel
         /// layouts to mono alone.
         /// </summary>
         private static readonly ChannelLayouts[] ConstChannelLayouts = {
-            ChannelLayouts.Mono
+            ChannelLayouts.LayoutMono
         };
         #endregion
 

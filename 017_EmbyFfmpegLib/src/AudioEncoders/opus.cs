@@ -21,31 +21,31 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         #endregion
 
         #region Constants
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Flags1;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "opus";
         private const string ConstDescription = "Opus";
         /// <summary>
         /// The Experimental flag is set, so FFmpeg needs lowered strictness before it will use this
         /// encoder.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayFlagOn | GeneralCaps.ExperimentalFlagOn | GeneralCaps.SmallLastFrameFlagOn;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.Experimental | GeneralCaps.SmallLastFrame;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// 48000 Hz is the only sample rate listed.
         /// </summary>
         private static readonly SampleRates[] ConstSampleRates = {
-            SampleRates.Hz48000
+            SampleRates.Sr48000
         };
         private static readonly SampleFormats[] ConstSampleFormats = {
-            SampleFormats.FloatingPointPlanar
+            SampleFormats.FLTP
         };
         /// <summary>
         /// Only mono and stereo layouts are listed. Inputs with more channels do not match either
         /// entry.
         /// </summary>
         private static readonly ChannelLayouts[] ConstChannelLayouts = {
-            ChannelLayouts.Mono,
-            ChannelLayouts.Stereo
+            ChannelLayouts.LayoutMono,
+            ChannelLayouts.LayoutStereo
         };
         #endregion
 
@@ -53,7 +53,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
             new OptionDefFloat(key: "opus_delay", description: "Maximum delay in milliseconds", defaultValue: 360, flags: ConstFlags1, min: 2.5, max: 360),
-            new OptionDefBool(key: "apply_phase_inv", description: "Apply intensity stereo phase inversion", defaultValue: true, defaultDescription: "True", flags: ConstFlags1),
+            new OptionDefBool(key: "apply_phase_inv", description: "Apply intensity stereo phase inversion", defaultValue: true, defaultValueText: "True", flags: ConstFlags1),
         };
         #endregion
 

@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// DR1 and VariableFrameSize flags are set, the same caps as pcm_f32be and pcm_f32le.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1FlagOn | GeneralCaps.VariableFrameSizeFlagOn;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.VariableFrameSize;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates = {
         };
@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// The listed format is the sample input, 16-bit signed, and not the A-law output.
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = {
-            SampleFormats.SignedInt16
+            SampleFormats.S16
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {
         };

@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// DR1 and SmallLastFrame are set, which is one flag more than pcm_bluray.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1FlagOn | GeneralCaps.SmallLastFrameFlagOn;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.SmallLastFrame;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates = {
         };
@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// Only 16-bit signed samples are listed as input.
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = {
-            SampleFormats.SignedInt16
+            SampleFormats.S16
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {
         };

@@ -26,7 +26,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// </summary>
         private const string ConstKey = "pcm_f32be";
         private const string ConstDescription = "PCM 32-bit floating point big-endian";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1FlagOn | GeneralCaps.VariableFrameSizeFlagOn;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.VariableFrameSize;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates = {
         };
@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// The input is non-planar float samples.
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = {
-            SampleFormats.FloatingPoint
+            SampleFormats.FLT
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {
         };

@@ -1,9 +1,6 @@
 using System;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
-using Emby.Ffmpeg.Model.Features.Outputs;
-using Emby.Ffmpeg.Model.Features.Streams.Formats;
-using Emby.Ffmpeg.Model.Helpers;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Media.Model.Enums;
 
@@ -26,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// Variable lets each frame carry any number of samples, so callers need not meet a fixed
         /// frame size.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Variable;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.VariableFrameSize;
         /// <summary>
         /// FFmpeg runs this encoder without frame or slice threading.
         /// </summary>
@@ -42,7 +39,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// Input frames must be 64-bit signed samples; the encoder writes them in little-endian
         /// byte order.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.Sample_Fmt_S64 };
+        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.S64 };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {};
         #endregion
         #endregion

@@ -1,9 +1,6 @@
 using System;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
-using Emby.Ffmpeg.Model.Features.Outputs;
-using Emby.Ffmpeg.Model.Features.Streams.Formats;
-using Emby.Ffmpeg.Model.Helpers;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Media.Model.Enums;
 
@@ -19,12 +16,12 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         private const String ConstKey = "pcm_s64le";
         private const String ConstDescription = "PCM signed 64-bit little-endian";
         #region FFmpeg Capabilities
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Variable;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.VariableFrameSize;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         #endregion
         #region Samples and Channels
         private static readonly SampleRates[] ConstSampleRates = {};
-        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.Sample_Fmt_S64 };
+        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.S64 };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {};
         #endregion
         #endregion

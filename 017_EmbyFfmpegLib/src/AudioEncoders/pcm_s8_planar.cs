@@ -1,9 +1,6 @@
 using System;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
-using Emby.Ffmpeg.Model.Features.Outputs;
-using Emby.Ffmpeg.Model.Features.Streams.Formats;
-using Emby.Ffmpeg.Model.Helpers;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Media.Model.Enums;
 
@@ -22,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// Variable accepts any sample count per frame.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Variable;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.VariableFrameSize;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         #endregion
         #region Samples and Channels
@@ -31,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// U8P input keeps each channel in its own plane; the encoder turns unsigned samples into
         /// signed ones, e.g. input 128 becomes 0.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.Sample_Fmt_U8P };
+        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.U8P };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {};
         #endregion
         #endregion

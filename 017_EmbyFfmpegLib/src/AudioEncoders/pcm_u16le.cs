@@ -1,9 +1,6 @@
 using System;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
-using Emby.Ffmpeg.Model.Features.Outputs;
-using Emby.Ffmpeg.Model.Features.Streams.Formats;
-using Emby.Ffmpeg.Model.Helpers;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Media.Model.Enums;
 
@@ -22,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// Variable accepts frames of any sample count.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Variable;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.VariableFrameSize;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         #endregion
         #region Samples and Channels
@@ -34,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// Input frames are signed 16-bit; adding 32768 makes them unsigned, e.g. -32768 becomes 0,
         /// before they are written little-endian.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.Sample_Fmt_S16 };
+        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.S16 };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {};
         #endregion
         #endregion

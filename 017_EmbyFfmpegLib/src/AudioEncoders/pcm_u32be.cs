@@ -1,9 +1,6 @@
 using System;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
-using Emby.Ffmpeg.Model.Features.Outputs;
-using Emby.Ffmpeg.Model.Features.Streams.Formats;
-using Emby.Ffmpeg.Model.Helpers;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Media.Model.Enums;
 
@@ -19,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         private const String ConstKey = "pcm_u32be";
         private const String ConstDescription = "PCM unsigned 32-bit big-endian";
         #region FFmpeg Capabilities
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Variable;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.VariableFrameSize;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         #endregion
         #region Samples and Channels
@@ -31,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// Input frames are signed 32-bit; adding 2147483648 makes them unsigned, e.g. -2147483648
         /// becomes 0, written big-endian.
         /// </summary>
-        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.Sample_Fmt_S32 };
+        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.S32 };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {};
         #endregion
         #endregion

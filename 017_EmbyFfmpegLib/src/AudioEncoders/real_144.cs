@@ -1,9 +1,6 @@
 using System;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
-using Emby.Ffmpeg.Model.Features.Outputs;
-using Emby.Ffmpeg.Model.Features.Streams.Formats;
-using Emby.Ffmpeg.Model.Helpers;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Media.Model.Enums;
 
@@ -23,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// Delay means the encoder must be flushed with empty input at the end to drain buffered
         /// packets; SmallLastFrame allows only the final frame to be shorter.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Delay | GeneralCaps.SmallLastFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.SmallLastFrame;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         #endregion
         #region Samples and Channels
@@ -31,9 +28,9 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// Only 8000 Hz mono signed 16-bit input is listed; other rates or layouts need resampling
         /// first.
         /// </summary>
-        private static readonly SampleRates[] ConstSampleRates = { SampleRates.Sample_Rate_8000 };
-        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.Sample_Fmt_S16 };
-        private static readonly ChannelLayouts[] ConstChannelLayouts = { ChannelLayouts.Channel_Layout_Mono };
+        private static readonly SampleRates[] ConstSampleRates = { SampleRates.Sr8000 };
+        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.S16 };
+        private static readonly ChannelLayouts[] ConstChannelLayouts = { ChannelLayouts.LayoutMono };
         #endregion
         #endregion
         // FFMpeg <OPTIONS />

@@ -1,9 +1,6 @@
 using System;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
-using Emby.Ffmpeg.Model.Features.Outputs;
-using Emby.Ffmpeg.Model.Features.Streams.Formats;
-using Emby.Ffmpeg.Model.Helpers;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Media.Model.Enums;
 
@@ -23,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// Delay without Variable: frames need a fixed sample count, and a flush at the end drains
         /// buffered output.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Delay;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         #endregion
         #region Samples and Channels
@@ -31,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// No fixed rates or layouts are listed; these static arrays are shared by all instances.
         /// </summary>
         private static readonly SampleRates[] ConstSampleRates = {};
-        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.Sample_Fmt_S16 };
+        private static readonly SampleFormats[] ConstSampleFormats = { SampleFormats.S16 };
         private static readonly ChannelLayouts[] ConstChannelLayouts = {};
         #endregion
         #endregion

@@ -20,14 +20,14 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// Experimental is set, so FFmpeg opens this encoder only when strictness is lowered to
         /// experimental. Variable allows a different number of samples on each call.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.Dr1 | GeneralCaps.Experimental | GeneralCaps.Variable);
+        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.Experimental | GeneralCaps.VariableFrameSize);
         private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.None);
         /// <summary>
         /// 48000 Hz is the only rate listed.
         /// </summary>
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {
-            SampleRates.Rate_48000,
+            SampleRates.Sr48000,
         };
         /// <summary>
         /// Signed 32-bit and 16-bit samples; S32 is listed first.

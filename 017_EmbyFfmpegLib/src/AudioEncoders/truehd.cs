@@ -17,16 +17,16 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// With Delay, frames are held back and must be flushed at end of stream. Small_last_frame
         /// accepts a short final frame, and Experimental needs lowered strictness.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.Delay | GeneralCaps.Small_last_frame | GeneralCaps.Experimental);
+        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.Delay | GeneralCaps.SmallLastFrame | GeneralCaps.Experimental);
         private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.None);
         /// <summary>
         /// Exactly three rates: 48000, 96000 and 192000 Hz.
         /// </summary>
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {
-            SampleRates.Rate_48000,
-            SampleRates.Rate_96000,
-            SampleRates.Rate_192000,
+            SampleRates.Sr48000,
+            SampleRates.Sr96000,
+            SampleRates.Sr192000,
         };
         /// <summary>
         /// S32 is the only accepted sample format.

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// Small_last_frame is the only capability, so a short final frame is accepted.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.Small_last_frame);
+        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.SmallLastFrame);
         private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.None);
         /// <summary>
         /// An empty array rather than null. Unlike truehd or sbc, no rate is listed.

@@ -29,7 +29,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// </summary>
         private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[]
         {
-            SampleFormats.Fltp,
+            SampleFormats.FLTP,
         };
         private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[]
         {

@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Every option below carries both of these flags, so each is marked as both a video
         /// parameter and a filtering parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "adrawgraph";
         private const string ConstDescription = "Draw a graph using input audio metadata";
@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         // Outputs
         private static readonly OutputPin[] ConstOutputs =
         {
-            new VideoOutputPin("default", 0, new[] { ColorFormats.Bgra })
+            new VideoOutputPin("default", 0, new[] { ColorFormats.bgra })
         };
 
         private const bool ConstSliceThreading = false;

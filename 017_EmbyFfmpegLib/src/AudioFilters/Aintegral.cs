@@ -53,7 +53,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		/// </summary>
 		private static readonly InputPin[] ConstInputs = new InputPin[]
 		{
-			new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.fltp, SampleFormats.dblp })
+			new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.FLTP, SampleFormats.DBLP })
 		};
 
 		/// <summary>
@@ -62,7 +62,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		/// </summary>
 		private static readonly OutputPin[] ConstOutputs = new OutputPin[]
 		{
-			new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.fltp, SampleFormats.dblp })
+			new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.FLTP, SampleFormats.DBLP })
 		};
 
 		/// <summary>

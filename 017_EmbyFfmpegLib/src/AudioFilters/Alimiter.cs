@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		/// All nine option definitions below take these two flags, which mark each one as an audio
 		/// parameter of a filter. Editing this constant changes every one of them at once.
 		/// </summary>
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
 
 		/// <summary>
 		/// Represents the abbreviated name of this ffmpeg filter.
@@ -42,7 +42,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		/// </summary>
 		private static readonly InputPin[] ConstInputs = new InputPin[]
 		{
-			new AudioInputPin("main", 0, new SampleFormats[] { SampleFormats.dbl })
+			new AudioInputPin("main", 0, new SampleFormats[] { SampleFormats.DBL })
 		};
 
 		/// <summary>
@@ -51,7 +51,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		/// </summary>
 		private static readonly OutputPin[] ConstOutputs = new OutputPin[]
 		{
-			new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.dbl })
+			new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.DBL })
 		};
 
 		/// <summary>

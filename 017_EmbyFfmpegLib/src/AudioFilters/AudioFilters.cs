@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <summary>
         /// Every aloop option is flagged as an audio filtering parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
 
         private const string ConstKey = "aloop";
         private const string ConstDescription = "Loop audio samples";
@@ -170,7 +170,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             
         }
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
 
         private const string ConstKey = "ametadata";
         private const string ConstDescription = "Manipulate audio frame metadata";
@@ -396,12 +396,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             
         }
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
         /// <summary>
         /// This flag set adds VideoParam, and every option except params uses it; params alone
         /// takes the audio-only ConstFlags1.
         /// </summary>
-        private const AvOptionFlags ConstFlags2 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
 
         private const string ConstKey = "anequalizer";
         private const string ConstDescription = "Apply high-order audio parametric multi band equalizer";
@@ -416,7 +416,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             new AudioInputPin(
                 ConstInput1Name,
                 0,
-                new[] { SampleFormats.DblPlanar }),
+                new[] { SampleFormats.DBLP }),
         };
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class ChannelPanner : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "pan";
 
@@ -44,7 +44,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefString("args", null, null, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam)
+            new OptionDefString("args", null, null, AvOptionFlags.AudioParam | AvOptionFlags.Filtering)
         };
 
         public ChannelPanner()

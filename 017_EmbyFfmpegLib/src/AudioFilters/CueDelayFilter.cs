@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class CueDelayFilter : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam |
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering |
                                                   AvOptionFlags.VideoParam |
                                                   AvOptionFlags.AudioParam;
 

@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         private static readonly InputPin[] ConstInputs = new InputPin[]
         {
             new AudioInputPin("default",0,
-                new[] { SampleFormats.DblP })
+                new[] { SampleFormats.DBLP })
         };
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         private static readonly OutputPin[] ConstOutputs = new OutputPin[]
         {
             new AudioOutputPin("default",0,
-                new[] { SampleFormats.DblP })
+                new[] { SampleFormats.DBLP })
         };
 
         private const bool ConstSliceThreading = false;

@@ -52,7 +52,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// must be converted before it reaches this filter.
         /// </summary>
         private static readonly InputPin[] ConstInputs = {
-            new AudioInputPin("default", 0, new[]{ SampleFormats.Fltp })
+            new AudioInputPin("default", 0, new[]{ SampleFormats.FLTP })
         };
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// receive Fltp.
         /// </summary>
         private static readonly OutputPin[] ConstOutputs = {
-            new AudioOutputPin("default", 0, new[]{ SampleFormats.Fltp })
+            new AudioOutputPin("default", 0, new[]{ SampleFormats.FLTP })
         };
 
         private const bool ConstSliceThreading = true;
@@ -76,7 +76,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Every option definition and every wavet enum value shares these flags, so changing them
         /// affects all of them together.
         /// </summary>
-        private const AvOptionFlags Flags1 = AudioParam | FilteringParam;
+        private const AvOptionFlags Flags1 = AudioParam | Filtering;
 
         /// <summary>
         /// This key is the filter name given to the encoder and must stay "afwtdn".

@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <summary>
         /// Constant ConstFlags1
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         /// <summary>
         /// Base Key for this filter.
@@ -39,12 +39,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <summary>
         /// Constant ConstInputs
         /// </summary>
-        private static readonly InputPin[] ConstInputs = { new AudioInputPin("default", 0, new[] { SampleFormats.Short }) };
+        private static readonly InputPin[] ConstInputs = { new AudioInputPin("default", 0, new[] { SampleFormats.S16 }) };
 
         /// <summary>
         /// Constant ConstOutputs
         /// </summary>
-        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new[] { ColorFormats.Rgb24 }) };
+        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new[] { ColorFormats.rgb24 }) };
         /// <summary>
         /// Constant ConstSliceThreading
         /// </summary>

@@ -23,12 +23,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 
         private static readonly InputPin[] ConstInputs = new InputPin[]
             {
-                new AudioInputPin("default", 0, new SampleFormats[]{SampleFormats.Dbl})
+                new AudioInputPin("default", 0, new SampleFormats[]{SampleFormats.DBL})
             };
 
         private static readonly OutputPin[] ConstOutputs = new OutputPin[]
             {
-                new AudioOutputPin("default", 0, new SampleFormats[]{SampleFormats.Dbl})
+                new AudioOutputPin("default", 0, new SampleFormats[]{SampleFormats.DBL})
             };
 
         private const bool ConstSliceThreading = false;

@@ -22,12 +22,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 
         private static readonly InputPin[] ConstInputs = new InputPin[]
             {
-                new AudioInputPin("default", 0, new SampleFormats[]{SampleFormats.Fltp})
+                new AudioInputPin("default", 0, new SampleFormats[]{SampleFormats.FLTP})
             };
 
         private static readonly OutputPin[] ConstOutputs = new OutputPin[]
             {
-                new AudioOutputPin("default", 0, new SampleFormats[]{SampleFormats.Fltp})
+                new AudioOutputPin("default", 0, new SampleFormats[]{SampleFormats.FLTP})
             };
 
         private const bool ConstSliceThreading = false;

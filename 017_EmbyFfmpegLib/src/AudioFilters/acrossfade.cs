@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.AvClasses;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -20,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Every option of this filter carries the same flags, so they are kept in one constant
         /// instead of being repeated in each definition.
         /// </summary>
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Filtering;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         const string ConstKey = "acrossfade";
         const string ConstDescription = "Cross fade two input audio streams";
 

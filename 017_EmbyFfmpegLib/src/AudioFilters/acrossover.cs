@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.AvClasses;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -17,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class acrossover : AudioFilterBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Filtering;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         const string ConstKey = "acrossover";
         const string ConstDescription = "Split audio into per-bands streams";
 
@@ -27,7 +26,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         static readonly InputPin[] ConstInputs = new InputPin[]
         {
-             new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.fltp, SampleFormats.dblp }),
+             new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.FLTP, SampleFormats.DBLP }),
         };
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <summary>
         /// https://github.com/FFmpeg/FFmpeg/blob/n4.4/libavfilter/af_acrusher.c
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam |
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering |
                                                   AvOptionFlags.AudioParam;
 
         private const string ConstKey = "acrusher";
@@ -33,10 +33,10 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // Only double samples are declared, so the graph has to supply audio in that format.
             ConstInputs = [
-                new AudioInputPin("default", 0, new[] { SampleFormats.Dbl })
+                new AudioInputPin("default", 0, new[] { SampleFormats.DBL })
             ];
             ConstOutputs = [
-                new AudioOutputPin("default", 0, new[] { SampleFormats.Dbl })
+                new AudioOutputPin("default", 0, new[] { SampleFormats.DBL })
             ];
         }
 

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// filtering parameter.
         /// </summary>
         [SuppressMessage("ReSharper", "InconsistentNaming")]
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         /// <summary>
         /// Passed to the base as the filter key, and it has to stay the FFmpeg filter name.
         /// </summary>
@@ -46,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             new AudioInputPin(
                     @"default",
                     0,
-                    new []{SampleFormats.FloatingPoint}
+                    new []{SampleFormats.FLT}
                 ),
         };
 
@@ -59,7 +59,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             new AudioOutputPin(
                     @"default",
                     0,
-                    new []{SampleFormats.FloatingPoint}
+                    new []{SampleFormats.FLT}
                 ),
         };
         #endregion

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <summary>
         /// Every option definition below carries these flags, including each enum value.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = "adeclip";
         private const string ConstDescription = "Remove clipping from input audio";
         private static readonly InputPin[] ConstInputs;
@@ -173,11 +173,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             ConstInputs = new InputPin[]
             {
-                new AudioInputPin("default", 0, new SampleFormats[]{SampleFormats.Dblp})
+                new AudioInputPin("default", 0, new SampleFormats[]{SampleFormats.DBLP})
             };
             ConstOutputs = new OutputPin[]
             {
-                new AudioOutputPin("default", 0, new SampleFormats[]{SampleFormats.Dblp})
+                new AudioOutputPin("default", 0, new SampleFormats[]{SampleFormats.DBLP})
             };
             OptionDefCollection optionDefs = new OptionDefCollection();
             // Each alias pair must keep the same default, bounds and flags, and that default must

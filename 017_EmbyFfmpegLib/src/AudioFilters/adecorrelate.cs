@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class adecorrelate : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = "adecorrelate";
         private const string ConstDescription = "Apply decorrelation to input audio";
         private static readonly InputPin[] ConstInputs;
@@ -54,11 +54,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             ConstInputs = new InputPin[]
             {
-                new AudioInputPin("default", 0, new SampleFormats[]{SampleFormats.Dblp})
+                new AudioInputPin("default", 0, new SampleFormats[]{SampleFormats.DBLP})
             };
             ConstOutputs = new OutputPin[]
             {
-                new AudioOutputPin("default", 0, new SampleFormats[]{SampleFormats.Dblp})
+                new AudioOutputPin("default", 0, new SampleFormats[]{SampleFormats.DBLP})
             };
             OptionDefCollection optionDefs = new OptionDefCollection();
             // Stages accept 1 to 16, default 6.

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class adenorm : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = "adenorm";
         private const string ConstDescription = "Remedy denormals by adding extremely low-level noise";
         private static readonly InputPin[] ConstInputs;
@@ -65,11 +65,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             ConstInputs = new InputPin[]
             {
-                new AudioInputPin("default", 0, new SampleFormats[]{SampleFormats.Fltp, SampleFormats.Dblp})
+                new AudioInputPin("default", 0, new SampleFormats[]{SampleFormats.FLTP, SampleFormats.DBLP})
             };
             ConstOutputs = new OutputPin[]
             {
-                new AudioOutputPin("default", 0, new SampleFormats[]{SampleFormats.Fltp, SampleFormats.Dblp})
+                new AudioOutputPin("default", 0, new SampleFormats[]{SampleFormats.FLTP, SampleFormats.DBLP})
             };
             OptionDefCollection optionDefs = new OptionDefCollection();
             optionDefs.Add(new OptionDefDouble("level", "set level", -351, ConstFlags1, -451, -90));

@@ -17,7 +17,7 @@ public sealed class adynamicequalizer : AudioFilterBase
 {
     #region Fields
 
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
     /// <summary>
     /// The key is the FFmpeg filter name placed in the filter chain, so it must match that name
     /// exactly.
@@ -29,8 +29,8 @@ public sealed class adynamicequalizer : AudioFilterBase
     /// to be converted before it reaches this filter. The pin arrays are static and shared by every
     /// instance, so they must not be changed.
     /// </summary>
-    private static readonly InputPin[] ConstInputs = [new AudioInputPin("default", 0, [SampleFormats.dblp])];
-    private static readonly OutputPin[] ConstOutputs = [new AudioOutputPin("default", 0, [SampleFormats.dblp])];
+    private static readonly InputPin[] ConstInputs = [new AudioInputPin("default", 0, [SampleFormats.DBLP])];
+    private static readonly OutputPin[] ConstOutputs = [new AudioOutputPin("default", 0, [SampleFormats.DBLP])];
     /// <summary>
     /// Of the three filters here, only this one declares slice threading; adynamicsmooth and aecho
     /// pass false.

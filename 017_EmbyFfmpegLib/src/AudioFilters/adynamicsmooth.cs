@@ -17,15 +17,15 @@ public sealed class adynamicsmooth : AudioFilterBase
 {
     #region Fields
 
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
     private const string ConstKey = "adynamicsmooth";
     private const string ConstDescription = "Apply Dynamic Smoothing of input audio";
     /// <summary>
     /// Input and output accept only planar double samples (dblp), so other formats must be
     /// converted before this filter.
     /// </summary>
-    private static readonly InputPin[] ConstInputs = [new AudioInputPin("default", 0, [SampleFormats.dblp])];
-    private static readonly OutputPin[] ConstOutputs = [new AudioOutputPin("default", 0, [SampleFormats.dblp])];
+    private static readonly InputPin[] ConstInputs = [new AudioInputPin("default", 0, [SampleFormats.DBLP])];
+    private static readonly OutputPin[] ConstOutputs = [new AudioOutputPin("default", 0, [SampleFormats.DBLP])];
     /// <summary>
     /// Slice threading is off here, while timeline support stays on.
     /// </summary>

@@ -17,14 +17,14 @@ public sealed class aecho : AudioFilterBase
 {
     #region Fields
 
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
     private const string ConstKey = "aecho";
     private const string ConstDescription = "Add echoing to the audio";
     /// <summary>
     /// Only planar double samples (dblp) are accepted in and out.
     /// </summary>
-    private static readonly InputPin[] ConstInputs = [new AudioInputPin("default", 0, [SampleFormats.dblp])];
-    private static readonly OutputPin[] ConstOutputs = [new AudioOutputPin("default", 0, [SampleFormats.dblp])];
+    private static readonly InputPin[] ConstInputs = [new AudioInputPin("default", 0, [SampleFormats.DBLP])];
+    private static readonly OutputPin[] ConstOutputs = [new AudioOutputPin("default", 0, [SampleFormats.DBLP])];
     private const bool ConstSliceThreading = false;
     /// <summary>
     /// Timeline support is off, so this filter cannot be switched on and off for time ranges the

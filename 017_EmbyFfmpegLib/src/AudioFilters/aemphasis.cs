@@ -65,14 +65,14 @@ public sealed class aemphasis : AudioFilterBase
     {
         new AudioInputPin("default", 0, new SampleFormats[]
         {
-            SampleFormats.DblP
+            SampleFormats.DBLP
         })
     };
     private static readonly OutputPin[] ConstOutputs = new OutputPin[]
     {
         new AudioOutputPin("default", 0, new SampleFormats[]
         {
-            SampleFormats.DblP
+            SampleFormats.DBLP
         })
     };
 

@@ -24,14 +24,14 @@ public sealed class aeval : AudioFilterBase
     {
         new AudioInputPin("default", 0, new SampleFormats[]
         {
-            SampleFormats.DblP
+            SampleFormats.DBLP
         })
     };
     private static readonly OutputPin[] ConstOutputs = new OutputPin[]
     {
         new AudioOutputPin("default", 0, new SampleFormats[]
         {
-            SampleFormats.DblP
+            SampleFormats.DBLP
         })
     };
 

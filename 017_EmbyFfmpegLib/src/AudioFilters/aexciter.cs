@@ -26,14 +26,14 @@ public sealed class aexciter : AudioFilterBase
     {
         new AudioInputPin("default", 0, new SampleFormats[]
         {
-            SampleFormats.Dbl
+            SampleFormats.DBL
         })
     };
     private static readonly OutputPin[] ConstOutputs = new OutputPin[]
     {
         new AudioOutputPin("default", 0, new SampleFormats[]
         {
-            SampleFormats.Dbl
+            SampleFormats.DBL
         })
     };
 

@@ -287,8 +287,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         static afftdn()
         {
             // The input pin and the output pin each list only Fltp.
-            ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.Fltp }) };
-            ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.Fltp }) };
+            ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.FLTP }) };
+            ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.FLTP }) };
             OptionDefCollection optionDefinitions = new OptionDefCollection();
             // Allowed range is 0.01 to 97, default 12. The "nr" entry must use the same numbers.
             optionDefinitions.Add(new OptionDefFloat("noise_reduction", "set the noise reduction", 12, ConstFlags1, 0.01, 97));

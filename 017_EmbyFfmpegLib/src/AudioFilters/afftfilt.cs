@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Features.Filters;
-using Emby.Ffmpeg.Model.Features.Filters.Base;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -23,11 +22,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		/// Every option of this filter carries these flags, marking it as an audio filtering
 		/// parameter.
 		/// </summary>
-		const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+		const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         const string ConstKey = "afftfilt";
         const string ConstDescription = "Apply arbitrary expressions to samples in frequency domain";
-		static readonly InputPin[] ConstInputs = new InputPin[]{new AudioInputPin("default", 0, new[]{SampleFormats.Fltp})};
-		static readonly OutputPin[] ConstOutputs = new OutputPin[]{new AudioOutputPin("default", 0, new[]{SampleFormats.Fltp})};
+		static readonly InputPin[] ConstInputs = new InputPin[]{new AudioInputPin("default", 0, new[]{SampleFormats.FLTP})};
+		static readonly OutputPin[] ConstOutputs = new OutputPin[]{new AudioOutputPin("default", 0, new[]{SampleFormats.FLTP})};
         const bool ConstSliceThreading = true;
         const bool ConstTimeline = true;
         const bool ConstCommands = false;

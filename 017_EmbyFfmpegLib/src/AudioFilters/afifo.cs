@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Model.Features.Filters;
-using Emby.Ffmpeg.Model.Features.Filters.Base;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Definitions;

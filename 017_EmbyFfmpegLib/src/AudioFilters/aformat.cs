@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Features.Filters;
-using Emby.Ffmpeg.Model.Features.Filters.Base;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -19,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [System.Serializable]
     public sealed class aformat : AudioFilterBase
     {
-		const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+		const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         const string ConstKey = "aformat";
         const string ConstDescription = "Convert the input audio to one of the specified formats";
 		static readonly InputPin[] ConstInputs = new InputPin[]{new AudioInputPin("default", 0, AllSampleFormats)};

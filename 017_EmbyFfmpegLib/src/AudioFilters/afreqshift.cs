@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Features.Filters;
-using Emby.Ffmpeg.Model.Features.Filters.Base;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -19,11 +18,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [System.Serializable]
     public sealed class afreqshift : AudioFilterBase
     {
-		const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+		const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         const string ConstKey = "afreqshift";
         const string ConstDescription = "Apply frequency shifting to input audio";
-		static readonly InputPin[] ConstInputs = new InputPin[]{new AudioInputPin("default", 0, new[]{SampleFormats.Fltp, SampleFormats.Flt})};
-		static readonly OutputPin[] ConstOutputs = new OutputPin[]{new AudioOutputPin("default", 0, new[]{SampleFormats.Fltp, SampleFormats.Flt})};
+		static readonly InputPin[] ConstInputs = new InputPin[]{new AudioInputPin("default", 0, new[]{SampleFormats.FLTP, SampleFormats.FLT})};
+		static readonly OutputPin[] ConstOutputs = new OutputPin[]{new AudioOutputPin("default", 0, new[]{SampleFormats.FLTP, SampleFormats.FLT})};
         const bool ConstSliceThreading = true;
         const bool ConstTimeline = true;
         const bool ConstCommands = false;

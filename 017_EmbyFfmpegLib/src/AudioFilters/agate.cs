@@ -1,12 +1,10 @@
 using System;
 using System.ComponentModel;
-using Emby.Ffmpeg.Lib.Utility;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
-using Emby.Ffmpeg.Model.Utility;
 using Emby.Media.Model.Enums;
 
 namespace Emby.Ffmpeg.Lib.AudioFilters
@@ -23,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         #region Constants
 
         // Flags
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
 
         // Properties
         private const string ConstKey = "agate";
@@ -32,12 +30,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         // Pins
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("default",0, new SampleFormats[]{SampleFormats.dbl})
+            new AudioInputPin("default",0, new SampleFormats[]{SampleFormats.DBL})
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new AudioOutputPin("default",0, new SampleFormats[]{SampleFormats.dbl})
+            new AudioOutputPin("default",0, new SampleFormats[]{SampleFormats.DBL})
         };
 
 

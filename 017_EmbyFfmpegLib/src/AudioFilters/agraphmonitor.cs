@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Options are tagged as video as well as filtering because what they shape, such as size,
         /// rate and opacity, belongs to the video output rather than the audio input.
         /// </summary>
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Video;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
         /// <summary>
         /// This is the key handed to the base class, so it has to be the filter name FFmpeg
         /// recognises.
@@ -39,7 +39,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// RGBA is the only output format, so any downstream filter has to accept it or have a
         /// conversion inserted ahead of it.
         /// </summary>
-        static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new[] { ColorFormats.Rgba }) };
+        static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new[] { ColorFormats.rgba }) };
 
         const bool ConstSliceThreading = false;
         const bool ConstTimeline = false;

@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// One flag set is shared by every option and enum value, marking them as video filtering
         /// settings.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "ahistogram";
         private const string ConstDescription = "Convert input audio to histogram video output";
         /// <summary>
@@ -32,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs = new InputPin[]
         {
-            new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.fltp })
+            new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.FLTP })
         };
         /// <summary>
         /// Output is always yuva444p, which carries alpha alongside full-resolution chroma.

@@ -23,12 +23,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Options that act on the audio path and can be recorded. The coefficient, gain, format,
         /// processing, precision, normalize and mix options all use this set.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Audiofilter | AvOptionFlags.Recordcontrol;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering | AvOptionFlags.Runtime;
         /// <summary>
         /// The flags for the frequency-response video output, which has no Audiofilter flag. Only
         /// response, channel, size and rate carry it.
         /// </summary>
-        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Recordcontrol | AvOptionFlags.Videoparam;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Runtime | AvOptionFlags.VideoParam;
         private const string ConstKey = "aiir";
         private const string ConstDescription = "Apply Infinite Impulse Response filter with supplied coefficients";
         /// <summary>

@@ -27,11 +27,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// converted to that format before it is linked here.
         /// </summary>
         private static readonly InputPin[] ConstInputs = new InputPin[] {
-            new AudioInputPin("input", 0, new SampleFormats[] { SampleFormats.Fltp }),
-            new AudioInputPin("desired", 1, new SampleFormats[] { SampleFormats.Fltp }),
+            new AudioInputPin("input", 0, new SampleFormats[] { SampleFormats.FLTP }),
+            new AudioInputPin("desired", 1, new SampleFormats[] { SampleFormats.FLTP }),
         };
         private static readonly OutputPin[] ConstOutputs = new OutputPin[] {
-            new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.Fltp }),
+            new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.FLTP }),
         };
         private const bool ConstSliceThreading = true;
         private const bool ConstTimeline = true;

@@ -7,7 +7,6 @@ using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Media.Model.Enums;
-using Emby.Media.Model.Interfaces;
 using Emby.Media.Model.Types;
 using MediaBrowser.Model.Entities;
 
@@ -47,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("default", 0, new[] {SampleFormats.Flt})
+            new AudioInputPin("default", 0, new[] {SampleFormats.FLT})
         };
 
         /// <summary>

@@ -36,12 +36,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("default", 0, new[] {SampleFormats.Fltp, SampleFormats.Dblp})
+            new AudioInputPin("default", 0, new[] {SampleFormats.FLTP, SampleFormats.DBLP})
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new AudioOutputPin("default", 0, new[] {SampleFormats.Fltp, SampleFormats.Dblp})
+            new AudioOutputPin("default", 0, new[] {SampleFormats.FLTP, SampleFormats.DBLP})
         };
 
         /// <summary>

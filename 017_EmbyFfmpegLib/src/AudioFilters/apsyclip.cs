@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Every option of this filter carries these same flags, marking each as an audio filtering
         /// parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvOptionFlagFilteringParam | AvOptionFlags.AvOptionFlagAudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
         /// <summary>
         /// The key is the filter name used in the filter graph, so it stays as written even though
         /// the description reads differently.
@@ -31,8 +31,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Both pins accept planar float only, so any other sample format has to be converted
         /// before it reaches this filter.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = {new AudioInputPin("default", 0, new []{SampleFormats.Fltp}) };
-        private static readonly OutputPin[] ConstOutputs = {new AudioOutputPin("default", 0, new []{SampleFormats.Fltp}) };
+        private static readonly InputPin[] ConstInputs = {new AudioInputPin("default", 0, new []{SampleFormats.FLTP}) };
+        private static readonly OutputPin[] ConstOutputs = {new AudioOutputPin("default", 0, new []{SampleFormats.FLTP}) };
         /// <summary>
         /// The base constructor takes timeline before slice threading; both are bool, so swapping
         /// them in the call would compile and silently mismatch.

@@ -21,15 +21,15 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Every option of this filter carries these same flags, including the mode and timing enum
         /// values.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvOptionFlagFilteringParam | AvOptionFlags.AvOptionFlagAudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
         private const string ConstKey = "apulsator";
         private const string ConstDescription = @"Audio pulsator";
         /// <summary>
         /// Both pins take double samples only, a different format from the planar float used by the
         /// clipper.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = {new AudioInputPin("default", 0, new []{SampleFormats.Dbl}) };
-        private static readonly OutputPin[] ConstOutputs = {new AudioOutputPin("default", 0, new []{SampleFormats.Dbl}) };
+        private static readonly InputPin[] ConstInputs = {new AudioInputPin("default", 0, new []{SampleFormats.DBL}) };
+        private static readonly OutputPin[] ConstOutputs = {new AudioOutputPin("default", 0, new []{SampleFormats.DBL}) };
         /// <summary>
         /// No slice threading, timeline or commands are declared, so none of them can be enabled
         /// through this definition.

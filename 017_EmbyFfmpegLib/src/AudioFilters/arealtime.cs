@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <summary>
         /// Unlike the other two filters, these flags also include the video parameter flag.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvOptionFlagFilteringParam | AvOptionFlags.AvOptionFlagAudioParam | AvOptionFlags.AvOptionFlagVideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam;
         private const string ConstKey = "arealtime";
         private const string ConstDescription = @"Slow down filtering to match realtime";
         /// <summary>

@@ -19,8 +19,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Both pins accept only planar float samples, so other formats must be converted before
         /// this filter in a chain.
         /// </summary>
-        static readonly InputPin[] ConstInputs = { new AudioInputPin("default", 0, new[] { SampleFormats.fltp })};
-        static readonly OutputPin[] ConstOutputs = { new AudioOutputPin("default", 0, new[] { SampleFormats.fltp })};
+        static readonly InputPin[] ConstInputs = { new AudioInputPin("default", 0, new[] { SampleFormats.FLTP })};
+        static readonly OutputPin[] ConstOutputs = { new AudioOutputPin("default", 0, new[] { SampleFormats.FLTP })};
         /// <summary>
         /// Unlike the other filters here, slice threading and timeline support are both declared.
         /// </summary>

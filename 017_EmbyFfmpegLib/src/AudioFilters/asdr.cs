@@ -17,8 +17,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Two inputs, with indexes 0 and 1, and the single output all accept only planar double
         /// samples.
         /// </summary>
-        static readonly InputPin[] ConstInputs = { new AudioInputPin("input0", 0, new[] { SampleFormats.dblp }), new AudioInputPin("input1", 1, new[] { SampleFormats.dblp })};
-        static readonly OutputPin[] ConstOutputs = { new AudioOutputPin("default", 0, new[] { SampleFormats.dblp })};
+        static readonly InputPin[] ConstInputs = { new AudioInputPin("input0", 0, new[] { SampleFormats.DBLP }), new AudioInputPin("input1", 1, new[] { SampleFormats.DBLP })};
+        static readonly OutputPin[] ConstOutputs = { new AudioOutputPin("default", 0, new[] { SampleFormats.DBLP })};
         const bool ConstSliceThreading = false;
         const bool ConstTimeline = false;
         const bool ConstCommands = false;

@@ -130,7 +130,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             bohman = 19, 
         } 
         // are private
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         /// <summary>
         /// Key passed to the base class. It is the same string as the filter's name in FFmpeg.
         /// </summary>
@@ -141,8 +141,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// be converted before it reaches this filter, and frames leave in the same format they
         /// arrived in.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = { new AudioInputPin("default", 0,new []{SampleFormats.Flt}) };
-        private static readonly OutputPin[] ConstOutputs = { new AudioOutputPin("default", 0,new []{SampleFormats.Flt}) };
+        private static readonly InputPin[] ConstInputs = { new AudioInputPin("default", 0,new []{SampleFormats.FLT}) };
+        private static readonly OutputPin[] ConstOutputs = { new AudioOutputPin("default", 0,new []{SampleFormats.FLT}) };
         /// <summary>
         /// Slice threading is declared, while timeline support and runtime commands below are not.
         /// All three switches go to the base class unchanged.

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         : AudioFilterBase
     {
         // are private
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "asplit";
         private const string ConstDescription = "Pass on the audio input to N audio outputs";
         /// <summary>

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     {
         #region Constant Fields
 
-        const AvOptionFlags Flags = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
+        const AvOptionFlags Flags = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
         const string Key = "asubboost";
         const string Category = "Boost subwoofer frequencies";
         static readonly InputPin[] Inputs;
@@ -54,10 +54,10 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // This filter takes double samples only. The cut and pass filters also take U8.
             Inputs = new InputPin[] {
-                new AudioInputPin("default", 0, new[] { SampleFormats.Dbl }),
+                new AudioInputPin("default", 0, new[] { SampleFormats.DBL }),
             };
             Outputs = new OutputPin[] {
-                new AudioOutputPin("default", 0, new[] { SampleFormats.Dbl }),
+                new AudioOutputPin("default", 0, new[] { SampleFormats.DBL }),
             };
             // Each entry gives name, help text, default, flags, minimum and maximum. Every default
             // lies inside its range, e.g. delay 20 within 1 to 100 and boost 2 within 1 to 12.

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     {
         #region Constant Fields
 
-        const AvOptionFlags Flags = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
+        const AvOptionFlags Flags = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
         const string Key = "asubcut";
         const string Category = "Cut subwoofer frequencies";
         static readonly InputPin[] Inputs;
@@ -51,10 +51,10 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         static asubcut()
         {
             Inputs = new InputPin[] {
-                new AudioInputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.Dbl }),
+                new AudioInputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.DBL }),
             };
             Outputs = new OutputPin[] {
-                new AudioOutputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.Dbl }),
+                new AudioOutputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.DBL }),
             };
             // Cutoff ranges from 2 to 200 with a default of 20. Order is an integer option, unlike
             // the doubles, ranging from 3 to 20 with a default of 10.

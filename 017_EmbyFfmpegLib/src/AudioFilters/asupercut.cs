@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     {
         #region Constant Fields
 
-        const AvOptionFlags Flags = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
+        const AvOptionFlags Flags = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
         const string Key = "asupercut";
         const string Category = "Cut super frequencies";
         static readonly InputPin[] Inputs;
@@ -53,10 +53,10 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // Input and output both offer the same U8 and Dbl formats.
             Inputs = new InputPin[] {
-                new AudioInputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.Dbl }),
+                new AudioInputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.DBL }),
             };
             Outputs = new OutputPin[] {
-                new AudioOutputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.Dbl }),
+                new AudioOutputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.DBL }),
             };
             // The cutoff default of 20000 is also its minimum, so it can only be raised, up to
             // 192000. Order and level use the same ranges as asubcut.

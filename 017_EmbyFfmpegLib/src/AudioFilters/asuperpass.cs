@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     {
         #region Constant Fields
 
-        const AvOptionFlags Flags = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
+        const AvOptionFlags Flags = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
         const string Key = "asuperpass";
         const string Category = "Apply high order Butterworth band-pass filter";
         static readonly InputPin[] Inputs;
@@ -53,10 +53,10 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // Both pins use U8 and Dbl, as in asubcut and asupercut.
             Inputs = new InputPin[] {
-                new AudioInputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.Dbl }),
+                new AudioInputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.DBL }),
             };
             Outputs = new OutputPin[] {
-                new AudioOutputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.Dbl }),
+                new AudioOutputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.DBL }),
             };
             // The order default of 4 is also its minimum. Level goes up to 2, where the cut
             // filters stop at 1. Centerf runs from 2 to 999999 with a default of 1000, and qfactor

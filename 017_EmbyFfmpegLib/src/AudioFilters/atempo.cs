@@ -18,8 +18,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		AudioFilterBase
 	{
 		const AvOptionFlags ConstFlags1 =
-			AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM |
-			AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+			AvOptionFlags.AudioParam |
+			AvOptionFlags.Filtering;
 
 		const string ConstKey = "atempo";
 		const string ConstDescription = "Adjust audio tempo";
@@ -37,14 +37,14 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 
 		public atempo()
 			: base(
-				name: ConstKey,
+				key: ConstKey,
 				description: ConstDescription,
 				inputs: ConstInputs,
 				outputs: ConstOutputs,
 				sliceThreading: ConstSliceThreading,
-				timeLine: ConstTimeline,
+				timeline: ConstTimeline,
 				commands: ConstCommands,
-				definitions: OptionDefinitions
+				optionDefinitions: OptionDefinitions
 			)
 		{ }
 

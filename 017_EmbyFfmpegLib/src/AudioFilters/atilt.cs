@@ -18,17 +18,17 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		AudioFilterBase
 	{
 		const AvOptionFlags ConstFlags1 =
-			AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM |
-			AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+			AvOptionFlags.AudioParam |
+			AvOptionFlags.Filtering;
 
 		const string ConstKey = "atilt";
 		const string ConstDescription = "Apply spectral tilt to audio";
 
 		static readonly InputPin[] ConstInputs = {
-			new AudioInputPin("default", 0, new[] {SampleFormats.Fltp, SampleFormats.Dblp})
+			new AudioInputPin("default", 0, new[] {SampleFormats.FLTP, SampleFormats.DBLP})
 		};
 		static readonly OutputPin[] ConstOutputs = {
-			new AudioOutputPin("default", 0, new[] {SampleFormats.Fltp, SampleFormats.Dblp})
+			new AudioOutputPin("default", 0, new[] {SampleFormats.FLTP, SampleFormats.DBLP})
 		};
 
 		const bool ConstSliceThreading = true;
@@ -37,14 +37,14 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 
 		public atilt()
 			: base(
-				name: ConstKey,
+				key: ConstKey,
 				description: ConstDescription,
 				inputs: ConstInputs,
 				outputs: ConstOutputs,
 				sliceThreading: ConstSliceThreading,
-				timeLine: ConstTimeline,
+				timeline: ConstTimeline,
 				commands: ConstCommands,
-				definitions: OptionDefinitions
+				optionDefinitions: OptionDefinitions
 			)
 		{ }
 

@@ -17,8 +17,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		AudioFilterBase
 	{
 		const AvOptionFlags ConstFlags1 =
-			AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM |
-			AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+			AvOptionFlags.AudioParam |
+			AvOptionFlags.Filtering;
 
 		const string ConstKey = "atrim";
 		const string ConstDescription = "Pick one continuous section from the input, drop the rest";
@@ -36,14 +36,14 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 
 		public atrim()
 			: base(
-				name: ConstKey,
+				key: ConstKey,
 				description: ConstDescription,
 				inputs: ConstInputs,
 				outputs: ConstOutputs,
 				sliceThreading: ConstSliceThreading,
-				timeLine: ConstTimeline,
+				timeline: ConstTimeline,
 				commands: ConstCommands,
-				definitions: OptionDefinitions
+				optionDefinitions: OptionDefinitions
 			)
 		{ }
 

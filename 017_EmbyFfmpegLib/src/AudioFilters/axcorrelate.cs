@@ -33,13 +33,13 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("axcorrelate0", 0, SampleFormats.fltp, SampleFormats.dblp),
-            new AudioInputPin("axcorrelate1", 1, SampleFormats.fltp, SampleFormats.dblp)
+            new AudioInputPin("axcorrelate0", 0, SampleFormats.FLTP, SampleFormats.DBLP),
+            new AudioInputPin("axcorrelate1", 1, SampleFormats.FLTP, SampleFormats.DBLP)
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new AudioOutputPin("default", 0, SampleFormats.fltp, SampleFormats.dblp)
+            new AudioOutputPin("default", 0, SampleFormats.FLTP, SampleFormats.DBLP)
         };
 
         private const bool ConstSliceThreading = false;

@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -18,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     {
         #region Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = "biquad";
         /// <summary>
         /// The filter is named by ConstKey, and this text is only its description.

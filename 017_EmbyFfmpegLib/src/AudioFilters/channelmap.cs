@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class channelmap : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
 
         /// <summary>
         /// This key is handed to the base unchanged. The option names below must match the string
@@ -28,13 +28,13 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         // INPUT
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("default", 0, new[] { SampleFormats.Fltp }),
+            new AudioInputPin("default", 0, new[] { SampleFormats.FLTP }),
         };
 
         // OUTPUT
         private static readonly OutputPin[] ConstOutputs =
         {
-            new AudioOutputPin("default", 0, new[] { SampleFormats.Fltp }),
+            new AudioOutputPin("default", 0, new[] { SampleFormats.FLTP }),
         };
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <summary>
         /// The two option definitions below carry AudioParam alone, not this combined value.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
 
         private const string ConstKey = "channelsplit";
         private const string ConstDescription = "Split audio into per-channel streams";
@@ -28,13 +28,13 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         // INPUT
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("default", 0, new[] { SampleFormats.Fltp }),
+            new AudioInputPin("default", 0, new[] { SampleFormats.FLTP }),
         };
 
         // OUTPUT
         private static readonly OutputPin[] ConstOutputs =
         {
-            new AudioOutputPin("default", 0, new[] { SampleFormats.Fltp }),
+            new AudioOutputPin("default", 0, new[] { SampleFormats.FLTP }),
         };
 
         private const bool ConstSliceThreading = false;

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class chorus : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
 
         private const string ConstKey = "chorus";
         private const string ConstDescription = "Add a chorus effect to the audio";
@@ -25,13 +25,13 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         // INPUT
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("default", 0, new[] { SampleFormats.Fltp }),
+            new AudioInputPin("default", 0, new[] { SampleFormats.FLTP }),
         };
 
         // OUTPUT
         private static readonly OutputPin[] ConstOutputs =
         {
-            new AudioOutputPin("default", 0, new[] { SampleFormats.Fltp }),
+            new AudioOutputPin("default", 0, new[] { SampleFormats.FLTP }),
         };
 
         private const bool ConstSliceThreading = false;

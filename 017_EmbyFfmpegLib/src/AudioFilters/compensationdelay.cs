@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class compensationdelay : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
 
         private const string ConstKey = "compensationdelay";
         private const string ConstDescription = "Audio Compensation Delay Line";
@@ -24,13 +24,13 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         // INPUT
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("default", 0, new[] { SampleFormats.Dblp }),
+            new AudioInputPin("default", 0, new[] { SampleFormats.DBLP }),
         };
 
         // OUTPUT
         private static readonly OutputPin[] ConstOutputs =
         {
-            new AudioOutputPin("default", 0, new[] { SampleFormats.Dblp }),
+            new AudioOutputPin("default", 0, new[] { SampleFormats.DBLP }),
         };
 
         private const bool ConstSliceThreading = false;

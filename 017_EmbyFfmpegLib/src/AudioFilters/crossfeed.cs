@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Every option in this filter is declared with this one flag set, which marks it as an
         /// audio filtering parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Audio | AvOptionFlags.Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = "crossfeed";
         private const string ConstDescription = "Apply headphone crossfeed filter";
 
@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioInputPin("default", 0, new SampleFormats[]
             {
-                SampleFormats.Dbl
+                SampleFormats.DBL
             })
         };
 
@@ -36,7 +36,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioOutputPin("default", 0, new SampleFormats[]
             {
-                SampleFormats.Dbl
+                SampleFormats.DBL
             })
         };
 
@@ -100,32 +100,32 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                     "strength",
                     "set crossfeed strength",
                     0.2,
-                    ConstFlags1, minValue: 0d, maxValue: 1d),
+                    ConstFlags1, min: 0d, max: 1d),
                 new OptionDefDouble(
                     "range",
                     "set soundstage wideness",
                     0.5,
-                    ConstFlags1, minValue: 0d, maxValue: 1d),
+                    ConstFlags1, min: 0d, max: 1d),
                 new OptionDefDouble(
                     "slope",
                     "set curve slope",
                     0.5,
-                    ConstFlags1, minValue: 0.01d, maxValue: 1d),
+                    ConstFlags1, min: 0.01d, max: 1d),
                 new OptionDefDouble(
                     "level_in",
                     "set level in",
                     0.9,
-                    ConstFlags1, minValue: 0d, maxValue: 1d),
+                    ConstFlags1, min: 0d, max: 1d),
                 new OptionDefDouble(
                     "level_out",
                     "set level out",
                     1,
-                    ConstFlags1, minValue: 0d, maxValue: 1d),
+                    ConstFlags1, min: 0d, max: 1d),
                 new OptionDefInt(
                     "block_size",
                     "set the block size",
                     0,
-                    ConstFlags1, minValue: 0, maxValue: 32768)
+                    ConstFlags1, min: 0, max: 32768)
             };
             OptionDefinitions = options;
         }

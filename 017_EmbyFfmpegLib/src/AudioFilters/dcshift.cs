@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class dcshift : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Audio | AvOptionFlags.Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = "dcshift";
         private const string ConstDescription = "Apply a DC shift to the audio";
 
@@ -79,12 +79,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                     "shift",
                     "set DC shift",
                     0d,
-                    ConstFlags1, minValue: -1d, maxValue: 1d),
+                    ConstFlags1, min: -1d, max: 1d),
                 new OptionDefDouble(
                     "limitergain",
                     "set limiter gain",
                     0d,
-                    ConstFlags1, minValue: 0d, maxValue: 1d)
+                    ConstFlags1, min: 0d, max: 1d)
             };
             OptionDefinitions = options;
         }

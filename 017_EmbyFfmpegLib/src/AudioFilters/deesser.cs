@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class deesser : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Audio | AvOptionFlags.Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = "deesser";
         private const string ConstDescription = "Apply de-essing to the audio";
 
@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioInputPin("default", 0, new SampleFormats[]
             {
-                SampleFormats.DblP
+                SampleFormats.DBLP
             })
         };
 
@@ -31,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioOutputPin("default", 0, new SampleFormats[]
             {
-                SampleFormats.DblP
+                SampleFormats.DBLP
             })
         };
 
@@ -101,17 +101,17 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                     "i",
                     "set intensity",
                     0d,
-                    ConstFlags1, minValue: 0d, maxValue: 1d),
+                    ConstFlags1, min: 0d, max: 1d),
                 new OptionDefDouble(
                     "m",
                     "set max deessing",
                     0.5,
-                    ConstFlags1, minValue: 0d, maxValue: 1d),
+                    ConstFlags1, min: 0d, max: 1d),
                 new OptionDefDouble(
                     "f",
                     "set frequency",
                     0.5,
-                    ConstFlags1, minValue: 0d, maxValue: 1d),
+                    ConstFlags1, min: 0d, max: 1d),
                 new OptionDefEnum(
                     "s",
                     "set output mode",

@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class dialoguenhance : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Audio | AvOptionFlags.Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = "dialoguenhance";
         private const string ConstDescription = "Audio Dialogue Enhancement";
 
@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioInputPin("default", 0, new SampleFormats[]
             {
-                SampleFormats.FltP
+                SampleFormats.FLTP
             })
         };
 
@@ -31,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioOutputPin("default", 0, new SampleFormats[]
             {
-                SampleFormats.FltP
+                SampleFormats.FLTP
             })
         };
 
@@ -86,17 +86,17 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                     "original",
                     "set original center factor",
                     1d,
-                    ConstFlags1, minValue: 0d, maxValue: 1d),
+                    ConstFlags1, min: 0d, max: 1d),
                 new OptionDefDouble(
                     "enhance",
                     "set dialogue enhance factor",
                     1d,
-                    ConstFlags1, minValue: 0d, maxValue: 3d),
+                    ConstFlags1, min: 0d, max: 3d),
                 new OptionDefDouble(
                     "voice",
                     "set voice detection factor",
                     2d,
-                    ConstFlags1, minValue: 2d, maxValue: 32d)
+                    ConstFlags1, min: 2d, max: 32d)
             };
             OptionDefinitions = options;
         }

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class drmeter : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Audio | AvOptionFlags.Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = "drmeter";
         private const string ConstDescription = "Measure audio dynamic range";
 
@@ -24,8 +24,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioInputPin("default", 0, new SampleFormats[]
             {
-                SampleFormats.FltP,
-                SampleFormats.Flt
+                SampleFormats.FLTP,
+                SampleFormats.FLT
             })
         };
 
@@ -33,8 +33,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioOutputPin("default", 0, new SampleFormats[]
             {
-                SampleFormats.FltP,
-                SampleFormats.Flt
+                SampleFormats.FLTP,
+                SampleFormats.FLT
             })
         };
 
@@ -74,7 +74,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                     "length",
                     "set the window length",
                     3d,
-                    ConstFlags1, minValue: 0.01d, maxValue: 10d)
+                    ConstFlags1, min: 0.01d, max: 10d)
             };
             OptionDefinitions = options;
         }

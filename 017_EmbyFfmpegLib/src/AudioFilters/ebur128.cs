@@ -21,8 +21,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Video-only options go with ConstFlags1, options touching both streams go with
         /// ConstFlags2, and audio-only options go with ConstFlags3.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
-        private const AvOptionFlags ConstFlags2 = AvOptionFlags.AudioParam | AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const AvOptionFlags ConstFlags3 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         
         private const string ConstKey = "ebur128";
@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs = new InputPin[]
         {
-            new AudioInputPin("default", 0, new []{SampleFormats.Dbl})
+            new AudioInputPin("default", 0, new []{SampleFormats.DBL})
         };
         /// <summary>
         /// The number of outputs depends on options such as video, so no fixed pin is named here.

@@ -61,14 +61,14 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioInputPin("default", 0, new[]
             {
-                SampleFormats.Flt
+                SampleFormats.FLT
             })
         };
         private static readonly OutputPin[] ConstOutputs = new OutputPin[]
         {
             new AudioOutputPin("default", 0, new[]
             {
-                SampleFormats.Flt
+                SampleFormats.FLT
             })
         };
         /// <summary>

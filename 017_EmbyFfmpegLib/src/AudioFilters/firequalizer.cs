@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		{
 			new AudioInputPin("default", 0, new SampleFormats[1]
 			{
-				SampleFormats.Fltp
+				SampleFormats.FLTP
 			})
 		};
 
@@ -40,7 +40,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		{
 			new AudioOutputPin("default", 0, new SampleFormats[1]
 			{
-				SampleFormats.Fltp
+				SampleFormats.FLTP
 			})
 		};
 

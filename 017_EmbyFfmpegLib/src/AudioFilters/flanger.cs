@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class flanger : AudioFilterBase
     {
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags)(Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering);
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags)(Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering);
         
         private const string ConstKey = "flanger";
         
@@ -36,8 +36,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         static flanger()
         {
-            ConstInputs = new InputPin[] {new AudioInputPin("default", 0, new SampleFormats[] {SampleFormats.Dblp})};
-            ConstOutputs = new OutputPin[] {new AudioOutputPin("default", 0, new SampleFormats[] {SampleFormats.Dblp})};
+            ConstInputs = new InputPin[] {new AudioInputPin("default", 0, new SampleFormats[] {SampleFormats.DBLP})};
+            ConstOutputs = new OutputPin[] {new AudioOutputPin("default", 0, new SampleFormats[] {SampleFormats.DBLP})};
             // Option names here must match the keys the properties use. Going by the descriptions,
             // delay (0..30 ms) plus depth (0..10 ms) gives a swept delay of at most 40 ms, and the
             // defaults give 0 + 2 = 2 ms. Regen stops at ±95, short of full feedback. The speed

@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class haas : AudioFilterBase
     {
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags)(Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering);
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags)(Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering);
         
         private const string ConstKey = "haas";
         
@@ -36,8 +36,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         static haas()
         {
-            ConstInputs = new InputPin[] {new AudioInputPin("default", 0, new SampleFormats[] {SampleFormats.Dbl})};
-            ConstOutputs = new OutputPin[] {new AudioOutputPin("default", 0, new SampleFormats[] {SampleFormats.Dbl})};
+            ConstInputs = new InputPin[] {new AudioInputPin("default", 0, new SampleFormats[] {SampleFormats.DBL})};
+            ConstOutputs = new OutputPin[] {new AudioOutputPin("default", 0, new SampleFormats[] {SampleFormats.DBL})};
             // The gain limits 0.015625..64 are 1/64..64, about -36 dB to +36 dB (20·log10 64 ≈
             // 36.1). This applies to level_in, level_out, side_gain, left_gain and right_gain, all
             // defaulting to 1 (0 dB). Delays range over 0..40 ms, with defaults of 2.05 on the

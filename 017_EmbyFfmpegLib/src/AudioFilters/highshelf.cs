@@ -18,8 +18,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         private const bool ConstTimeline = true;
         private const bool ConstCommands = false;
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvOptionFlagAudioParam |
-                                                  AvOptionFlags.AvOptionFlagFilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam |
+                                                  AvOptionFlags.Filtering;
 
         private static readonly InputPin[] ConstInputs;
         private static readonly OutputPin[] ConstOutputs;
@@ -33,9 +33,9 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // The input and output pins both accept only the Flt sample format, so audio in any
             // other format has to be converted before it reaches this filter.
-            ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.Flt }) };
+            ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.FLT }) };
 
-            ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.Flt }) };
+            ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.FLT }) };
 
             var definitions = new OptionDefCollection();
 

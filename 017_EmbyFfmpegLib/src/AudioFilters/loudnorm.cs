@@ -22,8 +22,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         private const bool ConstTimeline = false;
         private const bool ConstCommands = false;
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvOptionFlagAudioParam |
-                                                  AvOptionFlags.AvOptionFlagFilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam |
+                                                  AvOptionFlags.Filtering;
 
         private static readonly InputPin[] ConstInputs;
         private static readonly OutputPin[] ConstOutputs;
@@ -31,11 +31,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         static loudnorm()
         {
             // Both pins accept only the Dbl sample format.
-            ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.Dbl }) };
+            ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.DBL }) };
 
             ConstOutputs = new OutputPin[]
             {
-                new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.Dbl })
+                new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.DBL })
             };
 
             var definitions = new OptionDefCollection();

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class mcompand : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "mcompand";
 
@@ -28,12 +28,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("default", 0, new[] { SampleFormats.dblp })
+            new AudioInputPin("default", 0, new[] { SampleFormats.DBLP })
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new AudioOutputPin("default", 0, new[] { SampleFormats.dblp })
+            new AudioOutputPin("default", 0, new[] { SampleFormats.DBLP })
         };
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
             new OptionDefString("args", "set parameters for each band", null,
-                AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam)
+                AvOptionFlags.AudioParam | AvOptionFlags.Filtering)
         };
 
         public mcompand()

@@ -20,12 +20,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("default", 0, new[] { SampleFormats.flt })
+            new AudioInputPin("default", 0, new[] { SampleFormats.FLT })
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new AudioOutputPin("default", 0, new[] { SampleFormats.flt })
+            new AudioOutputPin("default", 0, new[] { SampleFormats.FLT })
         };
 
         private const bool ConstSliceThreading = false;

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <summary>
         /// Every option is tagged with these same flags, marking them as video filtering options.
         /// </summary>
-        private const AvOptionFlags ConstFlags1                               = AvOptionFlags.Video
+        private const AvOptionFlags ConstFlags1                               = AvOptionFlags.VideoParam
                                                                                                          | AvOptionFlags.Filtering;
         private const String        ConstKey                                  = "showfreqs";
         private const String        ConstDescription                          = "Convert input audio to a frequencies video output";
@@ -29,11 +29,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// The input accepts only planar float audio (Fltp). Other sample formats need converting
         /// before this filter.
         /// </summary>
-        private static readonly InputPin[] ConstInputs       = new InputPin[]{new AudioInputPin("default", 0, new[] { SampleFormats.Fltp })};
+        private static readonly InputPin[] ConstInputs       = new InputPin[]{new AudioInputPin("default", 0, new[] { SampleFormats.FLTP })};
         /// <summary>
         /// The output is always RGBA video.
         /// </summary>
-        private static readonly OutputPin[] ConstOutputs     = new OutputPin[]{new VideoOutputPin("default", 0, new[] { ColorFormats.Rgba })};
+        private static readonly OutputPin[] ConstOutputs     = new OutputPin[]{new VideoOutputPin("default", 0, new[] { ColorFormats.rgba })};
         /// <summary>
         /// These three constants go to the base constructor unchanged for every instance.
         /// </summary>

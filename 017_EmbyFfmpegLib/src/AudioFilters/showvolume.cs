@@ -28,18 +28,18 @@ namespace Emby.Ffmpeg.Lib.AudioFilters {
   */
   [Serializable]
   public sealed class showvolume: AudioFilterBase {
-    private const AvOptionFlags ConstFlags1 = Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.FilteringParam;
+    private const AvOptionFlags ConstFlags1 = Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering;
     private const string ConstKey = "showvolume";
     private const string ConstDescription = "Convert input audio volume to video output";
     /// <summary>
     /// Only planar float samples are accepted, so audio in any other sample format has to be
     /// converted before it reaches this pin.
     /// </summary>
-    private static readonly InputPin[] ConstInputs = [new AudioInputPin("default", 0, [SampleFormats.Fltp])];
+    private static readonly InputPin[] ConstInputs = [new AudioInputPin("default", 0, [SampleFormats.FLTP])];
     /// <summary>
     /// Frames come out only as RGBA.
     /// </summary>
-    private static readonly OutputPin[] ConstOutputs = [new VideoOutputPin("default", 0, [ColorFormats.Rgba])];
+    private static readonly OutputPin[] ConstOutputs = [new VideoOutputPin("default", 0, [ColorFormats.rgba])];
     private const bool ConstSliceThreading = false;
     private const bool ConstTimeline = false;
     private const bool ConstCommands = false;
@@ -59,30 +59,30 @@ namespace Emby.Ffmpeg.Lib.AudioFilters {
     /// changed too.
     /// </summary>
     public static OptionDefCollection OptionDefinitions { get; } = new() {
-      new OptionDefVideoRate("rate", "set video rate", null, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam),
-      new OptionDefVideoRate("r", "set video rate", null, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam),
-      new OptionDefInt("b", "set border width", 1, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam, 0, 5),
-      new OptionDefInt("w", "set channel width", 400, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam, 80, 8192),
-      new OptionDefInt("h", "set channel height", 20, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam, 1, 900),
-      new OptionDefDouble("f", "set fade", 0.95, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam, 0, 1),
-      new OptionDefString("c", "set volume color expression", null, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam),
-      new OptionDefBool("t", "display channel names", true, "True", AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam),
-      new OptionDefBool("v", "display volume value", true, "True", AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam),
-      new OptionDefDouble("dm", "duration for max value display", 0, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam, 0, 9000),
-      new OptionDefColor("dmc", "set color of the max value line", null, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam),
-      new OptionDefEnum("o", "set orientation", 0, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam, 0, 1, null, new EnumValueCollection() {
-        { 0, "h", "horizontal", AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam },
-        { 1, "v", "vertical", AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam }
+      new OptionDefVideoRate("rate", "set video rate", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+      new OptionDefVideoRate("r", "set video rate", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+      new OptionDefInt("b", "set border width", 1, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 5),
+      new OptionDefInt("w", "set channel width", 400, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 80, 8192),
+      new OptionDefInt("h", "set channel height", 20, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 1, 900),
+      new OptionDefDouble("f", "set fade", 0.95, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 1),
+      new OptionDefString("c", "set volume color expression", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+      new OptionDefBool("t", "display channel names", true, "True", AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+      new OptionDefBool("v", "display volume value", true, "True", AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+      new OptionDefDouble("dm", "duration for max value display", 0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 9000),
+      new OptionDefColor("dmc", "set color of the max value line", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+      new OptionDefEnum("o", "set orientation", 0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 1, null, new EnumValueCollection() {
+        { 0, "h", "horizontal", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+        { 1, "v", "vertical", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
       }),
-      new OptionDefInt("s", "set step size", 0, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam, 0, 5),
-      new OptionDefFloat("p", "set background opacity", 0, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam, 0, 1),
-      new OptionDefEnum("m", "set mode", 0, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam, 0, 1, null, new EnumValueCollection() {
-        { 0, "p", "peak", AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam },
-        { 1, "r", "rms", AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam }
+      new OptionDefInt("s", "set step size", 0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 5),
+      new OptionDefFloat("p", "set background opacity", 0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 1),
+      new OptionDefEnum("m", "set mode", 0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 1, null, new EnumValueCollection() {
+        { 0, "p", "peak", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+        { 1, "r", "rms", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
       }),
-      new OptionDefEnum("ds", "set display scale", 0, AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam, 0, 1, null, new EnumValueCollection() {
-        { 0, "lin", "linear", AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam },
-        { 1, "log", "log", AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam }
+      new OptionDefEnum("ds", "set display scale", 0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 1, null, new EnumValueCollection() {
+        { 0, "lin", "linear", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+        { 1, "log", "log", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
       })
     };
     /// <summary>

@@ -49,7 +49,7 @@ public sealed class showwaves : AudioFilterBase
     ///     <para />
     ///     Private Constants
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
     /// <summary>
     /// This is the filter name registered with the base class and the key under which the filter is
@@ -351,8 +351,8 @@ public sealed class showwaves : AudioFilterBase
           0,
           new[]
           {
-            ColorFormats.Rgba,    //Packed RGBA 8:8:8:8, 32bpp, RGBARGBA...
-            ColorFormats.Gray8,   //Y, 8bpp
+            ColorFormats.rgba,    //Packed RGBA 8:8:8:8, 32bpp, RGBARGBA...
+            ColorFormats.gray,   //Y, 8bpp
           }),
     };
 

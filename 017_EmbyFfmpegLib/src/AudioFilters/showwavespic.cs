@@ -41,7 +41,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         private static readonly OutputPin[] ConstOutputs =
         {
-            new VideoOutputPin("default", 0, new[] {ColorFormats.Bgra32, ColorFormats.Bgr24})
+            new VideoOutputPin("default", 0, new[] {ColorFormats.bgra, ColorFormats.bgr24})
         };
 
         // Feature support

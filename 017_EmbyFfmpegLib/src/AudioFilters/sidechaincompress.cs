@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;

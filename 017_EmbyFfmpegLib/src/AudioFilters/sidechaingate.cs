@@ -6,14 +6,9 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     using System.Runtime.CompilerServices;
     using System.ComponentModel;
     using System.Xml.Serialization;
-    using Emby.Ffmpeg.Linq;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features.Filters;
-    using Emby.Ffmpeg.Model.Features.Filters.Collections;
-    using Emby.Ffmpeg.Model.Features.Filters.Options.Collections;
-    using Emby.Ffmpeg.Model.Features.Filters.Options.Definitions;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
-    using Emby.Ffmpeg.Model.Features.Graphs;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
     using Emby.Media.Model.Enums;
@@ -49,11 +44,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioInputPin(@"main", 0, new []
             {
-                SampleFormats.Dbl
+                SampleFormats.DBL
             }),
             new AudioInputPin(@"sidechain", 1, new []
             {
-                SampleFormats.Dbl
+                SampleFormats.DBL
             }),
         };
 
@@ -64,7 +59,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioOutputPin(@"default", 0, new []
             {
-                SampleFormats.Dbl
+                SampleFormats.DBL
             }),
         };
 
@@ -88,13 +83,13 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         public sidechaingate()
             : base(
-                constKey: ConstKey,
-                constDescription: ConstDescription,
-                constInputs: ConstInputs,
-                constOutputs: ConstOutputs,
+                key: ConstKey,
+                description: ConstDescription,
+                inputs: ConstInputs,
+                outputs: ConstOutputs,
                 constSliceThreading: ConstSliceThreading,
-                constTimeline: ConstTimeline,
-                constCommands: ConstCommands,
+                timeline: ConstTimeline,
+                commands: ConstCommands,
                 optionDefinitions: OptionDefinitions)
         {
         }
@@ -108,104 +103,104 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             {
                 new OptionDefDouble(
                     key: @"level_in",
-                    constDescription: @"set input level",
+                    description: @"set input level",
                     defaultValue: 1,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0.015625,
                     max: 64),
                 new OptionDefEnum(
                     key: @"mode",
-                    constDescription: @"set mode",
+                    description: @"set mode",
                     defaultValue: 0,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0,
                     max: 1,
-                    constEnumType: null,
-                    enumOptionDefinitions: new EnumValueCollection
+                    type: null,
+                    values: new EnumValueCollection
                     {
                         { 0, @"downward", null, AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                         { 1, @"upward", null, AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                     }),
                 new OptionDefDouble(
                     key: @"range",
-                    constDescription: @"set max gain reduction",
+                    description: @"set max gain reduction",
                     defaultValue: 0.06125,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0,
                     max: 1),
                 new OptionDefDouble(
                     key: @"threshold",
-                    constDescription: @"set threshold",
+                    description: @"set threshold",
                     defaultValue: 0.125,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0,
                     max: 1),
                 new OptionDefDouble(
                     key: @"ratio",
-                    constDescription: @"set ratio",
+                    description: @"set ratio",
                     defaultValue: 2,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 1,
                     max: 9000),
                 new OptionDefDouble(
                     key: @"attack",
-                    constDescription: @"set attack",
+                    description: @"set attack",
                     defaultValue: 20,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0.01,
                     max: 9000),
                 new OptionDefDouble(
                     key: @"release",
-                    constDescription: @"set release",
+                    description: @"set release",
                     defaultValue: 250,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0.01,
                     max: 9000),
                 new OptionDefDouble(
                     key: @"makeup",
-                    constDescription: @"set makeup gain",
+                    description: @"set makeup gain",
                     defaultValue: 1,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 1,
                     max: 64),
                 new OptionDefDouble(
                     key: @"knee",
-                    constDescription: @"set knee",
+                    description: @"set knee",
                     defaultValue: 2.82843,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 1,
                     max: 8),
                 new OptionDefEnum(
                     key: @"detection",
-                    constDescription: @"set detection",
+                    description: @"set detection",
                     defaultValue: 1,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0,
                     max: 1,
-                    constEnumType: null,
-                    enumOptionDefinitions: new EnumValueCollection
+                    type: null,
+                    values: new EnumValueCollection
                     {
                         { 0, @"peak", null, AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                         { 1, @"rms", null, AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                     }),
                 new OptionDefEnum(
                     key: @"link",
-                    constDescription: @"set link",
+                    description: @"set link",
                     defaultValue: 0,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0,
                     max: 1,
-                    constEnumType: null,
-                    enumOptionDefinitions: new EnumValueCollection
+                    type: null,
+                    values: new EnumValueCollection
                     {
                         { 0, @"average", null, AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                         { 1, @"maximum", null, AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                     }),
                 new OptionDefDouble(
                     key: @"level_sc",
-                    constDescription: @"set sidechain gain",
+                    description: @"set sidechain gain",
                     defaultValue: 1,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0.015625,
                     max: 64),
             };

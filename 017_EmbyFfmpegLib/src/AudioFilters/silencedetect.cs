@@ -6,14 +6,9 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     using System.Runtime.CompilerServices;
     using System.ComponentModel;
     using System.Xml.Serialization;
-    using Emby.Ffmpeg.Linq;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features.Filters;
-    using Emby.Ffmpeg.Model.Features.Filters.Collections;
-    using Emby.Ffmpeg.Model.Features.Filters.Options.Collections;
-    using Emby.Ffmpeg.Model.Features.Filters.Options.Definitions;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
-    using Emby.Ffmpeg.Model.Features.Graphs;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
     using Emby.Media.Model.Enums;
@@ -76,13 +71,13 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         public silencedetect()
             : base(
-                constKey: ConstKey,
-                constDescription: ConstDescription,
-                constInputs: ConstInputs,
-                constOutputs: ConstOutputs,
+                key: ConstKey,
+                description: ConstDescription,
+                inputs: ConstInputs,
+                outputs: ConstOutputs,
                 constSliceThreading: ConstSliceThreading,
-                constTimeline: ConstTimeline,
-                constCommands: ConstCommands,
+                timeline: ConstTimeline,
+                commands: ConstCommands,
                 optionDefinitions: OptionDefinitions)
         {
         }
@@ -96,23 +91,23 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             {
                 new OptionDefDouble(
                     key: @"n",
-                    constDescription: @"set noise tolerance",
+                    description: @"set noise tolerance",
                     defaultValue: 0.001,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0,
                     max: +3.402823466e+38),
                 new OptionDefDuration(
                     key: @"d",
-                    constDescription: @"set minimum duration in seconds",
-                    constDefaultValue: "2",
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    description: @"set minimum duration in seconds",
+                    defaultValue: "2",
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0.0,
                     max: +9.22337e+09),
                 new OptionDefBool(
                     key: @"mono",
-                    constDescription: @"check each channel separately",
+                    description: @"check each channel separately",
                     defaultValue: false,
-                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam),
+                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam),
             };
 
         /// <summary>

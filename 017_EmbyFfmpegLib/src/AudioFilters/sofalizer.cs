@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class sofalizer : AudioFilterBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
 
         const string ConstKey = "sofalizer";
 
@@ -30,7 +30,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             new AudioInputPin(
                 "default",
                 0,
-                new[] { SampleFormats.Flt, SampleFormats.Fltp }),
+                new[] { SampleFormats.FLT, SampleFormats.FLTP }),
         };
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             new AudioOutputPin(
                 "default",
                 0,
-                new[] { SampleFormats.Flt, SampleFormats.Fltp }),
+                new[] { SampleFormats.FLT, SampleFormats.FLTP }),
         };
 
         /// <summary>
@@ -61,65 +61,65 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                 "sofa",
                 "sofa filename",
                 null,
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam),
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam),
             new OptionDefFloat(
                 "gain",
                 "set gain in dB",
                 0,
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                 -20,
                 40),
             new OptionDefFloat(
                 "rotation",
                 "set rotation",
                 0,
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                 -360,
                 360),
             new OptionDefFloat(
                 "elevation",
                 "set elevation",
                 0,
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                 -90,
                 90),
             new OptionDefFloat(
                 "radius",
                 "set radius",
                 1,
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                 0,
                 5),
             new OptionDefEnum(
                 "type",
                 "set processing",
                 1,
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                 0,
                 1,
                 null,
                 new EnumValueCollection
                 {
-                    { 0, "time", "time domain", AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam },
-                    { 1, "freq", "frequency domain", AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam },
+                    { 0, "time", "time domain", AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
+                    { 1, "freq", "frequency domain", AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                 }),
             new OptionDefString(
                 "speakers",
                 "set speaker custom positions",
                 null,
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam),
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam),
             new OptionDefFloat(
                 "lfegain",
                 "set lfe gain",
                 0,
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                 -20,
                 40),
             new OptionDefInt(
                 "framesize",
                 "set frame size",
                 1024,
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                 1024,
                 96000),
             new OptionDefBool(
@@ -127,31 +127,31 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                 "normalize IRs",
                 true,
                 "True",
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam),
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam),
             new OptionDefBool(
                 "interpolate",
                 "interpolate IRs from neighbors",
                 false,
                 "False",
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam),
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam),
             new OptionDefBool(
                 "minphase",
                 "minphase IRs",
                 false,
                 "False",
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam),
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam),
             new OptionDefFloat(
                 "anglestep",
                 "set neighbor search angle step",
                 0.5,
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                 0.01,
                 10.0),
             new OptionDefFloat(
                 "radstep",
                 "set neighbor search radius step",
                 0.01,
-                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
+                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                 0.01,
                 1.0),
         };

@@ -46,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                 new AudioInputPin(
                         name: "default",
                         avmediaType: AVIOContext.AVMediaType.Audio,
-                        supportedSampleFormats: new[]
+                        sampleFormats: new[]
                             {
                                 SampleFormats.FltPlanar,
                                 SampleFormats.DblPlanar
@@ -62,7 +62,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                 new AudioOutputPin(
                         name: "default",
                         avmediaType: AVIOContext.AVMediaType.Audio,
-                        supportedSampleFormats: new[]
+                        sampleFormats: new[]
                             {
                                 SampleFormats.FltPlanar,
                                 SampleFormats.DblPlanar
@@ -97,7 +97,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                 sliceThreading: ConstSliceThreading,
                 timeline: ConstTimeline,
                 commands: ConstCommands,
-                options:OptionDefinitions)
+                optionDefinitions:OptionDefinitions)
         {
         }
 
@@ -108,139 +108,139 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             new OptionDefCollection
                 {
                     new OptionDefDouble(
-                        name: "peak",
-                        help: "set the peak value",
-                        defval: 0.95,
+                        key: "peak",
+                        description: "set the peak value",
+                        defaultValue: 0.95,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        name: "p",
-                        help: "set the peak value",
-                        defval: 0.95,
+                        key: "p",
+                        description: "set the peak value",
+                        defaultValue: 0.95,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        name: "expansion",
-                        help: "set the max expansion factor",
-                        defval: 2,
+                        key: "expansion",
+                        description: "set the max expansion factor",
+                        defaultValue: 2,
                         flags: ConstFlags1,
                         min: 1,
                         max: 50),
 
                     new OptionDefDouble(
-                        name: "e",
-                        help: "set the max expansion factor",
-                        defval: 2,
+                        key: "e",
+                        description: "set the max expansion factor",
+                        defaultValue: 2,
                         flags: ConstFlags1,
                         min: 1,
                         max: 50),
 
                     new OptionDefDouble(
-                        name: "compression",
-                        help: "set the max compression factor",
-                        defval: 2,
+                        key: "compression",
+                        description: "set the max compression factor",
+                        defaultValue: 2,
                         flags: ConstFlags1,
                         min: 1,
                         max: 50),
 
                     new OptionDefDouble(
-                        name: "c",
-                        help: "set the max compression factor",
-                        defval: 2,
+                        key: "c",
+                        description: "set the max compression factor",
+                        defaultValue: 2,
                         flags: ConstFlags1,
                         min: 1,
                         max: 50),
 
                     new OptionDefDouble(
-                        name: "threshold",
-                        help: "set the threshold value",
-                        defval: 0.0,
+                        key: "threshold",
+                        description: "set the threshold value",
+                        defaultValue: 0.0,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        name: "t",
-                        help: "set the threshold value",
-                        defval: 0.0,
+                        key: "t",
+                        description: "set the threshold value",
+                        defaultValue: 0.0,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        name: "raise",
-                        help: "set the expansion raising amount",
-                        defval: 0.001,
+                        key: "raise",
+                        description: "set the expansion raising amount",
+                        defaultValue: 0.001,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        name: "r",
-                        help: "set the expansion raising amount",
-                        defval: 0.001,
+                        key: "r",
+                        description: "set the expansion raising amount",
+                        defaultValue: 0.001,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        name: "fall",
-                        help: "set the compression raising amount",
-                        defval: 0.001,
+                        key: "fall",
+                        description: "set the compression raising amount",
+                        defaultValue: 0.001,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        name: "f",
-                        help: "set the compression raising amount",
-                        defval: 0.001,
+                        key: "f",
+                        description: "set the compression raising amount",
+                        defaultValue: 0.001,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefString(
-                        name: "channels",
-                        help: "set channels to filter",
-                        defval: null,
+                        key: "channels",
+                        description: "set channels to filter",
+                        defaultValue: null,
                         flags: ConstFlags1),
 
                     new OptionDefString(
-                        name: "h",
-                        help: "set channels to filter",
-                        defval: null,
+                        key: "h",
+                        description: "set channels to filter",
+                        defaultValue: null,
                         flags: ConstFlags1),
 
                     new OptionDefBool(
-                        name: "invert",
-                        help: "set inverted filtering",
-                        defval: false,
-                        defvalDescription: "False",
+                        key: "invert",
+                        description: "set inverted filtering",
+                        defaultValue: false,
+                        defaultValueText: "False",
                         flags: ConstFlags1),
 
                     new OptionDefBool(
-                        name: "i",
-                        help: "set inverted filtering",
-                        defval: false,
-                        defvalDescription: "False",
+                        key: "i",
+                        description: "set inverted filtering",
+                        defaultValue: false,
+                        defaultValueText: "False",
                         flags: ConstFlags1),
 
                     new OptionDefBool(
-                        name: "link",
-                        help: "set linked channels filtering",
-                        defval: false,
-                        defvalDescription: "False",
+                        key: "link",
+                        description: "set linked channels filtering",
+                        defaultValue: false,
+                        defaultValueText: "False",
                         flags: ConstFlags1),
 
                     new OptionDefBool(
-                        name: "l",
-                        help: "set linked channels filtering",
-                        defval: false,
-                        defvalDescription: "False",
+                        key: "l",
+                        description: "set linked channels filtering",
+                        defaultValue: false,
+                        defaultValueText: "False",
                         flags: ConstFlags1)
                 };
 

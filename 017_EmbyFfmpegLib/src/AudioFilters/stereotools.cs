@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class stereotools : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = "stereotools";
         private const string ConstDescription = "Apply various stereo tools";
 
@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioInputPin("default", 0, new[]
             {
-                SampleFormats.dbl
+                SampleFormats.DBL
             })
         };
 
@@ -32,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioOutputPin("default", 0, new[]
             {
-                SampleFormats.dbl
+                SampleFormats.DBL
             })
         };
 

@@ -1,13 +1,10 @@
-using Emby.Ffmpeg.Model.Options.Metadata;
 using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
-using Emby.Ffmpeg.Model.Features.Filters.Metadata;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
-using Emby.Ffmpeg.Model.Options.Metadata.Utilities;
 using Emby.Media.Model.Enums;
 namespace Emby.Ffmpeg.Lib.AudioFilters
 {
@@ -17,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     {
         #region Compile-Time Attributes
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         /// <summary>
         /// This key is the FFmpeg filter name written into the graph, so it must stay spelled
         /// exactly as FFmpeg expects.
@@ -30,11 +27,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("default", 0, new[] {SampleFormats.Float})
+            new AudioInputPin("default", 0, new[] {SampleFormats.FLT})
         };
         private static readonly OutputPin[] ConstOutputs =
         {
-            new AudioOutputPin("default", 0, new[] {SampleFormats.Float})
+            new AudioOutputPin("default", 0, new[] {SampleFormats.FLT})
         };
         private const bool ConstSliceThreading = false;
         /// <summary>

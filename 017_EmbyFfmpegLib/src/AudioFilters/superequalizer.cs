@@ -1,13 +1,10 @@
-using Emby.Ffmpeg.Model.Options.Metadata;
 using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
-using Emby.Ffmpeg.Model.Features.Filters.Metadata;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
-using Emby.Ffmpeg.Model.Options.Metadata.Utilities;
 using Emby.Media.Model.Enums;
 namespace Emby.Ffmpeg.Lib.AudioFilters
 {
@@ -21,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Every band shares these flags, the default 1 and the range 0 to 20. A DefaultValue
         /// attribute that drifts from the definition would advertise a wrong default.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         /// <summary>
         /// This key is the FFmpeg filter name, and the class name mirrors it.
         /// </summary>
@@ -37,11 +34,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("default", 0, new[] {SampleFormats.Fltp})
+            new AudioInputPin("default", 0, new[] {SampleFormats.FLTP})
         };
         private static readonly OutputPin[] ConstOutputs =
         {
-            new AudioOutputPin("default", 0, new[] {SampleFormats.Fltp})
+            new AudioOutputPin("default", 0, new[] {SampleFormats.FLTP})
         };
         private const bool ConstSliceThreading = false;
         /// <summary>

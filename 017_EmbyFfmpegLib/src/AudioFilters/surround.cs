@@ -4,13 +4,12 @@ using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Media.Model.Enums;
-using MediaBrowser.Model.Dlna;
 using System.ComponentModel;
 
 namespace Emby.Ffmpeg.Lib.AudioFilters {
     [System.Serializable]
     public sealed class surround : AudioFilterBase {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = @"surround";
         private const string ConstDescription = @"Apply audio surround upmix filter";
         /// <summary>
@@ -19,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters {
         /// </summary>
         private static readonly InputPin[] ConstInputs = new InputPin[] {
             new AudioInputPin(@"default", 0, new SampleFormats[] {
-                SampleFormats.Fltp,
+                SampleFormats.FLTP,
             }),
         };
         /// <summary>
@@ -28,7 +27,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters {
         /// </summary>
         private static readonly OutputPin[] ConstOutputs = new OutputPin[] {
             new AudioOutputPin(@"default", 0, new SampleFormats[] {
-                SampleFormats.Fltp,
+                SampleFormats.FLTP,
             }),
         };
         /// <summary>
@@ -53,79 +52,79 @@ namespace Emby.Ffmpeg.Lib.AudioFilters {
         /// [DefaultValue] attribute on the matching property repeats, so change both together.
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection() {
-            new OptionDefString(@"chl_out", @"set output channel layout", null, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam),
-            new OptionDefString(@"chl_in", @"set input channel layout", null, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam),
-            new OptionDefFloat(@"level_in", @"set input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"level_out", @"set output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefBool(@"lfe", @"output LFE", true, @"True", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam),
-            new OptionDefInt(@"lfe_low", @"LFE low cut off", 128, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 256),
-            new OptionDefInt(@"lfe_high", @"LFE high cut off", 256, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 512),
-            new OptionDefEnum(@"lfe_mode", @"set LFE channel mode", 0, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 1, null, new EnumValueCollection() {
-                { 0, @"add", @"just add LFE channel", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 1, @"sub", @"substract LFE channel with others", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
+            new OptionDefString(@"chl_out", @"set output channel layout", null, AvOptionFlags.AudioParam | AvOptionFlags.Filtering),
+            new OptionDefString(@"chl_in", @"set input channel layout", null, AvOptionFlags.AudioParam | AvOptionFlags.Filtering),
+            new OptionDefFloat(@"level_in", @"set input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"level_out", @"set output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefBool(@"lfe", @"output LFE", true, @"True", AvOptionFlags.AudioParam | AvOptionFlags.Filtering),
+            new OptionDefInt(@"lfe_low", @"LFE low cut off", 128, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 256),
+            new OptionDefInt(@"lfe_high", @"LFE high cut off", 256, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 512),
+            new OptionDefEnum(@"lfe_mode", @"set LFE channel mode", 0, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 1, null, new EnumValueCollection() {
+                { 0, @"add", @"just add LFE channel", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 1, @"sub", @"substract LFE channel with others", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
             }),
-            new OptionDefFloat(@"angle", @"set soundfield transform angle", 90, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 360),
-            new OptionDefFloat(@"fc_in", @"set front center channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"fc_out", @"set front center channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"fl_in", @"set front left channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"fl_out", @"set front left channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"fr_in", @"set front right channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"fr_out", @"set front right channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"sl_in", @"set side left channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"sl_out", @"set side left channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"sr_in", @"set side right channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"sr_out", @"set side right channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"bl_in", @"set back left channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"bl_out", @"set back left channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"br_in", @"set back right channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"br_out", @"set back right channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"bc_in", @"set back center channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"bc_out", @"set back center channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"lfe_in", @"set lfe channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"lfe_out", @"set lfe channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 10),
-            new OptionDefFloat(@"allx", @"set all channel's x spread", -1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, -1, 15),
-            new OptionDefFloat(@"ally", @"set all channel's y spread", -1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, -1, 15),
-            new OptionDefFloat(@"fcx", @"set front center channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"flx", @"set front left channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"frx", @"set front right channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"blx", @"set back left channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"brx", @"set back right channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"slx", @"set side left channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"srx", @"set side right channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"bcx", @"set back center channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"fcy", @"set front center channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"fly", @"set front left channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"fry", @"set front right channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"bly", @"set back left channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"bry", @"set back right channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"sly", @"set side left channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"sry", @"set side right channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefFloat(@"bcy", @"set back center channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0.06d, 15d),
-            new OptionDefInt(@"win_size", @"set window size", 4096, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 1024, 65536),
-            new OptionDefEnum(@"win_func", @"set window function", 1, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0, 19, null, new EnumValueCollection() {
-                { 0, @"rect", @"Rectangular", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 4, @"bartlett", @"Bartlett", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 1, @"hann", @"Hann", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 1, @"hanning", @"Hanning", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 2, @"hamming", @"Hamming", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 3, @"blackman", @"Blackman", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 5, @"welch", @"Welch", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 6, @"flattop", @"Flat-top", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 7, @"bharris", @"Blackman-Harris", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 8, @"bnuttall", @"Blackman-Nuttall", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 11, @"bhann", @"Bartlett-Hann", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 9, @"sine", @"Sine", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 10, @"nuttall", @"Nuttall", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 12, @"lanczos", @"Lanczos", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 13, @"gauss", @"Gauss", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 14, @"tukey", @"Tukey", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 15, @"dolph", @"Dolph-Chebyshev", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 16, @"cauchy", @"Cauchy", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 17, @"parzen", @"Parzen", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 18, @"poisson", @"Poisson", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
-                { 19, @"bohman", @"Bohman", AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam },
+            new OptionDefFloat(@"angle", @"set soundfield transform angle", 90, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 360),
+            new OptionDefFloat(@"fc_in", @"set front center channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"fc_out", @"set front center channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"fl_in", @"set front left channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"fl_out", @"set front left channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"fr_in", @"set front right channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"fr_out", @"set front right channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"sl_in", @"set side left channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"sl_out", @"set side left channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"sr_in", @"set side right channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"sr_out", @"set side right channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"bl_in", @"set back left channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"bl_out", @"set back left channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"br_in", @"set back right channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"br_out", @"set back right channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"bc_in", @"set back center channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"bc_out", @"set back center channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"lfe_in", @"set lfe channel input level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"lfe_out", @"set lfe channel output level", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 10),
+            new OptionDefFloat(@"allx", @"set all channel's x spread", -1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, -1, 15),
+            new OptionDefFloat(@"ally", @"set all channel's y spread", -1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, -1, 15),
+            new OptionDefFloat(@"fcx", @"set front center channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"flx", @"set front left channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"frx", @"set front right channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"blx", @"set back left channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"brx", @"set back right channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"slx", @"set side left channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"srx", @"set side right channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"bcx", @"set back center channel x spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"fcy", @"set front center channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"fly", @"set front left channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"fry", @"set front right channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"bly", @"set back left channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"bry", @"set back right channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"sly", @"set side left channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"sry", @"set side right channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefFloat(@"bcy", @"set back center channel y spread", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.06d, 15d),
+            new OptionDefInt(@"win_size", @"set window size", 4096, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 1024, 65536),
+            new OptionDefEnum(@"win_func", @"set window function", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 19, null, new EnumValueCollection() {
+                { 0, @"rect", @"Rectangular", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 4, @"bartlett", @"Bartlett", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 1, @"hann", @"Hann", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 1, @"hanning", @"Hanning", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 2, @"hamming", @"Hamming", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 3, @"blackman", @"Blackman", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 5, @"welch", @"Welch", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 6, @"flattop", @"Flat-top", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 7, @"bharris", @"Blackman-Harris", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 8, @"bnuttall", @"Blackman-Nuttall", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 11, @"bhann", @"Bartlett-Hann", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 9, @"sine", @"Sine", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 10, @"nuttall", @"Nuttall", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 12, @"lanczos", @"Lanczos", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 13, @"gauss", @"Gauss", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 14, @"tukey", @"Tukey", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 15, @"dolph", @"Dolph-Chebyshev", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 16, @"cauchy", @"Cauchy", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 17, @"parzen", @"Parzen", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 18, @"poisson", @"Poisson", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
+                { 19, @"bohman", @"Bohman", AvOptionFlags.AudioParam | AvOptionFlags.Filtering },
             }),
-            new OptionDefFloat(@"overlap", @"set window overlap", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam, 0d, 1d),
+            new OptionDefFloat(@"overlap", @"set window overlap", 0.5, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0d, 1d),
         };
         /// <summary>
         /// The key and description literals repeat ConstKey and ConstDescription. If the filter
@@ -136,10 +135,10 @@ namespace Emby.Ffmpeg.Lib.AudioFilters {
             description: @"Apply audio surround upmix filter",
             inputs: ConstInputs,
             outputs: ConstOutputs,
-            supportSliceThreading: ConstSliceThreading,
-            supportTimeline: ConstTimeline,
-            supportCommands: ConstCommands,
-            definitions: OptionDefinitions
+            sliceThreading: ConstSliceThreading,
+            timeline: ConstTimeline,
+            commands: ConstCommands,
+            optionDefinitions: OptionDefinitions
         ) {
         }
         /// <summary>

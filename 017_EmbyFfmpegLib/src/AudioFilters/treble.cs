@@ -14,19 +14,19 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class treble : AudioFilterBase
     {
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering);
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering);
         private const string ConstKey = "treble";
         private const string ConstDescription = "Boost or cut upper frequencies";
         /// <summary>
         /// The input accepts only planar 32-bit float samples (Fltp). An upstream stage must
         /// already deliver that format, or the chain needs a conversion in front of this filter.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.Fltp }) };
+        private static readonly InputPin[] ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.FLTP }) };
         /// <summary>
         /// The output uses the same single format as the input, so the next stage always receives
         /// Fltp.
         /// </summary>
-        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.Fltp }) };
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.FLTP }) };
         /// <summary>
         /// This is the only filter in this group that declares slice threading. The others set it
         /// to false.
@@ -61,28 +61,28 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             // to 2. Mix 0 to 1. Transform 0 to 6. Precision -1 to 3. Block size 0 to 32768.
             OptionDefinitions = new OptionDefCollection
             {
-                new OptionDefDouble("frequency", "Set central frequency", 3000, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 999999),
-                new OptionDefDouble("f", "Set central frequency", 3000, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 999999),
-                new OptionDefInt("width_type", "Set filter-width type", 3, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 1, 5),
-                new OptionDefInt("t", "Set filter-width type", 3, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 1, 5),
-                new OptionDefDouble("width", "Set width", 0.5, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 99999),
-                new OptionDefDouble("w", "Set width", 0.5, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 99999),
-                new OptionDefDouble("gain", "Set gain", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, -900000000000, 900000000000),
-                new OptionDefDouble("g", "Set gain", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, -900000000000, 900000000000),
-                new OptionDefInt("poles", "Set number of poles", 2, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 1, 2),
-                new OptionDefInt("p", "Set number of poles", 2, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 1, 2),
-                new OptionDefDouble("mix", "Set mix", 1, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 1),
-                new OptionDefDouble("m", "Set mix", 1, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 1),
-                new OptionDefString("channels", "Set channels to filter", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime),
-                new OptionDefString("c", "Set channels to filter", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime),
-                new OptionDefBool("normalize", "Normalize coefficients", false, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime),
-                new OptionDefBool("n", "Normalize coefficients", false, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime),
-                new OptionDefInt("transform", "Set transform type", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 6),
-                new OptionDefInt("a", "Set transform type", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 6),
-                new OptionDefInt("precision", "Set filtering precision", -1, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, -1, 3),
-                new OptionDefInt("r", "Set filtering precision", -1, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, -1, 3),
-                new OptionDefInt("blocksize", "Set the block size", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 32768),
-                new OptionDefInt("b", "Set the block size", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 32768),
+                new OptionDefDouble("frequency", "Set central frequency", 3000, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 999999),
+                new OptionDefDouble("f", "Set central frequency", 3000, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 999999),
+                new OptionDefInt("width_type", "Set filter-width type", 3, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 1, 5),
+                new OptionDefInt("t", "Set filter-width type", 3, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 1, 5),
+                new OptionDefDouble("width", "Set width", 0.5, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 99999),
+                new OptionDefDouble("w", "Set width", 0.5, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 99999),
+                new OptionDefDouble("gain", "Set gain", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, -900000000000, 900000000000),
+                new OptionDefDouble("g", "Set gain", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, -900000000000, 900000000000),
+                new OptionDefInt("poles", "Set number of poles", 2, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 1, 2),
+                new OptionDefInt("p", "Set number of poles", 2, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 1, 2),
+                new OptionDefDouble("mix", "Set mix", 1, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 1),
+                new OptionDefDouble("m", "Set mix", 1, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 1),
+                new OptionDefString("channels", "Set channels to filter", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime),
+                new OptionDefString("c", "Set channels to filter", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime),
+                new OptionDefBool("normalize", "Normalize coefficients", false, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime),
+                new OptionDefBool("n", "Normalize coefficients", false, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime),
+                new OptionDefInt("transform", "Set transform type", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 6),
+                new OptionDefInt("a", "Set transform type", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 6),
+                new OptionDefInt("precision", "Set filtering precision", -1, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, -1, 3),
+                new OptionDefInt("r", "Set filtering precision", -1, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, -1, 3),
+                new OptionDefInt("blocksize", "Set the block size", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 32768),
+                new OptionDefInt("b", "Set the block size", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Runtime, 0, 32768),
             };
         }
 

@@ -13,15 +13,15 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class tremolo : AudioFilterBase
     {
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering);
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering);
         private const string ConstKey = "tremolo";
         private const string ConstDescription = "Apply tremolo effect";
         /// <summary>
         /// This filter takes interleaved doubles (Dbl), while vibrato and virtualbass take planar
         /// doubles (Dblp). A chain that switches between them needs a format conversion in between.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.Dbl }) };
-        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.Dbl }) };
+        private static readonly InputPin[] ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.DBL }) };
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.DBL }) };
         private const Boolean ConstSliceThreading = false;
         private const Boolean ConstTimeline = true;
         private const Boolean ConstCommands = false;
@@ -45,8 +45,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             // stands for 50%.
             OptionDefinitions = new OptionDefCollection
             {
-                new OptionDefDouble("f", "set frequency in hertz", 5, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering, 0.1, 20000),
-                new OptionDefDouble("d", "set depth as percentage", 0.5, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering, 0, 1),
+                new OptionDefDouble("f", "set frequency in hertz", 5, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering, 0.1, 20000),
+                new OptionDefDouble("d", "set depth as percentage", 0.5, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering, 0, 1),
             };
         }
 

@@ -13,15 +13,15 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class vibrato : AudioFilterBase
     {
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering);
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering);
         private const string ConstKey = "vibrato";
         private const string ConstDescription = "Apply vibrato effect";
         /// <summary>
         /// The input and output are planar doubles (Dblp), unlike tremolo's interleaved Dbl. A
         /// chain moving between the two needs a format conversion.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.Dblp }) };
-        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.Dblp }) };
+        private static readonly InputPin[] ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.DBLP }) };
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.DBLP }) };
         private const Boolean ConstSliceThreading = false;
         private const Boolean ConstTimeline = true;
         private const Boolean ConstCommands = false;
@@ -45,8 +45,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             // stands for 50%.
             OptionDefinitions = new OptionDefCollection
             {
-                new OptionDefDouble("f", "set frequency in hertz", 5, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering, 0.1, 20000),
-                new OptionDefDouble("d", "set depth as percentage", 0.5, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering, 0, 1),
+                new OptionDefDouble("f", "set frequency in hertz", 5, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering, 0.1, 20000),
+                new OptionDefDouble("d", "set depth as percentage", 0.5, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering, 0, 1),
             };
         }
 

@@ -13,15 +13,15 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class virtualbass : AudioFilterBase
     {
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering);
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering);
         private const string ConstKey = "virtualbass";
         private const string ConstDescription = "Audio Virtual Bass";
         /// <summary>
         /// The input and output are planar doubles (Dblp), the same format vibrato uses. Tremolo
         /// uses the interleaved form instead.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.Dblp }) };
-        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.Dblp }) };
+        private static readonly InputPin[] ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.DBLP }) };
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new Media.Model.Enums.SampleFormats[] { Media.Model.Enums.SampleFormats.DBLP }) };
         private const Boolean ConstSliceThreading = false;
         private const Boolean ConstTimeline = true;
         private const Boolean ConstCommands = false;
@@ -45,8 +45,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             // only be lowered from the default.
             OptionDefinitions = new OptionDefCollection
             {
-                new OptionDefDouble("cutoff", "set virtual bass cutoff", 250, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering, 100, 500),
-                new OptionDefDouble("strength", "set virtual bass strength", 3, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Audio | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering, 0.5, 3),
+                new OptionDefDouble("cutoff", "set virtual bass cutoff", 250, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering, 100, 500),
+                new OptionDefDouble("strength", "set virtual bass strength", 3, Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering, 0.5, 3),
             };
         }
 

@@ -28,12 +28,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         private static readonly InputPin[]  ConstInputs = new InputPin[]
         {
-            new AudioInputPin("default", 0, SampleFormats.Flt, SampleFormats.FltP),
+            new AudioInputPin("default", 0, SampleFormats.FLT, SampleFormats.FLTP),
         };
 
         private static readonly OutputPin[] ConstOutputs = new OutputPin[]
         {
-            new AudioOutputPin("default", 0, SampleFormats.Flt, SampleFormats.FltP),
+            new AudioOutputPin("default", 0, SampleFormats.FLT, SampleFormats.FLTP),
         };
 
         private const bool ConstSliceThreading = false;

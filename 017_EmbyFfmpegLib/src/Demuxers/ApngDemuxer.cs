@@ -2,7 +2,6 @@ namespace Emby.Ffmpeg.Lib.Demuxers
 {
     using System;
     using System.ComponentModel;
-    using Emby.Ffmpeg.Model.Attributes;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features.Muxers;
     using Emby.Ffmpeg.Model.Options.Collections;
@@ -18,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     #endif
     public sealed class ApngDemuxer : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "apng";
         private const string ConstDescription = "Animated Portable Network Graphics";
         private static readonly string[] ConstExtensions = new string[] {  };
@@ -33,19 +32,19 @@ namespace Emby.Ffmpeg.Lib.Demuxers
                 "ignore loop setting",
                 true,
                 "True",
-                AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
+                AvOptionFlags.Decoding),
             new OptionDefInt(
                 "max_fps",
                 "maximum framerate (0 is no limit)",
                 0,
-                AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM,
+                AvOptionFlags.Decoding,
                 0,
                 int.MaxValue),
             new OptionDefInt(
                 "default_fps",
                 "default framerate (0 is as fast as possible)",
                 15,
-                AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM,
+                AvOptionFlags.Decoding,
                 0,
                 int.MaxValue)
         };

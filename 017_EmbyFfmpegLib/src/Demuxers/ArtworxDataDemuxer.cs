@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [Serializable]
     public sealed class ArtworxDataDemuxer : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decode;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "adf";
         private const string ConstDescription = "Artworx Data Format";
         private static readonly string[] ConstExtensions = {ConstKey};

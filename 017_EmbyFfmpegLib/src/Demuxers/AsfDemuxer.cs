@@ -2,7 +2,6 @@ namespace Emby.Ffmpeg.Lib.Demuxers
 {
     using System;
     using System.ComponentModel;
-    using Emby.Ffmpeg.Model.Attributes;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features.Muxers;
     using Emby.Ffmpeg.Model.Options.Collections;
@@ -18,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     #endif
     public sealed class AsfDemuxer : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "asf";
         private const string ConstDescription = "ASF (Advanced / Active Streaming Format)";
         private static readonly string[] ConstExtensions = new string[] {  };
@@ -33,13 +32,13 @@ namespace Emby.Ffmpeg.Lib.Demuxers
                 "Don't try to resynchronize by looking for a certain optional start code",
                 false,
                 "False",
-                AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
+                AvOptionFlags.Decoding),
             new OptionDefBool(
                 "export_xmp",
                 "Export full XMP metadata",
                 false,
                 "False",
-                AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM)
+                AvOptionFlags.Decoding)
         };
 
         /// <summary>

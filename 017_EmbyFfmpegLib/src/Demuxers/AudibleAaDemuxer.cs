@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [Serializable]
     public sealed class AudibleAaDemuxer : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decode;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "aa";
         private const string ConstDescription = "Audible AA format files";
         private static readonly string[] ConstExtensions = {ConstKey};

@@ -2,7 +2,6 @@ namespace Emby.Ffmpeg.Lib.Demuxers
 {
     using System;
     using System.ComponentModel;
-    using Emby.Ffmpeg.Model.Attributes;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features.Muxers;
     using Emby.Ffmpeg.Model.Options.Collections;
@@ -19,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     #endif
     public sealed class Av1Demuxer : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "av1";
         private const string ConstDescription = "AV1 Annex B";
         private static readonly string[] ConstExtensions = new string[] { "obu" };
@@ -33,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
                 "framerate",
                 "",
                 null,
-                AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM)
+                AvOptionFlags.Decoding)
         };
 
         /// <summary>

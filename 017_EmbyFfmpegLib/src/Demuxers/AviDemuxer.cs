@@ -2,7 +2,6 @@ namespace Emby.Ffmpeg.Lib.Demuxers
 {
     using System;
     using System.ComponentModel;
-    using Emby.Ffmpeg.Model.Attributes;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features.Muxers;
     using Emby.Ffmpeg.Model.Options.Collections;
@@ -18,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     #endif
     public sealed class AviDemuxer : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "avi";
         private const string ConstDescription = "AVI (Audio Video Interleaved)";
         private static readonly string[] ConstExtensions = new string[] { ConstKey };
@@ -33,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
                 "use odml index",
                 true,
                 "True",
-                AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM)
+                AvOptionFlags.Decoding)
         };
 
         /// <summary>

@@ -2,7 +2,6 @@ namespace Emby.Ffmpeg.Lib.Demuxers
 {
     using System;
     using System.ComponentModel;
-    using Emby.Ffmpeg.Model.Attributes;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features.Muxers;
     using Emby.Ffmpeg.Model.Options.Collections;
@@ -19,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     #endif
     public sealed class Avs2Demuxer : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "avs2";
         private const string ConstDescription = "raw AVS2-P2/IEEE1857.4";
         private static readonly string[] ConstExtensions = new string[] { "avs", ConstKey };
@@ -33,12 +32,12 @@ namespace Emby.Ffmpeg.Lib.Demuxers
                 "framerate",
                 "",
                 null,
-                AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
+                AvOptionFlags.Decoding),
             new OptionDefInt(
                 "raw_packet_size",
                 "",
                 1024,
-                AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM,
+                AvOptionFlags.Decoding,
                 1,
                 int.MaxValue)
         };

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// <summary>
         ///     <para>Flags for Demuxer_bin</para>
         /// </summary>
-        private const Model.Enums.AvOptionFlags ConstFlags1 = IsMuxer;
+        private const Model.Enums.AvOptionFlags ConstFlags1 = Decoding;
 
         /// <summary>
         ///     <para>The key for this item.</para>

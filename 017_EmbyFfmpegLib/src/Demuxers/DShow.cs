@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// Every option below carries this decoding flag, so they all apply to reading input, not
         /// writing output.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvDecoding;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 
         /// <summary>
         /// Option names below are plain strings, separate from this key, so renaming the key leaves

@@ -9,12 +9,12 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [System.Serializable]
     public sealed class FlvDemuxer : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
         /// <summary>
         /// missing_streams alone uses these flags: Export and ReadOnly on top of the decoding flags
         /// mark it as a value the demuxer reports, not one callers set.
         /// </summary>
-        private const AvOptionFlags ConstFlags2 = AvOptionFlags.DecodingParam | AvOptionFlags.VideoParam | AvOptionFlags.Export | AvOptionFlags.ReadOnly;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam | AvOptionFlags.Export | AvOptionFlags.ReadOnly;
         private const string ConstKey = "flv";
         private const string ConstDescription = "FLV (Flash Video)";
 

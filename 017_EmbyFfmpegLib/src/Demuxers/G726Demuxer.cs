@@ -9,7 +9,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [System.Serializable]
     public sealed class G726Demuxer : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "g726";
         private const string ConstDescription = "raw big-endian G.726 ('left aligned')";
 

@@ -10,7 +10,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [Serializable]
     public sealed class InterplayAcmDemuxer : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decode;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "acm";
         private const string ConstDescription = "Interplay ACM";
         private static readonly string[] ConstExtensions = {ConstKey};

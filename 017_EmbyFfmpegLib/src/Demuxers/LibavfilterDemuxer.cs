@@ -30,7 +30,7 @@ public sealed class LibavfilterDemuxer : DemuxerBase
     };
 
     /// <summary>The flags1.</summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.decode;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 
     #endregion
 

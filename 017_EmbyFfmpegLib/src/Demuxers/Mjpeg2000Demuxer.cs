@@ -11,7 +11,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [System.Serializable]
     public sealed class Mjpeg2000Demuxer : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 
 
         /// <summary>
@@ -35,8 +35,8 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefVideoRate(Key: "framerate", Description: "", DefaultValue: null, Flags: ConstFlags1),
-            new OptionDefInt(Key: "raw_packet_size", Description: "", DefaultValue: 1024, Flags: ConstFlags1, RangeMin: 1, RangeMax: int.MaxValue),
+            new OptionDefVideoRate(key: "framerate", description: "", defaultValue: null, flags: ConstFlags1),
+            new OptionDefInt(key: "raw_packet_size", description: "", defaultValue: 1024, flags: ConstFlags1, min: 1, max: int.MaxValue),
         };
 
         /// <summary>

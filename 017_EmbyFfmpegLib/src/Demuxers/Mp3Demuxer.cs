@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
   {
     #region Private fields...
 
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM; // 2
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding; // 2
     private const string ConstKey = @"mp3";
     private const string ConstDescription = @"MP2/3 (MPEG audio layer 2/3)";
     /// <summary>
@@ -39,7 +39,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     /// The option definitions.
     /// </value>
     public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection() {
-      new OptionDefBool(key: @"usetoc", description: @"use table of contents", defaultValue: false, defaultValueText: @"False", flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM)
+      new OptionDefBool(key: @"usetoc", description: @"use table of contents", defaultValue: false, defaultValueText: @"False", flags: AvOptionFlags.Decoding)
     };
 
     #endregion

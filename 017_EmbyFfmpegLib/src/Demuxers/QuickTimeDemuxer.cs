@@ -15,12 +15,12 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// Combines the video and decoding flags. Every option uses this set except the five binary
         /// options and max_stts_delta.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Decoding;
         /// <summary>
         /// Carries the decoding flag only, without the video flag. It applies to the five binary
         /// options and to max_stts_delta.
         /// </summary>
-        private const AvOptionFlags ConstFlags2 = AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Decoding;
 
         /// <summary>
         /// One key holds six comma-separated names, and these match the first six entries of
@@ -48,27 +48,27 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefBool(Key: "use_absolute_path", Description: "allow using absolute path when opening alias, this is a possible security issue", DefaultValue: false, DefaultValueString: "False", Flags: ConstFlags1),
-            new OptionDefBool(Key: "seek_streams_individually", Description: "Seek each stream individually to the closest point", DefaultValue: true, DefaultValueString: "True", Flags: ConstFlags1),
-            new OptionDefBool(Key: "ignore_editlist", Description: "Ignore the edit list atom.", DefaultValue: false, DefaultValueString: "False", Flags: ConstFlags1),
-            new OptionDefBool(Key: "advanced_editlist", Description: "Modify the AVIndex according to the editlists. Use this option to decode in the order specified by the edits.", DefaultValue: true, DefaultValueString: "True", Flags: ConstFlags1),
-            new OptionDefBool(Key: "ignore_chapters", Description: "", DefaultValue: false, DefaultValueString: "False", Flags: ConstFlags1),
-            new OptionDefEnum(Key: "use_mfra_for", Description: "use mfra for fragment timestamps", DefaultValue: (int)use_mfra_forEnum.auto, Flags: ConstFlags1, RangeMin: (int)use_mfra_forEnum.auto, RangeMax: (int)use_mfra_forEnum.Pts, OptionEnumValues: new EnumValueCollection
+            new OptionDefBool(key: "use_absolute_path", description: "allow using absolute path when opening alias, this is a possible security issue", defaultValue: false, defaultValueText: "False", flags: ConstFlags1),
+            new OptionDefBool(key: "seek_streams_individually", description: "Seek each stream individually to the closest point", defaultValue: true, defaultValueText: "True", flags: ConstFlags1),
+            new OptionDefBool(key: "ignore_editlist", description: "Ignore the edit list atom.", defaultValue: false, defaultValueText: "False", flags: ConstFlags1),
+            new OptionDefBool(key: "advanced_editlist", description: "Modify the AVIndex according to the editlists. Use this option to decode in the order specified by the edits.", defaultValue: true, defaultValueText: "True", flags: ConstFlags1),
+            new OptionDefBool(key: "ignore_chapters", description: "", defaultValue: false, defaultValueText: "False", flags: ConstFlags1),
+            new OptionDefEnum(key: "use_mfra_for", description: "use mfra for fragment timestamps", defaultValue: (int)use_mfra_forEnum.auto, flags: ConstFlags1, min: (int)use_mfra_forEnum.auto, max: (int)use_mfra_forEnum.Pts, values: new EnumValueCollection
             {
                 { (int)use_mfra_forEnum.auto, "auto", "auto", ConstFlags1 },
                 { (int)use_mfra_forEnum.Dts, "dts", "dts", ConstFlags1 },
                 { (int)use_mfra_forEnum.Pts, "pts", "pts", ConstFlags1 },
             }),
-            new OptionDefBool(Key: "use_tfdt", Description: "use tfdt for fragment timestamps", DefaultValue: true, DefaultValueString: "True", Flags: ConstFlags1),
-            new OptionDefBool(Key: "export_all", Description: "Export unrecognized metadata entries", DefaultValue: false, DefaultValueString: "False", Flags: ConstFlags1),
-            new OptionDefBool(Key: "export_xmp", Description: "Export full XMP metadata", DefaultValue: false, DefaultValueString: "False", Flags: ConstFlags1),
-            new OptionDefBinary(Key: "activation_bytes", Description: "Secret bytes for Audible AAX files", DefaultValue: null, Flags: ConstFlags2),
-            new OptionDefBinary(Key: "audible_key", Description: "AES-128 Key for Audible AAXC files", DefaultValue: null, Flags: ConstFlags2),
-            new OptionDefBinary(Key: "audible_iv", Description: "AES-128 IV for Audible AAXC files", DefaultValue: null, Flags: ConstFlags2),
-            new OptionDefBinary(Key: "audible_fixed_key", Description: "Fixed key used for handling Audible AAX files", DefaultValue: null, Flags: ConstFlags2),
-            new OptionDefBinary(Key: "decryption_key", Description: "The media decryption key (hex)", DefaultValue: null, Flags: ConstFlags2),
-            new OptionDefBool(Key: "enable_drefs", Description: "Enable external track support.", DefaultValue: false, DefaultValueString: "False", Flags: ConstFlags1),
-            new OptionDefInt(Key: "max_stts_delta", Description: "treat offsets above this value as invalid", DefaultValue: null, Flags: ConstFlags2, RangeMin: 0, RangeMax: null),
+            new OptionDefBool(key: "use_tfdt", description: "use tfdt for fragment timestamps", defaultValue: true, defaultValueText: "True", flags: ConstFlags1),
+            new OptionDefBool(key: "export_all", description: "Export unrecognized metadata entries", defaultValue: false, defaultValueText: "False", flags: ConstFlags1),
+            new OptionDefBool(key: "export_xmp", description: "Export full XMP metadata", defaultValue: false, defaultValueText: "False", flags: ConstFlags1),
+            new OptionDefBinary(key: "activation_bytes", description: "Secret bytes for Audible AAX files", defaultValue: null, flags: ConstFlags2),
+            new OptionDefBinary(key: "audible_key", description: "AES-128 Key for Audible AAXC files", defaultValue: null, flags: ConstFlags2),
+            new OptionDefBinary(key: "audible_iv", description: "AES-128 IV for Audible AAXC files", defaultValue: null, flags: ConstFlags2),
+            new OptionDefBinary(key: "audible_fixed_key", description: "Fixed key used for handling Audible AAX files", defaultValue: null, flags: ConstFlags2),
+            new OptionDefBinary(key: "decryption_key", description: "The media decryption key (hex)", defaultValue: null, flags: ConstFlags2),
+            new OptionDefBool(key: "enable_drefs", description: "Enable external track support.", defaultValue: false, defaultValueText: "False", flags: ConstFlags1),
+            new OptionDefInt(key: "max_stts_delta", description: "treat offsets above this value as invalid", defaultValue: null, flags: ConstFlags2, min: 0, max: null),
         };
 
         /// <summary>

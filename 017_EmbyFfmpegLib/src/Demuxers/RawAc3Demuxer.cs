@@ -9,7 +9,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [System.Serializable]
     public sealed class RawAc3Demuxer : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decode;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "ac3";
         private const string ConstDescription = "raw AC-3";
         private static readonly string[] ConstExtensions = {ConstKey};

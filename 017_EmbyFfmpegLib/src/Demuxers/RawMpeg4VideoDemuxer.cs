@@ -31,7 +31,7 @@ public sealed class RawMpeg4VideoDemuxer : DemuxerBase
     };
 
     /// <summary>The flags1.</summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.decode;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 
     #endregion
 

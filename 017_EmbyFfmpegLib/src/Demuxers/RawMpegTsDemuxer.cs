@@ -16,12 +16,12 @@ namespace Emby.Ffmpeg.Lib.Demuxers
   {
     #region Private fields...
 
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM; // 2
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding; // 2
     /// <summary>
     /// 194 is 2 for decoding plus 192 from the export and read-only bits, the same combination
     /// given inline on ts_packetsize.
     /// </summary>
-    private const AvOptionFlags ConstFlags2 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM | AvOptionFlags.AV_OPT_FLAG_EXPORT | AvOptionFlags.AV_OPT_FLAG_READONLY; // 194
+    private const AvOptionFlags ConstFlags2 = AvOptionFlags.Decoding | AvOptionFlags.Export | AvOptionFlags.ReadOnly; // 194
     /// <summary>
     /// resync_size and ts_packetsize repeat the mpegts definitions word for word. If they are meant
     /// to stay identical, change both files together.
@@ -45,9 +45,9 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     /// The option definitions.
     /// </value>
     public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection() {
-      new OptionDefInt(key: @"resync_size", description: @"set size limit for looking up a new synchronization", defaultValue: 65536, flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM, @min: 0, max: 2147483647),
-      new OptionDefBool(key: @"compute_pcr", description: @"compute exact PCR for each transport stream packet", defaultValue: false, defaultValueText: @"False", flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-      new OptionDefInt(key: @"ts_packetsize", description: @"output option carrying the raw packet size", defaultValue: 0, flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM | AvOptionFlags.AV_OPT_FLAG_EXPORT | AvOptionFlags.AV_OPT_FLAG_READONLY, @min: 0, max: 0)
+      new OptionDefInt(key: @"resync_size", description: @"set size limit for looking up a new synchronization", defaultValue: 65536, flags: AvOptionFlags.Decoding, @min: 0, max: 2147483647),
+      new OptionDefBool(key: @"compute_pcr", description: @"compute exact PCR for each transport stream packet", defaultValue: false, defaultValueText: @"False", flags: AvOptionFlags.Decoding),
+      new OptionDefInt(key: @"ts_packetsize", description: @"output option carrying the raw packet size", defaultValue: 0, flags: AvOptionFlags.Decoding | AvOptionFlags.Export | AvOptionFlags.ReadOnly, @min: 0, max: 0)
     };
 
     #endregion

@@ -2,7 +2,6 @@ namespace Emby.Ffmpeg.Lib.Demuxers
 {
     using System;
     using System.ComponentModel;
-    using Emby.Ffmpeg.Model.Attributes;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features.Muxers;
     using Emby.Ffmpeg.Model.Options.Collections;
@@ -19,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     #endif
     public sealed class aqtitle : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM | AvOptionFlags.AV_OPT_FLAG_SUBTITLE_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Subtitles;
         private const string ConstKey = "aqtitle";
         private const string ConstDescription = "AQTitle subtitles";
         private static readonly string[] ConstExtensions = new string[] { "aqt" };
@@ -33,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
                 "subfps",
                 "set the movie frame rate",
                 25,
-                AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM | AvOptionFlags.AV_OPT_FLAG_SUBTITLE_PARAM,
+                AvOptionFlags.Decoding | AvOptionFlags.Subtitles,
                 0,
                 int.MaxValue)
         };

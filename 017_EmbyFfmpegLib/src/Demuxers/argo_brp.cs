@@ -1,7 +1,6 @@
 namespace Emby.Ffmpeg.Lib.Demuxers
 {
     using System;
-    using Emby.Ffmpeg.Model.Attributes;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features.Muxers;
     using Emby.Ffmpeg.Model.Options.Collections;

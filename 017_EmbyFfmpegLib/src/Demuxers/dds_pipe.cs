@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         private const string ConstDescription = "piped dds sequence";
         private static readonly string[] ConstExtensions = new string[] { };
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvoptionDecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 
         public dds_pipe() : base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions)
         {

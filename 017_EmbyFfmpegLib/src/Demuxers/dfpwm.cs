@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         private const string ConstDescription = "raw DFPWM1a";
         private static readonly string[] ConstExtensions = new string[] { ConstKey };
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvoptionDecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 
         public dfpwm() : base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions)
         {

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         private const string ConstDescription = "raw Dirac";
         private static readonly string[] ConstExtensions = new string[] { };
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvoptionDecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 
         public dirac() : base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions)
         {

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         private const string ConstDescription = "raw DNxHD (SMPTE VC-3)";
         private static readonly string[] ConstExtensions = new string[] { };
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvoptionDecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 
         public dnxhd() : base(ConstKey, ConstDescription, ConstExtensions, OptionDefinitions)
         {

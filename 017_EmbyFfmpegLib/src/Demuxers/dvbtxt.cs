@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     {
         #region Const/Static
         
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvDecoding;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 
         private const string ConstKey = @"dvbtxt";
         private const string ConstDescription = @"dvbtxt";

@@ -11,7 +11,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [System.Serializable]
     public sealed class gdigrab : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "gdigrab";
         private const string ConstDescription = "GDI API Windows frame grabber";
 

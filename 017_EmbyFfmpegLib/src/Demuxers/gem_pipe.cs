@@ -11,7 +11,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [System.Serializable]
     public sealed class gem_pipe : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "gem_pipe";
         private const string ConstDescription = "piped gem sequence";
 

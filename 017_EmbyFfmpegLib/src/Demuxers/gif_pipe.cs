@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     {
         #region Constants
 
-        private const AV ConstFlags1 = AV.DECODING_PARAM;
+        private const AV ConstFlags1 = AV.Decoding;
 
         private const string ConstKey = "gif_pipe";
         private const string ConstDescription = "piped gif sequence";

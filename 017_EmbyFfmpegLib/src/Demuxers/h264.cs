@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     {
         #region Constants
 
-        private const AV ConstFlags1 = AV.DECODING_PARAM;
+        private const AV ConstFlags1 = AV.Decoding;
 
         private const string ConstKey = "h264";
         private const string ConstDescription = "raw H.264 video";

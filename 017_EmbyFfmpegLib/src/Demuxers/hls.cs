@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
 		/// <summary>
 		/// Every hls option below carries this flag, so all of them apply while reading input.
 		/// </summary>
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 		private const string ConstKey = "hls";
 		private const string ConstDescription = "Apple HTTP Live Streaming";
 		/// <summary>

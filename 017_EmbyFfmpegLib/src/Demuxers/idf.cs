@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
 	[Serializable]
 	public sealed class idf : DemuxerBase
 	{
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 		private const string ConstKey = "idf";
 		private const string ConstDescription = "iCE Draw File";
 		/// <summary>

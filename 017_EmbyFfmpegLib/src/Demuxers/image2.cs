@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
 		/// <summary>
 		/// All image2 options share this flag, so they apply while reading an image sequence.
 		/// </summary>
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 		private const string ConstKey = "image2";
 		private const string ConstDescription = "image2 sequence";
 		/// <summary>

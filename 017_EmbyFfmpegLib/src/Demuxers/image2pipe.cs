@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     /// Every option definition below carries this flag, so each one is registered as a decoding
     /// parameter.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
     private const string ConstKey = "image2pipe";
     private const string ConstDescription = "piped image2 sequence";
 

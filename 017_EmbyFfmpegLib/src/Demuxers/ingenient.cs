@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     /// <summary>
     /// Both options below share this decoding-parameter flag.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
     private const string ConstKey = "ingenient";
     private const string ConstDescription = "raw Ingenient MJPEG";
     /// <summary>

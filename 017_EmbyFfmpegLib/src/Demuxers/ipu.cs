@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     /// <summary>
     /// This flag is applied to the single raw_packet_size definition.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
     private const string ConstKey = "ipu";
     private const string ConstDescription = "raw IPU Video";
     /// <summary>

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     /// <summary>
     /// Every option definition below carries this decoding-parameter flag.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
     private const string ConstKey = "j2k_pipe";
     private const string ConstDescription = "piped j2k sequence";
     /// <summary>

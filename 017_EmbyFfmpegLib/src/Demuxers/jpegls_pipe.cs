@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     /// <summary>
     /// All option definitions below share this decoding-parameter flag.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
     private const string ConstKey = "jpegls_pipe";
     private const string ConstDescription = "piped jpegls sequence";
     /// <summary>

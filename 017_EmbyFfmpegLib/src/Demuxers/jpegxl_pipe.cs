@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     /// <summary>
     /// Each option definition below is marked with this decoding-parameter flag.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
     private const string ConstKey = "jpegxl_pipe";
     private const string ConstDescription = "piped jpegxl sequence";
     /// <summary>

@@ -30,12 +30,12 @@ public sealed class live_flv : DemuxerBase
     };
 
     /// <summary>The flags1.</summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.decode | AvOptionFlags.auto_split;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Decoding;
 
     /// <summary>The flags2.</summary>
-    private const AvOptionFlags ConstFlags2 = AvOptionFlags.streams
-                                              | AvOptionFlags.nonempty_string
-                                              | AvOptionFlags.decode;
+    private const AvOptionFlags ConstFlags2 = AvOptionFlags.Decoding
+                                              | AvOptionFlags.Decoding
+                                              | AvOptionFlags.Decoding;
 
     #endregion
 

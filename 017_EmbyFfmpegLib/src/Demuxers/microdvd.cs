@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// Combines the subtitle and decoding flags. This is the only flag set the single option
         /// uses.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.SubtitleParam | AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding;
 
 
         private const string ConstKey = "microdvd";
@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefRational(Key: "subfps", Description: "set the movie frame rate fallback", DefaultValue: 0, Flags: ConstFlags1, RangeMin: 0, RangeMax: int.MaxValue),
+            new OptionDefRational(key: "subfps", description: "set the movie frame rate fallback", defaultValue: 0, flags: ConstFlags1, min: 0, max: int.MaxValue),
         };
 
         /// <summary>

@@ -15,12 +15,12 @@ namespace Emby.Ffmpeg.Lib.Demuxers
   {
     #region Private fields...
 
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM; // 2
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding; // 2
     /// <summary>
     /// 194 is 2 for the decoding bit plus 192 from the export and read-only bits. The same
     /// combination is written inline on ts_packetsize.
     /// </summary>
-    private const AvOptionFlags ConstFlags2 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM | AvOptionFlags.AV_OPT_FLAG_EXPORT | AvOptionFlags.AV_OPT_FLAG_READONLY; // 194
+    private const AvOptionFlags ConstFlags2 = AvOptionFlags.Decoding | AvOptionFlags.Export | AvOptionFlags.ReadOnly; // 194
     private const string ConstKey = @"mpegts";
     private const string ConstDescription = @"MPEG-TS (MPEG-2 Transport Stream)";
     /// <summary>
@@ -48,13 +48,13 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     /// The option definitions.
     /// </value>
     public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection() {
-      new OptionDefInt(key: @"resync_size", description: @"set size limit for looking up a new synchronization", defaultValue: 65536, flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM, @min: 0, max: 2147483647),
-      new OptionDefBool(key: @"fix_teletext_pts", description: @"try to fix pts values of dvb teletext streams", defaultValue: true, defaultValueText: @"True", flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-      new OptionDefInt(key: @"ts_packetsize", description: @"output option carrying the raw packet size", defaultValue: 0, flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM | AvOptionFlags.AV_OPT_FLAG_EXPORT | AvOptionFlags.AV_OPT_FLAG_READONLY, @min: 0, max: 0),
-      new OptionDefBool(key: @"scan_all_pmts", description: @"scan and combine all PMTs", defaultValue: null, defaultValueText: @"auto", flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-      new OptionDefBool(key: @"skip_unknown_pmt", description: @"skip PMTs for programs not advertised in the PAT", defaultValue: false, defaultValueText: @"False", flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-      new OptionDefBool(key: @"merge_pmt_versions", description: @"re-use streams when PMT's version/pids change", defaultValue: false, defaultValueText: @"False", flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-      new OptionDefInt(key: @"max_packet_size", description: @"maximum size of emitted packet", defaultValue: 204800, flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM, @min: 1, max: null)
+      new OptionDefInt(key: @"resync_size", description: @"set size limit for looking up a new synchronization", defaultValue: 65536, flags: AvOptionFlags.Decoding, @min: 0, max: 2147483647),
+      new OptionDefBool(key: @"fix_teletext_pts", description: @"try to fix pts values of dvb teletext streams", defaultValue: true, defaultValueText: @"True", flags: AvOptionFlags.Decoding),
+      new OptionDefInt(key: @"ts_packetsize", description: @"output option carrying the raw packet size", defaultValue: 0, flags: AvOptionFlags.Decoding | AvOptionFlags.Export | AvOptionFlags.ReadOnly, @min: 0, max: 0),
+      new OptionDefBool(key: @"scan_all_pmts", description: @"scan and combine all PMTs", defaultValue: null, defaultValueText: @"auto", flags: AvOptionFlags.Decoding),
+      new OptionDefBool(key: @"skip_unknown_pmt", description: @"skip PMTs for programs not advertised in the PAT", defaultValue: false, defaultValueText: @"False", flags: AvOptionFlags.Decoding),
+      new OptionDefBool(key: @"merge_pmt_versions", description: @"re-use streams when PMT's version/pids change", defaultValue: false, defaultValueText: @"False", flags: AvOptionFlags.Decoding),
+      new OptionDefInt(key: @"max_packet_size", description: @"maximum size of emitted packet", defaultValue: 204800, flags: AvOptionFlags.Decoding, @min: 1, max: null)
     };
 
     #endregion

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
   {
     #region Private fields...
 
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM; // 2
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding; // 2
     private const string ConstKey = @"mpegvideo";
     private const string ConstDescription = @"raw MPEG video";
     /// <summary>
@@ -39,8 +39,8 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     /// The option definitions.
     /// </value>
     public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection() {
-      new OptionDefVideoRate(key: @"framerate", description: @"", defaultValue: null, flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-      new OptionDefInt(key: @"raw_packet_size", description: @"", defaultValue: 1024, flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM, @min: 1, max: 2147483647)
+      new OptionDefVideoRate(key: @"framerate", description: @"", defaultValue: null, flags: AvOptionFlags.Decoding),
+      new OptionDefInt(key: @"raw_packet_size", description: @"", defaultValue: 1024, flags: AvOptionFlags.Decoding, @min: 1, max: 2147483647)
     };
 
     #endregion

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
   {
     #region Private fields...
 
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM; // 2
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding; // 2
     private const string ConstKey = @"mulaw";
     private const string ConstDescription = @"PCM mu-law";
     /// <summary>
@@ -40,9 +40,9 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     /// The option definitions.
     /// </value>
     public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection() {
-      new OptionDefInt(key: @"sample_rate", description: @"", defaultValue: 44100, flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM, @min: 0, max: 2147483647),
-      new OptionDefInt(key: @"channels", description: @"", defaultValue: 1, flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM, @min: 0, max: 2147483647),
-      new OptionDefChannelLayout(key: @"ch_layout", description: null, defaultValue: null, flags: AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM)
+      new OptionDefInt(key: @"sample_rate", description: @"", defaultValue: 44100, flags: AvOptionFlags.Decoding, @min: 0, max: 2147483647),
+      new OptionDefInt(key: @"channels", description: @"", defaultValue: 1, flags: AvOptionFlags.Decoding, @min: 0, max: 2147483647),
+      new OptionDefChannelLayout(key: @"ch_layout", description: null, defaultValue: null, flags: AvOptionFlags.Decoding)
     };
 
     #endregion

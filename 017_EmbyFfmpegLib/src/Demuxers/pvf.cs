@@ -2,7 +2,6 @@
 
 using System;
 using Emby.Ffmpeg.Model.Features.Muxers;
-using Emby.Ffmpeg.Model.Formats;
 using Emby.Ffmpeg.Model.Options;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;

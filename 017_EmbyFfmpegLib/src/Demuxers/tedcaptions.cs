@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [Serializable()]
     public sealed class tedcaptions : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam | AvOptionFlags.Subtitles;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Subtitles;
         private const string ConstKey = "tedcaptions";
         private const string ConstDescription = "TED Talks captions";
         private static readonly string[] ConstExtensions = new string[]{};
@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// decoding and subtitles.
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection() {
-			new OptionDefInt64("start_time", "set the start time (offset) of the subtitles, in ms", 15000, AvOptionFlags.DecodingParam | AvOptionFlags.Subtitles, long.MinValue, long.MaxValue)};
+			new OptionDefInt64("start_time", "set the start time (offset) of the subtitles, in ms", 15000, AvOptionFlags.Decoding | AvOptionFlags.Subtitles, long.MinValue, long.MaxValue)};
 
 ///<summary><para>(15000)</para>Set the start time (offset) of the subtitles, in ms</summary>
 [Description(@"Set the start time (offset) of the subtitles, in ms")]

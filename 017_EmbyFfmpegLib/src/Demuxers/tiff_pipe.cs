@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [Serializable()]
     public sealed class tiff_pipe : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "tiff_pipe";
         private const string ConstDescription = "piped tiff sequence";
         /// <summary>
@@ -34,11 +34,11 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// default to null.
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection() {
-			new OptionDefInt("frame_size", "force frame size in bytes", 0, AvOptionFlags.DecodingParam, 0, int.MaxValue),
-			new OptionDefVideoRate("framerate", "set the video framerate", null, AvOptionFlags.DecodingParam),
-			new OptionDefString("pixel_format", "set video pixel format", null, AvOptionFlags.DecodingParam),
-			new OptionDefImageSize("video_size", "set video size", null, AvOptionFlags.DecodingParam),
-			new OptionDefBool("loop", "force loop over input file sequence", false, "False", AvOptionFlags.DecodingParam)};
+			new OptionDefInt("frame_size", "force frame size in bytes", 0, AvOptionFlags.Decoding, 0, int.MaxValue),
+			new OptionDefVideoRate("framerate", "set the video framerate", null, AvOptionFlags.Decoding),
+			new OptionDefString("pixel_format", "set video pixel format", null, AvOptionFlags.Decoding),
+			new OptionDefImageSize("video_size", "set video size", null, AvOptionFlags.Decoding),
+			new OptionDefBool("loop", "force loop over input file sequence", false, "False", AvOptionFlags.Decoding)};
 
 ///<summary><para>(0)</para>force frame size in bytes</summary>
 [Description(@"Force frame size in bytes")]

@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [Serializable()]
     public sealed class truehd : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "truehd";
         private const string ConstDescription = "raw TrueHD";
         /// <summary>
@@ -27,7 +27,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// name.
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection() {
-			new OptionDefInt("raw_packet_size", "", 1024, AvOptionFlags.DecodingParam, 1, int.MaxValue)};
+			new OptionDefInt("raw_packet_size", "", 1024, AvOptionFlags.Decoding, 1, int.MaxValue)};
 
 ///<summary><para>(1024)</para>The raw_packet_size</summary>
 [Description(@"The raw_packet_size")]

@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [Serializable()]
     public sealed class tty : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "tty";
         private const string ConstDescription = "Tele-typewriter";
         /// <summary>
@@ -30,9 +30,9 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// repeats the name.
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection() {
-			new OptionDefInt("chars_per_frame", "", 6000, AvOptionFlags.DecodingParam, 1, int.MaxValue),
-			new OptionDefImageSize("video_size", "A string describing frame size, such as 640x480 or hd720.", null, AvOptionFlags.DecodingParam),
-			new OptionDefVideoRate("framerate", "", null, AvOptionFlags.DecodingParam)};
+			new OptionDefInt("chars_per_frame", "", 6000, AvOptionFlags.Decoding, 1, int.MaxValue),
+			new OptionDefImageSize("video_size", "A string describing frame size, such as 640x480 or hd720.", null, AvOptionFlags.Decoding),
+			new OptionDefVideoRate("framerate", "", null, AvOptionFlags.Decoding)};
 
 ///<summary><para>(6000)</para>The chars_per_frame</summary>
 [Description(@"The chars_per_frame")]

@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
     [Serializable()]
     public sealed class u16be : DemuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
         private const string ConstKey = "u16be";
         private const string ConstDescription = "PCM unsigned 16-bit big-endian";
         private static readonly string[] ConstExtensions = new string[]{};
@@ -25,9 +25,9 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// second. ch_layout has no description and defaults to null.
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection() {
-			new OptionDefInt("sample_rate", "", 44100, AvOptionFlags.DecodingParam, 0, int.MaxValue),
-			new OptionDefInt("channels", "", 1, AvOptionFlags.DecodingParam, 0, int.MaxValue),
-			new OptionDefChannelLayout("ch_layout", null, null, AvOptionFlags.DecodingParam)};
+			new OptionDefInt("sample_rate", "", 44100, AvOptionFlags.Decoding, 0, int.MaxValue),
+			new OptionDefInt("channels", "", 1, AvOptionFlags.Decoding, 0, int.MaxValue),
+			new OptionDefChannelLayout("ch_layout", null, null, AvOptionFlags.Decoding)};
 
 ///<summary><para>(44100)</para>The sample_rate</summary>
 [Description(@"The sample_rate")]

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         /// SubtitleParam is added to Decoding here, and every option and enum value below uses this
         /// same flag set.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.SubtitleParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Subtitles;
 
         private const string ConstKey = "webvtt";
 

@@ -48,7 +48,7 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
         {
             new OptionDefString
                 (
-                    name: "gateway",
+                    key: "gateway",
                     description: "The gateway to ask for IPFS data.",
                     defaultValue: null,
                     flags: AvOptionFlags.Decoding

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Protocols;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -18,16 +17,16 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
         /// <summary>
         /// Flags for options that apply both when reading and when writing a stream.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding;
         /// <summary>
         /// Flags for options that apply only when writing; here only rtmp_flush_interval uses them.
         /// </summary>
-        private const AvOptionFlags ConstFlags2 = AvOptionFlags.EncodingParam;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
         /// <summary>
         /// Flags for options that apply only when reading, such as rtmp_live, rtmp_pageurl and the
         /// SWF verification settings.
         /// </summary>
-        private const AvOptionFlags ConstFlags3 = AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Decoding;
         /// <summary>
         /// Protocol key handed to the base class to identify this input source.
         /// </summary>

@@ -19,9 +19,9 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
         /// DECODING_PARAM marks options used when reading a stream, ENCODING_PARAM those used when
         /// writing. ConstFlags3 allows both directions.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DECODING_PARAM;
-        private const AvOptionFlags ConstFlags2 = AvOptionFlags.ENCODING_PARAM;
-        private const AvOptionFlags ConstFlags3 = AvOptionFlags.ENCODING_PARAM | AvOptionFlags.DECODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
+        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Encoding | AvOptionFlags.Decoding;
         private const string ConstKey = "http";
         private const string ConstDescription = default;
         /// <summary>
@@ -44,38 +44,38 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } =
         [
-            new OptionDefBool(key: "seekable", description: "control seekability of connection", konst: default, help: "auto", flags: ConstFlags1),
-            new OptionDefBool(key: "chunked_post", description: "use chunked transfer-encoding for posts", konst: true, help: bool.TrueString, flags: ConstFlags2),
-            new OptionDefString(key: "http_proxy", description: "set HTTP proxy to tunnel through", konst: default, flags: ConstFlags3, help: default),
-            new OptionDefString(key: "headers", description: "set custom HTTP headers, can override built in default headers", konst: default, help: default, flags: ConstFlags3),
-            new OptionDefString(key: "content_type", description: "set a specific content type for the POST messages", konst: default, help: default, flags: ConstFlags3),
-            new OptionDefString(key: "user_agent", description: "override User-Agent header", konst: default, help: default, flags: AvOptionFlags.DECODING_PARAM),
-            new OptionDefString(key: "referer", description: "override referer header", konst: default, help: default, flags: AvOptionFlags.DECODING_PARAM),
-            new OptionDefBool(key: "multiple_requests", description: "use persistent connections", konst: false, help: bool.FalseString, flags: ConstFlags3),
-            new OptionDefBinary(key: "post_data", description: "set custom HTTP post data", konst: default, flags: ConstFlags3, help: default),
-            new OptionDefString(key: "cookies", description: "set cookies to be sent in applicable future requests, use newline delimited Set-Cookie HTTP field value syntax", konst: default, help: default, flags: AvOptionFlags.DECODING_PARAM),
-            new OptionDefBool(key: "icy", description: "request ICY metadata", konst: true, help: bool.TrueString, flags: ConstFlags1),
-            new OptionDefEnum(key: "auth_type", description: "HTTP authentication type", konst: (int)auth_typeEnum.none, flags: ConstFlags3, min: 0, max: 1, help: default, optionDefEnumList: new()
+            new OptionDefBool(key: "seekable", description: "control seekability of connection", defaultValue: default, defaultValueText: "auto", flags: ConstFlags1),
+            new OptionDefBool(key: "chunked_post", description: "use chunked transfer-encoding for posts", defaultValue: true, defaultValueText: bool.TrueString, flags: ConstFlags2),
+            new OptionDefString(key: "http_proxy", description: "set HTTP proxy to tunnel through", defaultValue: default, flags: ConstFlags3, defaultValueText: default),
+            new OptionDefString(key: "headers", description: "set custom HTTP headers, can override built in default headers", defaultValue: default, defaultValueText: default, flags: ConstFlags3),
+            new OptionDefString(key: "content_type", description: "set a specific content type for the POST messages", defaultValue: default, defaultValueText: default, flags: ConstFlags3),
+            new OptionDefString(key: "user_agent", description: "override User-Agent header", defaultValue: default, defaultValueText: default, flags: AvOptionFlags.Decoding),
+            new OptionDefString(key: "referer", description: "override referer header", defaultValue: default, defaultValueText: default, flags: AvOptionFlags.Decoding),
+            new OptionDefBool(key: "multiple_requests", description: "use persistent connections", defaultValue: false, defaultValueText: bool.FalseString, flags: ConstFlags3),
+            new OptionDefBinary(key: "post_data", description: "set custom HTTP post data", defaultValue: default, flags: ConstFlags3, defaultValueText: default),
+            new OptionDefString(key: "cookies", description: "set cookies to be sent in applicable future requests, use newline delimited Set-Cookie HTTP field value syntax", defaultValue: default, defaultValueText: default, flags: AvOptionFlags.Decoding),
+            new OptionDefBool(key: "icy", description: "request ICY metadata", defaultValue: true, defaultValueText: bool.TrueString, flags: ConstFlags1),
+            new OptionDefEnum(key: "auth_type", description: "HTTP authentication type", defaultValue: (int)auth_typeEnum.none, flags: ConstFlags3, min: 0, max: 1, defaultValueText: default, values: new()
             {
                 { (int)auth_typeEnum.none, "none", "No auth method set, autodetect", ConstFlags3 },
                 { (int)auth_typeEnum.basic, "basic", "HTTP basic authentication", ConstFlags3 }
             }),
-            new OptionDefBool(key: "send_expect_100", description: "Force sending an Expect: 100-continue header for POST", konst: default, help: "auto", flags: ConstFlags2),
+            new OptionDefBool(key: "send_expect_100", description: "Force sending an Expect: 100-continue header for POST", defaultValue: default, defaultValueText: "auto", flags: ConstFlags2),
             new OptionDefString("location", "The actual location of the data received", default(string), flags: ConstFlags3),
-            new OptionDefInt64("offset", "initial byte offset", 0, flags: AvOptionFlags.DECODING_PARAM, min:0, max:long.MaxValue),
-            new OptionDefInt64("end_offset", "try to limit the request to bytes preceding this offset", 0, flags: AvOptionFlags.DECODING_PARAM, min:0, max:long.MaxValue),
-            new OptionDefString(key: "method", description: "Override the HTTP method or set the expected HTTP method from a client", konst: default, help: default, flags: ConstFlags3),
-            new OptionDefBool(key: "reconnect", description: "auto reconnect after disconnect before EOF", konst: false, help: bool.FalseString, flags: AvOptionFlags.DECODING_PARAM),
-            new OptionDefBool(key: "reconnect_at_eof", description: "auto reconnect at EOF", konst: false, help: bool.FalseString, flags: AvOptionFlags.DECODING_PARAM),
-            new OptionDefBool(key: "reconnect_on_network_error", description: "auto reconnect in case of tcp/tls error during connect", konst: false, help: bool.FalseString, flags: AvOptionFlags.DECODING_PARAM),
-            new OptionDefString(key: "reconnect_on_http_error", description: "list of http status codes to reconnect on", konst: default, help: default, flags: AvOptionFlags.DECODING_PARAM),
-            new OptionDefBool(key: "reconnect_streamed", description: "auto reconnect streamed / non seekable streams", konst: false, help: bool.FalseString, flags: AvOptionFlags.DECODING_PARAM),
-            new OptionDefInt(key: "reconnect_delay_max", description: "max reconnect delay in seconds after which to give up", konst: 120, flags: AvOptionFlags.DECODING_PARAM, min: 0, max: 4294),
-            new OptionDefInt(key: "listen", description: "listen on HTTP", konst: 0, flags: ConstFlags3, min: 0, max: 2),
-            new OptionDefString(key: "resource", description: "The resource requested by a client", konst: default, flags: AvOptionFlags.ENCODING_PARAM, help: default),
-            new OptionDefInt(key: "reply_code", description: "The http status code to return to a client", konst: 200, flags: AvOptionFlags.ENCODING_PARAM, min: int.MinValue, max: 599),
-            new OptionDefInt(key: "short_seek_size", description: "Threshold to favor readahead over seek.", konst: 0, flags: AvOptionFlags.DECODING_PARAM, min:0, max: int.MaxValue),
-            new OptionDefBool(key: "cache_redirect", description: "Save redirected URL for subsequent seek operations", konst: true, help: bool.TrueString, flags: AvOptionFlags.DECODING_PARAM),
+            new OptionDefInt64("offset", "initial byte offset", 0, flags: AvOptionFlags.Decoding, min:0, max:long.MaxValue),
+            new OptionDefInt64("end_offset", "try to limit the request to bytes preceding this offset", 0, flags: AvOptionFlags.Decoding, min:0, max:long.MaxValue),
+            new OptionDefString(key: "method", description: "Override the HTTP method or set the expected HTTP method from a client", defaultValue: default, defaultValueText: default, flags: ConstFlags3),
+            new OptionDefBool(key: "reconnect", description: "auto reconnect after disconnect before EOF", defaultValue: false, defaultValueText: bool.FalseString, flags: AvOptionFlags.Decoding),
+            new OptionDefBool(key: "reconnect_at_eof", description: "auto reconnect at EOF", defaultValue: false, defaultValueText: bool.FalseString, flags: AvOptionFlags.Decoding),
+            new OptionDefBool(key: "reconnect_on_network_error", description: "auto reconnect in case of tcp/tls error during connect", defaultValue: false, defaultValueText: bool.FalseString, flags: AvOptionFlags.Decoding),
+            new OptionDefString(key: "reconnect_on_http_error", description: "list of http status codes to reconnect on", defaultValue: default, defaultValueText: default, flags: AvOptionFlags.Decoding),
+            new OptionDefBool(key: "reconnect_streamed", description: "auto reconnect streamed / non seekable streams", defaultValue: false, defaultValueText: bool.FalseString, flags: AvOptionFlags.Decoding),
+            new OptionDefInt(key: "reconnect_delay_max", description: "max reconnect delay in seconds after which to give up", defaultValue: 120, flags: AvOptionFlags.Decoding, min: 0, max: 4294),
+            new OptionDefInt(key: "listen", description: "listen on HTTP", defaultValue: 0, flags: ConstFlags3, min: 0, max: 2),
+            new OptionDefString(key: "resource", description: "The resource requested by a client", defaultValue: default, flags: AvOptionFlags.Encoding, defaultValueText: default),
+            new OptionDefInt(key: "reply_code", description: "The http status code to return to a client", defaultValue: 200, flags: AvOptionFlags.Encoding, min: int.MinValue, max: 599),
+            new OptionDefInt(key: "short_seek_size", description: "Threshold to favor readahead over seek.", defaultValue: 0, flags: AvOptionFlags.Decoding, min:0, max: int.MaxValue),
+            new OptionDefBool(key: "cache_redirect", description: "Save redirected URL for subsequent seek operations", defaultValue: true, defaultValueText: bool.TrueString, flags: AvOptionFlags.Decoding),
         ];
 
         #endregion

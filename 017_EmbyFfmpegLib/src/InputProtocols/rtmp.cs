@@ -99,7 +99,7 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
                                                   flags: AvOptionFlags.Encoding,
                                                   min: int.MinValue,
                                                   max: int.MaxValue,
-                                                  enumType: null,
+                                                  type: null,
                                                   new EnumValueCollection
                                                   {
                                                       {

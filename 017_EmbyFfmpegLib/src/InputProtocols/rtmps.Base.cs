@@ -10,16 +10,16 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
     partial class rtmps
     {
         // Fixed fields
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding;
         /// <summary>
         /// Encoding flag alone. Only rtmp_flush_interval uses it.
         /// </summary>
-        private const AvOptionFlags ConstFlags2 = AvOptionFlags.EncodingParam;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
         /// <summary>
         /// Decoding flag alone. Settings such as rtmp_live, the swf checks, listen and timeout use
         /// it.
         /// </summary>
-        private const AvOptionFlags ConstFlags3 = AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Decoding;
         private const string ConstKey = "rtmps";
         /// <summary>
         /// The base receives null here, not an empty string.

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Protocols;
-using Emby.Ffmpeg.Model.Info;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 
@@ -17,15 +16,15 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
         /// <summary>
         /// The const flags1
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM | AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Encoding;
         /// <summary>
         /// The const flags2
         /// </summary>
-        private const AvOptionFlags ConstFlags2 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
         /// <summary>
         /// The const flags3
         /// </summary>
-        private const AvOptionFlags ConstFlags3 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Decoding;
         /// <summary>
         /// Protocol key
         /// </summary>

@@ -17,12 +17,12 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
         /// <summary>
         /// Used by every option except fec, so those options apply to both decoding and encoding.
         /// </summary>
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam | AvOptionFlags.EncodingParam;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Encoding;
 
         /// <summary>
         /// Only fec uses this, which marks it as an encoding-side setting.
         /// </summary>
-        const AvOptionFlags ConstFlags2 = AvOptionFlags.EncodingParam;
+        const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
 
         const string ConstKey = "rtp";
 

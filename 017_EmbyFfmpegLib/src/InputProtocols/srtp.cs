@@ -18,9 +18,9 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
         /// <summary>
         /// Here ConstFlags1 is encoding-only. In rtp and tcp the same name covers both directions.
         /// </summary>
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 
-        const AvOptionFlags ConstFlags2 = AvOptionFlags.DecodingParam;
+        const AvOptionFlags ConstFlags2 = AvOptionFlags.Decoding;
 
         const string ConstKey = "srtp";
 

@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
     [Serializable]
     public sealed class subfile : InputProtocolBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding;
 
         const string ConstKey = "subfile";
 

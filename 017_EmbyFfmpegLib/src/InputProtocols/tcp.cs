@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
     [Serializable]
     public sealed class tcp : InputProtocolBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam | AvOptionFlags.EncodingParam;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Encoding;
 
         const string ConstKey = "tcp";
 

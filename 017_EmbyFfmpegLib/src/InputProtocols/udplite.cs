@@ -1,6 +1,4 @@
-using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Ffmpeg.Model.Features.Protocols;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;

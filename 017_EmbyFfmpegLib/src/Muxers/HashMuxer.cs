@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// This option applies when writing output.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "hash";
         private const string ConstDescription = "Hash testing";
         private static readonly string[] ConstExtensions = { };
@@ -23,8 +23,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// Wrapped frames and unsigned 8-bit PCM are the default codecs handed to the base class.
         /// </summary>
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.WRAPPED_AVFRAME;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_U8;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.wrapped_avframe;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_u8;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public HashMuxer()

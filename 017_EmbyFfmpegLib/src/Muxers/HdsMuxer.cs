@@ -17,13 +17,13 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// Every option below is an encoder-side setting.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "hds";
         private const string ConstDescription = "HDS Muxer";
         private static readonly string[] ConstExtensions = { };
         private const string ConstMimeType = null;
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.FLV1;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.AAC;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.flv1;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.aac;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public HdsMuxer()

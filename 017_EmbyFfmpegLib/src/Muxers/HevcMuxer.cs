@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstDescription = "raw HEVC video";
         private static readonly string[] ConstExtensions = { "hevc", "h265", "265" };
         private const string ConstMimeType = null;
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.HEVC;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.hevc;
         /// <summary>
         /// Video only: a raw HEVC stream has no default audio or subtitle codec.
         /// </summary>

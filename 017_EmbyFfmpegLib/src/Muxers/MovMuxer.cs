@@ -110,7 +110,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
             send_bye = 16
         }
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         /// <summary>
         /// The key and the extension are both "mov" but are passed to the base separately, so
         /// changing one leaves the other unchanged.
@@ -131,8 +131,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// A nullable enum cannot be const in C#, so these defaults are static readonly. The
         /// container declares MP4 video and AAC audio as its default formats.
         /// </summary>
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.MP4;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.AAC;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.mpeg4;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.aac;
         /// <summary>
         /// Null means no default subtitle format is declared for this container.
         /// </summary>
@@ -149,63 +149,63 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// write_prftEnum.
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection {
-            new Model.Options.Definitions.OptionDefFlags("movflags", "MOV muxer flags", null, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, new FlagValueCollection {
-                {"rtphint", "Add RTP hint tracks", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"empty_moov", "Make the initial moov atom empty", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"frag_keyframe", "Fragment at video keyframes", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"frag_every_frame", "Fragment at every frame", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"separate_moof", "Write separate moof/mdat atoms for each track", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"frag_custom", "Flush fragments on caller requests", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"isml", "Create a live smooth streaming feed (for pushing to a publishing point)", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"faststart", "Run a second pass to put the index (moov atom) at the beginning of the file", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"omit_tfhd_offset", "Omit the base data offset in tfhd atoms", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"disable_chpl", "Disable Nero chapter atom", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"default_base_moof", "Set the default-base-is-moof flag in tfhd atoms", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"dash", "Write DASH compatible fragmented MP4", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"cmaf", "Write CMAF compatible fragmented MP4", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"frag_discont", "Signal that the next fragment is discontinuous from earlier ones", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"delay_moov", "Delay writing the initial moov until the first fragment is cut, or until the first fragment flush", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"global_sidx", "Write a global sidx index at the start of the file", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"skip_sidx", "Skip writing of sidx atom", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"write_colr", "Write colr atom even if the color info is unspecified (Experimental, may be renamed or changed, do not use from scripts)", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"prefer_icc", "If writing colr atom prioritise usage of ICC profile if it exists in stream packet side data", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"write_gama", "Write deprecated gama atom", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"use_metadata_tags", "Use mdta atom for metadata.", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"skip_trailer", "Skip writing the mfra/tfra/mfro trailer for fragmented files", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"negative_cts_offsets", "Use negative CTS offsets (reducing the need for edit lists)", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM}
+            new Model.Options.Definitions.OptionDefFlags("movflags", "MOV muxer flags", null, AvOptionFlags.Encoding, new FlagValueCollection {
+                {"rtphint", "Add RTP hint tracks", AvOptionFlags.Encoding},
+                {"empty_moov", "Make the initial moov atom empty", AvOptionFlags.Encoding},
+                {"frag_keyframe", "Fragment at video keyframes", AvOptionFlags.Encoding},
+                {"frag_every_frame", "Fragment at every frame", AvOptionFlags.Encoding},
+                {"separate_moof", "Write separate moof/mdat atoms for each track", AvOptionFlags.Encoding},
+                {"frag_custom", "Flush fragments on caller requests", AvOptionFlags.Encoding},
+                {"isml", "Create a live smooth streaming feed (for pushing to a publishing point)", AvOptionFlags.Encoding},
+                {"faststart", "Run a second pass to put the index (moov atom) at the beginning of the file", AvOptionFlags.Encoding},
+                {"omit_tfhd_offset", "Omit the base data offset in tfhd atoms", AvOptionFlags.Encoding},
+                {"disable_chpl", "Disable Nero chapter atom", AvOptionFlags.Encoding},
+                {"default_base_moof", "Set the default-base-is-moof flag in tfhd atoms", AvOptionFlags.Encoding},
+                {"dash", "Write DASH compatible fragmented MP4", AvOptionFlags.Encoding},
+                {"cmaf", "Write CMAF compatible fragmented MP4", AvOptionFlags.Encoding},
+                {"frag_discont", "Signal that the next fragment is discontinuous from earlier ones", AvOptionFlags.Encoding},
+                {"delay_moov", "Delay writing the initial moov until the first fragment is cut, or until the first fragment flush", AvOptionFlags.Encoding},
+                {"global_sidx", "Write a global sidx index at the start of the file", AvOptionFlags.Encoding},
+                {"skip_sidx", "Skip writing of sidx atom", AvOptionFlags.Encoding},
+                {"write_colr", "Write colr atom even if the color info is unspecified (Experimental, may be renamed or changed, do not use from scripts)", AvOptionFlags.Encoding},
+                {"prefer_icc", "If writing colr atom prioritise usage of ICC profile if it exists in stream packet side data", AvOptionFlags.Encoding},
+                {"write_gama", "Write deprecated gama atom", AvOptionFlags.Encoding},
+                {"use_metadata_tags", "Use mdta atom for metadata.", AvOptionFlags.Encoding},
+                {"skip_trailer", "Skip writing the mfra/tfra/mfro trailer for fragmented files", AvOptionFlags.Encoding},
+                {"negative_cts_offsets", "Use negative CTS offsets (reducing the need for edit lists)", AvOptionFlags.Encoding}
             }),
-            new Model.Options.Definitions.OptionDefInt("moov_size", "maximum moov size so it can be placed at the begin", 0, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, 0, int.MaxValue),
-            new Model.Options.Definitions.OptionDefFlags("rtpflags", "RTP muxer flags", null, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, new FlagValueCollection {
-                {"latm", "Use MP4A-LATM packetization instead of MPEG4-GENERIC for AAC", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"rfc2190", "Use RFC 2190 packetization instead of RFC 4629 for H.263", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"skip_rtcp", "Don't send RTCP sender reports", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"h264_mode0", "Use mode 0 for H.264 in RTP", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {"send_bye", "Send RTCP BYE packets when finishing", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM}
+            new Model.Options.Definitions.OptionDefInt("moov_size", "maximum moov size so it can be placed at the begin", 0, AvOptionFlags.Encoding, 0, int.MaxValue),
+            new Model.Options.Definitions.OptionDefFlags("rtpflags", "RTP muxer flags", null, AvOptionFlags.Encoding, new FlagValueCollection {
+                {"latm", "Use MP4A-LATM packetization instead of MPEG4-GENERIC for AAC", AvOptionFlags.Encoding},
+                {"rfc2190", "Use RFC 2190 packetization instead of RFC 4629 for H.263", AvOptionFlags.Encoding},
+                {"skip_rtcp", "Don't send RTCP sender reports", AvOptionFlags.Encoding},
+                {"h264_mode0", "Use mode 0 for H.264 in RTP", AvOptionFlags.Encoding},
+                {"send_bye", "Send RTCP BYE packets when finishing", AvOptionFlags.Encoding}
             }),
-            new Model.Options.Definitions.OptionDefBool("skip_iods", "Skip writing iods atom.", true, "True", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM),
-            new Model.Options.Definitions.OptionDefInt("iods_audio_profile", "iods audio profile atom.", -1, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, -1, 255),
-            new Model.Options.Definitions.OptionDefInt("iods_video_profile", "iods video profile atom.", -1, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, -1, 255),
-            new Model.Options.Definitions.OptionDefInt("frag_duration", "Maximum fragment duration", 0, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, 0, int.MaxValue),
-            new Model.Options.Definitions.OptionDefInt("min_frag_duration", "Minimum fragment duration", 0, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, 0, int.MaxValue),
-            new Model.Options.Definitions.OptionDefInt("frag_size", "Maximum fragment size", 0, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, 0, int.MaxValue),
-            new Model.Options.Definitions.OptionDefInt("ism_lookahead", "Number of lookahead entries for ISM files", 0, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, 0, 255),
-            new Model.Options.Definitions.OptionDefInt("video_track_timescale", "set timescale of all video tracks", 0, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, 0, int.MaxValue),
-            new Model.Options.Definitions.OptionDefString("brand", "Override major brand", null, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM),
-            new Model.Options.Definitions.OptionDefBool("use_editlist", "use edit list", null, "auto", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM),
-            new Model.Options.Definitions.OptionDefInt("fragment_index", "Fragment number of the next fragment", 1, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, 1, int.MaxValue),
-            new Model.Options.Definitions.OptionDefFloat("mov_gamma", "gamma value for gama atom", 0f, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, 0f, 10f),
-            new Model.Options.Definitions.OptionDefInt("frag_interleave", "Interleave samples within fragments (max number of consecutive samples, lower is tighter interleaving, but with more overhead)", 0, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, 0, int.MaxValue),
-            new Model.Options.Definitions.OptionDefString("encryption_scheme", "Configures the encryption scheme, allowed values are none, cenc-aes-ctr", null, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM),
-            new Model.Options.Definitions.OptionDefBinary("encryption_key", "The media encryption key (hex)", null, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM),
-            new Model.Options.Definitions.OptionDefBinary("encryption_kid", "The media encryption key identifier (hex)", null, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM),
-            new Model.Options.Definitions.OptionDefBool("use_stream_ids_as_track_ids", "use stream ids as track ids", false, "False", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM),
-            new Model.Options.Definitions.OptionDefBool("write_btrt", "force or disable writing btrt", null, "auto", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM),
-            new Model.Options.Definitions.OptionDefBool("write_tmcd", "force or disable writing tmcd", null, "auto", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM),
-            new Model.Options.Definitions.OptionDefEnum("write_prft", "Write producer reference time box with specified time source", 0, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, 0, 2, null, new EnumValueCollection {
-                {1, "wallclock", null, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM},
-                {2, "pts", null, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM}}),
-            new Model.Options.Definitions.OptionDefBool("empty_hdlr_name", "write zero-length name string in hdlr atoms within mdia and minf atoms", false, "False", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM),
-            new Model.Options.Definitions.OptionDefInt("movie_timescale", "set movie timescale", 1000, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, 1, int.MaxValue),
+            new Model.Options.Definitions.OptionDefBool("skip_iods", "Skip writing iods atom.", true, "True", AvOptionFlags.Encoding),
+            new Model.Options.Definitions.OptionDefInt("iods_audio_profile", "iods audio profile atom.", -1, AvOptionFlags.Encoding, -1, 255),
+            new Model.Options.Definitions.OptionDefInt("iods_video_profile", "iods video profile atom.", -1, AvOptionFlags.Encoding, -1, 255),
+            new Model.Options.Definitions.OptionDefInt("frag_duration", "Maximum fragment duration", 0, AvOptionFlags.Encoding, 0, int.MaxValue),
+            new Model.Options.Definitions.OptionDefInt("min_frag_duration", "Minimum fragment duration", 0, AvOptionFlags.Encoding, 0, int.MaxValue),
+            new Model.Options.Definitions.OptionDefInt("frag_size", "Maximum fragment size", 0, AvOptionFlags.Encoding, 0, int.MaxValue),
+            new Model.Options.Definitions.OptionDefInt("ism_lookahead", "Number of lookahead entries for ISM files", 0, AvOptionFlags.Encoding, 0, 255),
+            new Model.Options.Definitions.OptionDefInt("video_track_timescale", "set timescale of all video tracks", 0, AvOptionFlags.Encoding, 0, int.MaxValue),
+            new Model.Options.Definitions.OptionDefString("brand", "Override major brand", null, AvOptionFlags.Encoding),
+            new Model.Options.Definitions.OptionDefBool("use_editlist", "use edit list", null, "auto", AvOptionFlags.Encoding),
+            new Model.Options.Definitions.OptionDefInt("fragment_index", "Fragment number of the next fragment", 1, AvOptionFlags.Encoding, 1, int.MaxValue),
+            new Model.Options.Definitions.OptionDefFloat("mov_gamma", "gamma value for gama atom", 0f, AvOptionFlags.Encoding, 0f, 10f),
+            new Model.Options.Definitions.OptionDefInt("frag_interleave", "Interleave samples within fragments (max number of consecutive samples, lower is tighter interleaving, but with more overhead)", 0, AvOptionFlags.Encoding, 0, int.MaxValue),
+            new Model.Options.Definitions.OptionDefString("encryption_scheme", "Configures the encryption scheme, allowed values are none, cenc-aes-ctr", null, AvOptionFlags.Encoding),
+            new Model.Options.Definitions.OptionDefBinary("encryption_key", "The media encryption key (hex)", null, AvOptionFlags.Encoding),
+            new Model.Options.Definitions.OptionDefBinary("encryption_kid", "The media encryption key identifier (hex)", null, AvOptionFlags.Encoding),
+            new Model.Options.Definitions.OptionDefBool("use_stream_ids_as_track_ids", "use stream ids as track ids", false, "False", AvOptionFlags.Encoding),
+            new Model.Options.Definitions.OptionDefBool("write_btrt", "force or disable writing btrt", null, "auto", AvOptionFlags.Encoding),
+            new Model.Options.Definitions.OptionDefBool("write_tmcd", "force or disable writing tmcd", null, "auto", AvOptionFlags.Encoding),
+            new Model.Options.Definitions.OptionDefEnum("write_prft", "Write producer reference time box with specified time source", 0, AvOptionFlags.Encoding, 0, 2, null, new EnumValueCollection {
+                {1, "wallclock", null, AvOptionFlags.Encoding},
+                {2, "pts", null, AvOptionFlags.Encoding}}),
+            new Model.Options.Definitions.OptionDefBool("empty_hdlr_name", "write zero-length name string in hdlr atoms within mdia and minf atoms", false, "False", AvOptionFlags.Encoding),
+            new Model.Options.Definitions.OptionDefInt("movie_timescale", "set movie timescale", 1000, AvOptionFlags.Encoding, 1, int.MaxValue),
         };
 
         /// <summary>

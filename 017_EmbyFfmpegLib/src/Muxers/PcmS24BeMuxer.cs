@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Model.Features.Muxers;
-using Emby.Ffmpeg.Model.Features.Base;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -23,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// codec.
         /// </summary>
         private static readonly Emby.Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = new();
-        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = new Emby.Media.Model.Enums.AudioMediaTypes?(Emby.Media.Model.Enums.AudioMediaTypes.Pcm_s24be);
+        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = new Emby.Media.Model.Enums.AudioMediaTypes?(Emby.Media.Model.Enums.AudioMediaTypes.pcm_s24be);
         private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = new();
 
         public static OptionDefCollection OptionDefinitions { get; }

@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Model.Features.Muxers;
-using Emby.Ffmpeg.Model.Features.Base;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -19,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstMimeType = null;
         private static readonly IEnumerable<string> ConstExtensions = new string[0];
         private static readonly Emby.Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = new();
-        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = new Emby.Media.Model.Enums.AudioMediaTypes?(Emby.Media.Model.Enums.AudioMediaTypes.Pcm_s32be);
+        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = new Emby.Media.Model.Enums.AudioMediaTypes?(Emby.Media.Model.Enums.AudioMediaTypes.pcm_s32be);
         /// <summary>
         /// Null via new(): only an audio default is given.
         /// </summary>

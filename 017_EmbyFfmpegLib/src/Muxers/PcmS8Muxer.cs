@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Model.Features.Muxers;
-using Emby.Ffmpeg.Model.Features.Base;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -22,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// </summary>
         private static readonly IEnumerable<string> ConstExtensions = new string[1] { "sb" };
         private static readonly Emby.Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = new();
-        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = new Emby.Media.Model.Enums.AudioMediaTypes?(Emby.Media.Model.Enums.AudioMediaTypes.Pcm_s8);
+        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = new Emby.Media.Model.Enums.AudioMediaTypes?(Emby.Media.Model.Enums.AudioMediaTypes.pcm_s8);
         private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = new();
 
         /// <summary>

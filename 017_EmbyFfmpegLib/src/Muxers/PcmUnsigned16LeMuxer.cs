@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private static readonly string[] ConstExtensions = { "uw" };
         private const string ConstMimeType = null;
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_U16LE;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_u16le;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public PcmUnsigned16LeMuxer() : base(

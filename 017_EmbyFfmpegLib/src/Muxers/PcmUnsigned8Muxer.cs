@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private static readonly string[] ConstExtensions = { "ub" };
         private const string ConstMimeType = null;
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_U8;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_u8;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public PcmUnsigned8Muxer() : base(

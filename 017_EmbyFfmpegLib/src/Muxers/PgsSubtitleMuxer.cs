@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstMimeType = "application/x-pgs";
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
         private static readonly AudioMediaTypes? ConstAudioCodec = null;
-        private static readonly SubtitleMediaTypes? ConstSubtitleCodec = SubtitleMediaTypes.HDMV_PGS_SUBTITLE;
+        private static readonly SubtitleMediaTypes? ConstSubtitleCodec = SubtitleMediaTypes.hdmv_pgs_subtitle;
 
         /// <summary>
         /// OptionDefinitions is already set when this runs, because static initializers finish

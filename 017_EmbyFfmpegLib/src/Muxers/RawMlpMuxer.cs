@@ -58,7 +58,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         ///         [Type: <see cref="Nullable{AudioMediaTypes}" />]
         ///     </para>
         /// </summary>
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.Mlp;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.mlp;
 
         /// <summary>
         ///     The constant Subtitle Codec.

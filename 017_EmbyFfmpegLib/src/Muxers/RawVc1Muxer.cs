@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstDescription = "raw VC-1 video";
         private static readonly string[] ConstExtensions = { "vc1" };
         private const string ConstMimeType = null;
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.VC1;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.vc1;
         private static readonly AudioMediaTypes? ConstAudioCodec = null;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 

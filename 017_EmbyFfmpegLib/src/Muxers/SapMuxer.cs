@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Model.Features.Muxers;
-using Emby.Ffmpeg.Model.Features.Base;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -21,8 +20,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// No file extensions are listed for this output.
         /// </summary>
         private static readonly IEnumerable<string> ConstExtensions = new string[0];
-        private static readonly Emby.Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = new Emby.Media.Model.Enums.VideoMediaTypes?(Emby.Media.Model.Enums.VideoMediaTypes.Rawvideo);
-        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = new Emby.Media.Model.Enums.AudioMediaTypes?(Emby.Media.Model.Enums.AudioMediaTypes.Opus);
+        private static readonly Emby.Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = new Emby.Media.Model.Enums.VideoMediaTypes?(Emby.Media.Model.Enums.VideoMediaTypes.rawvideo);
+        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = new Emby.Media.Model.Enums.AudioMediaTypes?(Emby.Media.Model.Enums.AudioMediaTypes.opus);
         private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = new();
 
         /// <summary>

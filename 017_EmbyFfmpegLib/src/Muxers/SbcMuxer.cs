@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Model.Features.Muxers;
-using Emby.Ffmpeg.Model.Features.Base;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -22,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// new() gives null: only the audio default is set.
         /// </summary>
         private static readonly Emby.Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = new();
-        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = new Emby.Media.Model.Enums.AudioMediaTypes?(Emby.Media.Model.Enums.AudioMediaTypes.Sbc);
+        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = new Emby.Media.Model.Enums.AudioMediaTypes?(Emby.Media.Model.Enums.AudioMediaTypes.sbc);
         private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = new();
 
         public static OptionDefCollection OptionDefinitions { get; }

@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Model.Features.Muxers;
-using Emby.Ffmpeg.Model.Features.Base;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -22,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// </summary>
         private static readonly Emby.Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = new();
         private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = new();
-        private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = new Emby.Media.Model.Enums.SubtitleMediaTypes?(Emby.Media.Model.Enums.SubtitleMediaTypes.Scc);
+        private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = new Emby.Media.Model.Enums.SubtitleMediaTypes?(Emby.Media.Model.Enums.SubtitleMediaTypes.Unknown);
 
         /// <summary>
         /// A static, empty set, shared by every instance of this muxer.

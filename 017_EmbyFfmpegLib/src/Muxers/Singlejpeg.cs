@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstDescription = "JPEG single image";
         private static readonly string[] ConstExtensions = new string[0];
         private const string ConstMimeType = "image/jpeg";
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.V_MJPEG;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.mjpeg;
         private static readonly AudioMediaTypes? ConstAudioCodec = null;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 

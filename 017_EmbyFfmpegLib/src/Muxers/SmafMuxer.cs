@@ -58,7 +58,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         ///         [Type: <see cref="Nullable{AudioMediaTypes}" />]
         ///     </para>
         /// </summary>
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.Adpcm_Yamaha;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.adpcm_yamaha;
 
         /// <summary>
         ///     The constant Subtitle Codec.

@@ -18,8 +18,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstDescription = "Loki SDL MJPEG";
         private static readonly string[] ConstExtensions = new string[0];
         private const string ConstMimeType = null;
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.V_MJPEG;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.A_PCM_S16LE;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.mjpeg;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16le;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         /// <summary>

@@ -21,13 +21,13 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// Both options below share this flag, which marks them as encoding parameters.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "svcd";
         private const string ConstDescription = "MPEG-2 PS (SVCD)";
         private static readonly string[] ConstExtensions = { "vob" };
         private const string ConstMimeType = "video/mpeg";
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.MPEG2VIDEO;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.MP2;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.mpeg2video;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.mp2;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public SvcdMuxer() : base(
@@ -45,8 +45,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
 
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDefInt(key: "muxrate" , description: "" , defaultValue: (int)0 , flags: ConstFlags1 , minValue: (int)0, maxValue: null),
-            new OptionDefInt(key: "preload" , description: "Initial demux-decode delay in microseconds." , defaultValue: (int)500000 , flags: ConstFlags1 , minValue: (int)0, maxValue: (int)2147483647)
+            new OptionDefInt(key: "muxrate" , description: "" , defaultValue: (int)0 , flags: ConstFlags1 , min: (int)0, max: null),
+            new OptionDefInt(key: "preload" , description: "Initial demux-decode delay in microseconds." , defaultValue: (int)500000 , flags: ConstFlags1 , min: (int)0, max: (int)2147483647)
         };
         [DefaultValue((int)0)]
         [Description("The muxrate")]

@@ -21,8 +21,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstDescription = "SWF (ShockWave Flash)";
         private static readonly string[] ConstExtensions = { "swf" };
         private const string ConstMimeType = "application/x-shockwave-flash";
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.FLV1;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.MP3;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.flv1;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.mp3;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public SwfMuxer() : base(

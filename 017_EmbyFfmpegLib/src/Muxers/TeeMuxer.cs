@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
     [Serializable]
     public sealed class TeeMuxer : MuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "tee";
         private const string ConstDescription = "Multiple muxer tee";
         /// <summary>
@@ -46,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDefBool(key: "use_fifo" , description: "Use fifo pseudo-muxer to separate actual muxers from encoder" , defaultValue: false , defaultValueString: "False" , flags: ConstFlags1),
+            new OptionDefBool(key: "use_fifo" , description: "Use fifo pseudo-muxer to separate actual muxers from encoder" , defaultValue: false , defaultValueText: "False" , flags: ConstFlags1),
             new OptionDefString(key: "fifo_options" , description: "fifo pseudo-muxer options" , defaultValue: null , flags: ConstFlags1)
         };
         [DefaultValue(false)]

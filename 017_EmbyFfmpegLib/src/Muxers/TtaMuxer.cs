@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private static readonly string[] ConstExtensions = { "tta" };
         private const string ConstMimeType = "audio/x-tta";
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.TTA;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.tta;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public TtaMuxer() : base(

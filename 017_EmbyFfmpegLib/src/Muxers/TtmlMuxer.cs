@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstMimeType = "text/ttml";
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
         private static readonly AudioMediaTypes? ConstAudioCodec = null;
-        private static readonly SubtitleMediaTypes? ConstSubtitleCodec = SubtitleMediaTypes.TTML;
+        private static readonly SubtitleMediaTypes? ConstSubtitleCodec = SubtitleMediaTypes.ttml;
 
         public TtmlMuxer() : base(
             key: ConstKey,

@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 using Emby.Ffmpeg.Common;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Families;
 using Emby.Ffmpeg.Model.Features.Muxers;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -255,7 +254,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// The default streams are H.264 video and AMR-NB audio.
         /// </summary>
         private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.h264;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.Amr_NB;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.amr_nb;
         /// <summary>
         /// No default subtitle codec is set, hence null.
         /// </summary>

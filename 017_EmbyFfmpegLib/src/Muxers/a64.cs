@@ -16,7 +16,7 @@ public sealed class a64 : MuxerBase
     /// </summary>
     private static readonly string[] ConstExtensions = { "a64", "A64" };
 
-    private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.A64_MULTI;
+    private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.a64_multi;
     /// <summary>
     /// Video only: no audio or subtitle codec is set as a default.
     /// </summary>

@@ -16,7 +16,7 @@ public sealed class ac3 : MuxerBase
     /// Audio only: AC3 is the sole default codec, and the video and subtitle defaults are null.
     /// </summary>
     private static readonly VideoMediaTypes? ConstVideoCodec = null;
-    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.AC3;
+    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.ac3;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
     /// <summary>

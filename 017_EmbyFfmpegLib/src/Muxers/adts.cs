@@ -18,7 +18,7 @@ public sealed class adts : MuxerBase
     private const AvOptionFlags ConstFlags = AvOptionFlags.Encoding;
 
     private static readonly VideoMediaTypes? ConstVideoCodec = null;
-    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.AAC;
+    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.aac;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
     public static Model.Options.Collections.OptionDefCollection OptionDefinitions { get; }
@@ -28,9 +28,9 @@ public sealed class adts : MuxerBase
         var optionDefCollection =
             new OptionDefCollection
             {
-                new OptionDefBool(name: "write_id3v2", description: "Enable ID3v2 tag writing", optionDefaultValue: false, displayDefaultValue: "False", ConstFlags),
-                new OptionDefBool(name: "write_apetag", description: "Enable APE tag writing", optionDefaultValue: false, displayDefaultValue: "False", ConstFlags),
-                new OptionDefBool(name: "write_mpeg2", description: "Set MPEG version to MPEG-2", optionDefaultValue: false, displayDefaultValue: "False", ConstFlags),
+                new OptionDefBool(key: "write_id3v2", description: "Enable ID3v2 tag writing", defaultValue: false, defaultValueText: "False", ConstFlags),
+                new OptionDefBool(key: "write_apetag", description: "Enable APE tag writing", defaultValue: false, defaultValueText: "False", ConstFlags),
+                new OptionDefBool(key: "write_mpeg2", description: "Set MPEG version to MPEG-2", defaultValue: false, defaultValueText: "False", ConstFlags),
             };
 
         OptionDefinitions = optionDefCollection;

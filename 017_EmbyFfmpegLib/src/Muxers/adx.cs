@@ -16,7 +16,7 @@ public sealed class adx : MuxerBase
     private static readonly string[] ConstExtensions = { "adx" };
 
     private static readonly VideoMediaTypes? ConstVideoCodec = null;
-    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.ADPCM_ADX;
+    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.adpcm_adx;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
     /// <summary>

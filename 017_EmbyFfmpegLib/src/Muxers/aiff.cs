@@ -11,8 +11,8 @@ public sealed class aiff : MuxerBase
     private const string ConstDescription = "Audio IFF";
     private static readonly string[] ConstExtensions = { "aif", "aiff", "afc", "aifc" };
     private const string ConstMimeType = "audio/aiff";
-    private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.PNG;
-    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_S16BE;
+    private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.png;
+    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16be;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = default;
 
     #region Constructors

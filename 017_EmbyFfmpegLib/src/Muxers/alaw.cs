@@ -7,7 +7,7 @@ public sealed class alaw : MuxerBase
     private const string ConstDescription = "PCM A-law";
     private static readonly string[] ConstExtensions = { "al" };
     private static readonly VideoMediaTypes? ConstVideoCodec = default;
-    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_ALAW;
+    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_alaw;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = default;
     /// <summary>
     /// default makes the MIME type null. Only an audio codec, PCM A-law, has a default.

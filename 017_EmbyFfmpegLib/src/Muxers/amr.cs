@@ -12,7 +12,7 @@ public sealed class amr : MuxerBase
     /// </summary>
     private const string ConstMimeType = "audio/amr";
     private static readonly VideoMediaTypes? ConstVideoCodec = default;
-    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.AMR_NB;
+    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.amr_nb;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = default;
 
     #region Constructors

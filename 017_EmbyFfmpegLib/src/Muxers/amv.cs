@@ -11,8 +11,8 @@ public sealed class amv : MuxerBase
     /// Both a video default (AMV video) and an audio default (IMA AMV ADPCM) are set, but no
     /// subtitle codec is.
     /// </summary>
-    private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.AMV_Video;
-    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.ADPCM_IMA_AMV;
+    private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.amv;
+    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.adpcm_ima_amv;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = default;
 
     #region Constructors

@@ -13,7 +13,7 @@ public sealed class apng : MuxerBase
     /// </summary>
     private static readonly string[] ConstExtensions = { ConstKey };
     private const string ConstMimeType = "image/png";
-    private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.APNG;
+    private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.apng;
     private static readonly AudioMediaTypes? ConstAudioCodec = default;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = default;
 

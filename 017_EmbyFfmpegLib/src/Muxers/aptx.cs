@@ -7,7 +7,7 @@ public sealed class aptx : MuxerBase
     private const string ConstDescription = "raw aptX (Audio Processing Technology for Bluetooth)";
     private static readonly string[] ConstExtensions = { "aptx" };
     private static readonly VideoMediaTypes? ConstVideoCodec = default;
-    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.APTX;
+    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.aptx;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = default;
     /// <summary>
     /// Only the aptX audio codec has a default. The MIME type is null, and no video or subtitle

@@ -10,7 +10,7 @@ public sealed class aptx_hd : MuxerBase
     /// </summary>
     private static readonly string[] ConstExtensions = { "aptxhd" };
     private static readonly VideoMediaTypes? ConstVideoCodec = default;
-    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.APTX_HD;
+    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.aptx_hd;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = default;
     private const string ConstMimeType = default;
 

@@ -11,7 +11,7 @@ public sealed class argo_cvg : MuxerBase
     /// <summary>
     /// ADPCM_PSX is the only default codec, and the MIME type is null.
     /// </summary>
-    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.ADPCM_PSX;
+    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.adpcm_psx;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = default;
     private const string ConstMimeType = default;
 

@@ -11,8 +11,8 @@ public sealed class asf : MuxerBase
     /// </summary>
     private static readonly string[] ConstExtensions = { ConstKey, "wmv", "wma" };
     private const string ConstMimeType = "video/x-ms-asf";
-    private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.MSMPEG4V3;
-    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.WMAV2;
+    private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.msmpeg4v3;
+    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.wmav2;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = default;
 
     #region Constructors

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// Every option of this muxer carries this flag, which marks it as an encoding (muxing)
         /// parameter rather than a decoding one.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         /// <summary>
         /// The key matches none of the extensions, so it cannot be derived from a file name.
         /// </summary>

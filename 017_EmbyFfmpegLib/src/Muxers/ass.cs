@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
     [System.Serializable]
     public sealed class ass : MuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "ass";
         private const string ConstDescription = "SSA (SubStation Alpha) subtitle";
         /// <summary>

@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
     [System.Serializable]
     public sealed class ast : MuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "ast";
         private const string ConstDescription = "AST (Audio Stream)";
         private static readonly string[] ConstExtensions = new[] { ConstKey };

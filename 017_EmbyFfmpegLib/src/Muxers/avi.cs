@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// Shared by all three options below, marking each as an encoding (muxing) parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "avi";
         private const string ConstDescription = "AVI (Audio Video Interleaved)";
         /// <summary>

@@ -27,19 +27,19 @@ namespace Emby.Ffmpeg.Lib.Muxers
         {
             new OptionDefInt(nameof(silence_threshold), "threshold for detecting silence",
                 -1, Encoding,
-                MinValue: -1,
-                MaxValue: 32767),
+                min: -1,
+                max: 32767),
 
             new OptionDefInt(nameof(algorithm), "version of the fingerprint algorithm",
                 1, Encoding,
-                MinValue: 0,
-                MaxValue: int.MaxValue),
+                min: 0,
+                max: int.MaxValue),
 
             new OptionDefEnum(nameof(fp_format), "fingerprint format to write",
                 (int)fp_formatEnum.base64,
                 Encoding,
-                MinValue: (int)fp_formatEnum.raw,
-                MaxValue: (int)fp_formatEnum.base64, null,
+                min: (int)fp_formatEnum.raw,
+                max: (int)fp_formatEnum.base64, null,
                 new EnumValueCollection()
                 {
                     { (int)fp_formatEnum.raw, "raw", "binary raw fingerprint" , Encoding },

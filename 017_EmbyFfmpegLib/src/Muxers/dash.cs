@@ -99,7 +99,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// This flag is applied to every option and to every enum and flag value in
         /// OptionDefinitions, so changing it changes all of them at once.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 
         /// <summary>
         /// The key is also the name of the first mpd_profile flag in OptionDefinitions. Renaming it
@@ -118,10 +118,10 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstMimeType = null;
 
         private static readonly VideoMediaTypes?
-            ConstVideoCodec = VideoMediaTypes.MPEG4;
+            ConstVideoCodec = VideoMediaTypes.mpeg4;
 
         private static readonly AudioMediaTypes?
-            ConstAudioCodec = AudioMediaTypes.MP3;
+            ConstAudioCodec = AudioMediaTypes.mp3;
 
         /// <summary>
         /// There is no default subtitle codec; the base receives null for it, just as it does for

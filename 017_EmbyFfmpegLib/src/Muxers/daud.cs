@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// Only audio gets a default, 24-bit D-Cinema PCM; video and subtitle stay null.
         /// </summary>
-        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Emby.Media.Model.Enums.AudioMediaTypes.Pcm_S24Daud;
+        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Emby.Media.Model.Enums.AudioMediaTypes.pcm_s24daud;
         private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// Only a video default is set; audio and subtitle are null because this is a raw video
         /// stream.
         /// </summary>
-        private static readonly Emby.Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Emby.Media.Model.Enums.VideoMediaTypes.Dirac;
+        private static readonly Emby.Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Emby.Media.Model.Enums.VideoMediaTypes.dirac;
         private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = null;
         private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = null;
 

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// Only a video default is set; audio and subtitle are null for this raw video stream.
         /// </summary>
-        private static readonly Emby.Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Emby.Media.Model.Enums.VideoMediaTypes.Dnxhd;
+        private static readonly Emby.Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Emby.Media.Model.Enums.VideoMediaTypes.dnxhd;
         private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = null;
         private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = null;
 

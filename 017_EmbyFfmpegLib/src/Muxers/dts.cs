@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// Only an audio default is set; video and subtitle stay null.
         /// </summary>
-        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Emby.Media.Model.Enums.AudioMediaTypes.Dts;
+        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Emby.Media.Model.Enums.AudioMediaTypes.dts;
         private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         /// <summary>

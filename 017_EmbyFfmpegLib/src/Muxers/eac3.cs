@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// Only an audio default is set, E-AC-3; video and subtitle stay null.
         /// </summary>
-        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Emby.Media.Model.Enums.AudioMediaTypes.Eac3;
+        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Emby.Media.Model.Enums.AudioMediaTypes.eac3;
         private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// The default audio codec is 32-bit big-endian float PCM, matching the "be" suffix of the
         /// key; f32le differs only in byte order.
         /// </summary>
-        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Emby.Media.Model.Enums.AudioMediaTypes.Pcm_F32Be;
+        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Emby.Media.Model.Enums.AudioMediaTypes.pcm_f32be;
         private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         /// <summary>

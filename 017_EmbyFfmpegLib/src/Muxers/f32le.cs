@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// The default audio codec is 32-bit little-endian float PCM, matching the "le" suffix of
         /// the key; f32be differs only in byte order.
         /// </summary>
-        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Emby.Media.Model.Enums.AudioMediaTypes.Pcm_F32Le;
+        private static readonly Emby.Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Emby.Media.Model.Enums.AudioMediaTypes.pcm_f32le;
         private static readonly Emby.Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
             : base (
                 key: ConstKey, description:ConstDescription, extensions:ConstExtensions, mimeType:ConstMimeType,
                 videoCodec: ConstVideoCodec, audioCodec: ConstAudioCodec, subtitleCodec: ConstSubtitleCodec,
-                options: OptionDefinitions)
+                optionDefinitions: OptionDefinitions)
         { }
 
 
@@ -100,7 +100,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 
 
         // ReSharper disable FieldCanBeMadeReadOnly.Local
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Generic_Encode_Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         /// <summary>
         /// The properties above index Options by string literals, while OptionDefinitions takes its
         /// keys from nameof. Renaming a property changes its definition key but not its indexer
@@ -146,13 +146,13 @@ namespace Emby.Ffmpeg.Lib.Muxers
 		    new OptionDefString(key: nameof(fifo_format), description:"Target muxer", flags: ConstFlags1),
 		    new OptionDefInt(key: nameof(queue_size), description:"Size of fifo queue", defaultValue: 60, flags: ConstFlags1, min: 1),
 		    new OptionDefString(key: nameof(format_opts), description:"Options to be passed to underlying muxer", flags: ConstFlags1),
-		    new OptionDefBool(key: nameof(drop_pkts_on_overflow), description:"Drop packets on fifo queue overflow not to block encoder", defaultValue: false, defaultValueOfficial:"False", flags: ConstFlags1),
-		    new OptionDefBool(key: nameof(restart_with_keyframe), description:"Wait for keyframe when restarting output", defaultValue: false, defaultValueOfficial:"False", flags: ConstFlags1),
-		    new OptionDefBool(key: nameof(attempt_recovery), description:"Attempt recovery in case of failure", defaultValue: false, defaultValueOfficial:"False", flags: ConstFlags1),
+		    new OptionDefBool(key: nameof(drop_pkts_on_overflow), description:"Drop packets on fifo queue overflow not to block encoder", defaultValue: false, defaultValueText:"False", flags: ConstFlags1),
+		    new OptionDefBool(key: nameof(restart_with_keyframe), description:"Wait for keyframe when restarting output", defaultValue: false, defaultValueText:"False", flags: ConstFlags1),
+		    new OptionDefBool(key: nameof(attempt_recovery), description:"Attempt recovery in case of failure", defaultValue: false, defaultValueText:"False", flags: ConstFlags1),
 		    new OptionDefInt(key: nameof(max_recovery_attempts), description:"Maximal number of recovery attempts", defaultValue: 0, flags: ConstFlags1, min: 0),
 		    new OptionDefDuration(key: nameof(recovery_wait_time), description:"Waiting time between recovery attempts", defaultValue: 5, flags: ConstFlags1),
-		    new OptionDefBool(key: nameof(recovery_wait_streamtime), description:"Use stream time instead of real time while waiting for recovery", defaultValue: false, defaultValueOfficial:"False", flags: ConstFlags1),
-		    new OptionDefBool(key: nameof(recover_any_error), description:"Attempt recovery regardless of type of the error", defaultValue: false, defaultValueOfficial:"False", flags: ConstFlags1),
+		    new OptionDefBool(key: nameof(recovery_wait_streamtime), description:"Use stream time instead of real time while waiting for recovery", defaultValue: false, defaultValueText:"False", flags: ConstFlags1),
+		    new OptionDefBool(key: nameof(recover_any_error), description:"Attempt recovery regardless of type of the error", defaultValue: false, defaultValueText:"False", flags: ConstFlags1),
 		    new OptionDefDuration(key: nameof(timeshift), description:"Delay fifo output", defaultValue: 0, flags: ConstFlags1),
         };
 

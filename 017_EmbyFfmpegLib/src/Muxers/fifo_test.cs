@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
             : base (
                 key: ConstKey, description:ConstDescription, extensions:ConstExtensions, mimeType:ConstMimeType,
                 videoCodec: ConstVideoCodec, audioCodec: ConstAudioCodec, subtitleCodec: ConstSubtitleCodec,
-                options: OptionDefinitions)
+                optionDefinitions: OptionDefinitions)
         { }
 
 
@@ -46,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 
 
         // ReSharper disable FieldCanBeMadeReadOnly.Local
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Generic_Encode_Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         /// <summary>
         /// Defaults appear twice, in each property's DefaultValue attribute and in
         /// OptionDefinitions, so change both together. print_deinit_summary is the only default
@@ -73,7 +73,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 		{
 		    new OptionDefInt(key: nameof(write_header_ret), description:"write_header() return value", defaultValue: 0, flags: ConstFlags1),
 		    new OptionDefInt(key: nameof(write_trailer_ret), description:"write_trailer() return value", defaultValue: 0, flags: ConstFlags1),
-		    new OptionDefBool(key: nameof(print_deinit_summary), description:"print summary when deinitializing muxer", defaultValue: true, defaultValueOfficial:"True", flags: ConstFlags1),
+		    new OptionDefBool(key: nameof(print_deinit_summary), description:"print summary when deinitializing muxer", defaultValue: true, defaultValueText:"True", flags: ConstFlags1),
         };
 
 

@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
             : base (
                 key: ConstKey, description:ConstDescription, extensions:ConstExtensions, mimeType:ConstMimeType,
                 videoCodec: ConstVideoCodec, audioCodec: ConstAudioCodec, subtitleCodec: ConstSubtitleCodec,
-                options: OptionDefinitions)
+                optionDefinitions: OptionDefinitions)
         { }
 
 

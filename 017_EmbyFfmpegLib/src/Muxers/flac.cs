@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
             : base (
                 key: ConstKey, description:ConstDescription, extensions:ConstExtensions, mimeType:ConstMimeType,
                 videoCodec: ConstVideoCodec, audioCodec: ConstAudioCodec, subtitleCodec: ConstSubtitleCodec,
-                options: OptionDefinitions)
+                optionDefinitions: OptionDefinitions)
         { }
 
 
@@ -32,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 
 
         // ReSharper disable FieldCanBeMadeReadOnly.Local
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Generic_Encode_Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         /// <summary>
         /// The write_header property's DefaultValue(true) and the definition's defaultValue true
         /// with defaultValueOfficial "True" must change together.
@@ -52,7 +52,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// A PNG video default lets the FLAC file carry a picture stream, such as cover art, beside
         /// the audio.
         /// </summary>
-        private static readonly Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Media.Model.Enums.VideoMediaTypes.PNG;
+        private static readonly Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Media.Model.Enums.VideoMediaTypes.png;
         private static readonly Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Media.Model.Enums.AudioMediaTypes.flac;
         private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = null;
         // ReSharper restore FieldCanBeMadeReadOnly.Local
@@ -60,7 +60,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
 		{
-		    new OptionDefBool(key: nameof(write_header), description:"Write the file header", defaultValue: true, defaultValueOfficial:"True", flags: ConstFlags1),
+		    new OptionDefBool(key: nameof(write_header), description:"Write the file header", defaultValue: true, defaultValueText:"True", flags: ConstFlags1),
         };
 
 

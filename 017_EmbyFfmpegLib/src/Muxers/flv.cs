@@ -47,15 +47,15 @@ namespace Emby.Ffmpeg.Lib.Muxers
 		}
 
 
-		const AvOptionFlags ConstFlags1 = AvOptionFlags.Flag1;
+		const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 		const string ConstKey = "flv";
 		const string ConstDescription = "FLV (Flash Video)";
 		static readonly string[] ConstExtensions = {
 			"flv"
 		};
 		const string ConstMimeType = "video/x-flv";
-		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.FLV1;
-		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.MP3;
+		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.flv1;
+		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.mp3;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 		/// <summary>
@@ -66,13 +66,13 @@ namespace Emby.Ffmpeg.Lib.Muxers
 		{
 			OptionDefCollection optionDefinitions = new OptionDefCollection
 			{
-				new OptionDefFlags(nameof(flvflags), "FLV muxer flags", default, AvOptionFlags.Flag1, new FlagValueCollection
+				new OptionDefFlags(nameof(flvflags), "FLV muxer flags", default, AvOptionFlags.Encoding, new FlagValueCollection
 				{
-					{ "aac_seq_header_detect", "Put AAC sequence header based on stream data", AvOptionFlags.Flag1 },
-					{ "no_sequence_end", "disable sequence end for FLV", AvOptionFlags.Flag1 },
-					{ "no_metadata", "disable metadata for FLV", AvOptionFlags.Flag1 },
-					{ "no_duration_filesize", "disable duration and filesize zero value metadata for FLV", AvOptionFlags.Flag1 },
-					{ "add_keyframe_index", "Add keyframe index metadata", AvOptionFlags.Flag1 },
+					{ "aac_seq_header_detect", "Put AAC sequence header based on stream data", AvOptionFlags.Encoding },
+					{ "no_sequence_end", "disable sequence end for FLV", AvOptionFlags.Encoding },
+					{ "no_metadata", "disable metadata for FLV", AvOptionFlags.Encoding },
+					{ "no_duration_filesize", "disable duration and filesize zero value metadata for FLV", AvOptionFlags.Encoding },
+					{ "add_keyframe_index", "Add keyframe index metadata", AvOptionFlags.Encoding },
 				}),
 			};
 			OptionDefinitions = optionDefinitions;

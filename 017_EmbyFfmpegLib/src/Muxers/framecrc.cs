@@ -29,8 +29,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
 		static readonly string[] ConstExtensions = {
 		};
 		const string ConstMimeType = null;
-		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.RAWVIDEO;
-		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_S16LE;
+		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.rawvideo;
+		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16le;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 		public framecrc() :

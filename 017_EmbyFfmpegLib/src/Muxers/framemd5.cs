@@ -22,14 +22,14 @@ namespace Emby.Ffmpeg.Lib.Muxers
 		public static OptionDefCollection OptionDefinitions { get; }
 
 
-		const AvOptionFlags ConstFlags1 = AvOptionFlags.Flag1;
+		const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 		const string ConstKey = "framemd5";
 		const string ConstDescription = "Per-frame MD5 testing";
 		static readonly string[] ConstExtensions = {
 		};
 		const string ConstMimeType = null;
-		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.RAWVIDEO;
-		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_S16LE;
+		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.rawvideo;
+		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16le;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 		/// <summary>
@@ -41,8 +41,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			// format_version defaults to 2 and accepts only 1 or 2. hash has no default value.
 			OptionDefCollection optionDefinitions = new OptionDefCollection
 			{
-				new OptionDefString(nameof(hash), "set hash to use", default, AvOptionFlags.Flag1),
-				new OptionDefInt(nameof(format_version), "file format version", 2, AvOptionFlags.Flag1, 1, 2),
+				new OptionDefString(nameof(hash), "set hash to use", default, AvOptionFlags.Encoding),
+				new OptionDefInt(nameof(format_version), "file format version", 2, AvOptionFlags.Encoding, 1, 2),
 			};
 			OptionDefinitions = optionDefinitions;
 		}

@@ -31,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 		};
 		const string ConstMimeType = "audio/G722";
 		static readonly VideoMediaTypes? ConstVideoCodec = null;
-		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.ADPCM_G722;
+		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.adpcm_g722;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 		public g722() :

@@ -32,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 		};
 		const string ConstMimeType = "audio/g723";
 		static readonly VideoMediaTypes? ConstVideoCodec = null;
-		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.G723_1;
+		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.g723_1;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 		public g723_1() :

@@ -30,7 +30,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 		};
 		const string ConstMimeType = null;
 		static readonly VideoMediaTypes? ConstVideoCodec = null;
-		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.ADPCM_G726LE;
+		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.adpcm_g726le;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 		public g726le() :

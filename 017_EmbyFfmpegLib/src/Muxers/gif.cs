@@ -21,14 +21,14 @@ namespace Emby.Ffmpeg.Lib.Muxers
 		public static OptionDefCollection OptionDefinitions { get; }
 
 
-		const AvOptionFlags ConstFlags1 = AvOptionFlags.Flag1;
+		const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 		const string ConstKey = "gif";
 		const string ConstDescription = "CompuServe Graphics Interchange Format (GIF)";
 		static readonly string[] ConstExtensions = {
 			"gif"
 		};
 		const string ConstMimeType = "image/gif";
-		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.GIF;
+		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.gif;
 		static readonly AudioMediaTypes? ConstAudioCodec = null;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
@@ -37,8 +37,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			// loop and final_delay both accept values from -1 to 65535.
 			OptionDefCollection optionDefinitions = new OptionDefCollection
 			{
-				new OptionDefInt(nameof(loop), "Number of times to loop the output: -1 - no loop, 0 - infinite loop", 0, AvOptionFlags.Flag1, -1, 65535),
-				new OptionDefInt(nameof(final_delay), "Force delay (in centiseconds) after the last frame", -1, AvOptionFlags.Flag1, -1, 65535),
+				new OptionDefInt(nameof(loop), "Number of times to loop the output: -1 - no loop, 0 - infinite loop", 0, AvOptionFlags.Encoding, -1, 65535),
+				new OptionDefInt(nameof(final_delay), "Force delay (in centiseconds) after the last frame", -1, AvOptionFlags.Encoding, -1, 65535),
 			};
 			OptionDefinitions = optionDefinitions;
 		}

@@ -31,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 		};
 		const string ConstMimeType = "audio/x-gsm";
 		static readonly VideoMediaTypes? ConstVideoCodec = null;
-		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.GSM;
+		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.gsm;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 		public gsm() :

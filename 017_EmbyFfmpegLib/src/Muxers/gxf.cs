@@ -30,8 +30,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			"gxf"
 		};
 		const string ConstMimeType = null;
-		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.MPEG2VIDEO;
-		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_S16LE;
+		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.mpeg2video;
+		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16le;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 		public gxf() :

@@ -30,7 +30,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			"h261"
 		};
 		const string ConstMimeType = "video/x-h261";
-		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.H261;
+		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.h261;
 		static readonly AudioMediaTypes? ConstAudioCodec = null;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 

@@ -30,7 +30,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			"h263"
 		};
 		const string ConstMimeType = "video/x-h263";
-		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.H263;
+		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.h263;
 		static readonly AudioMediaTypes? ConstAudioCodec = null;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 

@@ -31,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			"264"
 		};
 		const string ConstMimeType = null;
-		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.H264;
+		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.h264;
 		static readonly AudioMediaTypes? ConstAudioCodec = null;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 

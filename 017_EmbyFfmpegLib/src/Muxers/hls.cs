@@ -26,7 +26,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// The option flags.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 
         /// <summary>
         /// Static LookUp Definition Method.
@@ -832,17 +832,17 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// The default video codec(s) for hls
         /// </summary>
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.H264;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.h264;
 
         /// <summary>
         /// The default audio codec(s) for hls
         /// </summary>
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.AAC;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.aac;
 
         /// <summary>
         /// The default subtitle codec(s) for hls
         /// </summary>
-        private static readonly SubtitleMediaTypes? ConstSubtitleCodec = SubtitleMediaTypes.Webvtt;
+        private static readonly SubtitleMediaTypes? ConstSubtitleCodec = SubtitleMediaTypes.webvtt;
         
         /// <summary>
         /// The values must match the hls_segment_type choices in OptionDefinitions (mpegts 0, fmp4

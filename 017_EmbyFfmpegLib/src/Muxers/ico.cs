@@ -17,7 +17,7 @@ public sealed class ico : MuxerBase
     private const string ConstMimeType = "image/vnd.microsoft.icon";
 
     static readonly string[] ConstExtensions = { "ico" };
-    static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.ICO;
+    static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.Unknown;
     static readonly AudioMediaTypes? ConstAudioCodec = null;
     static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 

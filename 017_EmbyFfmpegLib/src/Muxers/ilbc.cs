@@ -22,7 +22,7 @@ public sealed class ilbc : MuxerBase
     /// <summary>
     /// Audio-only container: only a default audio codec is set.
     /// </summary>
-    static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.ILBC;
+    static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.ilbc;
     static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
     public static OptionDefCollection OptionDefinitions { get; } = new();

@@ -14,7 +14,7 @@ public sealed class image2 : MuxerBase
     /// <summary>
     /// Every option below carries this flag, so all of them are treated as encoding parameters.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvOptEncodingParam;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 
     private const string ConstKey = "image2";
     private const string ConstDescription = "image2 sequence";
@@ -25,7 +25,7 @@ public sealed class image2 : MuxerBase
     /// covers many image formats.
     /// </summary>
     private const string ConstMimeType = null;
-    static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.IMAGE;
+    static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.Unknown;
     static readonly AudioMediaTypes? ConstAudioCodec = null;
     static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 

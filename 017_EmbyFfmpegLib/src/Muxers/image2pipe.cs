@@ -19,7 +19,7 @@ public sealed class image2pipe : MuxerBase
     /// picked by key.
     /// </summary>
     static readonly string[] ConstExtensions = new string[] { };
-    static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.IMAGE;
+    static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.Unknown;
     static readonly AudioMediaTypes? ConstAudioCodec = null;
     static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 

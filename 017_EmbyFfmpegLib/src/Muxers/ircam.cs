@@ -57,7 +57,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// Audio is the only stream given a default codec; video and subtitle stay null.
         /// </summary>
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_S16LE;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16le;
 
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// VP8 is the only default codec. Audio and subtitle stay null, so those stream kinds get
         /// no default.
         /// </summary>
-        private static readonly Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Media.Model.Enums.VideoMediaTypes.VP8;
+        private static readonly Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Media.Model.Enums.VideoMediaTypes.vp8;
         private static readonly Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = null;
         private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = null;
 

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// This is a subtitle-only format. Video and audio defaults are null, and JACOSUB is the
         /// single default codec.
         /// </summary>
-        private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = Media.Model.Enums.SubtitleMediaTypes.JACOSUB;
+        private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = Media.Model.Enums.SubtitleMediaTypes.jacosub;
 
         public jacosub() : base(ConstKey, ConstDescription, ConstExtensions, ConstMimeType, ConstVideoCodec, ConstAudioCodec, ConstSubtitleCodec, OptionDefinitions)
         {

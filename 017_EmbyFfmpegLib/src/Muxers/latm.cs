@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private static readonly string[] ConstExtensions = new[] {@"latm", @"loas"};
         private const string ConstMimeType = @"audio/MP4A-LATM";
         private static readonly Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = null;
-        private static readonly Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Media.Model.Enums.AudioMediaTypes.AAC;
+        private static readonly Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Media.Model.Enums.AudioMediaTypes.aac;
         private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public latm() : base(ConstKey, ConstDescription, ConstExtensions, ConstMimeType, ConstVideoCodec, ConstAudioCodec, ConstSubtitleCodec, OptionDefinitions)

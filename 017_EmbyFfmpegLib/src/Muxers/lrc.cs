@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// Lyrics go out through the subtitle path with SUBRIP as the default codec. Video and
         /// audio defaults stay null, and no MIME type is set.
         /// </summary>
-        private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = Media.Model.Enums.SubtitleMediaTypes.SUBRIP;
+        private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = Media.Model.Enums.SubtitleMediaTypes.subrip;
 
         public lrc() : base(ConstKey, ConstDescription, ConstExtensions, ConstMimeType, ConstVideoCodec, ConstAudioCodec, ConstSubtitleCodec, OptionDefinitions)
         {

@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// This is raw MPEG4 video only, with no audio or subtitle default and no MIME type.
         /// </summary>
-        private static readonly Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Media.Model.Enums.VideoMediaTypes.MPEG4;
+        private static readonly Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Media.Model.Enums.VideoMediaTypes.mpeg4;
         private static readonly Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = null;
         private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = null;
 

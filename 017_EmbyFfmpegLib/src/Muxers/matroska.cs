@@ -19,9 +19,9 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// The defaults are H264 video, VORBIS audio and ASS subtitles, one for each stream kind.
         /// </summary>
-        private static readonly Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Media.Model.Enums.VideoMediaTypes.H264;
-        private static readonly Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Media.Model.Enums.AudioMediaTypes.VORBIS;
-        private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = Media.Model.Enums.SubtitleMediaTypes.ASS;
+        private static readonly Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Media.Model.Enums.VideoMediaTypes.h264;
+        private static readonly Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = Media.Model.Enums.AudioMediaTypes.vorbis;
+        private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = Media.Model.Enums.SubtitleMediaTypes.ass;
 
         public matroska() : base(ConstKey, ConstDescription, ConstExtensions, ConstMimeType, ConstVideoCodec, ConstAudioCodec, ConstSubtitleCodec, OptionDefinitions)
         {

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstMimeType = @"text/x-microdvd";
         private static readonly Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = null;
         private static readonly Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = null;
-        private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = Media.Model.Enums.SubtitleMediaTypes.MICRODVD;
+        private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = Media.Model.Enums.SubtitleMediaTypes.microdvd;
 
         public microdvd() : base(ConstKey, ConstDescription, ConstExtensions, ConstMimeType, ConstVideoCodec, ConstAudioCodec, ConstSubtitleCodec, OptionDefinitions)
         {

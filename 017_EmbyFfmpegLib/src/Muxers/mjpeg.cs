@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// MJPEG is the only default codec, and the audio and subtitle defaults are null.
         /// </summary>
-        private static readonly Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Media.Model.Enums.VideoMediaTypes.MJPEG;
+        private static readonly Media.Model.Enums.VideoMediaTypes? ConstVideoCodec = Media.Model.Enums.VideoMediaTypes.mjpeg;
         private static readonly Media.Model.Enums.AudioMediaTypes? ConstAudioCodec = null;
         private static readonly Media.Model.Enums.SubtitleMediaTypes? ConstSubtitleCodec = null;
 

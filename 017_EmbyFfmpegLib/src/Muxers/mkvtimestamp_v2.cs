@@ -47,7 +47,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         ///         [Type: <see cref="Nullable{VideoMediaTypes}" />]
         ///     </para>
         /// </summary>
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.RawVideo;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.rawvideo;
 
         /// <summary>
         ///     The constant Audio Codec.

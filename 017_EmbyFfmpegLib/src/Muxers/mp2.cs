@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// audio gets one.
         /// </summary>
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.MP2;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.mp2;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public mp2() : base(ConstKey,

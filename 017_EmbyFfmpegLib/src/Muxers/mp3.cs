@@ -32,8 +32,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// Unlike mp2, this muxer has a default video codec, PNG, alongside MP3 audio.
         /// </summary>
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.PNG;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.MP3;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.png;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.mp3;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public mp3() : base(ConstKey,

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// Every option in this muxer carries this one flag, marking it as an encoding-side
         /// parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 
         /// <summary>
         /// This key is the muxer name and equals the class name.
@@ -33,8 +33,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// The default codecs are nullable because a muxer may have no default for a given media
         /// type.
         /// </summary>
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.H264;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.Aac;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.h264;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.aac;
         /// <summary>
         /// Null here means this container has no default subtitle codec.
         /// </summary>

@@ -27,8 +27,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstDescription = "MPEG-TS (MPEG-2 Transport Stream)";
         private static readonly string[] ConstExtensions = new[] { "ts", "m2t", "m2ts", "mts" };
         private const string ConstMimeType = "video/MP2T";
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.MPEG2;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.MP2;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.mpeg2video;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.mp2;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public mpegts() : base(ConstKey, ConstDescription, ConstExtensions, ConstMimeType, ConstVideoCodec, ConstAudioCodec, ConstSubtitleCodec, OptionDefinitions)

@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstDescription = "MIME multipart JPEG";
         private static readonly string[] ConstExtensions = new[] { "mjpg" };
         private const string ConstMimeType = "multipart/x-mixed-replace;boundary=ffmpeg";
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.MJPEG;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.mjpeg;
         /// <summary>
         /// This format carries no audio or subtitle stream.
         /// </summary>

@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// </summary>
         private const string ConstMimeType = null;
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_MULAW;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_mulaw;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public mulaw() : base(ConstKey, ConstDescription, ConstExtensions, ConstMimeType, ConstVideoCodec, ConstAudioCodec, ConstSubtitleCodec, OptionDefinitions)

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 	[Serializable]
 	public sealed class mxf : MuxerBase
 	{
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 		private const string ConstKey              = "mxf";
 		private const string ConstDescription      = "MXF (Material eXchange Format)";
 		private static readonly string[] ConstExtensions;
@@ -50,12 +50,12 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			// Default -1 is not a named member. The minimum of -1 keeps it legal, while the named
 			// values run 1 to 7.
 			int? defaultValue1 = -1;
-			const AvOptionFlags flags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+			const AvOptionFlags flags1 = AvOptionFlags.Encoding;
 			int? minimum1 = -1;
 			int? maximum1 = 7;
 			var valueCollection1 = new EnumValueCollection
 			{
-				{ 1, "bt601", "ITU-R BT.601 and BT.656, also SMPTE 125M (525 and 625 line interlaced)", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM },
+				{ 1, "bt601", "ITU-R BT.601 and BT.656, also SMPTE 125M (525 and 625 line interlaced)", AvOptionFlags.Encoding },
 				{ 2, "bt1358", "ITU-R BT.1358 and ITU-R BT.799-3, also SMPTE 293M (525 and 625 line progressive)", flags1 },
 				{ 3, "smpte347m", "SMPTE 347M (540 Mbps mappings)", flags1 },
 				{ 4, "smpte274m", "SMPTE 274M (1125 line)", flags1 },
@@ -68,7 +68,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			definitions.Add(new OptionDefEnum(key1, desc1, defaultValue1, flags1, minimum1, maximum1, objType1, values1));
 			// Here store_user_comments defaults to true. The DefaultValue on the
 			// store_user_comments property must stay in step with it.
-			optionDefCollection.Add(new OptionDefBool("store_user_comments", "", true, "True", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM));
+			optionDefCollection.Add(new OptionDefBool("store_user_comments", "", true, "True", AvOptionFlags.Encoding));
 			// The collection is published last, after both definitions are added.
 			OptionDefinitions = optionDefCollection;
 		}

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 	[Serializable]
 	public sealed class mxf_d10 : MuxerBase
 	{
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 		private const string ConstKey              = "mxf_d10";
 		private const string ConstDescription      = "MXF (Material eXchange Format) D-10 Mapping";
 		private static readonly string[] ConstExtensions;
@@ -42,7 +42,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			OptionDefCollection optionDefCollection = new OptionDefCollection();
 			// Added first, so it leads the collection. -1 is both the default and the minimum, and
 			// 8 is the highest count accepted.
-			optionDefCollection.Add(new OptionDefInt("d10_channelcount", "Force/set channelcount in generic sound essence descriptor", -1, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, -1, 8));
+			optionDefCollection.Add(new OptionDefInt("d10_channelcount", "Force/set channelcount in generic sound essence descriptor", -1, AvOptionFlags.Encoding, -1, 8));
 			// This is an alias of the same collection, so the enum definition is appended after
 			// d10_channelcount.
 			OptionDefCollection definitions = optionDefCollection;
@@ -50,12 +50,12 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			const string desc1 = "Force/set Signal Standard";
 			// -1 lies outside the named values 1 to 7 and is kept legal by the minimum of -1.
 			int? defaultValue1 = -1;
-			const AvOptionFlags flags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+			const AvOptionFlags flags1 = AvOptionFlags.Encoding;
 			int? minimum1 = -1;
 			int? maximum1 = 7;
 			var valueCollection1 = new EnumValueCollection
 			{
-				{ 1, "bt601", "ITU-R BT.601 and BT.656, also SMPTE 125M (525 and 625 line interlaced)", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM },
+				{ 1, "bt601", "ITU-R BT.601 and BT.656, also SMPTE 125M (525 and 625 line interlaced)", AvOptionFlags.Encoding },
 				{ 2, "bt1358", "ITU-R BT.1358 and ITU-R BT.799-3, also SMPTE 293M (525 and 625 line progressive)", flags1 },
 				{ 3, "smpte347m", "SMPTE 347M (540 Mbps mappings)", flags1 },
 				{ 4, "smpte274m", "SMPTE 274M (1125 line)", flags1 },
@@ -68,7 +68,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			definitions.Add(new OptionDefEnum(key1, desc1, defaultValue1, flags1, minimum1, maximum1, objType1, values1));
 			// Unlike mxf and mxf_opatom, D-10 defaults store_user_comments to false. The
 			// DefaultValue on the property must match.
-			optionDefCollection.Add(new OptionDefBool("store_user_comments", "", false, "False", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM));
+			optionDefCollection.Add(new OptionDefBool("store_user_comments", "", false, "False", AvOptionFlags.Encoding));
 			OptionDefinitions = optionDefCollection;
 		}
 		[SuppressMessage("ReSharper", "DocumentationNeeded")]

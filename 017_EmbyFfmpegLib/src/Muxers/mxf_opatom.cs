@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 	[Serializable]
 	public sealed class mxf_opatom : MuxerBase
 	{
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 		private const string ConstKey              = "mxf_opatom";
 		private const string ConstDescription      = "MXF (Material eXchange Format) Operational Pattern Atom";
 		private static readonly string[] ConstExtensions;
@@ -44,7 +44,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			OptionDefCollection optionDefCollection = new OptionDefCollection();
 			// Added first. The upper bound 2147483647 is int.MaxValue, and the default 25 must
 			// match the property's DefaultValue.
-			optionDefCollection.Add(new OptionDefRational("mxf_audio_edit_rate", "Audio edit rate for timecode", 25, AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM, 0, 2147483647));
+			optionDefCollection.Add(new OptionDefRational("mxf_audio_edit_rate", "Audio edit rate for timecode", 25, AvOptionFlags.Encoding, 0, 2147483647));
 			// This is the same collection under a second name, so signal_standard goes in after
 			// the edit rate.
 			OptionDefCollection definitions = optionDefCollection;
@@ -52,12 +52,12 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			const string desc1 = "Force/set Signal Standard";
 			// -1 sits below the named values 1 to 7 and stays legal through the minimum of -1.
 			int? defaultValue1 = -1;
-			const AvOptionFlags flags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+			const AvOptionFlags flags1 = AvOptionFlags.Encoding;
 			int? minimum1 = -1;
 			int? maximum1 = 7;
 			var valueCollection1 = new EnumValueCollection
 			{
-				{ 1, "bt601", "ITU-R BT.601 and BT.656, also SMPTE 125M (525 and 625 line interlaced)", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM },
+				{ 1, "bt601", "ITU-R BT.601 and BT.656, also SMPTE 125M (525 and 625 line interlaced)", AvOptionFlags.Encoding },
 				{ 2, "bt1358", "ITU-R BT.1358 and ITU-R BT.799-3, also SMPTE 293M (525 and 625 line progressive)", flags1 },
 				{ 3, "smpte347m", "SMPTE 347M (540 Mbps mappings)", flags1 },
 				{ 4, "smpte274m", "SMPTE 274M (1125 line)", flags1 },
@@ -69,7 +69,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			EnumValueCollection values1 = valueCollection1;
 			definitions.Add(new OptionDefEnum(key1, desc1, defaultValue1, flags1, minimum1, maximum1, objType1, values1));
 			// Defaults to true, matching the DefaultValue on store_user_comments.
-			optionDefCollection.Add(new OptionDefBool("store_user_comments", "", true, "True", AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM));
+			optionDefCollection.Add(new OptionDefBool("store_user_comments", "", true, "True", AvOptionFlags.Encoding));
 			OptionDefinitions = optionDefCollection;
 		}
 		[SuppressMessage("ReSharper", "DocumentationNeeded")]

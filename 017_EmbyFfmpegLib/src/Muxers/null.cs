@@ -15,8 +15,8 @@ public sealed class @null : MuxerBase
     /// </summary>
     private static readonly string[] ConstExtensions = { };
 
-    private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.WRAPPED_AVFRAME;
-    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_S16LE;
+    private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.wrapped_avframe;
+    private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16le;
     private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
     /// <summary>

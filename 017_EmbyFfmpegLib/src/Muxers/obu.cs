@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// The video codec
         /// </summary>
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.Av1;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.av1;
 
         /// <summary>
         /// The audio codec

@@ -46,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// The audio codec
         /// </summary>
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.Flac;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.flac;
 
         /// <summary>
         /// The subtitle codec
@@ -75,10 +75,10 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefInt(name: "serial_offset", description: "serial number offset", defaultValue: 0, flags: AvOptionFlags.Encoding, minValue: 0, maxValue: int.MaxValue),
-            new OptionDefInt(name: "oggpagesize", description: "Set preferred Ogg page size.", defaultValue: 0, flags: AvOptionFlags.Encoding, minValue: 0, maxValue: 65025),
-            new OptionDefInt(name: "pagesize", description: "preferred page size in bytes (deprecated)", defaultValue: 0, flags: AvOptionFlags.Encoding, minValue: 0, maxValue: 65025),
-            new OptionDefInt64(name: "page_duration", description: "preferred page duration, in microseconds", defaultValue: 1000000, flags: AvOptionFlags.Encoding, minValue: 0, maxValue: long.MaxValue)
+            new OptionDefInt(key: "serial_offset", description: "serial number offset", defaultValue: 0, flags: AvOptionFlags.Encoding, min: 0, max: int.MaxValue),
+            new OptionDefInt(key: "oggpagesize", description: "Set preferred Ogg page size.", defaultValue: 0, flags: AvOptionFlags.Encoding, min: 0, max: 65025),
+            new OptionDefInt(key: "pagesize", description: "preferred page size in bytes (deprecated)", defaultValue: 0, flags: AvOptionFlags.Encoding, min: 0, max: 65025),
+            new OptionDefInt64(key: "page_duration", description: "preferred page duration, in microseconds", defaultValue: 1000000, flags: AvOptionFlags.Encoding, min: 0, max: long.MaxValue)
         };
 
         //-------------------------------------------------

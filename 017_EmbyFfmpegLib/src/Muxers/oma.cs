@@ -38,7 +38,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// The audio codec
         /// </summary>
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.Atrac3;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.atrac3;
 
         /// <summary>
         /// The subtitle codec

@@ -22,7 +22,7 @@ public sealed class rawvideo:MuxerBase
 	private const string ConstDescription= "raw video";
 	private const string ConstMimeType= null;
 	private static readonly string[]  ConstExtensions = ["yuv", "rgb" ];
-	private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.Raw;
+	private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.rawvideo;
 	private static readonly AudioMediaTypes? ConstAudioCodec = null;
 	private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 

@@ -22,8 +22,8 @@ public sealed class rm:MuxerBase
 	private const string ConstDescription= "RealMedia";
 	private const string ConstMimeType= "application/vnd.rn-realmedia";
 	private static readonly string[]  ConstExtensions = ["rm", "ra" ];
-	private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.RealVideo1_0;
-	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.RealAudioLossless;
+	private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.rv10;
+	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.ralf;
 	private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 	/// <summary>

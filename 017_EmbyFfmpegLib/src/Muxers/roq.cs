@@ -21,8 +21,8 @@ public sealed class roq:MuxerBase
 	private const string ConstDescription= "raw id RoQ";
 	private const string ConstMimeType= null;
 	private static readonly string[]  ConstExtensions = ["roq" ];
-	private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.RawId_RoQ;
-	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.AdRoq;
+	private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.roq;
+	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.roq_dpcm;
 	private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 	/// <summary>

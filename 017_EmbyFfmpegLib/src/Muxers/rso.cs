@@ -23,7 +23,7 @@ public sealed class rso:MuxerBase
 	private const string ConstMimeType= null;
 	private static readonly string[]  ConstExtensions = ["rso" ];
 	private static readonly VideoMediaTypes? ConstVideoCodec = null;
-	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.AdpcmImaRso;
+	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.adpcm_ima_oki;
 	private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 	/// <summary>

@@ -25,8 +25,8 @@ public sealed class rtp:MuxerBase
 	private const string ConstDescription= "RTP output";
 	private static readonly string[]  ConstExtensions = [ ];
 	private const string ConstMimeType= null;
-	private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.H263;
-	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PcmU8;
+	private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.h263;
+	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_u8;
 	private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 	/// <summary>

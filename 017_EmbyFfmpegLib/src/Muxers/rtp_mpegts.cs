@@ -24,8 +24,8 @@ public sealed class rtp_mpegts:MuxerBase
 	private const string ConstDescription= "RTP/mpegts output format";
 	private static readonly string[]  ConstExtensions = [ ];
 	private const string ConstMimeType= null;
-	private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.H263;
-	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.MP2;
+	private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.h263;
+	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.mp2;
 	private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 	/// <summary>

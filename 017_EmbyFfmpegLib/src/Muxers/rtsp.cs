@@ -26,8 +26,8 @@ public sealed class rtsp:MuxerBase
 	private const string ConstDescription= "RTSP output";
 	private static readonly string[]  ConstExtensions = [ ];
 	private const string ConstMimeType= null;
-	private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.H263;
-	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.MP2;
+	private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.h263;
+	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.mp2;
 	private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 	/// <summary>

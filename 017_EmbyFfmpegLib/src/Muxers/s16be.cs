@@ -23,7 +23,7 @@ public sealed class s16be:MuxerBase
 	private const string ConstMimeType= null;
 	private static readonly string[]  ConstExtensions = [ ];
 	private static readonly VideoMediaTypes? ConstVideoCodec = null;
-	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PcmS16Be;
+	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16be;
 	private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 	/// <summary>

@@ -22,7 +22,7 @@ public sealed class s16le:MuxerBase
 	private const string ConstMimeType= null;
 	private static readonly string[]  ConstExtensions = ["sw" ];
 	private static readonly VideoMediaTypes? ConstVideoCodec = null;
-	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PcmS16Le;
+	private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16le;
 	private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
 	/// <summary>

@@ -30,7 +30,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// Every option below is registered with this single encoding flag, so each counts as an
         /// output-side setting.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 
         /// <summary>
         /// One key carries two comma-separated names, so both names resolve to this same entry.
@@ -51,7 +51,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// Only raw video is declared; audio and subtitle stay null, so streams of those kinds have
         /// no codec to map to here.
         /// </summary>
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.RAWVIDEO;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.rawvideo;
 
         private static readonly AudioMediaTypes? ConstAudioCodec = null;
 

@@ -32,49 +32,49 @@ namespace Emby.Ffmpeg.Lib.Muxers
         ///     Gets option definitions.
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
-          .Add(new OptionDefString(nameof(reference_stream), "set reference stream", default, AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefString(nameof(segment_format), "set container format used for the segments", default, AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefString(nameof(segment_format_options), "set list of options for the container format used for the segments", default, AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefFilePath(nameof(segment_list), "set the segment list filename", default, AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefFilePath(nameof(segment_header_filename), "write a single file containing the header", default, AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefFlags(nameof(segment_list_flags), "set flags affecting segment list generation", default, AvOptionFlags.ENCODING_PARAM, new FlagValueCollection
+          .Add(new OptionDefString(nameof(reference_stream), "set reference stream", default, AvOptionFlags.Encoding))
+          .Add(new OptionDefString(nameof(segment_format), "set container format used for the segments", default, AvOptionFlags.Encoding))
+          .Add(new OptionDefString(nameof(segment_format_options), "set list of options for the container format used for the segments", default, AvOptionFlags.Encoding))
+          .Add(new OptionDefFilePath(nameof(segment_list), "set the segment list filename", default, AvOptionFlags.Encoding))
+          .Add(new OptionDefFilePath(nameof(segment_header_filename), "write a single file containing the header", default, AvOptionFlags.Encoding))
+          .Add(new OptionDefFlags(nameof(segment_list_flags), "set flags affecting segment list generation", default, AvOptionFlags.Encoding, new FlagValueCollection
                {
-                   {"cache", "allow list caching", AvOptionFlags.ENCODING_PARAM},
-                   {"live", "enable live-friendly list generation (useful for HLS)", AvOptionFlags.ENCODING_PARAM}
+                   {"cache", "allow list caching", AvOptionFlags.Encoding},
+                   {"live", "enable live-friendly list generation (useful for HLS)", AvOptionFlags.Encoding}
                }))
-          .Add(new OptionDefInt(nameof(segment_list_size), "set the maximum number of playlist entries", 0, AvOptionFlags.ENCODING_PARAM, 0, int.MaxValue))
-          .Add(new OptionDefEnum(nameof(segment_list_type), "set the segment list type", -1, AvOptionFlags.ENCODING_PARAM, -1, 4, null, new EnumValueCollection
+          .Add(new OptionDefInt(nameof(segment_list_size), "set the maximum number of playlist entries", 0, AvOptionFlags.Encoding, 0, int.MaxValue))
+          .Add(new OptionDefEnum(nameof(segment_list_type), "set the segment list type", -1, AvOptionFlags.Encoding, -1, 4, null, new EnumValueCollection
                {
-                   {0, "flat", "flat format", AvOptionFlags.ENCODING_PARAM},
-                   {1, "csv", "csv format", AvOptionFlags.ENCODING_PARAM},
-                   {3, "ext", "extended format", AvOptionFlags.ENCODING_PARAM},
-                   {4, "ffconcat", "ffconcat format", AvOptionFlags.ENCODING_PARAM},
-                   {2, "m3u8", "M3U8 format", AvOptionFlags.ENCODING_PARAM},
-                   {2, "hls", "Apple HTTP Live Streaming compatible", AvOptionFlags.ENCODING_PARAM}
+                   {0, "flat", "flat format", AvOptionFlags.Encoding},
+                   {1, "csv", "csv format", AvOptionFlags.Encoding},
+                   {3, "ext", "extended format", AvOptionFlags.Encoding},
+                   {4, "ffconcat", "ffconcat format", AvOptionFlags.Encoding},
+                   {2, "m3u8", "M3U8 format", AvOptionFlags.Encoding},
+                   {2, "hls", "Apple HTTP Live Streaming compatible", AvOptionFlags.Encoding}
                }))
-          .Add(new OptionDefBool(nameof(segment_atclocktime), "set segment to be cut at clocktime", false, "False", AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefDuration(nameof(segment_clocktime_offset), "set segment clocktime offset", 0, AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefDuration(nameof(segment_clocktime_wrap_duration), "set segment clocktime wrapping duration", default(TimeSpan?), AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefDuration(nameof(segment_time), "set segment duration", 2, AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefDuration(nameof(segment_time_delta), "set approximation value used for the segment times", 0, AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefString(nameof(segment_times), "set segment split time points", default, AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefString(nameof(segment_frames), "set segment split frame numbers", default, AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefInt(nameof(segment_wrap), "set number after which the index wraps", 0, AvOptionFlags.ENCODING_PARAM, 0, int.MaxValue))
-          .Add(new OptionDefString(nameof(segment_list_entry_prefix), "set base url prefix for segments", default, AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefInt(nameof(segment_start_number), "set the sequence number of the first segment", 0, AvOptionFlags.ENCODING_PARAM, 0, int.MaxValue))
-          .Add(new OptionDefInt(nameof(segment_wrap_number), "set the number of wrap before the first segment", 0, AvOptionFlags.ENCODING_PARAM, 0, int.MaxValue))
-          .Add(new OptionDefBool(nameof(strftime), "set filename expansion with strftime at segment creation", false, "False", AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefBool(nameof(increment_tc), "increment timecode between each segment", false, "False", AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefBool(nameof(break_non_keyframes), "allow breaking segments on non-keyframes", false, "False", AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefBool(nameof(individual_header_trailer), "write header/trailer to each segment", true, "True", AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefBool(nameof(write_header_trailer), "write a header to the first segment and a trailer to the last one", true, "True", AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefBool(nameof(reset_timestamps), "reset timestamps at the beginning of each segment", false, "False", AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefDuration(nameof(initial_offset), "set initial timestamp offset", 0, AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefBool(nameof(write_empty_segments), "allow writing empty 'filler' segments", false, "False", AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefBool(nameof(segment_write_temp), "write segments as temp files and rename on completion", false, "False", AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefInt(nameof(segment_limit), "stop output once the specified number of segments has been written", 0, AvOptionFlags.ENCODING_PARAM, 0, int.MaxValue))
-          .Add(new OptionDefDuration(nameof(drop_partial_offset), "relative time offset until which partial end segments will be dropped", default(TimeSpan?), AvOptionFlags.ENCODING_PARAM))
-          .Add(new OptionDefDuration(nameof(min_frame_time), "drop any frames earlier", 0, AvOptionFlags.ENCODING_PARAM))
+          .Add(new OptionDefBool(nameof(segment_atclocktime), "set segment to be cut at clocktime", false, "False", AvOptionFlags.Encoding))
+          .Add(new OptionDefDuration(nameof(segment_clocktime_offset), "set segment clocktime offset", 0, AvOptionFlags.Encoding))
+          .Add(new OptionDefDuration(nameof(segment_clocktime_wrap_duration), "set segment clocktime wrapping duration", default(TimeSpan?), AvOptionFlags.Encoding))
+          .Add(new OptionDefDuration(nameof(segment_time), "set segment duration", 2, AvOptionFlags.Encoding))
+          .Add(new OptionDefDuration(nameof(segment_time_delta), "set approximation value used for the segment times", 0, AvOptionFlags.Encoding))
+          .Add(new OptionDefString(nameof(segment_times), "set segment split time points", default, AvOptionFlags.Encoding))
+          .Add(new OptionDefString(nameof(segment_frames), "set segment split frame numbers", default, AvOptionFlags.Encoding))
+          .Add(new OptionDefInt(nameof(segment_wrap), "set number after which the index wraps", 0, AvOptionFlags.Encoding, 0, int.MaxValue))
+          .Add(new OptionDefString(nameof(segment_list_entry_prefix), "set base url prefix for segments", default, AvOptionFlags.Encoding))
+          .Add(new OptionDefInt(nameof(segment_start_number), "set the sequence number of the first segment", 0, AvOptionFlags.Encoding, 0, int.MaxValue))
+          .Add(new OptionDefInt(nameof(segment_wrap_number), "set the number of wrap before the first segment", 0, AvOptionFlags.Encoding, 0, int.MaxValue))
+          .Add(new OptionDefBool(nameof(strftime), "set filename expansion with strftime at segment creation", false, "False", AvOptionFlags.Encoding))
+          .Add(new OptionDefBool(nameof(increment_tc), "increment timecode between each segment", false, "False", AvOptionFlags.Encoding))
+          .Add(new OptionDefBool(nameof(break_non_keyframes), "allow breaking segments on non-keyframes", false, "False", AvOptionFlags.Encoding))
+          .Add(new OptionDefBool(nameof(individual_header_trailer), "write header/trailer to each segment", true, "True", AvOptionFlags.Encoding))
+          .Add(new OptionDefBool(nameof(write_header_trailer), "write a header to the first segment and a trailer to the last one", true, "True", AvOptionFlags.Encoding))
+          .Add(new OptionDefBool(nameof(reset_timestamps), "reset timestamps at the beginning of each segment", false, "False", AvOptionFlags.Encoding))
+          .Add(new OptionDefDuration(nameof(initial_offset), "set initial timestamp offset", 0, AvOptionFlags.Encoding))
+          .Add(new OptionDefBool(nameof(write_empty_segments), "allow writing empty 'filler' segments", false, "False", AvOptionFlags.Encoding))
+          .Add(new OptionDefBool(nameof(segment_write_temp), "write segments as temp files and rename on completion", false, "False", AvOptionFlags.Encoding))
+          .Add(new OptionDefInt(nameof(segment_limit), "stop output once the specified number of segments has been written", 0, AvOptionFlags.Encoding, 0, int.MaxValue))
+          .Add(new OptionDefDuration(nameof(drop_partial_offset), "relative time offset until which partial end segments will be dropped", default(TimeSpan?), AvOptionFlags.Encoding))
+          .Add(new OptionDefDuration(nameof(min_frame_time), "drop any frames earlier", 0, AvOptionFlags.Encoding))
             ;
 
         /// <summary>
@@ -523,7 +523,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         ///     The konst flags1
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.ENCODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 
         /// <summary>
         ///     The konst key

@@ -19,14 +19,14 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstDescription = "Smooth Streaming Muxer";
         private static readonly string[] ConstExtensions = new string[0];
         private const string ConstMimeType = null;
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.V_MPEG4;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.A_AAC;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.mpeg4;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.aac;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public static OptionDefCollection OptionDefinitions { get; }
 
         private const AvOptionFlags ConstFlags1 =
-            AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+            AvOptionFlags.Encoding;
 
         [Description("Number of fragments kept in the manifest")]
         [DefaultValue(0)]
@@ -85,26 +85,26 @@ namespace Emby.Ffmpeg.Lib.Muxers
                     "number of fragments kept in the manifest",
                     0,
                     ConstFlags1,
-                    minValue: 0,
-                    maxValue: int.MaxValue),
+                    min: 0,
+                    max: int.MaxValue),
                 new OptionDefInt(nameof(extra_window_size).ToLower(),
                     "number of fragments kept outside of the manifest before removing from disk",
                     5,
                     ConstFlags1,
-                    minValue: 0,
-                    maxValue: int.MaxValue),
+                    min: 0,
+                    max: int.MaxValue),
                 new OptionDefInt(nameof(lookahead_count).ToLower(),
                     "number of lookahead fragments",
                     2,
                     ConstFlags1,
-                    minValue: 0,
-                    maxValue: int.MaxValue),
+                    min: 0,
+                    max: int.MaxValue),
                 new OptionDefInt64(nameof(min_frag_duration).ToLower(),
                     "minimum fragment duration (in microseconds)",
                     5000000,
                     ConstFlags1,
-                    minValue: 0,
-                    maxValue: int.MaxValue),
+                    min: 0,
+                    max: int.MaxValue),
                 new OptionDefBool(nameof(remove_at_exit).ToLower(),
                     "remove all fragments when finished",
                     false,

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private static readonly string[] ConstExtensions = new[] { "sox" };
         private const string ConstMimeType = null;
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.A_SOX;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.Unknown;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         /// <summary>

@@ -23,13 +23,13 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private static readonly string[] ConstExtensions = new[] { ConstKey };
         private const string ConstMimeType = null;
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.A_AC3;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.ac3;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public static OptionDefCollection OptionDefinitions { get; }
 
         private const AvOptionFlags ConstFlags1 =
-            AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+            AvOptionFlags.Encoding;
 
         [Description("IEC 61937 encapsulation flags")]
         [DefaultValue(null)]
@@ -90,14 +90,14 @@ namespace Emby.Ffmpeg.Lib.Muxers
                     "mux complete DTS frames in HD mode at the specified IEC958 rate (in Hz, default 0=disabled)",
                     0,
                     ConstFlags1,
-                    minValue: 0,
-                    maxValue: 768000),
+                    min: 0,
+                    max: 768000),
                 new OptionDefInt(nameof(dtshd_fallback_time).ToLower(),
                     "min secs to strip HD for after an overflow (-1: till the end, default 60)",
                     60,
                     ConstFlags1,
-                    minValue: -1,
-                    maxValue: int.MaxValue)
+                    min: -1,
+                    max: int.MaxValue)
             };
             OptionDefinitions = defs;
         }

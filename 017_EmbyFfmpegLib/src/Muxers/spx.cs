@@ -19,13 +19,13 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private static readonly string[] ConstExtensions = new[] { ConstKey };
         private const string ConstMimeType = "audio/ogg";
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.A_SPEEX;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.speex;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public static OptionDefCollection OptionDefinitions { get; }
 
         private const AvOptionFlags ConstFlags1 =
-            AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+            AvOptionFlags.Encoding;
 
         [Description("Serial number offset")]
         [DefaultValue(0)]
@@ -78,26 +78,26 @@ namespace Emby.Ffmpeg.Lib.Muxers
                     "serial number offset",
                     0,
                     ConstFlags1,
-                    minValue: 0,
-                    maxValue: int.MaxValue),
+                    min: 0,
+                    max: int.MaxValue),
                 new OptionDefInt(nameof(oggpagesize).ToLower(),
                     "Set preferred Ogg page size.",
                     0,
                     ConstFlags1,
-                    minValue: 0,
-                    maxValue: 65025),
+                    min: 0,
+                    max: 65025),
                 new OptionDefInt(nameof(pagesize).ToLower(),
                     "preferred page size in bytes (deprecated)",
                     0,
                     ConstFlags1,
-                    minValue: 0,
-                    maxValue: 65025),
+                    min: 0,
+                    max: 65025),
                 new OptionDefInt64(nameof(page_duration).ToLower(),
                     "preferred page duration, in microseconds",
                     1000000,
                     ConstFlags1,
-                    minValue: 0,
-                    maxValue: long.MaxValue)
+                    min: 0,
+                    max: long.MaxValue)
             };
             OptionDefinitions = defs;
         }

@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstMimeType = "application/x-subrip";
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
         private static readonly AudioMediaTypes? ConstAudioCodec = null;
-        private static readonly SubtitleMediaTypes? ConstSubtitleCodec = SubtitleMediaTypes.B_TEXT_SRT;
+        private static readonly SubtitleMediaTypes? ConstSubtitleCodec = SubtitleMediaTypes.subrip;
 
         /// <summary>
         /// Empty and shared by every instance, so no options are settable.

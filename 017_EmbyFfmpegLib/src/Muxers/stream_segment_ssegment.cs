@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Common;
-using Emby.Ffmpeg.Model.Attributes.Definitions.Muxers;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Muxers;
 using Emby.Ffmpeg.Model.Options.Collections;

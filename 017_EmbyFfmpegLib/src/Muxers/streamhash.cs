@@ -19,14 +19,14 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstDescription = "Per-stream hash testing";
         private static readonly string[] ConstExtensions = new string[0];
         private const string ConstMimeType = null;
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.V_V410;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.A_PCM_S16LE;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.v410;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16le;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public static OptionDefCollection OptionDefinitions { get; }
 
         private const AvOptionFlags ConstFlags1 =
-            AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+            AvOptionFlags.Encoding;
 
         [Description("Set hash to use")]
         [DefaultValue(null)]

@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private static readonly string[] ConstExtensions = { "thd" };
         private const string ConstMimeType = null;
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.TRUEHD;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.truehd;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public truehd() : base(

@@ -24,8 +24,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// </summary>
         private static readonly string[] ConstExtensions = { };
         private const string ConstMimeType = null;
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.WRAPPED_AVFRAME;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_S16LE;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.wrapped_avframe;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16le;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         public uncodedframecrc() : base(

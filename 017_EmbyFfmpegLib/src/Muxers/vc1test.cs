@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstDescription = "VC-1 test bitstream";
         private static readonly string[] ConstExtensions = { "rcv" };
         private const string ConstMimeType = null;
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.WMV3IMAGE;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.wmv3image;
         private static readonly AudioMediaTypes? ConstAudioCodec = null;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// Shared by both option definitions below, so muxrate and preload always carry the same
         /// flags, and changing it changes both.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.E;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "vcd";
         private const string ConstDescription = "MPEG-1 Systems / MPEG program stream (VCD)";
         /// <summary>
@@ -31,8 +31,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// The default streams are MPEG-1 video with MP2 audio. Each codec slot is nullable, and
         /// null means no default for that stream type.
         /// </summary>
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.MPEG1VIDEO;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.MP2;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.mpeg1video;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.mp2;
         /// <summary>
         /// Null means there is no default subtitle codec.
         /// </summary>

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// Shared by both option definitions below, so muxrate and preload always carry the same
         /// flags.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.E;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "vob";
         private const string ConstDescription = "MPEG-2 PS (VOB)";
         /// <summary>
@@ -31,8 +31,8 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// This format has the same options and MIME type as vcd, but its default video codec is
         /// MPEG-2 rather than MPEG-1. Audio defaults to MP2 in both.
         /// </summary>
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.MPEG2VIDEO;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.MP2;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.mpeg2video;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.mp2;
         /// <summary>
         /// Null means no default subtitle codec is offered for this format.
         /// </summary>

@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// This is an audio-only definition. The video and subtitle defaults are null, the default
         /// audio codec is unsigned 8-bit PCM, and no writing options are defined.
         /// </summary>
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_U8;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_u8;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// This is audio-only, with unsigned 8-bit PCM as the default codec and no writing options
         /// defined.
         /// </summary>
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_U8;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_u8;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// runs from 0 to 65536. With the defaults, each peak frame covers 256 samples and holds 2
         /// points, stored as uint16.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.E;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "wav";
         private const string ConstDescription = "WAV / WAVE (Waveform Audio)";
         /// <summary>
@@ -38,7 +38,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// The default audio codec is unsigned 8-bit PCM. Video and subtitle defaults are null, so
         /// only an audio stream gets a default codec.
         /// </summary>
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.PCM_U8;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_u8;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Ffmpeg.Model.Features.Muxers;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -18,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
     // ReSharper disable once InconsistentNaming
     public sealed class webm : MuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvOptionFlagEncodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "webm";
         private const string ConstDescription = "WebM";
         /// <summary>
@@ -31,9 +30,9 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// Default codecs handed to the base are VP8 video, Vorbis audio and WebVTT subtitles. The
         /// fields are nullable so that muxers without defaults can pass null.
         /// </summary>
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.VP8;
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.Vorbis;
-        private static readonly SubtitleMediaTypes? ConstSubtitleCodec = SubtitleMediaTypes.WebVtt;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.vp8;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.vorbis;
+        private static readonly SubtitleMediaTypes? ConstSubtitleCodec = SubtitleMediaTypes.webvtt;
 
         /// <summary>
         /// Every instance passes the same static OptionDefinitions collection to the base, so the

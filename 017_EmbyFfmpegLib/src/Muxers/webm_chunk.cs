@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Ffmpeg.Model.Features.Muxers;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -18,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
     // ReSharper disable once InconsistentNaming
     public sealed class webm_chunk : MuxerBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvOptionFlagEncodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
         private const string ConstKey = "webm_chunk";
         private const string ConstDescription = "WebM Chunk Muxer";
         /// <summary>

@@ -1,14 +1,12 @@
 #nullable enable
 using System;
 
-using Emby.Ffmpeg.Model.Exceptions;
 using Emby.Ffmpeg.Model.Features;
 using Emby.Ffmpeg.Model.Features.Muxers;
 using Emby.Ffmpeg.Model.Options;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Interfaces.Features.Muxers;
 using Emby.Media.Model.Enums;
 
 namespace Emby.Ffmpeg.Lib.Muxers {
@@ -25,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.Muxers {
 		const String ConstKey = @"webp";
 		const String ConstDescription = @"WebP";
 		const string ConstMimeType = null;
-		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.Webp;
+		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.webp;
 		static readonly AudioMediaTypes? ConstAudioCodec = null;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 		/// <summary>

@@ -1,14 +1,12 @@
 #nullable enable
 using System;
 
-using Emby.Ffmpeg.Model.Exceptions;
 using Emby.Ffmpeg.Model.Features;
 using Emby.Ffmpeg.Model.Features.Muxers;
 using Emby.Ffmpeg.Model.Options;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Interfaces.Features.Muxers;
 using Emby.Media.Model.Enums;
 
 namespace Emby.Ffmpeg.Lib.Muxers {
@@ -23,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.Muxers {
 		const string ConstMimeType = @"text/vtt";
 		static readonly VideoMediaTypes? ConstVideoCodec = null;
 		static readonly AudioMediaTypes? ConstAudioCodec = null;
-		static readonly SubtitleMediaTypes? ConstSubtitleCodec = SubtitleMediaTypes.WebVTT;
+		static readonly SubtitleMediaTypes? ConstSubtitleCodec = SubtitleMediaTypes.webvtt;
 		/// <summary>
 		/// The extension is "vtt", not the key "webvtt", so lookups by name and by extension
 		/// differ.

@@ -1,14 +1,12 @@
 #nullable enable
 using System;
 
-using Emby.Ffmpeg.Model.Exceptions;
 using Emby.Ffmpeg.Model.Features;
 using Emby.Ffmpeg.Model.Features.Muxers;
 using Emby.Ffmpeg.Model.Options;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Interfaces.Features.Muxers;
 using Emby.Media.Model.Enums;
 
 namespace Emby.Ffmpeg.Lib.Muxers {
@@ -21,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.Muxers {
 		const String ConstDescription = @"Westwood Studios audio";
 		const string ConstMimeType = null;
 		static readonly VideoMediaTypes? ConstVideoCodec = null;
-		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.WsVqa;
+		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.Unknown;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 		/// <summary>
 		/// Files take the "aud" extension, which differs from the key "wsaud".

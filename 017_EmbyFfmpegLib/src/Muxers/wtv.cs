@@ -1,14 +1,12 @@
 #nullable enable
 using System;
 
-using Emby.Ffmpeg.Model.Exceptions;
 using Emby.Ffmpeg.Model.Features;
 using Emby.Ffmpeg.Model.Features.Muxers;
 using Emby.Ffmpeg.Model.Options;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Interfaces.Features.Muxers;
 using Emby.Media.Model.Enums;
 
 namespace Emby.Ffmpeg.Lib.Muxers {
@@ -20,8 +18,8 @@ namespace Emby.Ffmpeg.Lib.Muxers {
 		const String ConstKey = @"wtv";
 		const String ConstDescription = @"Windows Television (WTV)";
 		const string ConstMimeType = null;
-		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.Mpeg2Video;
-		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.Mp2;
+		static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.mpeg2video;
+		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.mp2;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 		/// <summary>
 		/// The key and the sole extension are both "wtv".

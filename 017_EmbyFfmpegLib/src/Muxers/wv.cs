@@ -1,14 +1,12 @@
 #nullable enable
 using System;
 
-using Emby.Ffmpeg.Model.Exceptions;
 using Emby.Ffmpeg.Model.Features;
 using Emby.Ffmpeg.Model.Features.Muxers;
 using Emby.Ffmpeg.Model.Options;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Interfaces.Features.Muxers;
 using Emby.Media.Model.Enums;
 
 namespace Emby.Ffmpeg.Lib.Muxers {
@@ -22,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.Muxers {
 		const String ConstDescription = @"raw WavPack";
 		const string ConstMimeType = @"audio/x-wavpack";
 		static readonly VideoMediaTypes? ConstVideoCodec = null;
-		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.WavPack;
+		static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.wavpack;
 		static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 		/// <summary>
 		/// The key and the sole extension are both "wv".

@@ -21,18 +21,18 @@ namespace Emby.Ffmpeg.Lib.Options
         /// </summary>
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.None;
         private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
-        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Encoding | AvOptionFlags.Video;
-        private const AvOptionFlags ConstFlags4 = AvOptionFlags.Encoding | AvOptionFlags.Audio;
+        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags4 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
         /// <summary>
         /// Used by most value-taking options here, and by every vsync choice and the empty_output
         /// flag.
         /// </summary>
-        private const AvOptionFlags ConstFlags5 = AvOptionFlags.Encoding | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags5 = AvOptionFlags.Encoding | AvOptionFlags.Filtering;
         /// <summary>
         /// Used only by vstats_file and vstats_version, the two definitions that also carry the
         /// Video flag.
         /// </summary>
-        private const AvOptionFlags ConstFlags6 = AvOptionFlags.Encoding | AvOptionFlags.FilteringParam | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags6 = AvOptionFlags.Encoding | AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
 
         /// <summary>
         /// Hands the static definition set to the base class, so every instance works with the same
@@ -146,7 +146,7 @@ namespace Emby.Ffmpeg.Lib.Options
                 description: "video sync method",
                 defaultValue: (int) vsyncEnum.auto,
                 flags: ConstFlags5,
-                enumValues: new EnumValueCollection
+                values: new EnumValueCollection
                 {
                     {
                         (int) vsyncEnum.auto,
@@ -226,7 +226,7 @@ namespace Emby.Ffmpeg.Lib.Options
                 key: "abort_on",
                 description: "abort on the specified condition flags [flags]",
                 flags: ConstFlags5,
-                flagValues: new FlagValueCollection
+                values: new FlagValueCollection
                 {
                     {
                         "empty_output",

@@ -15,11 +15,11 @@ namespace Emby.Ffmpeg.Lib.Options
         static OptionsAudioOutput()
         {
             OptionDefCollection optionsdefs = new OptionDefCollection();
-            optionsdefs.Add(new OptionDefInt64(name: "b", info: "set bitrate (in bits/s)", defaultValue: 200000, type: constFlags1, min: 0, max: long.MaxValue));
-            optionsdefs.Add(new OptionDefInt64(name: "ab", info: "set bitrate (in bits/s)", defaultValue: 128000, type: constFlags2, min: 0, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt64(key: "b", description: "set bitrate (in bits/s)", defaultValue: 200000, flags: constFlags1, min: 0, max: long.MaxValue));
+            optionsdefs.Add(new OptionDefInt64(key: "ab", description: "set bitrate (in bits/s)", defaultValue: 128000, flags: constFlags2, min: 0, max: 2147483647));
             // The flag entry names match the flagsEnum member names that the property converts
             // through. This option has an empty info string and no default.
-            optionsdefs.Add(new OptionDefFlags(name: "flags", info: "", unit: null, type: constFlags3, def: new FlagValueCollection()
+            optionsdefs.Add(new OptionDefFlags(key: "flags", description: "", defaultValue: null, flags: constFlags3, values: new FlagValueCollection()
             {
                 {
                     "global_header", "place global headers in extradata instead of every keyframe", constFlags1
@@ -27,14 +27,14 @@ namespace Emby.Ffmpeg.Lib.Options
                     "bitexact", "use only bitexact functions (except (I)DCT)", constFlags3
                 }
             }));
-            optionsdefs.Add(new OptionDefInt(name: "ar", info: "set audio sampling rate (in Hz)", defaultValue: 0, type: constFlags4, min: 0, max: 2147483647));
-            optionsdefs.Add(new OptionDefInt(name: "ac", info: "set number of audio channels", defaultValue: 0, type: constFlags4, min: 0, max: 2147483647));
-            optionsdefs.Add(new OptionDefInt(name: "cutoff", info: "set cutoff bandwidth", defaultValue: 0, type: constFlags2, min: int.MinValue, max: 2147483647));
-            optionsdefs.Add(new OptionDefInt(name: "frame_size", info: "", defaultValue: 0, type: constFlags2, min: 0, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt(key: "ar", description: "set audio sampling rate (in Hz)", defaultValue: 0, flags: constFlags4, min: 0, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt(key: "ac", description: "set number of audio channels", defaultValue: 0, flags: constFlags4, min: 0, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt(key: "cutoff", description: "set cutoff bandwidth", defaultValue: 0, flags: constFlags2, min: int.MinValue, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt(key: "frame_size", description: "", defaultValue: 0, flags: constFlags2, min: 0, max: 2147483647));
             // These entries carry the same values as strictEnum, and "normal" has a null info
             // string. The allowed range runs from int.MinValue to int.MaxValue, which is wider
             // than the named values -2 to 2.
-            optionsdefs.Add(new OptionDefEnum(name: "strict", info: "how strictly to follow the standards", defaultValue: 0, type: constFlags5, min: int.MinValue, max: 2147483647, (Type)null, valueDefinitions: new EnumValueCollection()
+            optionsdefs.Add(new OptionDefEnum(key: "strict", description: "how strictly to follow the standards", defaultValue: 0, flags: constFlags5, min: int.MinValue, max: 2147483647, (Type)null, values: new EnumValueCollection()
             {
                 {
                     2, "very", "strictly conform to a older more strict version of the spec or reference software", constFlags5
@@ -48,23 +48,23 @@ namespace Emby.Ffmpeg.Lib.Options
                     -2, "experimental", "allow non-standardized experimental things", constFlags5
                 }
             }));
-            optionsdefs.Add(new OptionDefInt64(name: "maxrate", info: "maximum bitrate (in bits/s). Used for VBV together with bufsize.", defaultValue: 0, type: constFlags1, min: 0, max: 2147483647));
-            optionsdefs.Add(new OptionDefInt64(name: "minrate", info: "minimum bitrate (in bits/s). Most useful in setting up a CBR encode. It is of little use otherwise.", defaultValue: 0, type: constFlags1, min: -2147483648, max: 2147483647));
-            optionsdefs.Add(new OptionDefInt(name: "bufsize", info: "set ratecontrol buffer size (in bits)", defaultValue: 0, type: constFlags1, min: int.MinValue, max: 2147483647));
-            optionsdefs.Add(new OptionDefInt(name: "global_quality", info: "", defaultValue: 0, type: constFlags1, min: int.MinValue, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt64(key: "maxrate", description: "maximum bitrate (in bits/s). Used for VBV together with bufsize.", defaultValue: 0, flags: constFlags1, min: 0, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt64(key: "minrate", description: "minimum bitrate (in bits/s). Most useful in setting up a CBR encode. It is of little use otherwise.", defaultValue: 0, flags: constFlags1, min: -2147483648, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt(key: "bufsize", description: "set ratecontrol buffer size (in bits)", defaultValue: 0, flags: constFlags1, min: int.MinValue, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt(key: "global_quality", description: "", defaultValue: 0, flags: constFlags1, min: int.MinValue, max: 2147483647));
             // threads, level and copypriorss are declared without default or range arguments.
-            optionsdefs.Add(new OptionDefInt(name: "threads", info: "set the number of threads", type: constFlags5));
-            optionsdefs.Add(new OptionDefString(name: "profile", info: "", defaultValue: null, type: constFlags1));
-            optionsdefs.Add(new OptionDefInt(name: "level", info: "", type: constFlags1));
-            optionsdefs.Add(new OptionDefInt(name: "trellis", info: "rate-distortion optimal quantization", defaultValue: 0, type: constFlags1, min: int.MinValue, max: 2147483647));
-            optionsdefs.Add(new OptionDefInt(name: "compression_level", info: "", defaultValue: -1, type: constFlags1, min: int.MinValue, max: 2147483647));
-            optionsdefs.Add(new OptionDefInt(name: "min_prediction_order", info: "", defaultValue: -1, type: constFlags2, min: int.MinValue, max: 2147483647));
-            optionsdefs.Add(new OptionDefInt(name: "max_prediction_order", info: "", defaultValue: -1, type: constFlags2, min: int.MinValue, max: 2147483647));
-            optionsdefs.Add(new OptionDefUInt64(name: "channel_layout", info: "", defaultValue: 0, type: constFlags4, min: 0));
-            optionsdefs.Add(new OptionDefInt(name: "ticks_per_frame", info: "", defaultValue: 1, type: constFlags5, min: 1, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt(key: "threads", description: "set the number of threads", flags: constFlags5));
+            optionsdefs.Add(new OptionDefString(key: "profile", description: "", defaultValue: null, flags: constFlags1));
+            optionsdefs.Add(new OptionDefInt(key: "level", description: "", flags: constFlags1));
+            optionsdefs.Add(new OptionDefInt(key: "trellis", description: "rate-distortion optimal quantization", defaultValue: 0, flags: constFlags1, min: int.MinValue, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt(key: "compression_level", description: "", defaultValue: -1, flags: constFlags1, min: int.MinValue, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt(key: "min_prediction_order", description: "", defaultValue: -1, flags: constFlags2, min: int.MinValue, max: 2147483647));
+            optionsdefs.Add(new OptionDefInt(key: "max_prediction_order", description: "", defaultValue: -1, flags: constFlags2, min: int.MinValue, max: 2147483647));
+            optionsdefs.Add(new OptionDefUInt64(key: "channel_layout", description: "", defaultValue: 0, flags: constFlags4, min: 0));
+            optionsdefs.Add(new OptionDefInt(key: "ticks_per_frame", description: "", defaultValue: 1, flags: constFlags5, min: 1, max: 2147483647));
             // min 0 and max 8 bound exactly the nine entries below. A new entry needs the range
             // widened as well.
-            optionsdefs.Add(new OptionDefEnum(name: "audio_service_type", info: "audio service type", defaultValue: 0, type: constFlags2, min: 0, max: 8, (Type)null, valueDefinitions: new EnumValueCollection()
+            optionsdefs.Add(new OptionDefEnum(key: "audio_service_type", description: "audio service type", defaultValue: 0, flags: constFlags2, min: 0, max: 8, (Type)null, values: new EnumValueCollection()
             {
                 { 0, "ma", "Main Audio Service", constFlags2 }, { 1, "ef", "Effects", constFlags2 }, {
                     2, "vi", "Visually Impaired", constFlags2
@@ -83,21 +83,21 @@ namespace Emby.Ffmpeg.Lib.Options
                 }
             }));
             // The default is true, and trueString gives "True" as the text for that value.
-            optionsdefs.Add(new OptionDefBool(name: "side_data_only_packets", info: "", defaultValue: true, trueString: "True", type: constFlags1));
-            optionsdefs.Add(new OptionDefString(name: "dump_separator", info: "set information dump field separator", defaultValue: null, type: constFlags3));
-            optionsdefs.Add(new OptionDefInt64(name: "max_pixels", info: "Maximum number of pixels", defaultValue: 2147483647, type: constFlags3, min: 0, max: 2147483647));
+            optionsdefs.Add(new OptionDefBool(key: "side_data_only_packets", description: "", defaultValue: true, defaultValueText: "True", flags: constFlags1));
+            optionsdefs.Add(new OptionDefString(key: "dump_separator", description: "set information dump field separator", defaultValue: null, flags: constFlags3));
+            optionsdefs.Add(new OptionDefInt64(key: "max_pixels", description: "Maximum number of pixels", defaultValue: 2147483647, flags: constFlags3, min: 0, max: 2147483647));
             // metadata, filter and disposition share constFlags6, so a change to that constant
             // affects all three.
-            optionsdefs.Add(new OptionDefString(name: "metadata", info: "add metadata [string=string]", defaultValue: null, type: constFlags6));
-            optionsdefs.Add(new OptionDefString(name: "filter", info: "set stream filtergraph [filter_graph]", defaultValue: null, type: constFlags6));
-            optionsdefs.Add(new OptionDefString(name: "disposition", info: "disposition", defaultValue: null, type: constFlags6));
-            optionsdefs.Add(new OptionDefString(name: "aq", info: "set audio quality (codec-specific) [quality]", defaultValue: null, type: constFlags7));
-            optionsdefs.Add(new OptionDefVoid(name: "an", info: "disable audio", type: constFlags8));
-            optionsdefs.Add(new OptionDefString(name: "acodec", info: "force audio codec ('copy' to copy stream) [codec]", defaultValue: null, type: constFlags7));
-            optionsdefs.Add(new OptionDefInt(name: "copypriorss", info: "copy or discard frames before start time", type: constFlags9));
-            optionsdefs.Add(new OptionDefString(name: "atag", info: "force audio tag/fourcc [fourcc/tag]", defaultValue: null, type: constFlags10));
-            optionsdefs.Add(new OptionDefString(name: "sample_fmt", info: "set sample format [format]", defaultValue: null, type: constFlags11));
-            optionsdefs.Add(new OptionDefString(name: "bsf", info: "A comma-separated list of bitstream filters [bitstream_filters]", defaultValue: null, type: constFlags12));
+            optionsdefs.Add(new OptionDefString(key: "metadata", description: "add metadata [string=string]", defaultValue: null, flags: constFlags6));
+            optionsdefs.Add(new OptionDefString(key: "filter", description: "set stream filtergraph [filter_graph]", defaultValue: null, flags: constFlags6));
+            optionsdefs.Add(new OptionDefString(key: "disposition", description: "disposition", defaultValue: null, flags: constFlags6));
+            optionsdefs.Add(new OptionDefString(key: "aq", description: "set audio quality (codec-specific) [quality]", defaultValue: null, flags: constFlags7));
+            optionsdefs.Add(new OptionDefVoid(key: "an", description: "disable audio", flags: constFlags8));
+            optionsdefs.Add(new OptionDefString(key: "acodec", description: "force audio codec ('copy' to copy stream) [codec]", defaultValue: null, flags: constFlags7));
+            optionsdefs.Add(new OptionDefInt(key: "copypriorss", description: "copy or discard frames before start time", flags: constFlags9));
+            optionsdefs.Add(new OptionDefString(key: "atag", description: "force audio tag/fourcc [fourcc/tag]", defaultValue: null, flags: constFlags10));
+            optionsdefs.Add(new OptionDefString(key: "sample_fmt", description: "set sample format [format]", defaultValue: null, flags: constFlags11));
+            optionsdefs.Add(new OptionDefString(key: "bsf", description: "A comma-separated list of bitstream filters [bitstream_filters]", defaultValue: null, flags: constFlags12));
             // The property is assigned last, so OptionDefinitions is set only after every
             // definition has been added. Being getter-only, it can be set only in this static
             // constructor.

@@ -6,7 +6,6 @@ using Emby.Ffmpeg.Model.Options;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Options.Indexers;
-using Emby.Ffmpeg.Model.Options.Interfaces;
 
 namespace Emby.Ffmpeg.Lib.Options
 {
@@ -19,19 +18,19 @@ namespace Emby.Ffmpeg.Lib.Options
     {
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding;
         private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
-        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Muxing;
+        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Encoding;
         private const AvOptionFlags ConstFlags4 = 0;
         /// <summary>
         /// ConstFlags5 to ConstFlags11 tag stream-specific muxing options by adding the video,
         /// audio or subtitle parameter bit, plus the Expert bit where it appears.
         /// </summary>
-        private const AvOptionFlags ConstFlags5 = AvOptionFlags.VideoParam | AvOptionFlags.Muxing;
-        private const AvOptionFlags ConstFlags6 =  AvOptionFlags.AudioParam | AvOptionFlags.Muxing;
-        private const AvOptionFlags ConstFlags7 =  AvOptionFlags.SubtitleParam | AvOptionFlags.Muxing;
-        private const AvOptionFlags ConstFlags8 =  AvOptionFlags.Muxing | AvOptionFlags.Expert;
-        private const AvOptionFlags ConstFlags9 =  AvOptionFlags.VideoParam | AvOptionFlags.Muxing | AvOptionFlags.Expert;
-        private const AvOptionFlags ConstFlags10 = AvOptionFlags.AudioParam | AvOptionFlags.Muxing | AvOptionFlags.Expert;
-        private const AvOptionFlags ConstFlags11 = AvOptionFlags.SubtitleParam | AvOptionFlags.Muxing | AvOptionFlags.Expert;
+        private const AvOptionFlags ConstFlags5 = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
+        private const AvOptionFlags ConstFlags6 =  AvOptionFlags.AudioParam | AvOptionFlags.Encoding;
+        private const AvOptionFlags ConstFlags7 =  AvOptionFlags.Subtitles | AvOptionFlags.Encoding;
+        private const AvOptionFlags ConstFlags8 =  AvOptionFlags.Encoding | AvOptionFlags.None;
+        private const AvOptionFlags ConstFlags9 =  AvOptionFlags.VideoParam | AvOptionFlags.Encoding | AvOptionFlags.None;
+        private const AvOptionFlags ConstFlags10 = AvOptionFlags.AudioParam | AvOptionFlags.Encoding | AvOptionFlags.None;
+        private const AvOptionFlags ConstFlags11 = AvOptionFlags.Subtitles | AvOptionFlags.Encoding | AvOptionFlags.None;
 
     /// <summary>
     /// Every instance shares the one static OptionDefinitions table, so a change to that table
@@ -102,23 +101,23 @@ namespace Emby.Ffmpeg.Lib.Options
                     { 2, "make_zero", "shift timestamps so they start at 0", AvOptionFlags.Encoding },
                 }),
                 new OptionDefString("dump_separator", "set information dump field separator", null, AvOptionFlags.Encoding | AvOptionFlags.Decoding),
-                new OptionDefString("f", "force format [fmt]", null, AvOptionFlags.Muxing),
-                new OptionDefString("map_metadata", "set metadata information of outfile from infile [outfile[,metadata]:infile[,metadata]]", null, AvOptionFlags.Muxing),
-                new OptionDefDuration("t", "record or transcode 'time' seconds of audio/video [time]", default(TimeSpan?), AvOptionFlags.Muxing, null, null),
-                new OptionDefDuration("to", "record or transcode stop time [time_stop]", default(TimeSpan?), AvOptionFlags.Muxing, null, null),
-                new OptionDefInt64("fs", "set the limit file size in bytes [limit_size]", null, AvOptionFlags.Muxing,  null, null),
-                new OptionDefDuration("ss", "set the start time offset [time_off]", default(TimeSpan?), AvOptionFlags.Muxing, null, null),
-                new OptionDefString("timestamp", "set the recording timestamp ('now' to set the current time) [time]", null, AvOptionFlags.Muxing),
-                new OptionDefString("target", "specify target file type ('vcd', 'svcd', 'dvd', 'dv' or 'dv50' with optional prefixes pal-, ntsc- or film-) [type]", null, AvOptionFlags.Muxing),
+                new OptionDefString("f", "force format [fmt]", null, AvOptionFlags.Encoding),
+                new OptionDefString("map_metadata", "set metadata information of outfile from infile [outfile[,metadata]:infile[,metadata]]", null, AvOptionFlags.Encoding),
+                new OptionDefDuration("t", "record or transcode 'time' seconds of audio/video [time]", default(TimeSpan?), AvOptionFlags.Encoding, null, null),
+                new OptionDefDuration("to", "record or transcode stop time [time_stop]", default(TimeSpan?), AvOptionFlags.Encoding, null, null),
+                new OptionDefInt64("fs", "set the limit file size in bytes [limit_size]", null, AvOptionFlags.Encoding,  null, null),
+                new OptionDefDuration("ss", "set the start time offset [time_off]", default(TimeSpan?), AvOptionFlags.Encoding, null, null),
+                new OptionDefString("timestamp", "set the recording timestamp ('now' to set the current time) [time]", null, AvOptionFlags.Encoding),
+                new OptionDefString("target", "specify target file type ('vcd', 'svcd', 'dvd', 'dv' or 'dv50' with optional prefixes pal-, ntsc- or film-) [type]", null, AvOptionFlags.Encoding),
                 new OptionDefVoid("vn", "disable video", null, default, 0),
                 new OptionDefString("timecode", "set initial TimeCode value. [hh:mm:ss[:;.]ff]", null, ConstFlags5),
-                new OptionDefString("vf", "set video filters [filter_graph]", null, AvOptionFlags.Muxing),
+                new OptionDefString("vf", "set video filters [filter_graph]", null, AvOptionFlags.Encoding),
                 new OptionDefInt("ab", "audio bitrate (please use -b:a) [bitrate]", null, ConstFlags6, null, null),
                 new OptionDefInt("b", "video bitrate (please use -b:v) [bitrate]", null, ConstFlags5, null, null),
                 new OptionDefString("aq", "set audio quality (codec-specific) [quality]", null, ConstFlags6),
                 new OptionDefVoid("an", "disable audio", null, default, 0),
                 new OptionDefString("acodec", "force audio codec ('copy' to copy stream) [codec]", null, ConstFlags6),
-                new OptionDefString("af", "set audio filters [filter_graph]", null, AvOptionFlags.Muxing),
+                new OptionDefString("af", "set audio filters [filter_graph]", null, AvOptionFlags.Encoding),
                 new OptionDefVoid("sn", "disable subtitle", null, default, 0),
                 new OptionDefString("scodec", "force subtitle codec ('copy' to copy stream) [codec]", null, ConstFlags7),
                 new OptionDefVoid("dn", "disable data", null, default, 0),

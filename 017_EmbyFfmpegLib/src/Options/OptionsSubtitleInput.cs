@@ -6,7 +6,6 @@ using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
-using Emby.Ffmpeg.Model.Options.Interfaces;
 
 namespace Emby.Ffmpeg.Lib.Options
 {

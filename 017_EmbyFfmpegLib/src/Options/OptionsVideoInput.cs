@@ -7,7 +7,6 @@ using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Options.Indexers;
-using Emby.Ffmpeg.Model.Options.Interfaces;
 
 namespace Emby.Ffmpeg.Lib.Options
 {
@@ -91,7 +90,7 @@ namespace Emby.Ffmpeg.Lib.Options
 		/// </summary>
 		public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
 		{
-			new OptionDefFlags(name: "flags", help: "The flags", defaultValue: null, flags: ConstFlags1, availableValues: new FlagValueCollection
+			new OptionDefFlags(key: "flags", description: "The flags", defaultValue: null, flags: ConstFlags1, values: new FlagValueCollection
 			{
 				{ "unaligned", "allow decoders to produce unaligned output", ConstFlags2 },
 				{ "gray", "only decode/encode grayscale", ConstFlags3 },
@@ -101,7 +100,7 @@ namespace Emby.Ffmpeg.Lib.Options
 				{ "output_corrupt", "Output even potentially corrupted frames", ConstFlags2 },
 				{ "drop_changed", "Drop frames whose parameters differ from first decoded frame", ConstFlags4 },
 			}),
-			new OptionDefFlags(name: "flags2", help: "The flags2", defaultValue: null, flags: ConstFlags5, availableValues: new FlagValueCollection
+			new OptionDefFlags(key: "flags2", description: "The flags2", defaultValue: null, flags: ConstFlags5, values: new FlagValueCollection
 			{
 				{ "ignorecrop", "ignore cropping information from sps", ConstFlags2 },
 				{ "chunks", "Frame data might be split into multiple chunks", ConstFlags2 },
@@ -109,7 +108,7 @@ namespace Emby.Ffmpeg.Lib.Options
 				{ "export_mvs", "export motion vectors through frame side data", ConstFlags2 },
 				{ "skip_manual", "do not skip samples and export skip information as frame side data", ConstFlags2 },
 			}),
-			new OptionDefFlags(name: "bug", help: "work around not autodetected encoder bugs", flags: ConstFlags2, availableValues: new FlagValueCollection
+			new OptionDefFlags(key: "bug", description: "work around not autodetected encoder bugs", flags: ConstFlags2, values: new FlagValueCollection
 			{
 				{ "autodetect", null, ConstFlags2 },
 				{ "xvid_ilace", "Xvid interlacing bug (autodetected if FOURCC == XVIX)", ConstFlags2 },
@@ -127,8 +126,8 @@ namespace Emby.Ffmpeg.Lib.Options
 				{ "trunc", "truncated frames", ConstFlags2 },
 				{ "iedge", null, ConstFlags2 },
 			}),
-			new OptionDefEnum(name: "strict", help: "how strictly to follow the standards", defaultValue: 0, flags: ConstFlags5, minValue: Int32.MinValue, maxValue: Int32.MaxValue,
-				availableValues: new EnumValueCollection
+			new OptionDefEnum(key: "strict", description: "how strictly to follow the standards", defaultValue: 0, flags: ConstFlags5, min: Int32.MinValue, max: Int32.MaxValue,
+				values: new EnumValueCollection
 				{
 					{2, "very", "strictly conform to a older more strict version of the spec or reference software",ConstFlags5},
 					{1, "strict", "strictly conform to all the things in the spec no matter what the consequences", ConstFlags5},
@@ -137,7 +136,7 @@ namespace Emby.Ffmpeg.Lib.Options
 					{-2, "experimental", "allow non-standardized experimental things", ConstFlags5},
 				}
 			),
-			new OptionDefFlags(name: "err_detect", help: "set error detection flags", flags: ConstFlags4, availableValues: new FlagValueCollection
+			new OptionDefFlags(key: "err_detect", description: "set error detection flags", flags: ConstFlags4, values: new FlagValueCollection
 			{
 				{ "crccheck", "verify embedded CRCs", ConstFlags4 },
 				{ "bitstream", "detect bitstream specification deviations", ConstFlags4 },
@@ -148,8 +147,8 @@ namespace Emby.Ffmpeg.Lib.Options
 				{ "compliant", "consider all spec non compliancies as errors", ConstFlags4 },
 				{ "aggressive", "consider things that a sane encoder should not do as an error", ConstFlags4 },
 			}),
-			new OptionDefEnum(name: "idct", help: "select IDCT implementation", defaultValue: 0, flags: ConstFlags3, minValue: 0, maxValue: Int32.MaxValue,
-				availableValues: new EnumValueCollection
+			new OptionDefEnum(key: "idct", description: "select IDCT implementation", defaultValue: 0, flags: ConstFlags3, min: 0, max: Int32.MaxValue,
+				values: new EnumValueCollection
 				{
 					{0, "auto", null, ConstFlags3},
 					{1, "int", null, ConstFlags3},
@@ -167,13 +166,13 @@ namespace Emby.Ffmpeg.Lib.Options
 					{128, "simpleauto", null, ConstFlags3},
 				}
 			),
-			new OptionDefFlags(name: "ec", help: "set error concealment strategy", flags: ConstFlags2, availableValues: new FlagValueCollection
+			new OptionDefFlags(key: "ec", description: "set error concealment strategy", flags: ConstFlags2, values: new FlagValueCollection
 			{
 				{ "guess_mvs", "iterative motion vector (MV) search (slow)", ConstFlags2 },
 				{ "deblock", "use strong deblock filter for damaged MBs", ConstFlags2 },
 				{ "favor_inter", "favor predicting from the previous frame", ConstFlags2 },
 			}),
-			new OptionDefFlags(name: "debug", help: "print specific debug info", defaultValue: null, flags: ConstFlags1, availableValues: new FlagValueCollection
+			new OptionDefFlags(key: "debug", description: "print specific debug info", defaultValue: null, flags: ConstFlags1, values: new FlagValueCollection
 			{
 				{ "pict", "picture info", ConstFlags2 },
 				{ "bitstream", null, ConstFlags2 },
@@ -190,12 +189,12 @@ namespace Emby.Ffmpeg.Lib.Options
 				{ "thread_ops", "threading operations", ConstFlags4 },
 				{ "nomc", "skip motion compensation", ConstFlags4 },
 			}),
-			new OptionDefInt(name: "threads", help: "set the number of threads", defaultValue: null, flags: ConstFlags5, minValue: null, maxValue: null),
-			new OptionDefInt(name: "skip_top", help: "number of macroblock rows at the top which are skipped", defaultValue: 0, flags: ConstFlags2, minValue: Int32.MinValue, maxValue: Int32.MaxValue),
-			new OptionDefInt(name: "skip_bottom", help: "number of macroblock rows at the bottom which are skipped", defaultValue: 0, flags: ConstFlags2, minValue: Int32.MinValue, maxValue: Int32.MaxValue),
-			new OptionDefInt(name: "lowres", help: "decode at 1= 1/2, 2=1/4, 3=1/8 resolutions", defaultValue: 0, flags: ConstFlags4, minValue: 0, maxValue: Int32.MaxValue),
-			new OptionDefEnum(name: "skip_loop_filter", help: "skip loop filtering process for the selected frames", defaultValue: 0, flags: ConstFlags2, minValue: Int32.MinValue, maxValue: Int32.MaxValue,
-				availableValues: new EnumValueCollection
+			new OptionDefInt(key: "threads", description: "set the number of threads", defaultValue: null, flags: ConstFlags5, min: null, max: null),
+			new OptionDefInt(key: "skip_top", description: "number of macroblock rows at the top which are skipped", defaultValue: 0, flags: ConstFlags2, min: Int32.MinValue, max: Int32.MaxValue),
+			new OptionDefInt(key: "skip_bottom", description: "number of macroblock rows at the bottom which are skipped", defaultValue: 0, flags: ConstFlags2, min: Int32.MinValue, max: Int32.MaxValue),
+			new OptionDefInt(key: "lowres", description: "decode at 1= 1/2, 2=1/4, 3=1/8 resolutions", defaultValue: 0, flags: ConstFlags4, min: 0, max: Int32.MaxValue),
+			new OptionDefEnum(key: "skip_loop_filter", description: "skip loop filtering process for the selected frames", defaultValue: 0, flags: ConstFlags2, min: Int32.MinValue, max: Int32.MaxValue,
+				values: new EnumValueCollection
 				{
 					{-16, "none", "discard no frame", ConstFlags2},
 					{0, "default", "discard useless frames", ConstFlags2},
@@ -206,8 +205,8 @@ namespace Emby.Ffmpeg.Lib.Options
 					{ 48, "all", "discard all frames", ConstFlags2},
 				}
 			),
-			new OptionDefEnum(name: "skip_idct", help: "skip IDCT/dequantization for the selected frames", defaultValue: 0, flags: ConstFlags2, minValue: Int32.MinValue, maxValue: Int32.MaxValue,
-				availableValues: new EnumValueCollection
+			new OptionDefEnum(key: "skip_idct", description: "skip IDCT/dequantization for the selected frames", defaultValue: 0, flags: ConstFlags2, min: Int32.MinValue, max: Int32.MaxValue,
+				values: new EnumValueCollection
 				{
 					{-16, "none", "discard no frame", ConstFlags2},
 					{0, "default", "discard useless frames", ConstFlags2},
@@ -218,8 +217,8 @@ namespace Emby.Ffmpeg.Lib.Options
 					{ 48, "all", "discard all frames", ConstFlags2},
 				}
 			),
-			new OptionDefEnum(name: "skip_frame", help: "skip decoding for the selected frames", defaultValue: 0, flags: ConstFlags2, minValue: Int32.MinValue, maxValue: Int32.MaxValue,
-				availableValues: new EnumValueCollection
+			new OptionDefEnum(key: "skip_frame", description: "skip decoding for the selected frames", defaultValue: 0, flags: ConstFlags2, min: Int32.MinValue, max: Int32.MaxValue,
+				values: new EnumValueCollection
 				{
 					{-16, "none", "discard no frame", ConstFlags2},
 					{0, "default", "discard useless frames", ConstFlags2},
@@ -230,9 +229,9 @@ namespace Emby.Ffmpeg.Lib.Options
 					{ 48, "all", "discard all frames", ConstFlags2},
 				}
 			),
-			new OptionDefInt(name: "ticks_per_frame", help: "The ticks_per_frame", defaultValue: 1, flags: ConstFlags5, minValue: 1, maxValue: Int32.MaxValue),
-			new OptionDefEnum(name: "color_primaries", help: "color primaries", defaultValue: 2, flags: ConstFlags3, minValue: 1, maxValue: Int32.MaxValue,
-				availableValues: new EnumValueCollection
+			new OptionDefInt(key: "ticks_per_frame", description: "The ticks_per_frame", defaultValue: 1, flags: ConstFlags5, min: 1, max: Int32.MaxValue),
+			new OptionDefEnum(key: "color_primaries", description: "color primaries", defaultValue: 2, flags: ConstFlags3, min: 1, max: Int32.MaxValue,
+				values: new EnumValueCollection
 				{
 					{1, "bt709", "BT.709", ConstFlags3},
 					{2, "unknown", "Unspecified", ConstFlags3},
@@ -250,8 +249,8 @@ namespace Emby.Ffmpeg.Lib.Options
 					{2, "unspecified", "Unspecified", ConstFlags3},
 				}
 			),
-			new OptionDefEnum(name: "color_trc", help: "color transfer characteristics", defaultValue: 2, flags: ConstFlags3, minValue: 1, maxValue: Int32.MaxValue,
-				availableValues: new EnumValueCollection
+			new OptionDefEnum(key: "color_trc", description: "color transfer characteristics", defaultValue: 2, flags: ConstFlags3, min: 1, max: Int32.MaxValue,
+				values: new EnumValueCollection
 				{
 					{1, "bt709", "BT.709", ConstFlags3},
 					{2, "unknown", "Unspecified", ConstFlags3},
@@ -281,8 +280,8 @@ namespace Emby.Ffmpeg.Lib.Options
 					{17, "smpte428_1", "SMPTE 428-1", ConstFlags3},
 				}
 			),
-			new OptionDefEnum(name: "colorspace", help: "color space", defaultValue: 2, flags: ConstFlags3, minValue: 0, maxValue: Int32.MaxValue,
-				availableValues: new EnumValueCollection
+			new OptionDefEnum(key: "colorspace", description: "color space", defaultValue: 2, flags: ConstFlags3, min: 0, max: Int32.MaxValue,
+				values: new EnumValueCollection
 				{
 					{0, "rgb", "RGB", ConstFlags3},
 					{1, "bt709", "BT.709", ConstFlags3},
@@ -301,8 +300,8 @@ namespace Emby.Ffmpeg.Lib.Options
 					{10, "bt2020_cl", "BT.2020 CL", ConstFlags3},
 				}
 			),
-			new OptionDefEnum(name: "color_range", help: "color range", defaultValue: 0, flags: ConstFlags3, minValue: 0, maxValue: Int32.MaxValue,
-				availableValues: new EnumValueCollection
+			new OptionDefEnum(key: "color_range", description: "color range", defaultValue: 0, flags: ConstFlags3, min: 0, max: Int32.MaxValue,
+				values: new EnumValueCollection
 				{
 					{0, "unknown", "Unspecified", ConstFlags3},
 					{1, "tv", "MPEG (219*2^(n-8))", ConstFlags3},
@@ -312,8 +311,8 @@ namespace Emby.Ffmpeg.Lib.Options
 					{2, "jpeg", "JPEG (2^n-1)", ConstFlags3},
 				}
 			),
-			new OptionDefEnum(name: "chroma_sample_location", help: "chroma sample location", defaultValue: 0, flags: ConstFlags3, minValue: 0, maxValue: Int32.MaxValue,
-				availableValues: new EnumValueCollection
+			new OptionDefEnum(key: "chroma_sample_location", description: "chroma sample location", defaultValue: 0, flags: ConstFlags3, min: 0, max: Int32.MaxValue,
+				values: new EnumValueCollection
 				{
 					{0, "unknown", "Unspecified", ConstFlags3},
 					{1, "left", "Left", ConstFlags3},
@@ -325,16 +324,16 @@ namespace Emby.Ffmpeg.Lib.Options
 					{0, "unspecified", "Unspecified", ConstFlags3},
 				}
 			),
-			new OptionDefFlags(name: "thread_type", help: "select multithreading type", defaultValue: null, flags: ConstFlags5, availableValues: new FlagValueCollection
+			new OptionDefFlags(key: "thread_type", description: "select multithreading type", defaultValue: null, flags: ConstFlags5, values: new FlagValueCollection
 			{
 				{ "slice", null, ConstFlags3 },
 				{ "frame", null, ConstFlags3 },
 			}),
-			new OptionDefBool(name: "refcounted_frames", help: "The refcounted_frames", defaultValue: false, falseValue: "False", flags: ConstFlags4),
-			new OptionDefBool(name: "apply_cropping", help: "The apply_cropping", defaultValue: true, falseValue: "True", flags: ConstFlags2),
-			new OptionDefBool(name: "skip_alpha", help: "Skip processing alpha", defaultValue: false, falseValue: "False", flags: ConstFlags2),
-			new OptionDefEnum(name: "field_order", help: "Field order", defaultValue: 0, flags: ConstFlags3, minValue: 0, maxValue: 5,
-				availableValues: new EnumValueCollection
+			new OptionDefBool(key: "refcounted_frames", description: "The refcounted_frames", defaultValue: false, defaultValueText: "False", flags: ConstFlags4),
+			new OptionDefBool(key: "apply_cropping", description: "The apply_cropping", defaultValue: true, defaultValueText: "True", flags: ConstFlags2),
+			new OptionDefBool(key: "skip_alpha", description: "Skip processing alpha", defaultValue: false, defaultValueText: "False", flags: ConstFlags2),
+			new OptionDefEnum(key: "field_order", description: "Field order", defaultValue: 0, flags: ConstFlags3, min: 0, max: 5,
+				values: new EnumValueCollection
 				{
 					{1, "progressive", null, ConstFlags3},
 					{2, "tt", null, ConstFlags3},
@@ -343,28 +342,28 @@ namespace Emby.Ffmpeg.Lib.Options
 					{5, "bt", null, ConstFlags3},
 				}
 			),
-			new OptionDefString(name: "dump_separator", help: "set information dump field separator", defaultValue: null, flags: ConstFlags1),
-			new OptionDefString(name: "codec_whitelist", help: "List of decoders that are allowed to be used", defaultValue: null, flags: ConstFlags6),
-			new OptionDefInt64(name: "max_pixels", help: "Maximum number of pixels", defaultValue: 2147483647, flags: ConstFlags1, minValue: 0, maxValue: 2147483647),
-			new OptionDefFlags(name: "hwaccel_flags", help: "The hwaccel_flags", defaultValue: null, flags: ConstFlags2, availableValues: new FlagValueCollection
+			new OptionDefString(key: "dump_separator", description: "set information dump field separator", defaultValue: null, flags: ConstFlags1),
+			new OptionDefString(key: "codec_whitelist", description: "List of decoders that are allowed to be used", defaultValue: null, flags: ConstFlags6),
+			new OptionDefInt64(key: "max_pixels", description: "Maximum number of pixels", defaultValue: 2147483647, flags: ConstFlags1, min: 0, max: 2147483647),
+			new OptionDefFlags(key: "hwaccel_flags", description: "The hwaccel_flags", defaultValue: null, flags: ConstFlags2, values: new FlagValueCollection
 			{
 				{ "ignore_level", "ignore level even if the codec level used is unknown or higher than the maximum supported level reported by the hardware driver", ConstFlags2 },
 				{ "allow_high_depth", "allow to output YUV pixel formats with a different chroma sampling than 4:2:0 and/or other than 8 bits per component", ConstFlags2 },
 				{ "allow_profile_mismatch", "attempt to decode anyway if HW accelerated decoder's supported profiles do not exactly match the stream", ConstFlags2 },
 			}),
-			new OptionDefInt(name: "extra_hw_frames", help: "Number of extra hardware frames to allocate for the user", defaultValue: -1, flags: ConstFlags2, minValue: -1, maxValue: Int32.MaxValue),
-			new OptionDefString(name: "r", help: "set frame rate (Hz value, fraction or abbreviation) [rate]", defaultValue: null, flags: ConstFlags7),
-			new OptionDefString(name: "s", help: "set frame size (WxH or abbreviation) [size]", defaultValue: null, flags: ConstFlags8),
-			new OptionDefVoid(name: "vn", help: "disable video", defaultValue: null, argName: null, flags: ConstFlags9),
-			new OptionDefString(name: "vcodec", help: "force video codec ('copy' to copy stream) [codec]", defaultValue: null, flags: ConstFlags10),
-			new OptionDefVoid(name: "dn", help: "disable data", defaultValue: null, argName: null, flags: ConstFlags9),
-			new OptionDefString(name: "pix_fmt", help: "set pixel format [format]", defaultValue: null, flags: ConstFlags11),
-			new OptionDefInt(name: "top", help: "top=1/bottom=0/auto=-1 field first", defaultValue: null, flags: ConstFlags11, minValue: null, maxValue: null),
-			new OptionDefString(name: "vtag", help: "force video tag/fourcc [fourcc/tag]", defaultValue: null, flags: ConstFlags12),
-			new OptionDefString(name: "hwaccel", help: "use HW accelerated decoding [hwaccel name]", defaultValue: null, flags: ConstFlags11),
-			new OptionDefString(name: "hwaccel_device", help: "select a device for HW acceleration [devicename]", defaultValue: null, flags: ConstFlags11),
-			new OptionDefString(name: "hwaccel_output_format", help: "select output format used with HW accelerated decoding [format]", defaultValue: null, flags: ConstFlags11),
-			new OptionDefBool(name: "autorotate", help: "automatically insert correct rotate filters", defaultValue: null, falseValue: null, flags: ConstFlags11),
+			new OptionDefInt(key: "extra_hw_frames", description: "Number of extra hardware frames to allocate for the user", defaultValue: -1, flags: ConstFlags2, min: -1, max: Int32.MaxValue),
+			new OptionDefString(key: "r", description: "set frame rate (Hz value, fraction or abbreviation) [rate]", defaultValue: null, flags: ConstFlags7),
+			new OptionDefString(key: "s", description: "set frame size (WxH or abbreviation) [size]", defaultValue: null, flags: ConstFlags8),
+			new OptionDefVoid(key: "vn", description: "disable video", defaultValue: null, defaultValueText: null, flags: ConstFlags9),
+			new OptionDefString(key: "vcodec", description: "force video codec ('copy' to copy stream) [codec]", defaultValue: null, flags: ConstFlags10),
+			new OptionDefVoid(key: "dn", description: "disable data", defaultValue: null, defaultValueText: null, flags: ConstFlags9),
+			new OptionDefString(key: "pix_fmt", description: "set pixel format [format]", defaultValue: null, flags: ConstFlags11),
+			new OptionDefInt(key: "top", description: "top=1/bottom=0/auto=-1 field first", defaultValue: null, flags: ConstFlags11, min: null, max: null),
+			new OptionDefString(key: "vtag", description: "force video tag/fourcc [fourcc/tag]", defaultValue: null, flags: ConstFlags12),
+			new OptionDefString(key: "hwaccel", description: "use HW accelerated decoding [hwaccel name]", defaultValue: null, flags: ConstFlags11),
+			new OptionDefString(key: "hwaccel_device", description: "select a device for HW acceleration [devicename]", defaultValue: null, flags: ConstFlags11),
+			new OptionDefString(key: "hwaccel_output_format", description: "select output format used with HW accelerated decoding [format]", defaultValue: null, flags: ConstFlags11),
+			new OptionDefBool(key: "autorotate", description: "automatically insert correct rotate filters", defaultValue: null, defaultValueText: null, flags: ConstFlags11),
 		};
 
 		#region Option Properties

@@ -22,12 +22,12 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
         /// and tcp_nodelay. The flags travel with each definition, so changing a constant re-flags
         /// every option that uses it.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding_Param | AvOptionFlags.Decoding_Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding;
         /// <summary>
         /// Encoding-only flags. Only rtmp_flush_interval uses them, with a default of 10 packets
         /// per request and a range of 0 to int.MaxValue.
         /// </summary>
-        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding_Param;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
         /// <summary>
         /// Decoding-only flags. They are used by rtmp_live and all three of its enum values, and by
         /// rtmp_pageurl, rtmp_subscribe, rtmp_swfhash, rtmp_swfsize, rtmp_swfverify, rtmp_listen,
@@ -38,7 +38,7 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
         /// description defines as infinite. rtmp_buffer defaults to 3000, which is 3 seconds
         /// because the unit is milliseconds.
         /// </summary>
-        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Decoding_Param;
+        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Decoding;
         /// <summary>
         /// FFmpeg's protocol name for RTMP tunnelled over HTTP. It is passed to the base
         /// constructor as the key of this protocol. The second constructor argument is passed as
@@ -177,7 +177,7 @@ new OptionDefInt("timeout","Maximum timeout (in seconds) to wait for incoming co
         /// <summary>
         /// The option description is <see langword="Specify that the media is a live stream."/>
         /// <para/>The option is an int with a default value of -2 (<see cref="rtmp_liveEnum.any"/>),the range is &gt;-2147483648...2147483647,
-        /// the <see cref="OptionDefBase.Flag">option flags</see> are set to <see cref="AvOptionFlags.Decoding_Param"/>
+        /// the <see cref="OptionDefBase.Flag">option flags</see> are set to <see cref="AvOptionFlags.Decoding"/>
         /// </summary>
         [Description("Specify that the media is a live stream.")]
         [DefaultValue(-2)] // This is for reflection!

@@ -19,13 +19,13 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
         /// The option constant flags1
         /// </summary>
         private const AvOptionFlags ConstFlags1 =
-            AvOptionFlags.DecodingParam;
+            AvOptionFlags.Decoding;
 
         /// <summary>
         /// The option constant flags2
         /// </summary>
         private const AvOptionFlags ConstFlags2 =
-            AvOptionFlags.EncodingParam;
+            AvOptionFlags.Encoding;
 
         /// <summary>
         /// The option constant flags3

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
         /// the text "False". Its property repeats that default in a DefaultValue attribute, so all
         /// three must change together.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvoptEncParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 
         /// <summary>
         /// Must stay equal to the "icecast" literal that the constructor passes to the base.
@@ -59,22 +59,22 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
             new OptionDefString(
-                name: "ice_genre",
+                key: "ice_genre",
                 description: "set stream genre",
                 flags: ConstFlags1
             ),
             new OptionDefString(
-                name: "ice_name",
+                key: "ice_name",
                 description: "set stream description",
                 flags: ConstFlags1
             ),
             new OptionDefString(
-                name: "ice_description",
+                key: "ice_description",
                 description: "set stream description",
                 flags: ConstFlags1
             ),
             new OptionDefString(
-                name: "ice_url",
+                key: "ice_url",
                 description: "set stream website",
                 flags: ConstFlags1
             ),
@@ -86,17 +86,17 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
                 ConstFlags1
             ),
             new OptionDefString(
-                name: "user_agent",
+                key: "user_agent",
                 description: "override User-Agent header",
                 flags: ConstFlags1
             ),
             new OptionDefString(
-                name: "password",
+                key: "password",
                 description: "set password",
                 flags: ConstFlags1
             ),
             new OptionDefString(
-                name: "content_type",
+                key: "content_type",
                 description: "set content-type, MUST be set if not audio/mpeg",
                 flags: ConstFlags1
             ),

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
         /// negative size falls outside the range. The property's DefaultValue attribute repeats
         /// 2147483647 and must change with the definition.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvoptEncParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 
         /// <summary>
         /// Must match the "pipe" literal passed to the base constructor.
@@ -55,7 +55,7 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
             new OptionDefInt(
-                name: "blocksize",
+                key: "blocksize",
                 description: "set I/O operation maximum block size",
                 defaultValue: 2147483647,
                 min: 1,

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
         /// range. Each property's DefaultValue attribute repeats these defaults and must change
         /// with them.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvoptEncParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding;
 
         /// <summary>
         /// Must match the "prompeg" literal passed to the base constructor; nothing ties the two
@@ -51,7 +51,7 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
             new OptionDefInt(
-                name: "ttl",
+                key: "ttl",
                 description: "Time to live (in milliseconds, multicast only)",
                 defaultValue: -1,
                 min: -1,
@@ -59,7 +59,7 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
                 flags: ConstFlags1
             ),
             new OptionDefInt(
-                name: "l",
+                key: "l",
                 description: "FEC L",
                 defaultValue: 5,
                 min: 4,
@@ -67,7 +67,7 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
                 flags: ConstFlags1
             ),
             new OptionDefInt(
-                name: "d",
+                key: "d",
                 description: "FEC D",
                 defaultValue: 5,
                 min: 4,

@@ -17,17 +17,17 @@ public sealed class rtmp : OutputProtocolBase
   /// <summary>
   /// These are options valid in both directions, combining Encode and Decode.
   /// </summary>
-  private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encode | AvOptionFlags.Decode;
+  private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding;
 
   /// <summary>
   /// These are options that apply only when sending.
   /// </summary>
-  private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encode;
+  private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
 
   /// <summary>
   /// These are options that apply only when receiving.
   /// </summary>
-  private const AvOptionFlags ConstFlags3 = AvOptionFlags.Decode;
+  private const AvOptionFlags ConstFlags3 = AvOptionFlags.Decoding;
 
   /// <summary>
   /// Protocol Key
@@ -52,29 +52,29 @@ public sealed class rtmp : OutputProtocolBase
   public static OptionDefCollection OptionDefinitions { get; } =
       new OptionDefCollection
           {
-              new OptionDefString("rtmp_app", "Name of application to connect to on the RTMP server", null, AvOptionFlags.Encode | AvOptionFlags.Decode),
-              new OptionDefInt("rtmp_buffer", "Set buffer time in milliseconds. The default is 3000.", 3000, AvOptionFlags.Encode | AvOptionFlags.Decode, 0, int.MaxValue),
-              new OptionDefString("rtmp_conn", "Append arbitrary AMF data to the Connect message", null, AvOptionFlags.Encode | AvOptionFlags.Decode),
-              new OptionDefString("rtmp_flashver", "Version of the Flash plugin used to run the SWF player.", null, AvOptionFlags.Encode | AvOptionFlags.Decode),
-              new OptionDefInt("rtmp_flush_interval", "Number of packets flushed in the same request (RTMPT only).", 10, AvOptionFlags.Encode, 0, int.MaxValue),
-              new OptionDefEnum("rtmp_live", "Specify that the media is a live stream.", -2, AvOptionFlags.Decode, int.MinValue, int.MaxValue, null, new EnumValueCollection
+              new OptionDefString("rtmp_app", "Name of application to connect to on the RTMP server", null, AvOptionFlags.Encoding | AvOptionFlags.Decoding),
+              new OptionDefInt("rtmp_buffer", "Set buffer time in milliseconds. The default is 3000.", 3000, AvOptionFlags.Encoding | AvOptionFlags.Decoding, 0, int.MaxValue),
+              new OptionDefString("rtmp_conn", "Append arbitrary AMF data to the Connect message", null, AvOptionFlags.Encoding | AvOptionFlags.Decoding),
+              new OptionDefString("rtmp_flashver", "Version of the Flash plugin used to run the SWF player.", null, AvOptionFlags.Encoding | AvOptionFlags.Decoding),
+              new OptionDefInt("rtmp_flush_interval", "Number of packets flushed in the same request (RTMPT only).", 10, AvOptionFlags.Encoding, 0, int.MaxValue),
+              new OptionDefEnum("rtmp_live", "Specify that the media is a live stream.", -2, AvOptionFlags.Decoding, int.MinValue, int.MaxValue, null, new EnumValueCollection
                                                                                          {
-                                                                                             { -2, "any", "both", AvOptionFlags.Decode },
-                                                                                             { -1, "live", "live stream", AvOptionFlags.Decode },
-                                                                                             { 0, "recorded", "recorded stream", AvOptionFlags.Decode }
+                                                                                             { -2, "any", "both", AvOptionFlags.Decoding },
+                                                                                             { -1, "live", "live stream", AvOptionFlags.Decoding },
+                                                                                             { 0, "recorded", "recorded stream", AvOptionFlags.Decoding }
                                                                                          }),
-              new OptionDefString("rtmp_pageurl", "URL of the web page in which the media was embedded. By default no value will be sent.", null, AvOptionFlags.Decode),
-              new OptionDefString("rtmp_playpath", "Stream identifier to play or to publish", null, AvOptionFlags.Encode | AvOptionFlags.Decode),
-              new OptionDefString("rtmp_subscribe", "Name of live stream to subscribe to. Defaults to rtmp_playpath.", null, AvOptionFlags.Decode),
-              new OptionDefBinary("rtmp_swfhash", "SHA256 hash of the decompressed SWF file (32 bytes).", null, AvOptionFlags.Decode),
-              new OptionDefInt("rtmp_swfsize", "Size of the decompressed SWF file, required for SWFVerification.", 0, AvOptionFlags.Decode, 0, int.MaxValue),
-              new OptionDefString("rtmp_swfurl", "URL of the SWF player. By default no value will be sent", null, AvOptionFlags.Encode | AvOptionFlags.Decode),
-              new OptionDefString("rtmp_swfverify", "URL to player swf file, compute hash/size automatically.", null, AvOptionFlags.Decode),
-              new OptionDefString("rtmp_tcurl", "URL of the target stream. Defaults to proto://host[:port]/app.", null, AvOptionFlags.Encode | AvOptionFlags.Decode),
-              new OptionDefInt("rtmp_listen", "Listen for incoming rtmp connections", 0, AvOptionFlags.Decode, int.MinValue, int.MaxValue),
-              new OptionDefInt("listen", "Listen for incoming rtmp connections", 0, AvOptionFlags.Decode, int.MinValue, int.MaxValue),
-              new OptionDefInt("tcp_nodelay", "Use TCP_NODELAY to disable Nagle's algorithm", 0, AvOptionFlags.Encode | AvOptionFlags.Decode, 0, 1),
-              new OptionDefInt("timeout", "Maximum timeout (in seconds) to wait for incoming connections. -1 is infinite. Implies -rtmp_listen 1", -1, AvOptionFlags.Decode, int.MinValue, int.MaxValue),
+              new OptionDefString("rtmp_pageurl", "URL of the web page in which the media was embedded. By default no value will be sent.", null, AvOptionFlags.Decoding),
+              new OptionDefString("rtmp_playpath", "Stream identifier to play or to publish", null, AvOptionFlags.Encoding | AvOptionFlags.Decoding),
+              new OptionDefString("rtmp_subscribe", "Name of live stream to subscribe to. Defaults to rtmp_playpath.", null, AvOptionFlags.Decoding),
+              new OptionDefBinary("rtmp_swfhash", "SHA256 hash of the decompressed SWF file (32 bytes).", null, AvOptionFlags.Decoding),
+              new OptionDefInt("rtmp_swfsize", "Size of the decompressed SWF file, required for SWFVerification.", 0, AvOptionFlags.Decoding, 0, int.MaxValue),
+              new OptionDefString("rtmp_swfurl", "URL of the SWF player. By default no value will be sent", null, AvOptionFlags.Encoding | AvOptionFlags.Decoding),
+              new OptionDefString("rtmp_swfverify", "URL to player swf file, compute hash/size automatically.", null, AvOptionFlags.Decoding),
+              new OptionDefString("rtmp_tcurl", "URL of the target stream. Defaults to proto://host[:port]/app.", null, AvOptionFlags.Encoding | AvOptionFlags.Decoding),
+              new OptionDefInt("rtmp_listen", "Listen for incoming rtmp connections", 0, AvOptionFlags.Decoding, int.MinValue, int.MaxValue),
+              new OptionDefInt("listen", "Listen for incoming rtmp connections", 0, AvOptionFlags.Decoding, int.MinValue, int.MaxValue),
+              new OptionDefInt("tcp_nodelay", "Use TCP_NODELAY to disable Nagle's algorithm", 0, AvOptionFlags.Encoding | AvOptionFlags.Decoding, 0, 1),
+              new OptionDefInt("timeout", "Maximum timeout (in seconds) to wait for incoming connections. -1 is infinite. Implies -rtmp_listen 1", -1, AvOptionFlags.Decoding, int.MinValue, int.MaxValue),
           };
 
   /// <summary>

@@ -19,16 +19,16 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
 		/// rtmp_buffer, rtmp_conn, rtmp_flashver, rtmp_playpath, rtmp_swfurl, rtmp_tcurl and
 		/// tcp_nodelay.
 		/// </summary>
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding;
 		/// <summary>
 		/// Only rtmp_flush_interval is marked encoding-only.
 		/// </summary>
-		private const AvOptionFlags ConstFlags2 = AvOptionFlags.EncodingParam;
+		private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
 		/// <summary>
 		/// Decoding-only options: rtmp_live and each of its named values, the SWF settings other
 		/// than rtmp_swfurl, rtmp_pageurl, rtmp_subscribe and the listening and timeout settings.
 		/// </summary>
-		private const AvOptionFlags ConstFlags3 = AvOptionFlags.DecodingParam;
+		private const AvOptionFlags ConstFlags3 = AvOptionFlags.Decoding;
 		/// <summary>
 		/// Key handed to the base class; it matches both the class name and the protocol name.
 		/// </summary>

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
         /// <summary>
         /// Every setting here is accepted both when reading and when writing.
         /// </summary>
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.OutputOption | AvOptionFlags.InputOption;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding;
 
         const string ConstKey         = "tls";
         const string ConstDescription = null;

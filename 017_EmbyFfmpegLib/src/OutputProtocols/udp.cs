@@ -14,15 +14,15 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
 [Serializable]
     public sealed class udp : OutputProtocolBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.OutputOption | AvOptionFlags.InputOption;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding;
         /// <summary>
         /// Output-only settings: bitrate, burst_bits, broadcast and ttl.
         /// </summary>
-        const AvOptionFlags ConstFlags2 = AvOptionFlags.OutputOption;
+        const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
         /// <summary>
         /// Input-only settings: fifo_size, overrun_nonfatal and timeout.
         /// </summary>
-        const AvOptionFlags ConstFlags3 = AvOptionFlags.InputOption;
+        const AvOptionFlags ConstFlags3 = AvOptionFlags.Decoding;
 
         const string ConstKey         = "udp";
         const string ConstDescription = null;

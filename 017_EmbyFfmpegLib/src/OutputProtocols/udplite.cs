@@ -15,9 +15,9 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
     [Serializable]
     public sealed class udplite : OutputProtocolBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam;
-        private const AvOptionFlags ConstFlags2 = AvOptionFlags.EncodingParam;
-        private const AvOptionFlags ConstFlags3 = AvOptionFlags.DecodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
+        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Decoding;
 
         /// <summary>
         /// Protocol key handed to the base class. The description is null and the default white
@@ -43,24 +43,24 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-	        new OptionDefInt("buffer_size", "System data size (in bytes)", -1, AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam, -1, int.MaxValue),
-	        new OptionDefInt64("bitrate", "Bits to send per second", 0, AvOptionFlags.EncodingParam, 0, long.MaxValue),
-	        new OptionDefInt64("burst_bits", "Max length of bursts in bits (when using bitrate)", 0, AvOptionFlags.EncodingParam, 0, long.MaxValue),
-	        new OptionDefInt("localport", "Local port", -1, AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam, -1, int.MaxValue),
-	        new OptionDefInt("local_port", "Local port", -1, AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam, -1, int.MaxValue),
-	        new OptionDefString("localaddr", "Local address", null, AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam),
-	        new OptionDefInt("udplite_coverage", "choose UDPLite head size which should be validated by checksum", 0, AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam, 0, int.MaxValue),
-	        new OptionDefInt("pkt_size", "Maximum UDP packet size", 1472, AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam, -1, int.MaxValue),
-	        new OptionDefBool("reuse", "explicitly allow reusing UDP sockets", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam),
-	        new OptionDefBool("reuse_socket", "explicitly allow reusing UDP sockets", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam),
-	        new OptionDefBool("broadcast", "explicitly allow or disallow broadcast destination", false, "False", AvOptionFlags.EncodingParam),
-	        new OptionDefInt("ttl", "Time to live (multicast only)", 16, AvOptionFlags.EncodingParam, 0, 255),
-	        new OptionDefBool("connect", "set if connect() should be called on socket", false, "False", AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam),
-	        new OptionDefInt("fifo_size", "set the UDP receiving circular buffer size, expressed as a number of packets with size of 188 bytes", 28672, AvOptionFlags.DecodingParam, 0, int.MaxValue),
-	        new OptionDefBool("overrun_nonfatal", "survive in case of UDP receiving circular buffer overrun", false, "False", AvOptionFlags.DecodingParam),
-	        new OptionDefInt("timeout", "set raise error timeout, in microseconds (only in read mode)", 0, AvOptionFlags.DecodingParam, 0, int.MaxValue),
-	        new OptionDefString("sources", "Source list", null, AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam),
-	        new OptionDefString("block", "Block list", null, AvOptionFlags.EncodingParam | AvOptionFlags.DecodingParam),
+	        new OptionDefInt("buffer_size", "System data size (in bytes)", -1, AvOptionFlags.Encoding | AvOptionFlags.Decoding, -1, int.MaxValue),
+	        new OptionDefInt64("bitrate", "Bits to send per second", 0, AvOptionFlags.Encoding, 0, long.MaxValue),
+	        new OptionDefInt64("burst_bits", "Max length of bursts in bits (when using bitrate)", 0, AvOptionFlags.Encoding, 0, long.MaxValue),
+	        new OptionDefInt("localport", "Local port", -1, AvOptionFlags.Encoding | AvOptionFlags.Decoding, -1, int.MaxValue),
+	        new OptionDefInt("local_port", "Local port", -1, AvOptionFlags.Encoding | AvOptionFlags.Decoding, -1, int.MaxValue),
+	        new OptionDefString("localaddr", "Local address", null, AvOptionFlags.Encoding | AvOptionFlags.Decoding),
+	        new OptionDefInt("udplite_coverage", "choose UDPLite head size which should be validated by checksum", 0, AvOptionFlags.Encoding | AvOptionFlags.Decoding, 0, int.MaxValue),
+	        new OptionDefInt("pkt_size", "Maximum UDP packet size", 1472, AvOptionFlags.Encoding | AvOptionFlags.Decoding, -1, int.MaxValue),
+	        new OptionDefBool("reuse", "explicitly allow reusing UDP sockets", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.Decoding),
+	        new OptionDefBool("reuse_socket", "explicitly allow reusing UDP sockets", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.Decoding),
+	        new OptionDefBool("broadcast", "explicitly allow or disallow broadcast destination", false, "False", AvOptionFlags.Encoding),
+	        new OptionDefInt("ttl", "Time to live (multicast only)", 16, AvOptionFlags.Encoding, 0, 255),
+	        new OptionDefBool("connect", "set if connect() should be called on socket", false, "False", AvOptionFlags.Encoding | AvOptionFlags.Decoding),
+	        new OptionDefInt("fifo_size", "set the UDP receiving circular buffer size, expressed as a number of packets with size of 188 bytes", 28672, AvOptionFlags.Decoding, 0, int.MaxValue),
+	        new OptionDefBool("overrun_nonfatal", "survive in case of UDP receiving circular buffer overrun", false, "False", AvOptionFlags.Decoding),
+	        new OptionDefInt("timeout", "set raise error timeout, in microseconds (only in read mode)", 0, AvOptionFlags.Decoding, 0, int.MaxValue),
+	        new OptionDefString("sources", "Source list", null, AvOptionFlags.Encoding | AvOptionFlags.Decoding),
+	        new OptionDefString("block", "Block list", null, AvOptionFlags.Encoding | AvOptionFlags.Decoding),
         };
 
         #region Option Properties

@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Base;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -16,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
     [Serializable]
     public sealed class libaribb24: SubtitleDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering;
         private const string ConstKey = "libaribb24";
         private const string ConstDescription = "libaribb24 ARIB STD-B24 caption decoder";
         private const GeneralCaps ConstGeneralCaps = 0;
@@ -35,9 +34,9 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
         {
             OptionDefCollection collection;
             collection = new OptionDefCollection();
-            collection.Add(new OptionDefString("aribb24-base-path", "set the base path for the libaribb24 library", null, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param));
+            collection.Add(new OptionDefString("aribb24-base-path", "set the base path for the libaribb24 library", null, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering));
             // The bool default and its text form "True" are given separately and must agree.
-            collection.Add(new OptionDefBool("aribb24-skip-ruby-text", "skip ruby text blocks during decoding", true, "True", AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param));
+            collection.Add(new OptionDefBool("aribb24-skip-ruby-text", "skip ruby text blocks during decoding", true, "True", AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering));
             OptionDefinitions = collection;
         }
 

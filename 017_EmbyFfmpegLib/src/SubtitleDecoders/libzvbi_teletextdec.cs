@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Base;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -16,10 +15,10 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
     [Serializable]
     public sealed class libzvbi_teletextdec: SubtitleDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering;
         private const string ConstKey = "libzvbi_teletextdec";
         private const string ConstDescription = "Libzvbi DVB teletext decoder";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.SubtitlesClipping;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
         private const ThreadingCaps ConstThreadingCaps = 0;
 
         public libzvbi_teletextdec()
@@ -35,31 +34,31 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
         {
             OptionDefCollection collection;
             collection = new OptionDefCollection();
-            collection.Add(new OptionDefString("txt_page", "page numbers to decode, subtitle for subtitles, * for all", null, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param));
+            collection.Add(new OptionDefString("txt_page", "page numbers to decode, subtitle for subtitles, * for all", null, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering));
             // The range is -1 to 87, and the default sits at the lower bound.
-            collection.Add(new OptionDefInt("txt_default_region", "default G0 character set used for decoding", -1, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param, -1, 87));
+            collection.Add(new OptionDefInt("txt_default_region", "default G0 character set used for decoding", -1, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering, -1, 87));
             // A 0..1 int used as an on/off switch, as are txt_chop_spaces and txt_transparent.
             // Values outside 0 and 1 fall outside the declared range.
-            collection.Add(new OptionDefInt("txt_chop_top", "discards the top teletext line", 1, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param, 0, 1));
+            collection.Add(new OptionDefInt("txt_chop_top", "discards the top teletext line", 1, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering, 0, 1));
             // Stored as an int from 0 to 2. These entries must keep the same numbers as the
             // members of txt_formatEnum.
-            collection.Add(new OptionDefEnum("txt_format", "format of the subtitles (bitmap or text or ass)", 0, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param, 0, 2, null, new EnumValueCollection
+            collection.Add(new OptionDefEnum("txt_format", "format of the subtitles (bitmap or text or ass)", 0, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering, 0, 2, null, new EnumValueCollection
             {
 
-                { 0, "bitmap", null, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param },
-                { 1, "text", null, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param },
-                { 2, "ass", null, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param }
+                { 0, "bitmap", null, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering },
+                { 1, "text", null, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering },
+                { 2, "ass", null, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering }
             }));
             // Offsets run from 0 to 65535, the range of an unsigned 16-bit value. The same bounds
             // apply to txt_top.
-            collection.Add(new OptionDefInt("txt_left", "x offset of generated bitmaps", 0, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param, 0, 65535));
-            collection.Add(new OptionDefInt("txt_top", "y offset of generated bitmaps", 0, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param, 0, 65535));
-            collection.Add(new OptionDefInt("txt_chop_spaces", "chops leading and trailing spaces from text", 1, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param, 0, 1));
+            collection.Add(new OptionDefInt("txt_left", "x offset of generated bitmaps", 0, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering, 0, 65535));
+            collection.Add(new OptionDefInt("txt_top", "y offset of generated bitmaps", 0, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering, 0, 65535));
+            collection.Add(new OptionDefInt("txt_chop_spaces", "chops leading and trailing spaces from text", 1, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering, 0, 1));
             // No upper bound is passed, so only the lower limit of -1 is declared.
-            collection.Add(new OptionDefInt("txt_duration", "display duration of teletext pages in msecs", -1, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param, -1, null));
-            collection.Add(new OptionDefInt("txt_transparent", "force transparent background of the teletext", 0, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param, 0, 1));
+            collection.Add(new OptionDefInt("txt_duration", "display duration of teletext pages in msecs", -1, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering, -1, null));
+            collection.Add(new OptionDefInt("txt_transparent", "force transparent background of the teletext", 0, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering, 0, 1));
             // The range is -1 to 255, with the default again at the lower bound.
-            collection.Add(new OptionDefInt("txt_opacity", "set opacity of the transparent background", -1, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param, -1, 255));
+            collection.Add(new OptionDefInt("txt_opacity", "set opacity of the transparent background", -1, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering, -1, 255));
             OptionDefinitions = collection;
         }
 

@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Base;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -15,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
     [Serializable]
     public sealed class mov_text: SubtitleDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering;
         private const string ConstKey = "mov_text";
         private const string ConstDescription = "3GPP Timed Text subtitle";
         private const GeneralCaps ConstGeneralCaps = 0;
@@ -35,8 +34,8 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
             OptionDefCollection collection;
             collection = new OptionDefCollection();
             // Width and height both default to 0 and accept any value from 0 to int.MaxValue.
-            collection.Add(new OptionDefInt("width", "Frame width, usually video width", 0, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param, 0, int.MaxValue));
-            collection.Add(new OptionDefInt("height", "Frame height, usually video height", 0, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param, 0, int.MaxValue));
+            collection.Add(new OptionDefInt("width", "Frame width, usually video width", 0, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering, 0, int.MaxValue));
+            collection.Add(new OptionDefInt("height", "Frame height, usually video height", 0, AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering, 0, int.MaxValue));
             OptionDefinitions = collection;
         }
 

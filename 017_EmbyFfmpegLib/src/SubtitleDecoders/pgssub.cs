@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Base;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -12,7 +11,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
     [Serializable]
     public sealed class pgssub: SubtitleDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering;
         private const string ConstKey = "pgssub";
         private const string ConstDescription = "HDMV Presentation Graphic Stream subtitles";
         private const GeneralCaps ConstGeneralCaps = 0;
@@ -32,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
             collection = new OptionDefCollection();
             // Off by default. The bool, its text form "False" and the DefaultValue on
             // forced_subs_only state the same value and must change together.
-            collection.Add(new OptionDefBool("forced_subs_only", "Only show forced subtitles", false, "False", AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param));
+            collection.Add(new OptionDefBool("forced_subs_only", "Only show forced subtitles", false, "False", AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering));
             OptionDefinitions = collection;
         }
 

@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Base;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -12,7 +11,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
     [Serializable]
     public sealed class pjs: SubtitleDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering;
         private const string ConstKey = "pjs";
         private const string ConstDescription = "PJS subtitle";
         private const GeneralCaps ConstGeneralCaps = 0;
@@ -32,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
             collection = new OptionDefCollection();
             // Off by default. The bool, its text form "False" and the DefaultValue on
             // keep_ass_markup state the same value and must change together.
-            collection.Add(new OptionDefBool("keep_ass_markup", "Set if ASS tags must be escaped", false, "False", AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Param));
+            collection.Add(new OptionDefBool("keep_ass_markup", "Set if ASS tags must be escaped", false, "False", AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering));
             OptionDefinitions = collection;
         }
 

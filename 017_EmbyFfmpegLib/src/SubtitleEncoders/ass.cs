@@ -21,17 +21,17 @@ namespace Emby.Ffmpeg.Lib.SubtitleEncoders
             "ASS (Advanced SubStation Alpha) subtitle";
 
         private const GeneralCaps ConstGeneralCaps =
-            GeneralCaps.NONE;
+            GeneralCaps.None;
 
         private const ThreadingCaps ConstThreadingCaps =
-            ThreadingCaps.NONE;
+            ThreadingCaps.None;
 
         public ass()
             : base(
                   key: ConstKey,
                   description: ConstDescription,
-                  supportedCaps: ConstGeneralCaps,
-                  supportedThreadCaps: ConstThreadingCaps,
+                  generalCaps: ConstGeneralCaps,
+                  threadingCaps: ConstThreadingCaps,
                   optionDefinitions: OptionDefinitions)
         { }
 

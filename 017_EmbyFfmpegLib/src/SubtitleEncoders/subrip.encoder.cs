@@ -1,16 +1,9 @@
-using Emby.Ffmpeg.Interops;
-using Emby.Ffmpeg.Model.Architecture;
-using Emby.Ffmpeg.Model.Encoders;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Options;
-using Emby.Ffmpeg.Model.Options.Builders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
-using Emby.Ffmpeg.Model.Options.Definitions.Base;
 using Emby.Ffmpeg.Model.Options.Indexers;
-using Emby.Ffmpeg.Model.Options.MetaData;
-using Emby.Ffmpeg.Numerics;
 using System;
 
 namespace Emby.Ffmpeg.Lib.SubtitleEncoders

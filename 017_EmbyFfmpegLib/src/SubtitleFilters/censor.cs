@@ -1,32 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.CoreEx.Validation;
 using System.ComponentModel;
 
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Enums;
 
-using Emby.Ffmpeg.Model.BitStreamFilters;
-using Emby.Ffmpeg.Model.Features.BitStreamFilters;
-using Emby.Ffmpeg.Model.Features.Devices;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Features.Filters;
-using Emby.Ffmpeg.Model.Features.Format;
 using Emby.Ffmpeg.Model.Features.Protocols;
-using Emby.Ffmpeg.Model.Features.Scalers;
-using Emby.Ffmpeg.Model.FeatureSwitches.BitStreamFilters;
-using Emby.Ffmpeg.Model.FeatureSwitches.Devices;
-using Emby.Ffmpeg.Model.FeatureSwitches.Encoders;
-using Emby.Ffmpeg.Model.FeatureSwitches.Filters;
-using Emby.Ffmpeg.Model.FeatureSwitches.Format;
-using Emby.Ffmpeg.Model.FeatureSwitches.Protocols;
-using Emby.Ffmpeg.Model.Features.Filters.Complex;
-using Emby.Ffmpeg.Model.Features.Devices.Complex;
-using Emby.Ffmpeg.Model.Features.Encoders.Complex;
-using Emby.Ffmpeg.Model.Features.Format.Complex;
 
-using Emby.Ffmpeg.Model.Filters.Graph;
-using Emby.Ffmpeg.Model.Filters.Lane;
 using Emby.Ffmpeg.Model.Interfaces;
 
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -38,7 +20,6 @@ using Emby.Ffmpeg.Model.Options.Indexers;
 using Emby.Ffmpeg.Model.Features;
 
 using Emby.Media.Model.Enums;
-using Emby.Media.Model.FfMpeg.Processes;
 using Emby.Media.Model.Types;
 
 namespace Emby.Ffmpeg.Lib.SubtitleFilters
@@ -50,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
     [Serializable]
     public sealed class censor : SubtitleFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Subtitle;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Subtitles;
 
         private const string ConstKey = "censor";
         private const string ConstDescription = "Censor words in subtitle text";
@@ -62,7 +43,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
             {
                 new SubtitleInputPin("default", 0, new[]
                 {
-                    SubtitleFormats.ASS
+                    SubtitleFormats.Ass
                 })
             };
 
@@ -70,7 +51,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
             {
                 new SubtitleOutputPin("default", 0, new[]
                 {
-                    SubtitleFormats.ASS
+                    SubtitleFormats.Ass
                 })
             };
 

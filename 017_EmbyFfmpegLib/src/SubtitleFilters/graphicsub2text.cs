@@ -77,7 +77,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
 
         #endregion enums
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.SubtitleParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Subtitles;
         private const string ConstKey = "graphicsub2text";
         private const string ConstDescription = "Convert graphical subtitles to text subtitles via OCR";
         private static readonly InputPin[] ConstInputs;

@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
 
         #endregion enums
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
         private const string ConstKey = "graphicsub2video";
         private const string ConstDescription = "Convert graphical subtitles to video";
         private static readonly InputPin[] ConstInputs;
@@ -58,7 +58,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
             ConstInputs = new InputPin[] { new SubtitleInputPin("default", 0, new[] { SubtitleFormats.Bitmap }) };
             // The output pin offers only BGRA, so anything downstream must accept that color
             // format.
-            ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, new[] { ColorFormats.Bgra }) };
+            ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, new[] { ColorFormats.bgra }) };
 
             var optionDefinitions = new OptionDefCollection();
             optionDefinitions.Add(new OptionDefImageSize("size", "set output frame size", null, ConstFlags1));

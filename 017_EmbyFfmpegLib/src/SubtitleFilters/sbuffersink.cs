@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
 
         #endregion enums
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.SubtitleParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Subtitles;
         private const string ConstKey = "sbuffersink";
         private const string ConstDescription = "Buffer subtitle frames, and make them available to the end of the filter graph";
         private static readonly InputPin[] ConstInputs;

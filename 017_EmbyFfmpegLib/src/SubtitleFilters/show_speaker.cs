@@ -3,17 +3,13 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
     using System;
     using System.ComponentModel;
     using System.Xml.Serialization;
-    using Emby.Ffmpeg.Lib.Extensions;
-    using Emby.Ffmpeg.Lib.Info;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features;
     using Emby.Ffmpeg.Model.Features.Filters;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
-    using Emby.Ffmpeg.Preferences;
     using Emby.Media.Model.Enums;
-    using static Emby.Ffmpeg.Model.Constants;
 
     /// <summary>
     /// Prepend speaker names to text subtitles (when available).
@@ -28,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         /// </summary>
         private const string ConstKey = @"show_speaker";
         private const string ConstDescription = @"Prepend speaker names to text subtitles (when available)";
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.SubTitles | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Filtering;
         /// <summary>
         /// Both pins list only ASS, so subtitles must reach this filter as ASS, and it hands ASS
         /// on.
@@ -45,9 +41,9 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new()
         {
-            new OptionDefEnum(@"format", @"speaker name formatting", 0, AvOptionFlags.SubTitles | AvOptionFlags.Filtering, 0, 2, null, new EnumValueCollection { { 0, @"square_brackets", @"[speaker] text", AvOptionFlags.SubTitles | AvOptionFlags.Filtering }, { 1, @"round_brackets", @"(speaker) text", AvOptionFlags.SubTitles | AvOptionFlags.Filtering }, { 2, @"colon", @"speaker: text", AvOptionFlags.SubTitles | AvOptionFlags.Filtering }, { 3, @"plain", @"speaker text", AvOptionFlags.SubTitles | AvOptionFlags.Filtering } }),
-            new OptionDefBool(@"line_break", @"insert line break", false, @"False", AvOptionFlags.SubTitles | AvOptionFlags.Filtering),
-            new OptionDefString(@"style", @"ass type name or style code", null, AvOptionFlags.SubTitles | AvOptionFlags.Filtering)
+            new OptionDefEnum(@"format", @"speaker name formatting", 0, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, 0, 2, null, new EnumValueCollection { { 0, @"square_brackets", @"[speaker] text", AvOptionFlags.Subtitles | AvOptionFlags.Filtering }, { 1, @"round_brackets", @"(speaker) text", AvOptionFlags.Subtitles | AvOptionFlags.Filtering }, { 2, @"colon", @"speaker: text", AvOptionFlags.Subtitles | AvOptionFlags.Filtering }, { 3, @"plain", @"speaker text", AvOptionFlags.Subtitles | AvOptionFlags.Filtering } }),
+            new OptionDefBool(@"line_break", @"insert line break", false, @"False", AvOptionFlags.Subtitles | AvOptionFlags.Filtering),
+            new OptionDefString(@"style", @"ass type name or style code", null, AvOptionFlags.Subtitles | AvOptionFlags.Filtering)
         };
     
         public show_speaker()

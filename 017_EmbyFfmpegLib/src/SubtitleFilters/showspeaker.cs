@@ -40,7 +40,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
 
         #endregion enums
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.SubtitleParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Subtitles;
         private const string ConstKey = "showspeaker";
         private const string ConstDescription = "Prepend speaker names to text subtitles (when available)";
         private static readonly InputPin[] ConstInputs;

@@ -2,18 +2,13 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
 {
     using System;
     using System.Xml.Serialization;
-    using Emby.Ffmpeg.Lib.Extensions;
-    using Emby.Ffmpeg.Lib.Info;
     using Emby.Ffmpeg.Model.Enums;
-    using Emby.Ffmpeg.Model.Extensions;
     using Emby.Ffmpeg.Model.Features;
     using Emby.Ffmpeg.Model.Features.Filters;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
-    using Emby.Ffmpeg.Preferences;
     using Emby.Media.Model.Enums;
-    using static Emby.Ffmpeg.Model.Constants;
 
     /// <summary>
     /// Pass the source unchanged to the output.

@@ -3,17 +3,13 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
     using System;
     using System.ComponentModel;
     using System.Xml.Serialization;
-    using Emby.Ffmpeg.Lib.Extensions;
-    using Emby.Ffmpeg.Lib.Info;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features;
     using Emby.Ffmpeg.Model.Features.Filters;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
-    using Emby.Ffmpeg.Preferences;
     using Emby.Media.Model.Enums;
-    using static Emby.Ffmpeg.Model.Constants;
 
     /// <summary>
     /// Pick one continuous section from the input, drop the rest.
@@ -24,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
     {
         private const string ConstKey = @"strim";
         private const string ConstDescription = @"Pick one continuous section from the input, drop the rest";
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.SubTitles | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Filtering;
         private static readonly InputPin[] ConstInputs = new[] { new SubtitleInputPin(@"default", 0, new SubtitleFormats[] {  }) };
         private static readonly OutputPin[] ConstOutputs = new[] { new SubtitleOutputPin(@"default", 0, new SubtitleFormats[] {  }) };
         private const bool ConstSliceThreading = false;
@@ -40,16 +36,16 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new()
         {
-            new OptionDefDuration(@"start", @"Timestamp of the first frame that should be passed", null, AvOptionFlags.SubTitles | AvOptionFlags.Filtering, null, null),
-            new OptionDefDuration(@"starti", @"Timestamp of the first frame that should be passed", null, AvOptionFlags.SubTitles | AvOptionFlags.Filtering, null, null),
-            new OptionDefDuration(@"end", @"Timestamp of the first frame that should be dropped again", null, AvOptionFlags.SubTitles | AvOptionFlags.Filtering, null, null),
-            new OptionDefDuration(@"endi", @"Timestamp of the first frame that should be dropped again", null, AvOptionFlags.SubTitles | AvOptionFlags.Filtering, null, null),
-            new OptionDefInt64(@"start_pts", @"Timestamp of the first frame that should be  passed", long.MinValue, AvOptionFlags.SubTitles | AvOptionFlags.Filtering, long.MinValue, long.MaxValue),
-            new OptionDefInt64(@"end_pts", @"Timestamp of the first frame that should be dropped again", long.MinValue, AvOptionFlags.SubTitles | AvOptionFlags.Filtering, long.MinValue, long.MaxValue),
-            new OptionDefDuration(@"duration", @"Maximum duration of the output", 0, AvOptionFlags.SubTitles | AvOptionFlags.Filtering, null, null),
-            new OptionDefDuration(@"durationi", @"Maximum duration of the output", 0, AvOptionFlags.SubTitles | AvOptionFlags.Filtering, null, null),
-            new OptionDefInt64(@"start_frame", @"Number of the first frame that should be passed to the output", -1, AvOptionFlags.SubTitles | AvOptionFlags.Filtering, -1, long.MaxValue),
-            new OptionDefInt64(@"end_frame", @"Number of the first frame that should be dropped again", long.MaxValue, AvOptionFlags.SubTitles | AvOptionFlags.Filtering, 0, long.MaxValue)
+            new OptionDefDuration(@"start", @"Timestamp of the first frame that should be passed", null, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, null, null),
+            new OptionDefDuration(@"starti", @"Timestamp of the first frame that should be passed", null, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, null, null),
+            new OptionDefDuration(@"end", @"Timestamp of the first frame that should be dropped again", null, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, null, null),
+            new OptionDefDuration(@"endi", @"Timestamp of the first frame that should be dropped again", null, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, null, null),
+            new OptionDefInt64(@"start_pts", @"Timestamp of the first frame that should be  passed", long.MinValue, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, long.MinValue, long.MaxValue),
+            new OptionDefInt64(@"end_pts", @"Timestamp of the first frame that should be dropped again", long.MinValue, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, long.MinValue, long.MaxValue),
+            new OptionDefDuration(@"duration", @"Maximum duration of the output", 0, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, null, null),
+            new OptionDefDuration(@"durationi", @"Maximum duration of the output", 0, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, null, null),
+            new OptionDefInt64(@"start_frame", @"Number of the first frame that should be passed to the output", -1, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, -1, long.MaxValue),
+            new OptionDefInt64(@"end_frame", @"Number of the first frame that should be dropped again", long.MaxValue, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, 0, long.MaxValue)
         };
     
         /// <summary>

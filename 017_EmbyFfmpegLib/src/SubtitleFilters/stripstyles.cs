@@ -56,7 +56,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         /// Every option and every keep_flags value below is declared with these flags, so a change
         /// here reaches all of them at once.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         /// <summary>
         /// Passed to the base as the filter key. It is the same name the filter strings in the
         /// remarks start with.
@@ -70,12 +70,12 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         [
-            new SubtitleInputPin("default", 0, [SubtitleFormats.ASS])
+            new SubtitleInputPin("default", 0, [SubtitleFormats.Ass])
         ];
 
         private static readonly OutputPin[] ConstOutputs =
         [
-            new SubtitleOutputPin("default", 0, [SubtitleFormats.ASS])
+            new SubtitleOutputPin("default", 0, [SubtitleFormats.Ass])
         ];
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         public static OptionDefCollection OptionDefinitions { get; } = new()
         {
             new OptionDefFlags(
-                name: "keep_flags",
+                key: "keep_flags",
                 description: "flags to control which override codes to keep",
                 defaultValue: null,
                 flags: ConstFlags1,
@@ -149,18 +149,18 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
                     { "unknown", "keep unknown tags", ConstFlags1 },
                 }),
         new OptionDefBool(
-            name: "remove_animated",
+            key: "remove_animated",
             description: "remove animated text (default: yes)",
             defaultValue: true,
-            constDefaultValue: "True",
+            defaultValueText: "True",
             flags: ConstFlags1),
         new OptionDefInt(
-            name: "select_layer",
+            key: "select_layer",
             description: "process a specific ass layer only",
             defaultValue:-1,
             flags: ConstFlags1,
-            minValue: -1, 
-            maxValue: int.MaxValue),
+            min: -1, 
+            max: int.MaxValue),
         };
 
         #endregion

@@ -56,7 +56,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         /// <summary>
         /// Shared by all five options below, so changing it changes each of them.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "subfeed";
         private const string ConstDescription = "Control subtitle frame timing and flow in a filtergraph";
 
@@ -66,12 +66,12 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         [
-            new SubtitleInputPin("default", 0, [SubtitleFormats.ASS])
+            new SubtitleInputPin("default", 0, [SubtitleFormats.Ass])
         ];
 
         private static readonly OutputPin[] ConstOutputs =
         [
-            new SubtitleOutputPin("default", 0, [SubtitleFormats.ASS])
+            new SubtitleOutputPin("default", 0, [SubtitleFormats.Ass])
         ];
 
         /// <summary>
@@ -108,57 +108,53 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         public static OptionDefCollection OptionDefinitions { get; } =
         [
             new OptionDefBool(
-                name: "fix_durations",
+                key: "fix_durations",
                 description: "Delay output and determine duration from next frame",
                 defaultValue: true,
-                constDefaultValue: "True",
+                defaultValueText: "True",
                 flags: ConstFlags1),
             new OptionDefBool(
-                name: "fix_overlap",
+                key: "fix_overlap",
                 description: "Delay output and adjust durations to prevent overlap",
                 defaultValue: false,
-                constDefaultValue: "False",
+                defaultValueText: "False",
                 flags: ConstFlags1),
-            new OptionDefInt(
-                name: "mode",
+            new OptionDefEnum(
+                key: "mode",
                 description: "Set feed mode",
                 defaultValue: (int)modeEnum.repeat,
                 flags: ConstFlags1,
-                constants:
+                values:
                 [
-                    new ConstantDefInt(
-                        constantName: modeEnum.repeat.ToString(),
+                    new OptionEnumValue(
+                        name: modeEnum.repeat.ToString(),
                         value: (int)modeEnum.repeat,
                         description: "Repeat recent while valid, send empty otherwise"),
-                    new ConstantDefInt(
-                        constantName: modeEnum.scatter.ToString(),
+                    new OptionEnumValue(
+                        name: modeEnum.scatter.ToString(),
                         value: (int)modeEnum.scatter,
                         description: "Subdivide subtitles into 1/framerate segments"),
-                    new ConstantDefInt(
-                        constantName: modeEnum.forward.ToString(),
+                    new OptionEnumValue(
+                        name: modeEnum.forward.ToString(),
                         value: (int)modeEnum.forward,
                         description: "Forward only (clears output framerate)"),
                 ],
-                minValue: (int)modeEnum.repeat,
-                maxValue: (int)modeEnum.forward),
+                min: (int)modeEnum.repeat,
+                max: (int)modeEnum.forward),
             new OptionDefVideoRate(
-                name: "rate",
+                key: "rate",
                 description: "Output frame rate",
                 defaultValue: null,
-                dataType: ConstDataTypes.Rational,
-                parent: null,
                 flags: ConstFlags1,
-                lowerBound: new Rational(1, 100),
-                upperBound: new Rational(300, 1)),
+                min: new Rational(1, 100),
+                max: new Rational(300, 1)),
             new OptionDefVideoRate(
-                name: "r",
+                key: "r",
                 description: "Output frame rate",
                 defaultValue: null,
-                dataType: ConstDataTypes.Rational,
-                parent: null,
                 flags: ConstFlags1,
-                lowerBound: new Rational(1, 100),
-                upperBound: new Rational(300, 1)),
+                min: new Rational(1, 100),
+                max: new Rational(300, 1)),
         ];
 
         #endregion

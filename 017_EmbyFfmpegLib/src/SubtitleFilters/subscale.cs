@@ -7,18 +7,18 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
     [System.Serializable]
     public sealed class subscale : global::Emby.Ffmpeg.Model.Features.Filters.SubtitleFilterBase
     {
-        private const global::Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video;
+        private const global::Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam;
         private const string ConstKey = "subscale";
         private const string ConstDescription = "Scale graphical subtitles";
         /// <summary>
         /// The only input pin is "default" at index 0, and it accepts PGS alone. ConstOutputs
         /// mirrors it, so this filter takes PGS in and gives PGS out.
         /// </summary>
-        private static readonly global::Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] ConstInputs = new global::Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] { new global::Emby.Ffmpeg.Model.Features.Filters.Pins.SubtitleInputPin("default", 0, new global::Emby.Media.Model.Enums.SubtitleFormats[] { global::Emby.Media.Model.Enums.SubtitleFormats.PGS }), };
+        private static readonly global::Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] ConstInputs = new global::Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] { new global::Emby.Ffmpeg.Model.Features.Filters.Pins.SubtitleInputPin("default", 0, new global::Emby.Media.Model.Enums.SubtitleFormats[] { global::Emby.Media.Model.Enums.SubtitleFormats.Bitmap }), };
         /// <summary>
         /// Mirrors ConstInputs: a single "default" pin at index 0 that gives PGS only.
         /// </summary>
-        private static readonly global::Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] ConstOutputs = new global::Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] { new global::Emby.Ffmpeg.Model.Features.Filters.Pins.SubtitleOutputPin("default", 0, new global::Emby.Media.Model.Enums.SubtitleFormats[] { global::Emby.Media.Model.Enums.SubtitleFormats.PGS }), };
+        private static readonly global::Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] ConstOutputs = new global::Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] { new global::Emby.Ffmpeg.Model.Features.Filters.Pins.SubtitleOutputPin("default", 0, new global::Emby.Media.Model.Enums.SubtitleFormats[] { global::Emby.Media.Model.Enums.SubtitleFormats.Bitmap }), };
         /// <summary>
         /// All three flags are false, so the base is told this filter supports no slice threading,
         /// no timeline and no commands.
@@ -49,49 +49,49 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
             // w and width are separate keys with their own properties, and so are h and height.
             // Setting one of a pair leaves the other unchanged. The string options pass
             // default(string), so they carry no default value.
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("margin_h", "horizontal border", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("margin_v", "vertical border", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("w", "Output video width", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("width", "Output video width", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("h", "Output video height", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("height", "Output video height", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("force_original_aspect_ratio", "decrease or increase w/h if necessary to keep the original AR", new int?(0), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video, new int?(0), new int?(2), default(System.Type), new global::Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection()
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("margin_h", "horizontal border", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam),
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("margin_v", "vertical border", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam),
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("w", "Output video width", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam),
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("width", "Output video width", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam),
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("h", "Output video height", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam),
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("height", "Output video height", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam),
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("force_original_aspect_ratio", "decrease or increase w/h if necessary to keep the original AR", new int?(0), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam, new int?(0), new int?(2), default(System.Type), new global::Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection()
             {
-                { 0, "disable", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 1, "decrease", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 2, "increase", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
+                { 0, "disable", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 1, "decrease", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 2, "increase", default(string), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
             }),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("scale_mode", "specify how to scale subtitles", new int?(1), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video, new int?(0), new int?(2), default(System.Type), new global::Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection()
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("scale_mode", "specify how to scale subtitles", new int?(1), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam, new int?(0), new int?(2), default(System.Type), new global::Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection()
             {
-                { 0, "none", "no common scaling", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 1, "uniform", "uniformly scale and reposition", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 2, "uniform_no_reposition", "uniformly scale but keep positions", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
+                { 0, "none", "no common scaling", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 1, "uniform", "uniformly scale and reposition", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 2, "uniform_no_reposition", "uniformly scale but keep positions", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
             }),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefBool("use_caching", "Cache output frames", new bool?(true), "True", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("arrange_h", "specify how to arrange subtitles horizontally", new int?(0), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video, new int?(0), new int?(4), default(System.Type), new global::Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection()
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefBool("use_caching", "Cache output frames", new bool?(true), "True", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam),
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("arrange_h", "specify how to arrange subtitles horizontally", new int?(0), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam, new int?(0), new int?(4), default(System.Type), new global::Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection()
             {
-                { 0, "none", "no repositioning", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 1, "margin_no_scale", "move subs inside border when possible", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 2, "margin_and_scale", "move subs inside border and scale as needed", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 3, "snapalign_no_scale", "snap subs to near/far/center when possible", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 4, "snapalign_and_scale", "snap subs to near/far/center and scale as needed", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video }
+                { 0, "none", "no repositioning", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 1, "margin_no_scale", "move subs inside border when possible", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 2, "margin_and_scale", "move subs inside border and scale as needed", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 3, "snapalign_no_scale", "snap subs to near/far/center when possible", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 4, "snapalign_and_scale", "snap subs to near/far/center and scale as needed", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam }
             }),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("arrange_v", "specify how to arrange subtitles vertically", new int?(0), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video, new int?(0), new int?(4), default(System.Type), new global::Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection()
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("arrange_v", "specify how to arrange subtitles vertically", new int?(0), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam, new int?(0), new int?(4), default(System.Type), new global::Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection()
             {
-                { 0, "none", "no repositioning", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 1, "margin_no_scale", "move subs inside border when possible", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 2, "margin_and_scale", "move subs inside border and scale as needed", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 3, "snapalign_no_scale", "snap subs to near/far/center when possible", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 4, "snapalign_and_scale", "snap subs to near/far/center and scale as needed", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video }
+                { 0, "none", "no repositioning", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 1, "margin_no_scale", "move subs inside border when possible", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 2, "margin_and_scale", "move subs inside border and scale as needed", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 3, "snapalign_no_scale", "snap subs to near/far/center when possible", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 4, "snapalign_and_scale", "snap subs to near/far/center and scale as needed", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam }
             }),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("eval", "specify when to evaluate expressions", new int?(0), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video, new int?(0), new int?(1), default(System.Type), new global::Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection()
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("eval", "specify when to evaluate expressions", new int?(0), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam, new int?(0), new int?(1), default(System.Type), new global::Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection()
             {
-                { 0, "init", "eval expressions once during initialization", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
-                { 1, "frame", "eval expressions during initialization and per-frame", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video },
+                { 0, "init", "eval expressions once during initialization", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
+                { 1, "frame", "eval expressions during initialization and per-frame", global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam },
             }),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("num_colors", "number of palette colors in output", new int?(256), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video, new int?(2), new int?(256)),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("bitmap_width_align", "Bitmap width alignment", new int?(2), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video, new int?(1), new int?(256)),
-            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("bitmap_height_align", "Bitmap height alignment", new int?(2), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video, new int?(1), new int?(256)),
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("num_colors", "number of palette colors in output", new int?(256), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam, new int?(2), new int?(256)),
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("bitmap_width_align", "Bitmap width alignment", new int?(2), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam, new int?(1), new int?(256)),
+            new global::Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("bitmap_height_align", "Bitmap height alignment", new int?(2), global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering | global::Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam, new int?(1), new int?(256)),
         };
         /// <summary>
         /// Gets or sets the arrange_h option value.

@@ -24,8 +24,8 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         /// filter. Changing them reclassifies all options of this filter at once.
         /// </summary>
         private const AvOptionFlags ConstFlags1 =
-            AvOptionFlags.SubtitleParam |
-            AvOptionFlags.FilteringParam;
+            AvOptionFlags.Subtitles |
+            AvOptionFlags.Filtering;
 
         private const string ConstKey =
             "text2graphicsub";
@@ -55,7 +55,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
                     0,
                     new[]
                     {
-                        SubtitleFormats.Ssa
+                        SubtitleFormats.Ass
                     })
             };
 

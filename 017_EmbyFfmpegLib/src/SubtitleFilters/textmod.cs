@@ -22,8 +22,8 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         //: AV_OPT_FLAG_SUBTITLE_PARAM|AV_OPT_FLAG_FILTERING_PARAM
         //  https://ffmpeg.org/doxygen/trunk/avformat_8h.html#af3d6a8b0fbe79b370615ac1a740b4bdd
         private const AvOptionFlags ConstFlags1 =
-            AvOptionFlags.SubtitleParam |
-            AvOptionFlags.FilteringParam;
+            AvOptionFlags.Subtitles |
+            AvOptionFlags.Filtering;
 
         private const String ConstKey =
             "textmod";
@@ -98,7 +98,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
                     flags: ConstFlags1,
                     min: (Int32?)modeEnum.leet,
                     max: (Int32?)modeEnum.remove_words,
-                    collection: new EnumValueCollection
+                    values: new EnumValueCollection
                         {
                             {
                                 (Int32)modeEnum.leet,

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using Emby.Ffmpeg.Model.ArgumentDefaults;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -23,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
     {
         //# AV_OPT_FLAG_FILTERING_PARAM|AV_OPT_FLAG_VIDEO_PARAM
         private const AvOptionFlags ConstFlags1 =
-            AvOptionFlags.FilteringParam |
+            AvOptionFlags.Filtering |
             AvOptionFlags.VideoParam;
 
         private const String ConstKey =

@@ -2,10 +2,8 @@ using System;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Indexers;
-using Emby.Ffmpeg.Model.Options.Values;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 
@@ -34,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Only DR1 is set. With no DELAY flag, no end-of-stream flush is advertised, and threading
         /// caps are zero.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = 0;
 
         public AmuseGraphicsMovieDecoder() : base(ConstKey,

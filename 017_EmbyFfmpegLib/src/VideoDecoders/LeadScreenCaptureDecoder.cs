@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Only DrDr1 is set, with no threading capability of any kind.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDrDr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = { };
 

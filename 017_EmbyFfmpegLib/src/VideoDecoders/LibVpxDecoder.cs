@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstKey = "libvpx";
         private const string ConstDescription = "libvpx VP8";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDrDr1 | GeneralCaps.AvCodecCapOtherThreads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.OtherThreads;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Static and shared by all instances. readonly stops reassignment, not changes to

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Only OtherThreads is set. DrDr1 is absent, unlike the VP8 entry.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapOtherThreads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.OtherThreads;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = { };
 
@@ -30,22 +30,22 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// entry's Endian should agree with its LE suffix. The array is shared by every instance.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = {
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P, Endian.NONE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUVA420P, Endian.NONE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV422P, Endian.NONE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUVA422P, Endian.NONE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV444P, Endian.NONE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P10LE, Endian.LITTLE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P12LE, Endian.LITTLE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUVA420P10LE, Endian.LITTLE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV422P10LE, Endian.LITTLE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUVA422P10LE, Endian.LITTLE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV422P12LE, Endian.LITTLE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUVA422P12LE, Endian.LITTLE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV444P10LE, Endian.LITTLE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_GBRP, Endian.NONE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_GBRP10LE, Endian.LITTLE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_GBRP12LE, Endian.LITTLE) };
+            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuva420p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuva422p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv420p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv420p12, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuva420p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv422p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuva422p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv422p12, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuva422p12, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv444p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.gbrp, Endian.Unspecified),
+            new PixelFormat(ColorFormats.gbrp10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.gbrp12, Endian.LittleEndian) };
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
 
         #pragma warning restore IDE1006

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstKey = "loco";
         private const string ConstDescription = "LOCO";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDrDr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         /// <summary>
         /// None means no frame or slice threading is declared.
         /// </summary>

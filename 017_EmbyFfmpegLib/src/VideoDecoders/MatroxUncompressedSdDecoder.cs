@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstKey = "m101";
         private const string ConstDescription = "Matrox Uncompressed SD";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDrDr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = { };
 

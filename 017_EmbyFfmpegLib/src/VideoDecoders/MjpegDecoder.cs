@@ -17,15 +17,15 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         #pragma warning disable IDE1006
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "mjpeg";
         private const string ConstDescription = "MJPEG (Motion JPEG)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDrDr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// This is the only entry here listing a hardware device, Mediacodec.
         /// </summary>
-        private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.Mediacodec };
+        private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.MediaCodec };
 
         private static readonly PixelFormat[] ConstPixelFormats = { };
         public static OptionDefCollection OptionDefinitions { get; }

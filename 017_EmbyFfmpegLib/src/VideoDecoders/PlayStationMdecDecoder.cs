@@ -20,11 +20,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private const string ConstKey = "mdec";
         private const string ConstDescription = "Sony PlayStation MDEC (Motion DECoder)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDrDr1 | GeneralCaps.AvCodecCapOtherThreads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.OtherThreads;
         /// <summary>
         /// Frame threading only, alongside the OtherThreads general flag.
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
         private static readonly HardwareDevice[] ConstHwDevices = { };
 
         private static readonly PixelFormat[] ConstPixelFormats = { };

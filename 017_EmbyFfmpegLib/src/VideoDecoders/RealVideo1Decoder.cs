@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// YUV420P is the one declared format; its samples are 8-bit, so byte order does not apply
         /// and Endian.None is used. The rv20, rv30 and rv40 entries declare the same.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.YUV420P, Endian.None), };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified), };
 
         #endregion Private Fields
 

@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// One format, 8-bit planar YUV420P, so Endian.None.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.YUV420P, Endian.None), };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified), };
 
         #endregion Private Fields
 

@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private const ThreadingCaps ConstThreadingCaps =/*---*/ThreadingCaps.Slice;
         private static readonly HardwareDevice[] ConstHwDevices = { };
 
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.YUV420P, Endian.None), };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified), };
 
         #endregion Private Fields
 

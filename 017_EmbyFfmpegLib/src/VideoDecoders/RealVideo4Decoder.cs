@@ -26,7 +26,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// 8-bit YUV420P only; Endian.None because single-byte samples have no byte order.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.YUV420P, Endian.None), };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified), };
 
         #endregion Private Fields
 

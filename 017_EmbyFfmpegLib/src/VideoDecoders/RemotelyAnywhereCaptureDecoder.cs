@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Option flags: applies to decoding and to video, combined into one bit mask.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 =/*--------*/AvOptionFlags.Decoding | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 =/*--------*/AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "rasc";
         private const string ConstDescription = "RemotelyAnywhere Screen Capture";
         private const GeneralCaps ConstGeneralCaps =/*-------*/GeneralCaps.DR1;

@@ -19,11 +19,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// DELAY means the decoder may hold frames back, so the transcoder must flush it with empty
         /// input at end of stream or the last frames are not output.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.DELAY;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay;
         /// <summary>
         /// Frame threading decodes several frames in parallel, one per thread.
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.ThreadFrame;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
 
         public ZlibDecoder() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions) { }
 

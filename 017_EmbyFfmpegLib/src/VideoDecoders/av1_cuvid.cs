@@ -23,20 +23,20 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private const string ConstDescription = "Nvidia CUVID AV1 decoder";
         private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay
                                                      | GeneralCaps.AvoidProbing
-                                                     | GeneralCaps.HardwareAcceleration;
+                                                     | GeneralCaps.Hardware;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices =        {
-            HardwareDevice.Cuvid
+            HardwareDevice.Cuda
         };
         /// <summary>
         /// P010 and P016 name Little endian because their samples take two bytes each. Cuda and
         /// Nv12 use Endian.None.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =        {
-            new PixelFormat(ColorFormats.Cuda, Endian.None),
-            new PixelFormat(ColorFormats.Nv12, Endian.None),
-            new PixelFormat(ColorFormats.P010, Endian.Little),
-            new PixelFormat(ColorFormats.P016, Endian.Little)
+            new PixelFormat(ColorFormats.cuda, Endian.Unspecified),
+            new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
+            new PixelFormat(ColorFormats.p010, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.p016, Endian.LittleEndian)
         };
         /// <summary>
         /// Member values must equal the ints in the deint EnumValueCollection (0 to 2), because the

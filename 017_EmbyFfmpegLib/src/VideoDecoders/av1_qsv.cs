@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
                                                  | AvOptionFlags.Decoding;
         private const string ConstKey = "av1_qsv";
         private const string ConstDescription = "AV1 video (Intel Quick Sync Video acceleration)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1
                                                      | GeneralCaps.Delay
                                                      | GeneralCaps.AvoidProbing
                                                      | GeneralCaps.Hybrid;
@@ -33,10 +33,10 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Endian.None.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =        {
-            new PixelFormat(ColorFormats.Nv12, Endian.None),
-            new PixelFormat(ColorFormats.P010, Endian.Little),
-            new PixelFormat(ColorFormats.Yuyv422, Endian.None),
-            new PixelFormat(ColorFormats.Qsv, Endian.None)
+            new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
+            new PixelFormat(ColorFormats.p010, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuyv422, Endian.Unspecified),
+            new PixelFormat(ColorFormats.qsv, Endian.Unspecified)
         };
         public enum gpu_copyEnum        {            [Description("The default value")] @default = 0,            [Description("The on value")] on = 1,            [Description("The off value")] off = 2        }
 

@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 		
         private const string ConstKey = "avrn";
         private const string ConstDescription = "Avid AVI Codec";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         public avrn() : base(
             ConstKey,

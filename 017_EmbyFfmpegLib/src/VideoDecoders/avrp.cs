@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 		
         private const string ConstKey = "avrp";
         private const string ConstDescription = "Avid 1:1 10-bit RGB Packer";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         public avrp() : base(
             ConstKey,

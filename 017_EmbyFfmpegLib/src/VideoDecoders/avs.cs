@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 		
         private const string ConstKey = "avs";
         private const string ConstDescription = "AVS (Audio Video Standard) video";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         public avs() : base(
             ConstKey,

@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 		
         private const string ConstKey = "ayuv";
         private const string ConstDescription = "Uncompressed packed MS 4:4:4:4";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         public ayuv() : base(
             ConstKey,

@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 		
         private const string ConstKey = "bfi";
         private const string ConstDescription = "Brute Force & Ignorance";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         public bfi() : base(
             ConstKey,

@@ -15,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "bitpacked";
         private const string ConstDescription = "Bitpacked";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.SupressDecodedFrameCallback;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Framev2;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
 
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };
 

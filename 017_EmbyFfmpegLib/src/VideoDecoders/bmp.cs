@@ -11,7 +11,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "bmp";
         private const string ConstDescription = "BMP (Windows and OS/2 bitmap)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.InDrByFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>

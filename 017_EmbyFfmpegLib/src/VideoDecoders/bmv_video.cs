@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private const string ConstKey = "bmv_video";
         private const string ConstDescription = "Discworld II BMV video";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.InDrByFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };

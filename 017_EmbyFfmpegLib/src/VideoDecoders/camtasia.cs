@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private const string ConstKey = "camtasia";
         private const string ConstDescription = "TechSmith Screen Capture Codec";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.InDrByFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };

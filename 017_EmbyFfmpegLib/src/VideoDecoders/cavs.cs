@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Two flags are combined with | and reach the base as a single GeneralCaps value. Dropping
         /// either one removes that capability from the entry.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.IgnoreTruncation | GeneralCaps.InDrByFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Truncated | GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };

@@ -15,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Combines both flags with |, and pairs them with Framev2 threading below, as bitpacked
         /// and cllc also do.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.SupressDecodedFrameCallback | GeneralCaps.InDrByFrame;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Framev2;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None | GeneralCaps.DR1;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
 
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };
 

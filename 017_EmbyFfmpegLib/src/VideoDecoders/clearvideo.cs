@@ -11,7 +11,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "clearvideo";
         private const string ConstDescription = "Iterated Systems ClearVideo";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.InDrByFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "cljr";
         private const string ConstDescription = "Cirrus Logic AccuPak";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.InDrByFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };

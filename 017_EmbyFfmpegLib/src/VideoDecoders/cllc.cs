@@ -15,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Two flags are joined with |. Together with Framev2 threading this matches cfhd's caps
         /// exactly.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.SupressDecodedFrameCallback | GeneralCaps.InDrByFrame;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Framev2;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None | GeneralCaps.DR1;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
 
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };
 

@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[0];
         private const string ConstDescription = @"CPiA video format";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayedDecoder;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
 

@@ -20,11 +20,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Bitwise OR stores both flags in one value; removing either operand clears only that
         /// capability.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayedDecoder | GeneralCaps.AvoidProbing;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing;
         /// <summary>
         /// Slice-level threading alone is reported, with no frame-level threading.
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.SliceLevel;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice;
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
 
         /// <summary>

@@ -22,8 +22,8 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Three flags joined by bitwise OR; removing one operand leaves the other two set.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayedDecoder | GeneralCaps.Experimental | GeneralCaps.AvoidProbing;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.SliceLevel;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.Experimental | GeneralCaps.AvoidProbing;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice;
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[0];
         private const string ConstDescription = @"DPX (Digital Picture Exchange) image";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayedDecoder;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Static, so one collection is shared by every dpx instance and starts with no entries.

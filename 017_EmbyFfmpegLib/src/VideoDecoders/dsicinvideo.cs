@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[0];
         private const string ConstDescription = @"Delphine Software International CIN video";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayedDecoder;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
 

@@ -20,11 +20,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Bitwise OR stores both flags in one value; removing either operand clears only that
         /// capability.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayedDecoder | GeneralCaps.AvoidProbing;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing;
         /// <summary>
         /// Frame-level threading alone is reported, with no slice-level threading.
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameLevel;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
 
         /// <summary>

@@ -20,11 +20,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Bitwise OR stores both flags in one value; removing either operand clears only that
         /// capability.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayedDecoder | GeneralCaps.AvoidProbing;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing;
         /// <summary>
         /// A single enum value reports both frame-level and slice-level threading.
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameAndSliceLevel;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame | ThreadingCaps.Slice;
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "eatqi";
         private const string ConstDescription = "Electronic Arts TQI Video";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         /// <summary>
         /// Neither slice nor frame threading is declared for this decoder.
         /// </summary>

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "escape124";
         private const string ConstDescription = "Escape 124";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = { };
         private static readonly PixelFormat[] ConstPixelFormats = { };

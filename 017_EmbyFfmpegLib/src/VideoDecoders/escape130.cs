@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "escape130";
         private const string ConstDescription = "Escape 130";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         /// <summary>
         /// Declares the DR1 capability only, with no threading mode.
         /// </summary>

@@ -19,10 +19,10 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Every option below is marked as a video decoding parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM | AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "exr";
         private const string ConstDescription = "OpenEXR image";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_FRAME_THREADS;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.FrameThreads;
         /// <summary>
         /// Both slice and frame threading are declared, in line with the FRAME_THREADS general
         /// capability.

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "ffv1";
         private const string ConstDescription = "FFmpeg video codec #1";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_FRAME_THREADS;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.FrameThreads;
         /// <summary>
         /// Slice and frame threading are both declared, in line with the FRAME_THREADS capability
         /// above.

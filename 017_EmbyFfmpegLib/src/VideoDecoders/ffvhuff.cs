@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Adds DRAW_HORIZ_BAND to DR1 and frame threads, the widest capability set among these
         /// decoders.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DRAW_HORIZ_BAND | GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_FRAME_THREADS;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.DR1 | GeneralCaps.FrameThreads;
         /// <summary>
         /// Only frame threading is declared; slice threading is not.
         /// </summary>

@@ -15,10 +15,10 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     [Serializable]
     public sealed class fic : VideoDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Decoding;
         private const string ConstKey = "fic";
         private const string ConstDescription = "Mirillis FIC";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_FRAME_THREADS;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.FrameThreads;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice;
         private static readonly HardwareDevice[] ConstHwDevices = { };
         private static readonly PixelFormat[] ConstPixelFormats = { };

@@ -15,10 +15,10 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     [Serializable]
     public sealed class fits : VideoDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Decoding;
         private const string ConstKey = "fits";
         private const string ConstDescription = "Flexible Image Transport System";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = { };
         private static readonly PixelFormat[] ConstPixelFormats = { };

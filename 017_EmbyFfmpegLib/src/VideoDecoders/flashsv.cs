@@ -17,13 +17,13 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "flashsv";
         private const string ConstDescription = "Flash Screen Video v1";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = { };
         /// <summary>
         /// The single pixel format listed, BGR with Endian.None.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.BGR, Endian.None) };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.bgr24, Endian.Unspecified) };
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
         
         public flashsv() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions)

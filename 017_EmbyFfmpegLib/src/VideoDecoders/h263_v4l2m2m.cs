@@ -42,15 +42,15 @@ public sealed class h263_v4l2m2m : VideoDecoderBase
     /// <summary>
     /// Being const, it can be used in the earlier option initializer.
     /// </summary>
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM | AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
     const string ConstKey = "h263_v4l2m2m";
     const string ConstDescription = "V4L2 mem2mem H.263 decoder wrapper";
     /// <summary>
     /// DELAY means frames can be returned after later packets, so end of stream needs a flush.
     /// AVOID_PROBING keeps this decoder out of probing.
     /// </summary>
-    const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DELAY | GeneralCaps.AV_CODEC_CAP_AVOID_PROBING | GeneralCaps.AV_CODEC_CAP_HARDWARE;
-    const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NONE;
+    const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.Hardware;
+    const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
     /// <summary>
     /// These are initialized after OptionDefinitions in textual order, so that initializer must not

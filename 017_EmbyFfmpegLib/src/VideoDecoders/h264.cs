@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -14,16 +13,16 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders;
 [Serializable]
 public sealed class h264 : VideoDecoderBase
 {
-    private const AvOptionFlags ConstFlags1 = (AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM | AvOptionFlags.AV_OPT_FLAG_EXPORT);
-    private const AvOptionFlags ConstFlags2 = (AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM);
+    private const AvOptionFlags ConstFlags1 = (AvOptionFlags.VideoParam | AvOptionFlags.Decoding | AvOptionFlags.Export);
+    private const AvOptionFlags ConstFlags2 = (AvOptionFlags.VideoParam | AvOptionFlags.Decoding);
     private const string ConstKey = "h264";
     private const string ConstDescription = "H.264 / AVC / MPEG-4 AVC / MPEG-4 part 10";
     /// <summary>
     /// DELAY means the decoder can hold frames back, so it has to be flushed at end of stream to
     /// return the last ones.
     /// </summary>
-    private const GeneralCaps ConstGeneralCaps = (GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_DELAY | GeneralCaps.AV_CODEC_CAP_AVOID_PROBING);
-    private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.AV_CODEC_CAP_FRAME_THREADS | ThreadingCaps.AV_CODEC_CAP_SLICE_THREADS);
+    private const GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.AvoidProbing);
+    private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.Frame | ThreadingCaps.Slice);
 
     private static readonly HardwareDevice[] ConstHwDevices = System.Array.Empty<HardwareDevice>();
     private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats = System.Array.Empty<Media.Model.Types.PixelFormat>();
@@ -36,10 +35,10 @@ public sealed class h264 : VideoDecoderBase
     /// </summary>
     public static OptionDefCollection OptionDefinitions { get; } = new()
         {
-            new OptionDefBool(Name: "is_avc",Summary: "Is avc",DefaultValue: false, fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-            new OptionDefInt(Name: "nal_length_size",Summary: "Nal_length_size",DefaultValue: 0, fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-            new OptionDefBool(Name: "enable_er",Summary: "Enable error resilience on damaged frames (unsafe)",DefaultValue: null, fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-            new OptionDefInt(Name: "x264_build",Summary: "Assume this x264 version if no x264 version found in any SEI",DefaultValue: -1, fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM)
+            new OptionDefBool(key: "is_avc",description: "Is avc",defaultValue: false, flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding),
+            new OptionDefInt(key: "nal_length_size",description: "Nal_length_size",defaultValue: 0, flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding),
+            new OptionDefBool(key: "enable_er",description: "Enable error resilience on damaged frames (unsafe)",defaultValue: null, flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding),
+            new OptionDefInt(key: "x264_build",description: "Assume this x264 version if no x264 version found in any SEI",defaultValue: -1, flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding)
         };
 
     #region IOptions

@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -14,17 +13,17 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders;
 [Serializable]
 public sealed class h264_cuvid : VideoDecoderBase
 {
-    private const AvOptionFlags ConstFlags1 = (AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM);
+    private const AvOptionFlags ConstFlags1 = (AvOptionFlags.VideoParam | AvOptionFlags.Decoding);
     private const string ConstKey = "h264_cuvid";
     private const string ConstDescription = "Nvidia CUVID H264 decoder";
-    private const GeneralCaps ConstGeneralCaps = (GeneralCaps.AV_CODEC_CAP_DELAY | GeneralCaps.AV_CODEC_CAP_HARDWARE);
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.AV_CODEC_CAP_NONE;
-    private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.AV_HWDEVICE_TYPE_CUDA, };
+    private const GeneralCaps ConstGeneralCaps = (GeneralCaps.Delay | GeneralCaps.Hardware);
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
+    private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.Cuda, };
     /// <summary>
     /// These are the output formats: CUDA surfaces plus NV12, P010 and P016. Each is paired with
     /// the byte order used to describe it.
     /// </summary>
-    private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats = { new(Media.Model.Enums.ColorFormats.AV_PIX_FMT_CUDA, Media.Model.Enums.Endian.Little), new(Media.Model.Enums.ColorFormats.AV_PIX_FMT_NV12, Media.Model.Enums.Endian.Little), new(Media.Model.Enums.ColorFormats.AV_PIX_FMT_P010, Media.Model.Enums.Endian.Big), new(Media.Model.Enums.ColorFormats.AV_PIX_FMT_P016, Media.Model.Enums.Endian.Big), };
+    private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats = { new(Media.Model.Enums.ColorFormats.cuda, Media.Model.Enums.Endian.LittleEndian), new(Media.Model.Enums.ColorFormats.nv12, Media.Model.Enums.Endian.LittleEndian), new(Media.Model.Enums.ColorFormats.p010, Media.Model.Enums.Endian.BigEndian), new(Media.Model.Enums.ColorFormats.p016, Media.Model.Enums.Endian.BigEndian), };
     /// <summary>
     /// These integers must match the entries in the EnumValueCollection below, because the deint
     /// property casts the stored int straight to this enum.
@@ -43,17 +42,17 @@ public sealed class h264_cuvid : VideoDecoderBase
 
     public static OptionDefCollection OptionDefinitions { get; } = new()
         {
-            new OptionDefEnum(Name: nameof(deint),Summary: "Set deinterlacing mode",DefaultValue: (int?)deintEnum.weave,fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM,Min: (int?)deintEnum.weave,Max: (int?)deintEnum.adaptive,EnumType: null,new EnumValueCollection
+            new OptionDefEnum(key: nameof(deint),description: "Set deinterlacing mode",defaultValue: (int?)deintEnum.weave,flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding,min: (int?)deintEnum.weave,max: (int?)deintEnum.adaptive,type: null,new EnumValueCollection
             {
-                { 0, "weave", "Weave deinterlacing (do nothing)", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM },
-                { 1, "bob", "Bob deinterlacing", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM },
-                { 2, "adaptive", "Adaptive deinterlacing", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM },
+                { 0, "weave", "Weave deinterlacing (do nothing)", AvOptionFlags.VideoParam | AvOptionFlags.Decoding },
+                { 1, "bob", "Bob deinterlacing", AvOptionFlags.VideoParam | AvOptionFlags.Decoding },
+                { 2, "adaptive", "Adaptive deinterlacing", AvOptionFlags.VideoParam | AvOptionFlags.Decoding },
             }),
-            new OptionDefString(Name: nameof(gpu),Summary: "GPU to be used for decoding",DefaultValue: null,fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-            new OptionDefInt(Name: nameof(surfaces),Summary: "Maximum surfaces to be used for decoding",DefaultValue: 25,fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM,Min: 0, Max: int.MaxValue),
-            new OptionDefBool(Name: nameof(drop_second_field),Summary: "Drop second field when deinterlacing",DefaultValue: false,DefaultValueString: "False",fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-            new OptionDefString(Name: nameof(crop),Summary: "Crop (top)x(bottom)x(left)x(right)",DefaultValue: null,fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-            new OptionDefString(Name: nameof(resize),Summary: "Resize (width)x(height)",DefaultValue: null,fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
+            new OptionDefString(key: nameof(gpu),description: "GPU to be used for decoding",defaultValue: null,flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding),
+            new OptionDefInt(key: nameof(surfaces),description: "Maximum surfaces to be used for decoding",defaultValue: 25,flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding,min: 0, max: int.MaxValue),
+            new OptionDefBool(key: nameof(drop_second_field),description: "Drop second field when deinterlacing",defaultValue: false,defaultValueText: "False",flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding),
+            new OptionDefString(key: nameof(crop),description: "Crop (top)x(bottom)x(left)x(right)",defaultValue: null,flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding),
+            new OptionDefString(key: nameof(resize),description: "Resize (width)x(height)",defaultValue: null,flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding),
         };
     #region IOptions
 

@@ -1,27 +1,11 @@
 using System;
-using System.CoreEx.Validation;
 
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Enums;
 
-using Emby.Ffmpeg.Model.BitStreamFilters;
-using Emby.Ffmpeg.Model.Features.BitStreamFilters;
-using Emby.Ffmpeg.Model.Features.Devices;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Features.Filters;
-using Emby.Ffmpeg.Model.Features.Format;
 using Emby.Ffmpeg.Model.Features.Protocols;
-using Emby.Ffmpeg.Model.Features.Scalers;
-using Emby.Ffmpeg.Model.FeatureSwitches.BitStreamFilters;
-using Emby.Ffmpeg.Model.FeatureSwitches.Devices;
-using Emby.Ffmpeg.Model.FeatureSwitches.Encoders;
-using Emby.Ffmpeg.Model.FeatureSwitches.Filters;
-using Emby.Ffmpeg.Model.FeatureSwitches.Format;
-using Emby.Ffmpeg.Model.FeatureSwitches.Protocols;
-using Emby.Ffmpeg.Model.Features.Filters.Complex;
-using Emby.Ffmpeg.Model.Features.Devices.Complex;
-using Emby.Ffmpeg.Model.Features.Encoders.Complex;
-using Emby.Ffmpeg.Model.Features.Format.Complex;
 
 using Emby.Ffmpeg.Model.Interfaces;
 
@@ -43,12 +27,12 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     [Serializable]
     public sealed class h264_mmal : VideoDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
 
         private const string ConstKey = "h264_mmal";
         private const string ConstDescription = "MMAL H.264 decoder wrapper";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Trim | GeneralCaps.Threads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None | GeneralCaps.OtherThreads;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>

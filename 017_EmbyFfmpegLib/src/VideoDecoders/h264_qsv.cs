@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -14,13 +13,13 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders;
 [Serializable]
 public sealed class h264_qsv : VideoDecoderBase
 {
-    private const AvOptionFlags ConstFlags1 = (AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM);
+    private const AvOptionFlags ConstFlags1 = (AvOptionFlags.VideoParam | AvOptionFlags.Decoding);
     private const string ConstKey = "h264_qsv";
     private const string ConstDescription = "H264 video (Intel Quick Sync Video acceleration)";
-    private const GeneralCaps ConstGeneralCaps = (GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_DELAY | GeneralCaps.AV_CODEC_CAP_HARDWARE | GeneralCaps.AV_CODEC_CAP_EXPERIMENTAL);
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.AV_CODEC_CAP_NONE;
-    private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.AV_HWDEVICE_TYPE_QSV, };
-    private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats = { new(Media.Model.Enums.ColorFormats.AV_PIX_FMT_NV12, Media.Model.Enums.Endian.Little), new(Media.Model.Enums.ColorFormats.AV_PIX_FMT_P010, Media.Model.Enums.Endian.Big), new(Media.Model.Enums.ColorFormats.AV_PIX_FMT_YUYV422, Media.Model.Enums.Endian.Little), new(Media.Model.Enums.ColorFormats.AV_PIX_FMT_QSV, Media.Model.Enums.Endian.Little), };
+    private const GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.Hardware | GeneralCaps.Experimental);
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
+    private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.Qsv, };
+    private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats = { new(Media.Model.Enums.ColorFormats.nv12, Media.Model.Enums.Endian.LittleEndian), new(Media.Model.Enums.ColorFormats.p010, Media.Model.Enums.Endian.BigEndian), new(Media.Model.Enums.ColorFormats.yuyv422, Media.Model.Enums.Endian.LittleEndian), new(Media.Model.Enums.ColorFormats.qsv, Media.Model.Enums.Endian.LittleEndian), };
     public enum gpu_copyEnum
     {
         [Description("The default value")]
@@ -35,12 +34,12 @@ public sealed class h264_qsv : VideoDecoderBase
 
     public static OptionDefCollection OptionDefinitions { get; } = new()
         {
-            new OptionDefInt(Name: nameof(async_depth),Summary: "Internal parallelization depth, the higher the value the higher the latency.",DefaultValue: 4,fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM,Min: 1, Max: int.MaxValue),
-            new OptionDefEnum(Name: nameof(gpu_copy),Summary: "A GPU-accelerated copy between video and system memory",DefaultValue: (int?)gpu_copyEnum.@default,fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM,Min: (int?)gpu_copyEnum.@default,Max: (int?)gpu_copyEnum.off,EnumType: null,new EnumValueCollection
+            new OptionDefInt(key: nameof(async_depth),description: "Internal parallelization depth, the higher the value the higher the latency.",defaultValue: 4,flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding,min: 1, max: int.MaxValue),
+            new OptionDefEnum(key: nameof(gpu_copy),description: "A GPU-accelerated copy between video and system memory",defaultValue: (int?)gpu_copyEnum.@default,flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding,min: (int?)gpu_copyEnum.@default,max: (int?)gpu_copyEnum.off,type: null,new EnumValueCollection
             {
-                { 0, "default", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM },
-                { 1, "on", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM },
-                { 2, "off", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM },
+                { 0, "default", null, AvOptionFlags.VideoParam | AvOptionFlags.Decoding },
+                { 1, "on", null, AvOptionFlags.VideoParam | AvOptionFlags.Decoding },
+                { 2, "off", null, AvOptionFlags.VideoParam | AvOptionFlags.Decoding },
             }),
         };
 

@@ -13,8 +13,8 @@ public sealed class hap : VideoDecoderBase
 {
     private const string ConstKey = "hap";
     private const string ConstDescription = "Vidvox Hap";
-    private const GeneralCaps ConstGeneralCaps = (GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_DELAY);
-    private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.AV_CODEC_CAP_FRAME_THREADS | ThreadingCaps.AV_CODEC_CAP_SLICE_THREADS);
+    private const GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.Delay);
+    private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.Frame | ThreadingCaps.Slice);
     /// <summary>
     /// Static fields initialize in textual order, but all of them are set before the constructor
     /// runs, so declaring this one first is fine.

@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -14,11 +13,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders;
 [Serializable]
 public sealed class hevc : VideoDecoderBase
 {
-    private const AvOptionFlags ConstFlags1 = (AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM);
+    private const AvOptionFlags ConstFlags1 = (AvOptionFlags.VideoParam | AvOptionFlags.Decoding);
     private const string ConstKey = "hevc";
     private const string ConstDescription = "HEVC (High Efficiency Video Coding)";
-    private const GeneralCaps ConstGeneralCaps = (GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_DELAY | GeneralCaps.AV_CODEC_CAP_AVOID_PROBING);
-    private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.AV_CODEC_CAP_FRAME_THREADS | ThreadingCaps.AV_CODEC_CAP_SLICE_THREADS);
+    private const GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.AvoidProbing);
+    private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.Frame | ThreadingCaps.Slice);
 
     private static readonly HardwareDevice[] ConstHwDevices = System.Array.Empty<HardwareDevice>();
     private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats = System.Array.Empty<Media.Model.Types.PixelFormat>();
@@ -27,8 +26,8 @@ public sealed class hevc : VideoDecoderBase
 
     public static OptionDefCollection OptionDefinitions { get; } = new()
         {
-            new OptionDefBool(Name: "apply_defdispwin",Summary: "Apply default display window from VUI",DefaultValue: false, fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM),
-            new OptionDefBool(Name: "strict-displaywin",Summary: "Stricly apply default display window size",DefaultValue: false, fwdAvOpts: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM)
+            new OptionDefBool(key: "apply_defdispwin",description: "Apply default display window from VUI",defaultValue: false, flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding),
+            new OptionDefBool(key: "strict-displaywin",description: "Stricly apply default display window size",defaultValue: false, flags: AvOptionFlags.VideoParam | AvOptionFlags.Decoding)
         };
 
     #region IOptions

@@ -19,21 +19,21 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         #region Non-Flags Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "hevc_cuvid";
         private const string ConstDescription = "Nvidia CUVID HEVC decoder";
         /// <summary>
         /// Hardware marks this as a device-backed decoder, matching the single Cuda entry in
         /// ConstHwDevices.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayFlag | GeneralCaps.AvoidProbing | GeneralCaps.Hardware;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.Hardware;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.Cuda };
         /// <summary>
         /// The Cuda surface format is listed first. The 10- and 16-bit formats carry Endian.Little,
         /// while Cuda and Nv12 use Endian.None.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.Cuda, Endian.None), new PixelFormat(ColorFormats.Nv12, Endian.None), new PixelFormat(ColorFormats.P010, Endian.Little), new PixelFormat(ColorFormats.P016, Endian.Little) };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.cuda, Endian.Unspecified), new PixelFormat(ColorFormats.nv12, Endian.Unspecified), new PixelFormat(ColorFormats.p010, Endian.LittleEndian), new PixelFormat(ColorFormats.p016, Endian.LittleEndian) };
 
         #endregion
 
@@ -62,12 +62,12 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDefEnum("deint", "Set deinterlacing mode", 0, AvOptionFlags.Decoding | AvOptionFlags.Video, 0, 2, null, new EnumValueCollection()  { { 0, "weave", "Weave deinterlacing (do nothing)", AvOptionFlags.Decoding | AvOptionFlags.Video } , { 1, "bob", "Bob deinterlacing", AvOptionFlags.Decoding | AvOptionFlags.Video } , { 2, "adaptive", "Adaptive deinterlacing", AvOptionFlags.Decoding | AvOptionFlags.Video }  }) ,
-            new OptionDefString("gpu", "GPU to be used for decoding", null, AvOptionFlags.Decoding | AvOptionFlags.Video) ,
-            new OptionDefInt("surfaces", "Maximum surfaces to be used for decoding", 25, AvOptionFlags.Decoding | AvOptionFlags.Video, 0, int.MaxValue) ,
-            new OptionDefBool("drop_second_field", "Drop second field when deinterlacing", false, "False", AvOptionFlags.Decoding | AvOptionFlags.Video) ,
-            new OptionDefString("crop", "Crop (top)x(bottom)x(left)x(right)", null, AvOptionFlags.Decoding | AvOptionFlags.Video) ,
-            new OptionDefString("resize", "Resize (width)x(height)", null, AvOptionFlags.Decoding | AvOptionFlags.Video) ,
+            new OptionDefEnum("deint", "Set deinterlacing mode", 0, AvOptionFlags.Decoding | AvOptionFlags.VideoParam, 0, 2, null, new EnumValueCollection()  { { 0, "weave", "Weave deinterlacing (do nothing)", AvOptionFlags.Decoding | AvOptionFlags.VideoParam } , { 1, "bob", "Bob deinterlacing", AvOptionFlags.Decoding | AvOptionFlags.VideoParam } , { 2, "adaptive", "Adaptive deinterlacing", AvOptionFlags.Decoding | AvOptionFlags.VideoParam }  }) ,
+            new OptionDefString("gpu", "GPU to be used for decoding", null, AvOptionFlags.Decoding | AvOptionFlags.VideoParam) ,
+            new OptionDefInt("surfaces", "Maximum surfaces to be used for decoding", 25, AvOptionFlags.Decoding | AvOptionFlags.VideoParam, 0, int.MaxValue) ,
+            new OptionDefBool("drop_second_field", "Drop second field when deinterlacing", false, "False", AvOptionFlags.Decoding | AvOptionFlags.VideoParam) ,
+            new OptionDefString("crop", "Crop (top)x(bottom)x(left)x(right)", null, AvOptionFlags.Decoding | AvOptionFlags.VideoParam) ,
+            new OptionDefString("resize", "Resize (width)x(height)", null, AvOptionFlags.Decoding | AvOptionFlags.VideoParam) ,
         };
 
         #endregion

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstKey = "hevc_mediacodecndk";
         private const string ConstDescription = "H.265 MediaCodec NDK";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.TrueEndodefinition | GeneralCaps.HardwareDevice;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.None | GeneralCaps.Hardware;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>

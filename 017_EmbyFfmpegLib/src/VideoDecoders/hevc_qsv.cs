@@ -19,21 +19,21 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         #region Non-Flags Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "hevc_qsv";
         private const string ConstDescription = "HEVC video (Intel Quick Sync Video acceleration)";
         /// <summary>
         /// Unlike the CUVID decoder, this one is flagged Hybrid rather than Hardware, and it also
         /// declares DR1.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.DelayFlag | GeneralCaps.AvoidProbing | GeneralCaps.Hybrid;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.Hybrid;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.Qsv };
         /// <summary>
         /// Yuv420P is listed beside the Qsv surface format. Only P010 carries an explicit byte
         /// order.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.Nv12, Endian.None), new PixelFormat(ColorFormats.P010, Endian.Little), new PixelFormat(ColorFormats.Yuv420P, Endian.None), new PixelFormat(ColorFormats.Qsv, Endian.None) };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.nv12, Endian.Unspecified), new PixelFormat(ColorFormats.p010, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified), new PixelFormat(ColorFormats.qsv, Endian.Unspecified) };
 
         #endregion
 
@@ -62,10 +62,10 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDefInt("async_depth", "Internal parallelization depth, the higher the value the higher the latency.", 4, AvOptionFlags.Decoding | AvOptionFlags.Video, 1, int.MaxValue) ,
-            new OptionDefEnum("load_plugin", "A user plugin to load in an internal session", 2, AvOptionFlags.Decoding | AvOptionFlags.Video, 0, 2, null, new EnumValueCollection()  { { 0, "none", null, AvOptionFlags.Decoding | AvOptionFlags.Video } , { 1, "hevc_sw", null, AvOptionFlags.Decoding | AvOptionFlags.Video } , { 2, "hevc_hw", null, AvOptionFlags.Decoding | AvOptionFlags.Video }  }) ,
-            new OptionDefString("load_plugins", "A :-separate list of hexadecimal plugin UIDs to load in an internal session", null, AvOptionFlags.Decoding | AvOptionFlags.Video) ,
-            new OptionDefEnum("gpu_copy", "A GPU-accelerated copy between video and system memory", 0, AvOptionFlags.Decoding | AvOptionFlags.Video, 0, 2, null, new EnumValueCollection()  { { 0, "default", null, AvOptionFlags.Decoding | AvOptionFlags.Video } , { 1, "on", null, AvOptionFlags.Decoding | AvOptionFlags.Video } , { 2, "off", null, AvOptionFlags.Decoding | AvOptionFlags.Video }  }) ,
+            new OptionDefInt("async_depth", "Internal parallelization depth, the higher the value the higher the latency.", 4, AvOptionFlags.Decoding | AvOptionFlags.VideoParam, 1, int.MaxValue) ,
+            new OptionDefEnum("load_plugin", "A user plugin to load in an internal session", 2, AvOptionFlags.Decoding | AvOptionFlags.VideoParam, 0, 2, null, new EnumValueCollection()  { { 0, "none", null, AvOptionFlags.Decoding | AvOptionFlags.VideoParam } , { 1, "hevc_sw", null, AvOptionFlags.Decoding | AvOptionFlags.VideoParam } , { 2, "hevc_hw", null, AvOptionFlags.Decoding | AvOptionFlags.VideoParam }  }) ,
+            new OptionDefString("load_plugins", "A :-separate list of hexadecimal plugin UIDs to load in an internal session", null, AvOptionFlags.Decoding | AvOptionFlags.VideoParam) ,
+            new OptionDefEnum("gpu_copy", "A GPU-accelerated copy between video and system memory", 0, AvOptionFlags.Decoding | AvOptionFlags.VideoParam, 0, 2, null, new EnumValueCollection()  { { 0, "default", null, AvOptionFlags.Decoding | AvOptionFlags.VideoParam } , { 1, "on", null, AvOptionFlags.Decoding | AvOptionFlags.VideoParam } , { 2, "off", null, AvOptionFlags.Decoding | AvOptionFlags.VideoParam }  }) ,
         };
 
         #endregion

@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Threads is set together with nonzero ThreadingCaps. Both slice and frame threading are
         /// declared, unlike huffyuv and hymt.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Threads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.OtherThreads;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice | ThreadingCaps.Frame;
         private static readonly HardwareDevice[] ConstHwDevices = Array.Empty<HardwareDevice>();
         /// <summary>

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// DrawHorizBand appears here and in hymt but in none of the other decoders in this set.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.DR1 | GeneralCaps.Threads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.DR1 | GeneralCaps.OtherThreads;
         /// <summary>
         /// Frame threading only, paired with the Threads flag. Slice threading is not declared,
         /// unlike hqx.

@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// These capabilities are identical to huffyuv, including DrawHorizBand. Keep the two
         /// aligned if either changes.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.DR1 | GeneralCaps.Threads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.DR1 | GeneralCaps.OtherThreads;
         /// <summary>
         /// Frame threading only, paired with the Threads flag in the general capabilities.
         /// </summary>

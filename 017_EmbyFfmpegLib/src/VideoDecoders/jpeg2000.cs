@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Defines the ConstThreadingCaps
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads | ThreadingCaps.SliceThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame | ThreadingCaps.Slice;
 
         /// <summary>
         /// Defines the ConstHwDevices
@@ -55,7 +55,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Defines the ConstFlags1
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
         #endregion
 
         #region Constructeurs

@@ -46,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Defines the ConstThreadingCaps
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
         #endregion
 
         #region Constructeurs

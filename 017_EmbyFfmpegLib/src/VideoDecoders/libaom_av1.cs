@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// DrDr1 and OtherThreads are set, but ThreadingCaps below is None, so no frame or slice
         /// threading is declared.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDrDr1 | GeneralCaps.AvCodecCapOtherThreads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.OtherThreads;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = { };
 

@@ -20,10 +20,10 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Every option below shares these flags: a decoding parameter that applies to video.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "libdav1d";
         private const string ConstDescription = "dav1d AV1 decoder by VideoLAN";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDelay | GeneralCaps.AvCodecCapOtherThreads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.OtherThreads;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = { };
 

@@ -17,14 +17,14 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         #pragma warning disable IDE1006
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "libopenjpeg";
         private const string ConstDescription = "OpenJPEG JPEG 2000";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDrDr1 | GeneralCaps.AvCodecCapOtherThreads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.OtherThreads;
         /// <summary>
         /// Unlike the AV1 entries, this one declares frame threading.
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
         private static readonly HardwareDevice[] ConstHwDevices = { };
 
         private static readonly PixelFormat[] ConstPixelFormats = { };

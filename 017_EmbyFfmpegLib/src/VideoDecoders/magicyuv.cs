@@ -17,12 +17,12 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstKey = "magicyuv";
         private const string ConstDescription = "MagicYUV video";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDrDr1 | GeneralCaps.AvCodecCapOtherThreads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.OtherThreads;
         /// <summary>
         /// This is the only entry here declaring both frame and slice threading. The flags combine
         /// with bitwise OR.
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads | ThreadingCaps.SliceThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame | ThreadingCaps.Slice;
         private static readonly HardwareDevice[] ConstHwDevices = { };
 
         private static readonly PixelFormat[] ConstPixelFormats = { };

@@ -18,8 +18,8 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstKey = "mimic";
         private const string ConstDescription = "Mimic";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvCodecCapDrDr1 | GeneralCaps.AvCodecCapOtherThreads;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.OtherThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
         private static readonly HardwareDevice[] ConstHwDevices = { };
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
-using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options;
@@ -27,7 +26,7 @@ public sealed class mjpeg_cuvid : VideoDecoderBase
 	/// parameter.
 	/// </summary>
 	private const AvOptionFlags ConstFlags1 = 0
-	 | AvOptionFlags.DecodingParam
+	 | AvOptionFlags.Decoding
 	 | AvOptionFlags.VideoParam
 	 ;
 
@@ -41,9 +40,9 @@ public sealed class mjpeg_cuvid : VideoDecoderBase
     /// probing avoidance and hardware acceleration.
     /// </summary>
     private const GeneralCaps ConstGeneralCaps = 0
-        | GeneralCaps.DelayDecoding
+        | GeneralCaps.Delay
         | GeneralCaps.AvoidProbing
-        | GeneralCaps.HardwareAcceleration
+        | GeneralCaps.Hardware
         ;
 
     // ReSharper disable once UnusedMember.Local
@@ -57,7 +56,7 @@ public sealed class mjpeg_cuvid : VideoDecoderBase
     private static readonly HardwareDevice[] ConstHwDevices = {
 
         // 0=CUDA
-        HardwareDevice.CUDA};
+        HardwareDevice.Cuda};
 
     /// <summary>
     /// Index comments track array positions and must be renumbered if entries move. P010 and P016
@@ -66,13 +65,13 @@ public sealed class mjpeg_cuvid : VideoDecoderBase
     private static readonly PixelFormat[] ConstPixelFormats = {
 
         // 0=CUDA
-        new (ColorFormats.ff_pix_fmt_cuda),
+        new (ColorFormats.cuda, Endian.Unspecified),
         // 1=NV12
-        new (ColorFormats.ff_pix_fmt_nv12),
+        new (ColorFormats.nv12, Endian.Unspecified),
         // 2=P010
-        new (ColorFormats.ff_pix_fmt_p010, Endian.Little),
+        new (ColorFormats.p010, Endian.LittleEndian),
         // 3=P016
-        new (ColorFormats.ff_pix_fmt_p016, Endian.Little)};
+        new (ColorFormats.p016, Endian.LittleEndian)};
 
     /// <summary>
     /// Initializes a new instance of the <see cref="mjpeg_cuvid"/> class.

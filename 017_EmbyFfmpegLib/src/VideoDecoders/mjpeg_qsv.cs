@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
-using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options;
@@ -26,7 +25,7 @@ public sealed class mjpeg_qsv : VideoDecoderBase
 	/// Same decoding/video flag pair, used for both options and all gpu_copy values.
 	/// </summary>
 	private const AvOptionFlags ConstFlags1 = 0
-	 | AvOptionFlags.DecodingParam
+	 | AvOptionFlags.Decoding
 	 | AvOptionFlags.VideoParam
 	 ;
 
@@ -40,8 +39,8 @@ public sealed class mjpeg_qsv : VideoDecoderBase
     /// decoding and probing avoidance.
     /// </summary>
     private const GeneralCaps ConstGeneralCaps = 0
-        | GeneralCaps.DirectRendering
-        | GeneralCaps.DelayDecoding
+        | GeneralCaps.DR1
+        | GeneralCaps.Delay
         | GeneralCaps.AvoidProbing
         | GeneralCaps.Hybrid
         ;
@@ -57,7 +56,7 @@ public sealed class mjpeg_qsv : VideoDecoderBase
     private static readonly HardwareDevice[] ConstHwDevices = {
 
         // 0=QSV
-        HardwareDevice.QSV};
+        HardwareDevice.Qsv};
 
     /// <summary>
     /// Here the QSV surface format is last, unlike the CUDA entry, where it is first. Keep the
@@ -66,13 +65,13 @@ public sealed class mjpeg_qsv : VideoDecoderBase
     private static readonly PixelFormat[] ConstPixelFormats = {
 
         // 0=NV12
-        new (ColorFormats.ff_pix_fmt_nv12),
+        new (ColorFormats.nv12, Endian.Unspecified),
         // 1=P010
-        new (ColorFormats.ff_pix_fmt_p010, Endian.Little),
+        new (ColorFormats.p010, Endian.LittleEndian),
         // 2=YUYV422
-        new (ColorFormats.ff_pix_fmt_yuyv422),
+        new (ColorFormats.yuyv422, Endian.Unspecified),
         // 3=QSV
-        new (ColorFormats.ff_pix_fmt_qsv)};
+        new (ColorFormats.qsv, Endian.Unspecified)};
 
     /// <summary>
     /// Initializes a new instance of the <see cref="mjpeg_qsv"/> class.

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -27,7 +26,7 @@ public sealed class motionpixels : VideoDecoderBase
     /// Only direct rendering is declared.
     /// </summary>
     private const GeneralCaps ConstGeneralCaps = 0
-        | GeneralCaps.DirectRendering
+        | GeneralCaps.DR1
         ;
 
     // ReSharper disable once UnusedMember.Local

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -29,8 +28,8 @@ public sealed class mpeg1video : VideoDecoderBase
     /// </summary>
     private const GeneralCaps ConstGeneralCaps = 0
         | GeneralCaps.DrawHorizBand
-        | GeneralCaps.DirectRendering
-        | GeneralCaps.DelayDecoding
+        | GeneralCaps.DR1
+        | GeneralCaps.Delay
         | GeneralCaps.Truncated
         ;
 
@@ -46,7 +45,7 @@ public sealed class mpeg1video : VideoDecoderBase
     private static readonly HardwareDevice[] ConstHwDevices = {
 
         // 0=CUDA
-        HardwareDevice.CUDA};
+        HardwareDevice.Cuda};
 
     /// <summary>
     /// Output pixel formats are empty while a CUDA device is still listed above.

@@ -16,23 +16,23 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     [Serializable]
     public sealed class mpeg2_cuvid : VideoDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "mpeg2_cuvid";
         private const string ConstDescription = "Nvidia CUVID MPEG2VIDEO decoder";
         /// <summary>
         /// Flagged Hardware with Avoid_Probing and no threading caps, the same as the MPEG-1 CUVID
         /// decoder.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.Avoid_Probing | GeneralCaps.Hardware;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.Hardware;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
-        private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.CUDA };
+        private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.Cuda };
 
         private static readonly PixelFormat[] ConstPixelFormats =
                             {
-                                 new PixelFormat(ColorFormats.AV_PIX_FMT_CUDA, Endian.None),
-                                 new PixelFormat(ColorFormats.AV_PIX_FMT_NV12, Endian.None),
-                                 new PixelFormat(ColorFormats.AV_PIX_FMT_P010, Endian.LE),
-                                 new PixelFormat(ColorFormats.AV_PIX_FMT_P016, Endian.LE)
+                                 new PixelFormat(ColorFormats.cuda, Endian.Unspecified),
+                                 new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
+                                 new PixelFormat(ColorFormats.p010, Endian.LittleEndian),
+                                 new PixelFormat(ColorFormats.p016, Endian.LittleEndian)
                              };
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefEnum("deint", "Set deinterlacing mode",0,AvOptionFlags.Decoding | AvOptionFlags.Video, 0, 2,
+            new OptionDefEnum("deint", "Set deinterlacing mode",0,AvOptionFlags.Decoding | AvOptionFlags.VideoParam, 0, 2,
                 null,
                 new EnumValueCollection
                 {

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstKey = "mpeg2_mediacodecndk";
         private const string ConstDescription = "MPEG-2 MediaCodec NDK";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.TrueEndodefinition | GeneralCaps.HardwareDevice;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.None | GeneralCaps.Hardware;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>

@@ -16,19 +16,19 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     [Serializable]
     public sealed class mpeg2_qsv : VideoDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "mpeg2_qsv";
         private const string ConstDescription = "MPEG2VIDEO video (Intel Quick Sync Video acceleration)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.Avoid_Probing | GeneralCaps.Hybrid;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.Hybrid;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
-        private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.QSV };
+        private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.Qsv };
 
         private static readonly PixelFormat[] ConstPixelFormats =
                             {
-                                 new PixelFormat(ColorFormats.AV_PIX_FMT_NV12, Endian.None),
-                                 new PixelFormat(ColorFormats.AV_PIX_FMT_P010, Endian.LE),
-                                 new PixelFormat(ColorFormats.AV_PIX_FMT_YUYV422, Endian.None),
-                                 new PixelFormat(ColorFormats.AV_PIX_FMT_QSV, Endian.None)
+                                 new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
+                                 new PixelFormat(ColorFormats.p010, Endian.LittleEndian),
+                                 new PixelFormat(ColorFormats.yuyv422, Endian.Unspecified),
+                                 new PixelFormat(ColorFormats.qsv, Endian.Unspecified)
                              };
 
         /// <summary>

@@ -16,16 +16,16 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "mpeg2video";
         private const string ConstDescription = "MPEG-2 video";
-        private const GeneralCaps ConstGeneralCaps =  GeneralCaps.Draw_Horiz_Band | GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.Slice_Threads;
+        private const GeneralCaps ConstGeneralCaps =  GeneralCaps.DrawHorizBand | GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.SliceThreads;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice;
-        private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.DXVA2, HardwareDevice.VDPAU, HardwareDevice.VAAPI, HardwareDevice.MediaCodec, HardwareDevice.QSV, HardwareDevice.VideoToolbox };
+        private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.Dxva2, HardwareDevice.Vdpau, HardwareDevice.Vaapi, HardwareDevice.MediaCodec, HardwareDevice.Qsv, HardwareDevice.VideoToolbox };
 
         private static readonly PixelFormat[] ConstPixelFormats =
                              {
-                                 new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P, Endian.LE),
-                                 new PixelFormat(ColorFormats.AV_PIX_FMT_VDPAU, Endian.LE),
-                                 new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P16LE, Endian.LE),
-                                 new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P16BE, Endian.BE)
+                                 new PixelFormat(ColorFormats.yuv420p, Endian.LittleEndian),
+                                 new PixelFormat(ColorFormats.vdpau, Endian.LittleEndian),
+                                 new PixelFormat(ColorFormats.yuv420p16, Endian.LittleEndian),
+                                 new PixelFormat(ColorFormats.yuv420p16, Endian.BigEndian)
                              };
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstKey = "mpeg4";
         private const string ConstDescription = "MPEG-4 part 2";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.Dr1 | GeneralCaps.Delay | GeneralCaps.Truncated;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.Truncated;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
         /// <summary>
         /// CUDA is listed as a supported device even though the general caps lack Hardware. Keep
@@ -45,8 +45,8 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.Cuda };
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.Cuda, Endian.Native),
-            new PixelFormat(ColorFormats.Yuv420P, Endian.Native)
+            new PixelFormat(ColorFormats.cuda, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified)
         };
 
         /// <summary>

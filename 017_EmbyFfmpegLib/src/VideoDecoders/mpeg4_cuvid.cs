@@ -98,10 +98,10 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.Cuda, Endian.Native),
-            new PixelFormat(ColorFormats.Nv12, Endian.Native),
-            new PixelFormat(ColorFormats.P010, Endian.Little),
-            new PixelFormat(ColorFormats.P016, Endian.Little)
+            new PixelFormat(ColorFormats.cuda, Endian.Unspecified),
+            new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
+            new PixelFormat(ColorFormats.p010, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.p016, Endian.LittleEndian)
         };
         /// <summary>
         /// Used by every option and enum value above. C# allows a const to be referenced before its

@@ -30,7 +30,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstKey = "mpegvideo";
         private const string ConstDescription = "MPEG-1 video";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.Dr1 | GeneralCaps.Delay | GeneralCaps.Truncated;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.Truncated;
         /// <summary>
         /// Slice threading only, unlike mpeg4, which declares frame threading.
         /// </summary>

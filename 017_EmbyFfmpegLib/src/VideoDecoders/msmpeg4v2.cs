@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstKey = "msmpeg4v2";
         private const string ConstDescription = "MPEG-4 part 2 Microsoft variant version 2";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.DR1;
         /// <summary>
         /// No threading capability is declared, so decoding is not advertised as parallel.
         /// </summary>
@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// yuv420p is the only advertised output format, with native byte order.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.Yuv420P, Endian.Native) };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified) };
 
         public msmpeg4v2()
             : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats,

@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstKey = "mss1";
         private const string ConstDescription = "MS Screen 1";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Empty arrays: no hardware device and no advertised pixel formats.

@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Interfaces.Features.Decoders;
 using System;
 using System.Text;
 using Emby.Ffmpeg.Model.Features.Decoders;
@@ -13,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "mts2";
         private const string ConstDescription = "MS Expression Encoder Screen";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Draw_Horiz_Band;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Array.Empty returns one cached empty array, so nothing is allocated per instance and

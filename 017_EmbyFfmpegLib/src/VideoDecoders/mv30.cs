@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Interfaces.Features.Decoders;
 using System;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -15,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Band drawing only; ThreadingCaps below stays None, so no threading support is declared.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Draw_Horiz_Band;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = Array.Empty<HardwareDevice>();
         private static readonly PixelFormat[] ConstPixelFormats = Array.Empty<PixelFormat>();

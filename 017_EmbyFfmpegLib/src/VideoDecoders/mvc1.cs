@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Interfaces.Features.Decoders;
 using System;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -16,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Only Draw_Horiz_Band is set; there is no Frame_Threads flag, matching ThreadingCaps.None
         /// on the next line.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Draw_Horiz_Band;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = Array.Empty<HardwareDevice>();
         private static readonly PixelFormat[] ConstPixelFormats = Array.Empty<PixelFormat>();

@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Interfaces.Features.Decoders;
 using System;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -15,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private const string ConstKey = "mvc2";
         private const string ConstDescription = "Silicon Graphics Motion Video Compressor 2";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Draw_Horiz_Band;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Shared cached empty array, so no hardware devices are listed.

@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Interfaces.Features.Decoders;
 using System;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -16,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "mwsc";
         private const string ConstDescription = "MatchWare Screen Capture Codec";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Draw_Horiz_Band;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = Array.Empty<HardwareDevice>();
         private static readonly PixelFormat[] ConstPixelFormats = Array.Empty<PixelFormat>();

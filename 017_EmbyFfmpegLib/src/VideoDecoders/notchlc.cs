@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Interfaces.Features.Decoders;
 using System;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -16,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Like mszh, this adds Frame_Threads; the FrameThread value on the next line states the
         /// same capability and should change with it.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Draw_Horiz_Band | GeneralCaps.Frame_Threads;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThread;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.FrameThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
         private static readonly HardwareDevice[] ConstHwDevices = Array.Empty<HardwareDevice>();
         private static readonly PixelFormat[] ConstPixelFormats = Array.Empty<PixelFormat>();
 

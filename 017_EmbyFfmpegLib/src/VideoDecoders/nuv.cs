@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Interfaces.Features.Decoders;
 using System;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -15,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Band drawing only; with ThreadingCaps.None the entry declares no threading.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Draw_Horiz_Band;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Shared cached empty array rather than a new one per instance.

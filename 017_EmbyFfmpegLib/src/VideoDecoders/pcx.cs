@@ -1,4 +1,3 @@
-using Emby.Ffmpeg.Model.Interfaces.Features.Decoders;
 using System;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -16,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         private const string ConstKey = "pcx";
         private const string ConstDescription = "PC Paintbrush PCX image";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Draw_Horiz_Band;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// No hardware devices listed.

@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -64,7 +63,7 @@ public sealed class pgm : VideoDecoderBase
     /// </summary>
     private const string ConstKey = "pgm";
     private const string ConstDescription = "PGM (Portable GrayMap) image";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
     /// <summary>
     /// No threading mode is declared. This matches the general caps, which hold Dr1 alone and no
     /// FrameThreads.

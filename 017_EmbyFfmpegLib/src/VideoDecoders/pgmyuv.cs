@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -33,7 +32,7 @@ public sealed class pgmyuv : VideoDecoderBase
     /// </summary>
     private const string ConstKey = "pgmyuv";
     private const string ConstDescription = "PGMYUV (Portable GrayMap YUV) image";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
     /// <summary>
     /// No threading mode is declared, in line with general caps that carry only Dr1.
     /// </summary>

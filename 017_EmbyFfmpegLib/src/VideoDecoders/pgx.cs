@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -21,7 +20,7 @@ public sealed class pgx : VideoDecoderBase
     /// </summary>
     private const string ConstKey = "pgx";
     private const string ConstDescription = "PGX (JPEG2000 Test Format)";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
     private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     private static readonly HardwareDevice[] ConstHwDevices = { };
     private static readonly PixelFormat[] ConstPixelFormats = { };

@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -71,7 +70,7 @@ public sealed class phm : VideoDecoderBase
     /// </summary>
     private const string ConstKey = "phm";
     private const string ConstDescription = "PHM (Portable HalfFloatMap) image";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
     /// <summary>
     /// None, so neither slice nor frame threading is declared. GeneralCaps stays Dr1 without
     /// FrameThreads to match.

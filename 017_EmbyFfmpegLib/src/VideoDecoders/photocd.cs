@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -74,14 +73,14 @@ public sealed class photocd : VideoDecoderBase
     /// Marks lowres as a video option that applies when decoding. It is the flags argument of the
     /// definition in the static constructor.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam | AvOptionFlags.VideoParam;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
     private const string ConstKey = "photocd";
     private const string ConstDescription = "Kodak Photo CD";
     /// <summary>
     /// FrameThreads here is paired with ThreadingCaps.Frame on the next line, so change the two
     /// together.
     /// </summary>
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.FrameThreads;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.FrameThreads;
     private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
     private static readonly HardwareDevice[] ConstHwDevices = { };
     private static readonly PixelFormat[] ConstPixelFormats = { };

@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -40,7 +39,7 @@ public sealed class pictor : VideoDecoderBase
     /// <summary>
     /// Dr1 only, with no FrameThreads, in line with ThreadingCaps.None below.
     /// </summary>
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
     private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     private static readonly HardwareDevice[] ConstHwDevices = { };
     private static readonly PixelFormat[] ConstPixelFormats = { };

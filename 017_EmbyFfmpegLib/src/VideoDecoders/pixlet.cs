@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -62,7 +61,7 @@ public sealed class pixlet : VideoDecoderBase
     /// FrameThreads is declared together with ThreadingCaps.Frame on the next line, so change the
     /// two together.
     /// </summary>
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.FrameThreads;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.FrameThreads;
     private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
     private static readonly HardwareDevice[] ConstHwDevices = { };
     /// <summary>

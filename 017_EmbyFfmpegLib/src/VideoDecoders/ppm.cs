@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -60,7 +59,7 @@ public sealed class ppm : VideoDecoderBase
     /// </summary>
     private const string ConstKey = "ppm";
     private const string ConstDescription = "PPM (Portable PixelMap) image";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
     /// <summary>
     /// None, so no threading mode is declared. This matches the general caps, which hold Dr1
     /// without FrameThreads.

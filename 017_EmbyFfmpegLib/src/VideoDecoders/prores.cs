@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -63,7 +62,7 @@ public sealed class prores : VideoDecoderBase
     /// Frame threading shows here as FrameThreads and again as ThreadingCaps.Frame on the next
     /// line.
     /// </summary>
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.FrameThreads;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.FrameThreads;
     /// <summary>
     /// This is the only decoder in this set that declares both Slice and Frame. The values combine
     /// as flags, so each mode can be tested on its own.

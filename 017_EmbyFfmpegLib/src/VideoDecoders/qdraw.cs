@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -42,7 +41,7 @@ public sealed class qdraw : VideoDecoderBase
     /// </summary>
     private const string ConstKey = "qdraw";
     private const string ConstDescription = "Apple QuickDraw";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
     /// <summary>
     /// None, with no FrameThreads in the general caps above to match.
     /// </summary>

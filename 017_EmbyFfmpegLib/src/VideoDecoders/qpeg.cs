@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -38,7 +37,7 @@ public sealed class qpeg : VideoDecoderBase
     /// </summary>
     private const string ConstKey = "qpeg";
     private const string ConstDescription = "Q-team QPEG";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
     /// <summary>
     /// No threading mode is declared, in line with general caps that carry only Dr1.
     /// </summary>

@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -55,7 +54,7 @@ public sealed class qtrle : VideoDecoderBase
     /// </summary>
     private const string ConstKey = "qtrle";
     private const string ConstDescription = "QuickTime Animation (RLE) video";
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
     /// <summary>
     /// None, so no threading mode is declared. This matches the general caps, which hold Dr1
     /// without FrameThreads.

@@ -14,14 +14,14 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     {
         #region Private Fields
 
-        private const AvOptionFlags ConstFlags1 =/*--------*/AvOptionFlags.Decoding | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 =/*--------*/AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "rawvideo";
         private const string ConstDescription = "raw video";
         /// <summary>
         /// Unlike the DR1 decoders in this set, this one declares DeviceContext as its general
         /// caps.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps =/*-------*/GeneralCaps.DeviceContext;
+        private const GeneralCaps ConstGeneralCaps =/*-------*/GeneralCaps.Hardware;
         private const ThreadingCaps ConstThreadingCaps =/*---*/ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = { };
         private static readonly PixelFormat[] ConstPixelFormats = { };

@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Defines the ConstThreadingCaps
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
 
         /// <summary>
         /// Defines the ConstHwDevices

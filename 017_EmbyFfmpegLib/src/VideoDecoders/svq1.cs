@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// Defines the ConstThreadingCaps
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NoThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// Defines the ConstHwDevices
@@ -45,7 +45,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats =
         {
-            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.Yuv410P, Media.Model.Enums.Endian.Native)
+            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.yuv410p, Media.Model.Enums.Endian.Unspecified)
         };
 
         /// <summary>

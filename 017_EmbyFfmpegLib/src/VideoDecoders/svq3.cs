@@ -29,12 +29,12 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Defines the ConstGeneralCaps
         /// </summary>
         private const GeneralCaps ConstGeneralCaps =
-            GeneralCaps.DR1 | GeneralCaps.Experimental | GeneralCaps.DelayCaps;
+            GeneralCaps.DR1 | GeneralCaps.Experimental | GeneralCaps.Delay;
 
         /// <summary>
         /// Defines the ConstThreadingCaps
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NoThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// Defines the ConstHwDevices
@@ -46,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats =
         {
-            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.Yuvj420P, Media.Model.Enums.Endian.Native)
+            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.yuvj420p, Media.Model.Enums.Endian.Unspecified)
         };
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     [Serializable]
     public sealed class tiff : VideoDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.DecodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
 
         private const string ConstKey = "tiff";
 
@@ -96,8 +96,8 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
             // collection.
             var definitions = new OptionDefCollection();
 
-            definitions.Add(new OptionDefBool("subimage", "decode subimage instead if available", defaultValue: false, defaultString: "False", flags: ConstFlags1));
-            definitions.Add(new OptionDefBool("thumbnail", "decode embedded thumbnail subimage instead if available", defaultValue: false, defaultString: "False", flags: ConstFlags1));
+            definitions.Add(new OptionDefBool("subimage", "decode subimage instead if available", defaultValue: false, defaultValueText: "False", flags: ConstFlags1));
+            definitions.Add(new OptionDefBool("thumbnail", "decode embedded thumbnail subimage instead if available", defaultValue: false, defaultValueText: "False", flags: ConstFlags1));
             // Page accepts 0 to ushort.MaxValue (65535), default 0.
             definitions.Add(new OptionDefInt(nameof(page), "page number of multi-page image to decode (starting from 1)", defaultValue: 0, flags: ConstFlags1, min: 0, max: ushort.MaxValue));
 

@@ -32,11 +32,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// The const general caps
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.SkipFrame;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.None;
         /// <summary>
         /// The const threading caps
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
 
         /// <summary>
         /// Gets the option definitions.

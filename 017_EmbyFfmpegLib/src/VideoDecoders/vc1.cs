@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// The sets of recognized pixel formats by decoder.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.YuvJ420P, Endian.Little), new PixelFormat(ColorFormats.Nv12, Endian.Little), new PixelFormat(ColorFormats.Qsv, Endian.System), new PixelFormat(ColorFormats.CudaP010LE, Endian.System) };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.yuvj420p, Endian.LittleEndian), new PixelFormat(ColorFormats.nv12, Endian.LittleEndian), new PixelFormat(ColorFormats.qsv, Endian.Unspecified), new PixelFormat(ColorFormats.p010, Endian.Unspecified) };
 
         /// <summary>
         /// The const key
@@ -32,11 +32,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// The const general caps
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Delay;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay;
         /// <summary>
         /// The const threading caps
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Nothing;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// Gets the option definitions.

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// The sets of recognized pixel formats by decoder.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.Cuda, Endian.Little), new PixelFormat(ColorFormats.Nv12, Endian.Little), new PixelFormat(ColorFormats.P010LE, Endian.System), new PixelFormat(ColorFormats.P016LE, Endian.System) };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.cuda, Endian.LittleEndian), new PixelFormat(ColorFormats.nv12, Endian.LittleEndian), new PixelFormat(ColorFormats.p010, Endian.Unspecified), new PixelFormat(ColorFormats.p016, Endian.Unspecified) };
 
         /// <summary>
         /// Set deinterlacing mode
@@ -60,11 +60,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// The const general caps
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.Hwaccel;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.Hardware;
         /// <summary>
         /// The const threading caps
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Nothing;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// Gets the option definitions.

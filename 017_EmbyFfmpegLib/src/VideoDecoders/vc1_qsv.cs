@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// The sets of recognized pixel formats by decoder.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.Nv12, Endian.Little), new PixelFormat(ColorFormats.P010LE, Endian.System), new PixelFormat(ColorFormats.Yuy2, Endian.Little), new PixelFormat(ColorFormats.Qsv, Endian.Little) };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.nv12, Endian.LittleEndian), new PixelFormat(ColorFormats.p010, Endian.Unspecified), new PixelFormat(ColorFormats.yuyv422, Endian.LittleEndian), new PixelFormat(ColorFormats.qsv, Endian.LittleEndian) };
 
         /// <summary>
         /// A GPU-accelerated copy between video and system memory
@@ -60,11 +60,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// The const general caps
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.Hybrid;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.Hybrid;
         /// <summary>
         /// The const threading caps
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Nothing;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// Gets the option definitions.

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// The const pixel formats
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.Yuv420P, Endian.Little) };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.yuv420p, Endian.LittleEndian) };
 
         /// <summary>
         /// The const key
@@ -32,11 +32,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// The const general caps
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         /// <summary>
         /// The const threading caps
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Nothing;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// Gets the option definitions.

@@ -32,11 +32,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// The const general caps
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         /// <summary>
         /// The const threading caps
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Nothing;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// Gets the option definitions.

@@ -23,11 +23,11 @@ public sealed class vp3 : VideoDecoderBase
     /// Frame_Thread_Safe here pairs with the FrameThreads threading capability below; this file
     /// sets both.
     /// </summary>
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Frame_Thread_Safe | 
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.FrameThreads | 
                                                  GeneralCaps.DrawHorizBand | 
                                                  GeneralCaps.DR1;
 
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
 
     /// <summary>
     /// No hardware devices or pixel formats are declared; both arrays are empty rather than null.

@@ -21,11 +21,11 @@ public sealed class vp4 : VideoDecoderBase
     /// Same caps and threading as vp3: frame-thread-safe with FrameThreads, plus DrawHorizBand and
     /// DR1.
     /// </summary>
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Frame_Thread_Safe | 
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.FrameThreads | 
                                                  GeneralCaps.DrawHorizBand | 
                                                  GeneralCaps.DR1;
 
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
 
     /// <summary>
     /// Empty, as is the pixel-format list; these are zero-length arrays, not null.

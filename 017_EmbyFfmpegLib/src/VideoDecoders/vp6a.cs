@@ -29,7 +29,7 @@ public sealed class vp6a : VideoDecoderBase
     /// <summary>
     /// Sliced threading only; there is no FrameThreads here and no Frame_Thread_Safe flag above.
     /// </summary>
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.SlicedMultiThreading;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice;
 
     /// <summary>
     /// The device and pixel-format lists are empty: zero-length arrays, never null.

@@ -26,8 +26,8 @@ public sealed class vp8 : VideoDecoderBase
     /// Frame and sliced threading are both declared, combined as flags, while the caps above lack
     /// Frame_Thread_Safe.
     /// </summary>
-    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads |
-                                                     ThreadingCaps.SlicedMultiThreading;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame |
+                                                     ThreadingCaps.Slice;
 
     /// <summary>
     /// Vdpau is the only device declared, yet the pixel-format list below stays empty.

@@ -22,8 +22,8 @@ public sealed class vp8_cuvid : VideoDecoderBase
     private const string ConstDescription = "Nvidia CUVID VP8 decoder";
 
     private const GeneralCaps ConstGeneralCaps = GeneralCaps.AvoidProbing |
-                                                 GeneralCaps.HwAccel |
-                                                 GeneralCaps.ExperimentalHwAccel;
+                                                 GeneralCaps.Hardware |
+                                                 GeneralCaps.Experimental;
 
     private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     
@@ -38,10 +38,10 @@ public sealed class vp8_cuvid : VideoDecoderBase
     /// </summary>
     private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] 
     {
-        new (Media.Model.Enums.ColorFormats.Nv12, Media.Model.Enums.Endian.None),
-        new (Media.Model.Enums.ColorFormats.Yuv420p, Media.Model.Enums.Endian.None),
-        new (Media.Model.Enums.ColorFormats.P010Le, Media.Model.Enums.Endian.Little),
-        new (Media.Model.Enums.ColorFormats.P016Le, Media.Model.Enums.Endian.Little),
+        new (Media.Model.Enums.ColorFormats.nv12, Media.Model.Enums.Endian.Unspecified),
+        new (Media.Model.Enums.ColorFormats.yuv420p, Media.Model.Enums.Endian.Unspecified),
+        new (Media.Model.Enums.ColorFormats.p010, Media.Model.Enums.Endian.LittleEndian),
+        new (Media.Model.Enums.ColorFormats.p016, Media.Model.Enums.Endian.LittleEndian),
     };
 
     #endregion /Constants
@@ -151,7 +151,7 @@ public sealed class vp8_cuvid : VideoDecoderBase
         // The default of 25 must match the DefaultValue attribute on surfaces; the two are
         // separate literals.
         dd.Add(new OptionDefInt(nameof(surfaces), "Maximum surfaces to be used for decoding", 25, 
-            ConstFlags1, Minimum: 0, Maximum: int.MaxValue));
+            ConstFlags1, min: 0, max: int.MaxValue));
         dd.Add(new OptionDefBool(nameof(drop_second_field), "Drop second field when deinterlacing", false, 
             "False", ConstFlags1));
         dd.Add(new OptionDefString(nameof(crop), "Crop (top)x(bottom)x(left)x(right)", null, ConstFlags1));

@@ -44,15 +44,15 @@ public sealed class vp8_mediacodecndk : VideoDecoderBase
     /// Marks every option as a video decoding parameter. Being const, it can be used in the
     /// initializer above even though it is declared later.
     /// </summary>
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_DECODING_PARAM | AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
     const string ConstKey = "vp8_mediacodecndk";
     const string ConstDescription = "VP8 MediaCodec NDK";
     /// <summary>
     /// DELAY means output can lag input, so a flush is needed at end of stream. AVOID_PROBING keeps
     /// this decoder out of stream probing.
     /// </summary>
-    const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DELAY | GeneralCaps.AV_CODEC_CAP_AVOID_PROBING | GeneralCaps.AV_CODEC_CAP_HARDWARE;
-    const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NONE;
+    const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.Hardware;
+    const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
     /// <summary>
     /// Static initializers run in textual order, so OptionDefinitions must never read these arrays.

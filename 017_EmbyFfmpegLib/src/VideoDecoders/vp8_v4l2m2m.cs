@@ -1,28 +1,12 @@
 using System;
-using System.CoreEx.Validation;
 using System.ComponentModel;
 
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Enums;
 
-using Emby.Ffmpeg.Model.BitStreamFilters;
-using Emby.Ffmpeg.Model.Features.BitStreamFilters;
-using Emby.Ffmpeg.Model.Features.Devices;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Features.Filters;
-using Emby.Ffmpeg.Model.Features.Format;
 using Emby.Ffmpeg.Model.Features.Protocols;
-using Emby.Ffmpeg.Model.Features.Scalers;
-using Emby.Ffmpeg.Model.FeatureSwitches.BitStreamFilters;
-using Emby.Ffmpeg.Model.FeatureSwitches.Devices;
-using Emby.Ffmpeg.Model.FeatureSwitches.Encoders;
-using Emby.Ffmpeg.Model.FeatureSwitches.Filters;
-using Emby.Ffmpeg.Model.FeatureSwitches.Format;
-using Emby.Ffmpeg.Model.FeatureSwitches.Protocols;
-using Emby.Ffmpeg.Model.Features.Filters.Complex;
-using Emby.Ffmpeg.Model.Features.Devices.Complex;
-using Emby.Ffmpeg.Model.Features.Encoders.Complex;
-using Emby.Ffmpeg.Model.Features.Format.Complex;
 
 using Emby.Ffmpeg.Model.Interfaces;
 
@@ -44,12 +28,12 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     [Serializable]
     public sealed class vp8_v4l2m2m : VideoDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
 
         private const string ConstKey = "vp8_v4l2m2m";
         private const string ConstDescription = "V4L2 mem2mem VP8 decoder wrapper";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Trim | GeneralCaps.Threads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None | GeneralCaps.OtherThreads;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private const string ConstKey = "vp9";
         private const string ConstDescription = "Google VP9";
         private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.VariableFrameSize;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads | ThreadingCaps.SliceThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame | ThreadingCaps.Slice;
         private static readonly HardwareDevice[] ConstHwDevices = Array.Empty<HardwareDevice>();
         private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats = Array.Empty<Media.Model.Types.PixelFormat>();
 

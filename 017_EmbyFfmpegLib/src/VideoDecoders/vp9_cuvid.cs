@@ -14,17 +14,17 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     [Serializable]
     public sealed class vp9_cuvid : VideoDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Decoding;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Decoding;
         private const string ConstKey = "vp9_cuvid";
         private const string ConstDescription = "Nvidia CUVID VP9 decoder";
         private const GeneralCaps ConstGeneralCaps = GeneralCaps.Hardware | GeneralCaps.AvoidProbing | GeneralCaps.Delay;
         private const ThreadingCaps ConstThreadingCaps = default;
         private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.Cuda };
         private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats = {
-            new Media.Model.Types.PixelFormat(ColorFormats.Cuda, Endian.Little),
-            new Media.Model.Types.PixelFormat(ColorFormats.Nv12, Endian.Little),
-            new Media.Model.Types.PixelFormat(ColorFormats.P010Le, Endian.HostEndian),
-            new Media.Model.Types.PixelFormat(ColorFormats.P016Le, Endian.HostEndian)
+            new Media.Model.Types.PixelFormat(ColorFormats.cuda, Endian.LittleEndian),
+            new Media.Model.Types.PixelFormat(ColorFormats.nv12, Endian.LittleEndian),
+            new Media.Model.Types.PixelFormat(ColorFormats.p010, Endian.Unspecified),
+            new Media.Model.Types.PixelFormat(ColorFormats.p016, Endian.Unspecified)
         };
 
         public vp9_cuvid() : base(

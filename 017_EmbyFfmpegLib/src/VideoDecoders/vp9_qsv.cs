@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
     [Serializable]
     public sealed class vp9_qsv : VideoDecoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Decoding;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Decoding;
         private const string ConstKey = "vp9_qsv";
         private const string ConstDescription = "VP9 video (Intel Quick Sync Video acceleration)";
         private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.Hybrid;
@@ -22,10 +22,10 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private const ThreadingCaps ConstThreadingCaps = default;
         private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.Qsv };
         private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats = {
-            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.Nv12, Media.Model.Enums.Endian.Little),
-            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.P010Le, Media.Model.Enums.Endian.HostEndian),
-            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.Nv12_AV, Media.Model.Enums.Endian.Little),
-            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.P010Le_AV, Media.Model.Enums.Endian.Little)
+            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.nv12, Media.Model.Enums.Endian.LittleEndian),
+            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.p010, Media.Model.Enums.Endian.Unspecified),
+            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.nv12, Media.Model.Enums.Endian.LittleEndian),
+            new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.p010, Media.Model.Enums.Endian.LittleEndian)
         };
 
         public vp9_qsv() : base(

@@ -145,7 +145,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// The only pixel format declared: planar YUV 4:2:0, little endian.
         /// </summary>
         private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats = new Emby.Media.Model.Types.PixelFormat[] {
-                    new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.YUV420P, Emby.Media.Model.Enums.Endian.Little)
+                    new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.yuv420p, Emby.Media.Model.Enums.Endian.LittleEndian)
                 };
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                     description: ConstDescription,
                     generalCaps: ConstGeneralCaps,
                     threadingCaps: ConstThreadingCaps,
-                    hardwareDevices: ConstHwDevices,
+                    hwDevices: ConstHwDevices,
                     pixelFormats: ConstPixelFormats,
                     optionDefinitions: OptionDefinitions)
         {

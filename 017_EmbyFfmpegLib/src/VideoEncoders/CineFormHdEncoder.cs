@@ -25,8 +25,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         private const string ConstKey = "cfhd";
         private const string ConstDescription = "GoPro CineForm HD";
         
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.SlicesSupported;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameBased;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.SliceThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
         /// <summary>
         /// The empty array means no hardware device is offered for this encoder.
         /// </summary>
@@ -38,9 +38,9 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] 
         {
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV422P10LE, Endian.LE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_GBRP12LE, Endian.LE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_GBRAP12LE, Endian.LE),
+            new PixelFormat(ColorFormats.yuv422p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.gbrp12, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.gbrap12, Endian.LittleEndian),
         };
         #endregion
 

@@ -38,7 +38,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] 
         {
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV411P, Endian.None),
+            new PixelFormat(ColorFormats.yuv411p, Endian.Unspecified),
         };
         #endregion
 

@@ -28,8 +28,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Declares DR1 plus slice support, and threading may split work by frame and by slice.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.SlicesSupported;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameAndSliceBased;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.SliceThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame | ThreadingCaps.Slice;
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];
         
         /// <summary>
@@ -38,10 +38,10 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] 
         {
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV422P, Endian.None),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV422P10LE, Endian.LE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV444P10LE, Endian.LE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_GBRP10LE, Endian.LE),
+            new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv422p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv444p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.gbrp10, Endian.LittleEndian),
         };
         #endregion
 

@@ -19,17 +19,17 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// Every option definition and named value below carries these flags, marking it as a video
 		/// encoding parameter.
 		/// </summary>
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 		private const string ConstKey = "ffv1";
 		private const string ConstDescription = "FFmpeg video codec #1";
 		/// <summary>
 		/// Ffvhuff sets only DelayAutoDetection; this encoder also sets TryAllAvailableStreams.
 		/// </summary>
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayAutoDetection | GeneralCaps.TryAllAvailableStreams;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.None;
 		/// <summary>
 		/// Frame threads here, whereas ffvhuff declares slice threads.
 		/// </summary>
-		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads;
+		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
 
 		/// <summary>
 		/// Empty: this encoder lists no hardware devices. The array is static, so every instance
@@ -43,59 +43,59 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// </summary>
 		private static readonly PixelFormat[] ConstPixelFormats =
 		{
-			new(ColorFormats.Yuv420P, Endian.None),
-			new(ColorFormats.Yuva420P, Endian.None),
-			new(ColorFormats.Yuva422P, Endian.None),
-			new(ColorFormats.Yuv444P, Endian.None),
-			new(ColorFormats.Yuva444P, Endian.None),
-			new(ColorFormats.Yuv440P, Endian.None),
-			new(ColorFormats.Yuv422P, Endian.None),
-			new(ColorFormats.Yuv411P, Endian.None),
-			new(ColorFormats.Yuv410P, Endian.None),
-			new(ColorFormats.Bgr0, Endian.None),
-			new(ColorFormats.Bgra, Endian.None),
-			new(ColorFormats.Yuv420P16, Endian.LE),
-			new(ColorFormats.Yuv422P16, Endian.LE),
-			new(ColorFormats.Yuv444P16, Endian.LE),
-			new(ColorFormats.Yuv444P9, Endian.LE),
-			new(ColorFormats.Yuv422P9, Endian.LE),
-			new(ColorFormats.Yuv420P9, Endian.LE),
-			new(ColorFormats.Yuv420P10, Endian.LE),
-			new(ColorFormats.Yuv422P10, Endian.LE),
-			new(ColorFormats.Yuv444P10, Endian.LE),
-			new(ColorFormats.Yuv420P12, Endian.LE),
-			new(ColorFormats.Yuv422P12, Endian.LE),
-			new(ColorFormats.Yuv444P12, Endian.LE),
-			new(ColorFormats.Yuva444P16, Endian.LE),
-			new(ColorFormats.Yuva422P16, Endian.LE),
-			new(ColorFormats.Yuva420P16, Endian.LE),
-			new(ColorFormats.Yuva444P10, Endian.LE),
-			new(ColorFormats.Yuva422P10, Endian.LE),
-			new(ColorFormats.Yuva420P10, Endian.LE),
-			new(ColorFormats.Yuva444P9, Endian.LE),
-			new(ColorFormats.Yuva422P9, Endian.LE),
-			new(ColorFormats.Yuva420P9, Endian.LE),
-			new(ColorFormats.Gray16, Endian.LE),
-			new(ColorFormats.Gray8, Endian.None),
-			new(ColorFormats.Gbrp9, Endian.LE),
-			new(ColorFormats.Gbrp10, Endian.LE),
-			new(ColorFormats.Gbrp12, Endian.LE),
-			new(ColorFormats.Gbrp14, Endian.LE),
-			new(ColorFormats.Gbrap10, Endian.LE),
-			new(ColorFormats.Gbrap12, Endian.LE),
-			new(ColorFormats.Ya8, Endian.None),
-			new(ColorFormats.Gray10, Endian.LE),
-			new(ColorFormats.Gray12, Endian.LE),
-			new(ColorFormats.Gbrp16, Endian.LE),
-			new(ColorFormats.Rgb48, Endian.LE),
-			new(ColorFormats.Gbrap16, Endian.LE),
-			new(ColorFormats.Rgba64, Endian.LE),
-			new(ColorFormats.Gray9, Endian.LE),
-			new(ColorFormats.Yuv420P14, Endian.LE),
-			new(ColorFormats.Yuv422P14, Endian.LE),
-			new(ColorFormats.Yuv444P14, Endian.LE),
-			new(ColorFormats.Yuv440P10, Endian.LE),
-			new(ColorFormats.Yuv440P12, Endian.LE),
+			new(ColorFormats.yuv420p, Endian.Unspecified),
+			new(ColorFormats.yuva420p, Endian.Unspecified),
+			new(ColorFormats.yuva422p, Endian.Unspecified),
+			new(ColorFormats.yuv444p, Endian.Unspecified),
+			new(ColorFormats.yuva444p, Endian.Unspecified),
+			new(ColorFormats.yuv440p, Endian.Unspecified),
+			new(ColorFormats.yuv422p, Endian.Unspecified),
+			new(ColorFormats.yuv411p, Endian.Unspecified),
+			new(ColorFormats.yuv410p, Endian.Unspecified),
+			new(ColorFormats.bgr0, Endian.Unspecified),
+			new(ColorFormats.bgra, Endian.Unspecified),
+			new(ColorFormats.yuv420p16, Endian.LittleEndian),
+			new(ColorFormats.yuv422p16, Endian.LittleEndian),
+			new(ColorFormats.yuv444p16, Endian.LittleEndian),
+			new(ColorFormats.yuv444p9, Endian.LittleEndian),
+			new(ColorFormats.yuv422p9, Endian.LittleEndian),
+			new(ColorFormats.yuv420p9, Endian.LittleEndian),
+			new(ColorFormats.yuv420p10, Endian.LittleEndian),
+			new(ColorFormats.yuv422p10, Endian.LittleEndian),
+			new(ColorFormats.yuv444p10, Endian.LittleEndian),
+			new(ColorFormats.yuv420p12, Endian.LittleEndian),
+			new(ColorFormats.yuv422p12, Endian.LittleEndian),
+			new(ColorFormats.yuv444p12, Endian.LittleEndian),
+			new(ColorFormats.yuva444p16, Endian.LittleEndian),
+			new(ColorFormats.yuva422p16, Endian.LittleEndian),
+			new(ColorFormats.yuva420p16, Endian.LittleEndian),
+			new(ColorFormats.yuva444p10, Endian.LittleEndian),
+			new(ColorFormats.yuva422p10, Endian.LittleEndian),
+			new(ColorFormats.yuva420p10, Endian.LittleEndian),
+			new(ColorFormats.yuva444p9, Endian.LittleEndian),
+			new(ColorFormats.yuva422p9, Endian.LittleEndian),
+			new(ColorFormats.yuva420p9, Endian.LittleEndian),
+			new(ColorFormats.gray16, Endian.LittleEndian),
+			new(ColorFormats.gray, Endian.Unspecified),
+			new(ColorFormats.gbrp9, Endian.LittleEndian),
+			new(ColorFormats.gbrp10, Endian.LittleEndian),
+			new(ColorFormats.gbrp12, Endian.LittleEndian),
+			new(ColorFormats.gbrp14, Endian.LittleEndian),
+			new(ColorFormats.gbrap10, Endian.LittleEndian),
+			new(ColorFormats.gbrap12, Endian.LittleEndian),
+			new(ColorFormats.ya8, Endian.Unspecified),
+			new(ColorFormats.gray10, Endian.LittleEndian),
+			new(ColorFormats.gray12, Endian.LittleEndian),
+			new(ColorFormats.gbrp16, Endian.LittleEndian),
+			new(ColorFormats.rgb48, Endian.LittleEndian),
+			new(ColorFormats.gbrap16, Endian.LittleEndian),
+			new(ColorFormats.rgba64, Endian.LittleEndian),
+			new(ColorFormats.gray9, Endian.LittleEndian),
+			new(ColorFormats.yuv420p14, Endian.LittleEndian),
+			new(ColorFormats.yuv422p14, Endian.LittleEndian),
+			new(ColorFormats.yuv444p14, Endian.LittleEndian),
+			new(ColorFormats.yuv440p10, Endian.LittleEndian),
+			new(ColorFormats.yuv440p12, Endian.LittleEndian),
 		};
 
 		/// <summary>
@@ -115,7 +115,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 				key: "slicecrc",
 				description: "Protect slices with CRCs",
 				defaultValue: null,
-				defaultValueString: "auto",
+				defaultValueText: "auto",
 				flags: ConstFlags1
 			),
 
@@ -125,9 +125,9 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 				description: "Coder type",
 				defaultValue: (int)0,
 				flags: ConstFlags1,
-				valueMin: (int)-2,
-				valueMax: (int)2,
-				namedValues: new EnumValueCollection
+				min: (int)-2,
+				max: (int)2,
+				values: new EnumValueCollection
 				{
 					{ (int)0, "rice", "Golomb rice", ConstFlags1 },
 					{ (int)-2, "range_def", "Range with default table", ConstFlags1 },
@@ -142,8 +142,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 				description: "Context model",
 				defaultValue: (int)0,
 				flags: ConstFlags1,
-				valueMin: (int)0,
-				valueMax: (int)1
+				min: (int)0,
+				max: (int)1
 			),
 		};
 

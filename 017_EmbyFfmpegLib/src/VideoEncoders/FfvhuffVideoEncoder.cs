@@ -18,17 +18,17 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// <summary>
 		/// Every option definition and named value below carries these flags.
 		/// </summary>
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 		private const string ConstKey = "ffvhuff";
 		private const string ConstDescription = "Huffyuv FFmpeg variant";
 		/// <summary>
 		/// Unlike ffv1, TryAllAvailableStreams is not set.
 		/// </summary>
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayAutoDetection;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay;
 		/// <summary>
 		/// Slice threads, whereas ffv1 declares frame threads.
 		/// </summary>
-		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.SliceThreads;
+		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice;
 
 		private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];
 		/// <summary>
@@ -38,50 +38,50 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// </summary>
 		private static readonly PixelFormat[] ConstPixelFormats =
 		{
-			new(ColorFormats.Yuv420P, Endian.None),
-			new(ColorFormats.Yuv422P, Endian.None),
-			new(ColorFormats.Yuv444P, Endian.None),
-			new(ColorFormats.Yuv411P, Endian.None),
-			new(ColorFormats.Yuv410P, Endian.None),
-			new(ColorFormats.Yuv440P, Endian.None),
-			new(ColorFormats.Gbrp, Endian.None),
-			new(ColorFormats.Gbrp9, Endian.LE),
-			new(ColorFormats.Gbrp10, Endian.LE),
-			new(ColorFormats.Gbrp12, Endian.LE),
-			new(ColorFormats.Gbrp14, Endian.LE),
-			new(ColorFormats.Gbrp16, Endian.LE),
-			new(ColorFormats.Gray8, Endian.None),
-			new(ColorFormats.Gray16, Endian.LE),
-			new(ColorFormats.Yuva420P, Endian.None),
-			new(ColorFormats.Yuva422P, Endian.None),
-			new(ColorFormats.Yuva444P, Endian.None),
-			new(ColorFormats.Gbrap, Endian.None),
-			new(ColorFormats.Yuv420P9, Endian.LE),
-			new(ColorFormats.Yuv420P10, Endian.LE),
-			new(ColorFormats.Yuv420P12, Endian.LE),
-			new(ColorFormats.Yuv420P14, Endian.LE),
-			new(ColorFormats.Yuv420P16, Endian.LE),
-			new(ColorFormats.Yuv422P9, Endian.LE),
-			new(ColorFormats.Yuv422P10, Endian.LE),
-			new(ColorFormats.Yuv422P12, Endian.LE),
-			new(ColorFormats.Yuv422P14, Endian.LE),
-			new(ColorFormats.Yuv422P16, Endian.LE),
-			new(ColorFormats.Yuv444P9, Endian.LE),
-			new(ColorFormats.Yuv444P10, Endian.LE),
-			new(ColorFormats.Yuv444P12, Endian.LE),
-			new(ColorFormats.Yuv444P14, Endian.LE),
-			new(ColorFormats.Yuv444P16, Endian.LE),
-			new(ColorFormats.Yuva420P9, Endian.LE),
-			new(ColorFormats.Yuva420P10, Endian.LE),
-			new(ColorFormats.Yuva420P16, Endian.LE),
-			new(ColorFormats.Yuva422P9, Endian.LE),
-			new(ColorFormats.Yuva422P10, Endian.LE),
-			new(ColorFormats.Yuva422P16, Endian.LE),
-			new(ColorFormats.Yuva444P9, Endian.LE),
-			new(ColorFormats.Yuva444P10, Endian.LE),
-			new(ColorFormats.Yuva444P16, Endian.LE),
-			new(ColorFormats.Rgb24, Endian.None),
-			new(ColorFormats.Bgra, Endian.None),
+			new(ColorFormats.yuv420p, Endian.Unspecified),
+			new(ColorFormats.yuv422p, Endian.Unspecified),
+			new(ColorFormats.yuv444p, Endian.Unspecified),
+			new(ColorFormats.yuv411p, Endian.Unspecified),
+			new(ColorFormats.yuv410p, Endian.Unspecified),
+			new(ColorFormats.yuv440p, Endian.Unspecified),
+			new(ColorFormats.gbrp, Endian.Unspecified),
+			new(ColorFormats.gbrp9, Endian.LittleEndian),
+			new(ColorFormats.gbrp10, Endian.LittleEndian),
+			new(ColorFormats.gbrp12, Endian.LittleEndian),
+			new(ColorFormats.gbrp14, Endian.LittleEndian),
+			new(ColorFormats.gbrp16, Endian.LittleEndian),
+			new(ColorFormats.gray, Endian.Unspecified),
+			new(ColorFormats.gray16, Endian.LittleEndian),
+			new(ColorFormats.yuva420p, Endian.Unspecified),
+			new(ColorFormats.yuva422p, Endian.Unspecified),
+			new(ColorFormats.yuva444p, Endian.Unspecified),
+			new(ColorFormats.gbrap, Endian.Unspecified),
+			new(ColorFormats.yuv420p9, Endian.LittleEndian),
+			new(ColorFormats.yuv420p10, Endian.LittleEndian),
+			new(ColorFormats.yuv420p12, Endian.LittleEndian),
+			new(ColorFormats.yuv420p14, Endian.LittleEndian),
+			new(ColorFormats.yuv420p16, Endian.LittleEndian),
+			new(ColorFormats.yuv422p9, Endian.LittleEndian),
+			new(ColorFormats.yuv422p10, Endian.LittleEndian),
+			new(ColorFormats.yuv422p12, Endian.LittleEndian),
+			new(ColorFormats.yuv422p14, Endian.LittleEndian),
+			new(ColorFormats.yuv422p16, Endian.LittleEndian),
+			new(ColorFormats.yuv444p9, Endian.LittleEndian),
+			new(ColorFormats.yuv444p10, Endian.LittleEndian),
+			new(ColorFormats.yuv444p12, Endian.LittleEndian),
+			new(ColorFormats.yuv444p14, Endian.LittleEndian),
+			new(ColorFormats.yuv444p16, Endian.LittleEndian),
+			new(ColorFormats.yuva420p9, Endian.LittleEndian),
+			new(ColorFormats.yuva420p10, Endian.LittleEndian),
+			new(ColorFormats.yuva420p16, Endian.LittleEndian),
+			new(ColorFormats.yuva422p9, Endian.LittleEndian),
+			new(ColorFormats.yuva422p10, Endian.LittleEndian),
+			new(ColorFormats.yuva422p16, Endian.LittleEndian),
+			new(ColorFormats.yuva444p9, Endian.LittleEndian),
+			new(ColorFormats.yuva444p10, Endian.LittleEndian),
+			new(ColorFormats.yuva444p16, Endian.LittleEndian),
+			new(ColorFormats.rgb24, Endian.Unspecified),
+			new(ColorFormats.bgra, Endian.Unspecified),
 		};
 
 		/// <summary>
@@ -101,7 +101,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 				key: "non_deterministic",
 				description: "Allow multithreading for e.g. context=1 at the expense of determinism",
 				defaultValue: false,
-				defaultValueString: "False",
+				defaultValueText: "False",
 				flags: ConstFlags1
 			),
 
@@ -111,9 +111,9 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 				description: "Prediction method",
 				defaultValue: (int)0,
 				flags: ConstFlags1,
-				valueMin: (int)0,
-				valueMax: (int)2,
-				namedValues: new EnumValueCollection
+				min: (int)0,
+				max: (int)2,
+				values: new EnumValueCollection
 				{
 					{ (int)0, "left", null, ConstFlags1 },
 					{ (int)1, "plane", null, ConstFlags1 },
@@ -127,8 +127,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 				description: "Set per-frame huffman tables",
 				defaultValue: (int)0,
 				flags: ConstFlags1,
-				valueMin: (int)0,
-				valueMax: (int)1
+				min: (int)0,
+				max: (int)1
 			),
 		};
 

@@ -25,18 +25,18 @@ public sealed class FitsEncoder : VideoEncoderBase
     /// Flags this encoder as experimental, unlike the two Flash Screen Video encoders, which pass
     /// None.
     /// </summary>
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.ExperimentalCodecs;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.Experimental;
     private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     /// <summary>
     /// The 16-bit formats are declared big-endian and the 8-bit ones little-endian.
     /// </summary>
     private static readonly PixelFormat[] ConstPixelFormats = [
-            new PixelFormat(ColorFormats.gbrap16, Endian.Big),
-            new PixelFormat(ColorFormats.gbrp16, Endian.Big),
-            new PixelFormat(ColorFormats.gbrp, Endian.Little),
-            new PixelFormat(ColorFormats.gbrap, Endian.Little),
-            new PixelFormat(ColorFormats.gray16, Endian.Big),
-            new PixelFormat(ColorFormats.gray8, Endian.Little)
+            new PixelFormat(ColorFormats.gbrap16, Endian.BigEndian),
+            new PixelFormat(ColorFormats.gbrp16, Endian.BigEndian),
+            new PixelFormat(ColorFormats.gbrp, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.gbrap, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.gray16, Endian.BigEndian),
+            new PixelFormat(ColorFormats.gray, Endian.LittleEndian)
     ];
 
     public FitsEncoder() : base(

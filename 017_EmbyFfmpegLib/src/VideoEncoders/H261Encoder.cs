@@ -20,11 +20,11 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Every option and every flag or enum choice below carries this same pair of flags,
         /// marking it as a video setting that applies when encoding.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
         private const string ConstKey = "h261";
         private const string ConstDescription = "H.261";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.NONE;
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NONE;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Empty array: no hardware device is listed for this encoder.
         /// </summary>
@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// YUV420P is the only pixel format offered, so input in any other format cannot be matched
         /// to this encoder as listed.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(ColorFormats.YUV420P, Endian.NONE) };
+        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified) };
 
         /// <summary>
         /// Static and shared by every instance. Each key here must match the string that the typed

@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "h263p";
         private const string ConstDescription = "H.263+ / H.263-1998 / H.263 version 2";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayFlag;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice;
         /// <summary>
         /// An empty list, so this encoder names no hardware device.
@@ -32,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// yuv420p is the only pixel format listed for input.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = new[] { new PixelFormat(ColorFormats.Yuv420P) };
+        private static readonly PixelFormat[] ConstPixelFormats = new[] { new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified) };
 
         /// <summary>
         /// The values are single bits so they can be OR-ed together, for example skip_rd | qp_rd =

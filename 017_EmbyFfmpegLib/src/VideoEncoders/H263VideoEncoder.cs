@@ -238,7 +238,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// The flags shared by the encoder's options.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         /// <summary>
         /// The encoder's key.
         /// </summary>
@@ -266,7 +266,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.YUV420P, Endian.Little),
+            new PixelFormat(ColorFormats.yuv420p, Endian.LittleEndian),
         };
 
         /// <summary>

@@ -266,13 +266,13 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// <summary>
 		/// Every option in this encoder carries these same two flags.
 		/// </summary>
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.encoding | AvOptionFlags.video;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 
 		private const string ConstKey = "hevc_vaapi";
 
 		private const string ConstDescription = "H.265/HEVC (VAAPI)";
 
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.Experimental | GeneralCaps.Hybrid | GeneralCaps.DelayFrames;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.Experimental | GeneralCaps.Hybrid | GeneralCaps.Delay;
 
 		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -287,7 +287,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 
 		private static readonly PixelFormat[] ConstPixelFormats =
 			{
-				new PixelFormat(ColorFormats.Yuv420P, Endian.Little)
+				new PixelFormat(ColorFormats.yuv420p, Endian.LittleEndian)
 			};
 	}
 }

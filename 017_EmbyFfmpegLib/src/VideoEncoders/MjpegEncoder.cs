@@ -17,18 +17,18 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// Every option and enum or flag value below carries these flags, marking them as video
 		/// encoding parameters.
 		/// </summary>
-		const AvOptionFlags ConstFlags1 = AvOptionFlags.AVOPT_FLAG_VIDEO_PARAM | AvOptionFlags.AVOPT_FLAG_ENCODING_PARAM;
+		const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
 		/// <summary>
 		/// The FFmpeg encoder name. Changing it points the option store at a different encoder.
 		/// </summary>
 		const string ConstKey = "mjpeg";
 		const string ConstDescription = "MJPEG (Motion JPEG)";
-		const GeneralCaps ConstGeneralCaps = GeneralCaps.EncoderDr1;
+		const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 		/// <summary>
 		/// Both slice and frame threading are declared, so either threading mode may be chosen for
 		/// this encoder.
 		/// </summary>
-		const ThreadingCaps ConstThreadingCaps = ThreadingCaps.ThreadSlice | ThreadingCaps.ThreadFrame;
+		const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice | ThreadingCaps.Frame;
 
 		/// <summary>
 		/// An empty list means no hardware device is declared, so this encoder only runs in
@@ -40,7 +40,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// Both the YUVJ (full-range JPEG) and plain YUV variants are accepted, at 4:2:0, 4:2:2 and
 		/// 4:4:4 subsampling.
 		/// </summary>
-		static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{new PixelFormat(ColorFormats.AV_PIX_FMT_YUVJ420P,Endian.Little),new PixelFormat(ColorFormats.AV_PIX_FMT_YUVJ422P,Endian.Little),new PixelFormat(ColorFormats.AV_PIX_FMT_YUVJ444P,Endian.Little),new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P,Endian.Little),new PixelFormat(ColorFormats.AV_PIX_FMT_YUV422P,Endian.Little),new PixelFormat(ColorFormats.AV_PIX_FMT_YUV444P,Endian.Little)};
+		static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{new PixelFormat(ColorFormats.yuvj420p,Endian.LittleEndian),new PixelFormat(ColorFormats.yuvj422p,Endian.LittleEndian),new PixelFormat(ColorFormats.yuvj444p,Endian.LittleEndian),new PixelFormat(ColorFormats.yuv420p,Endian.LittleEndian),new PixelFormat(ColorFormats.yuv422p,Endian.LittleEndian),new PixelFormat(ColorFormats.yuv444p,Endian.LittleEndian)};
 
 		public MjpegEncoder() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions) {}
 

@@ -45,10 +45,10 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 
         const string ConstKey = @"mjpeg_vaapi";
         const string ConstDescription = @"MJPEG (VAAPI)";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.threads | GeneralCaps.encode_init;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.OtherThreads | GeneralCaps.None;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { HardwareDevice.Vaapi };
-        static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(ColorFormats.VAAPI_VLD) };
+        static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(ColorFormats.vaapi_vld, Endian.Unspecified) };
         /// <summary>
         /// Each key here must match the string the matching property uses, and each default must
         /// match that property's DefaultValue attribute. Otherwise the two report different

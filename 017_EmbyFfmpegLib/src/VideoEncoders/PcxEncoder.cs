@@ -34,14 +34,14 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new(ColorFormats.Rgb24, Endian.None),
-            new(ColorFormats.Rgb8, Endian.None),
-            new(ColorFormats.Bgr8, Endian.None),
-            new(ColorFormats.Rgb4Byte, Endian.None),
-            new(ColorFormats.Bgr4Byte, Endian.None),
-            new(ColorFormats.Gray8, Endian.None),
-            new(ColorFormats.Pal8, Endian.None),
-            new(ColorFormats.Monoblack, Endian.None)
+            new(ColorFormats.rgb24, Endian.Unspecified),
+            new(ColorFormats.rgb8, Endian.Unspecified),
+            new(ColorFormats.bgr8, Endian.Unspecified),
+            new(ColorFormats.rgb4_byte, Endian.Unspecified),
+            new(ColorFormats.bgr4_byte, Endian.Unspecified),
+            new(ColorFormats.gray, Endian.Unspecified),
+            new(ColorFormats.pal8, Endian.Unspecified),
+            new(ColorFormats.monob, Endian.Unspecified)
         };
 
         public PcxEncoder()

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// reading GeneralCaps sees it as experimental.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps =
-            GeneralCaps.ExperimentalCodec;
+            GeneralCaps.Experimental;
 
         private const ThreadingCaps ConstThreadingCaps =
             ThreadingCaps.None;
@@ -35,10 +35,10 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new(ColorFormats.GbrpF32, Endian.Le),
-            new(ColorFormats.GrayF32, Endian.Le),
-            new(ColorFormats.GbrpF32, Endian.Be),
-            new(ColorFormats.GrayF32, Endian.Be)
+            new(ColorFormats.gbrpf32, Endian.LittleEndian),
+            new(ColorFormats.grayf32, Endian.LittleEndian),
+            new(ColorFormats.gbrpf32, Endian.BigEndian),
+            new(ColorFormats.grayf32, Endian.BigEndian)
         };
 
         public PfmEncoder()

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// encoder as experimental.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps =
-            GeneralCaps.ExperimentalCodec;
+            GeneralCaps.Experimental;
 
         private const ThreadingCaps ConstThreadingCaps =
             ThreadingCaps.None;
@@ -35,8 +35,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new(ColorFormats.Gray8, Endian.None),
-            new(ColorFormats.Gray16, Endian.Be)
+            new(ColorFormats.gray, Endian.Unspecified),
+            new(ColorFormats.gray16, Endian.BigEndian)
         };
 
         public PgmEncoder()

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// encoder as experimental.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps =
-            GeneralCaps.ExperimentalCodec;
+            GeneralCaps.Experimental;
 
         private const ThreadingCaps ConstThreadingCaps =
             ThreadingCaps.None;
@@ -35,8 +35,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new(ColorFormats.Yuv420p, Endian.None),
-            new(ColorFormats.Yuv420p16, Endian.Be)
+            new(ColorFormats.yuv420p, Endian.Unspecified),
+            new(ColorFormats.yuv420p16, Endian.BigEndian)
         };
 
         public PgmYuvEncoder()

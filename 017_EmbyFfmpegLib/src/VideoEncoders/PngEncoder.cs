@@ -80,44 +80,44 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         private static readonly PixelFormat[] ConstPixelFormats =
         {
             new(
-                ColorFormats.Rgb24,
-                Endian.None
+                ColorFormats.rgb24,
+                Endian.Unspecified
             ),
             new(
-                ColorFormats.Rgba,
-                Endian.None
+                ColorFormats.rgba,
+                Endian.Unspecified
             ),
             new(
-                ColorFormats.Rgb48,
-                Endian.Be
+                ColorFormats.rgb48,
+                Endian.BigEndian
             ),
             new(
-                ColorFormats.Rgba64,
-                Endian.Be
+                ColorFormats.rgba64,
+                Endian.BigEndian
             ),
             new(
-                ColorFormats.Pal8,
-                Endian.None
+                ColorFormats.pal8,
+                Endian.Unspecified
             ),
             new(
-                ColorFormats.Gray8,
-                Endian.None
+                ColorFormats.gray,
+                Endian.Unspecified
             ),
             new(
-                ColorFormats.Ya8,
-                Endian.None
+                ColorFormats.ya8,
+                Endian.Unspecified
             ),
             new(
-                ColorFormats.Gray16,
-                Endian.Be
+                ColorFormats.gray16,
+                Endian.BigEndian
             ),
             new(
-                ColorFormats.Ya16,
-                Endian.Be
+                ColorFormats.ya16,
+                Endian.BigEndian
             ),
             new(
-                ColorFormats.Monoblack,
-                Endian.None
+                ColorFormats.monob,
+                Endian.Unspecified
             )
         };
 

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
             "PPM (Portable PixelMap) image";
 
         private const GeneralCaps ConstGeneralCaps =
-            GeneralCaps.ExperimentalCodec;
+            GeneralCaps.Experimental;
 
         private const ThreadingCaps ConstThreadingCaps =
             ThreadingCaps.None;
@@ -27,8 +27,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new(ColorFormats.Rgb24, Endian.None),
-            new(ColorFormats.Rgb48, Endian.Be)
+            new(ColorFormats.rgb24, Endian.Unspecified),
+            new(ColorFormats.rgb48, Endian.BigEndian)
         };
 
         public PpmEncoder()

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Common;
-using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Options.Collections;
@@ -37,7 +36,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// Yuv420P is the only pixel format this encoder is declared to accept.
 		/// </summary>
 		private static readonly PixelFormat[] ConstPixelFormats = new[] {
-PixelFormat.Yuv420P,
+new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
       };
 /// <summary>
 /// All static fields, including OptionDefinitions, are initialized before any instance is built, so

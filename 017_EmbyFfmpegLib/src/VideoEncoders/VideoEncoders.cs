@@ -8,7 +8,6 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     using Emby.Ffmpeg.Model.Options.Definitions;
     using Emby.Ffmpeg.Model.Options.Indexers;
     using Emby.Media.Model.Enums;
-    using Emby.Media.Model.Pipelines.Video;
     using Emby.Media.Model.Types;
     using System;
     using System.ComponentModel;
@@ -50,9 +49,9 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.Bgra, Endian.None),
-            new PixelFormat(ColorFormats.Argb, Endian.None),
-            new PixelFormat(ColorFormats.Rgba, Endian.None),
+            new PixelFormat(ColorFormats.bgra, Endian.Unspecified),
+            new PixelFormat(ColorFormats.argb, Endian.Unspecified),
+            new PixelFormat(ColorFormats.rgba, Endian.Unspecified),
         };
 
         /// <summary>
@@ -65,7 +64,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                 description: ConstDescription,
                 generalCaps: ConstGeneralCaps,
                 threadingCaps: ConstThreadingCaps,
-                hardwareDevices: ConstHwDevices,
+                hwDevices: ConstHwDevices,
                 pixelFormats: ConstPixelFormats,
                 optionDefinitions: OptionDefinitions)
         {
@@ -89,15 +88,15 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                     description: "Use lossless mode",
                     defaultValue: 0,
                     flags: ConstFlags1,
-                    minValue: 0,
-                    maxValue: 1),
+                    min: 0,
+                    max: 1),
                 new OptionDefEnum(
                     key: nameof(preset),
                     description: "Configuration preset",
                     defaultValue: (int)presetEnum.none,
                     flags: ConstFlags1,
-                    minValue: (int)presetEnum.none,
-                    maxValue: (int)presetEnum.text,
+                    min: (int)presetEnum.none,
+                    max: (int)presetEnum.text,
                     enumeration: new EnumValueCollection
                     {
                         { (int)presetEnum.none, "none", "do not use a preset", ConstFlags1 },
@@ -113,22 +112,22 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                     description: "Conditional replenishment threshold",
                     defaultValue: 0,
                     flags: ConstFlags1,
-                    minValue: 0,
-                    maxValue: int.MaxValue),
+                    min: 0,
+                    max: int.MaxValue),
                 new OptionDefInt(
                     key: nameof(cr_size),
                     description: "Conditional replenishment block size",
                     defaultValue: 16,
                     flags: ConstFlags1,
-                    minValue: 0,
-                    maxValue: 256),
+                    min: 0,
+                    max: 256),
                 new OptionDefFloat(
                     key: nameof(quality),
                     description: "Quality",
                     defaultValue: 75,
                     flags: ConstFlags1,
-                    minValue: 0,
-                    maxValue: 100),
+                    min: 0,
+                    max: 100),
             };
 
         /// <summary>
@@ -247,9 +246,9 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.Bgra, Endian.None),
-            new PixelFormat(ColorFormats.Argb, Endian.None),
-            new PixelFormat(ColorFormats.Rgba, Endian.None),
+            new PixelFormat(ColorFormats.bgra, Endian.Unspecified),
+            new PixelFormat(ColorFormats.argb, Endian.Unspecified),
+            new PixelFormat(ColorFormats.rgba, Endian.Unspecified),
         };
 
         public libwebp_anim()
@@ -258,7 +257,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                 description: ConstDescription,
                 generalCaps: ConstGeneralCaps,
                 threadingCaps: ConstThreadingCaps,
-                hardwareDevices: ConstHwDevices,
+                hwDevices: ConstHwDevices,
                 pixelFormats: ConstPixelFormats,
                 optionDefinitions: OptionDefinitions)
         {
@@ -276,15 +275,15 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                     description: "Use lossless mode",
                     defaultValue: 0,
                     flags: ConstFlags1,
-                    minValue: 0,
-                    maxValue: 1),
+                    min: 0,
+                    max: 1),
                 new OptionDefEnum(
                     key: nameof(preset),
                     description: "Configuration preset",
                     defaultValue: (int)presetEnum.none,
                     flags: ConstFlags1,
-                    minValue: (int)presetEnum.none,
-                    maxValue: (int)presetEnum.text,
+                    min: (int)presetEnum.none,
+                    max: (int)presetEnum.text,
                     enumeration: new EnumValueCollection
                     {
                         { (int)presetEnum.none, "none", "do not use a preset", ConstFlags1 },
@@ -300,22 +299,22 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                     description: "Conditional replenishment threshold",
                     defaultValue: 0,
                     flags: ConstFlags1,
-                    minValue: 0,
-                    maxValue: int.MaxValue),
+                    min: 0,
+                    max: int.MaxValue),
                 new OptionDefInt(
                     key: nameof(cr_size),
                     description: "Conditional replenishment block size",
                     defaultValue: 16,
                     flags: ConstFlags1,
-                    minValue: 0,
-                    maxValue: 256),
+                    min: 0,
+                    max: 256),
                 new OptionDefFloat(
                     key: nameof(quality),
                     description: "Quality",
                     defaultValue: 75,
                     flags: ConstFlags1,
-                    minValue: 0,
-                    maxValue: 100),
+                    min: 0,
+                    max: 100),
             };
 
         public enum presetEnum

@@ -1,7 +1,6 @@
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 
@@ -36,8 +35,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats = new Emby.Media.Model.Types.PixelFormat[]
             {
-                new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb24, Emby.Media.Model.Enums.Endian.Big),
-                new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Palette8, Emby.Media.Model.Enums.Endian.Big),
+                new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb24, Emby.Media.Model.Enums.Endian.BigEndian),
+                new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.pal8, Emby.Media.Model.Enums.Endian.BigEndian),
             };
 
         /// <summary>

@@ -14,10 +14,10 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [Serializable]
     public sealed class apng : VideoEncoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "apng";
         private const string ConstDescription = "APNG (Animated Portable Network Graphics) image";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Delay;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };
         /// <summary>
@@ -25,15 +25,15 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// 8-bit ones as native.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{
-            new PixelFormat(ColorFormats.Rgb24, Endian.Native),
-            new PixelFormat(ColorFormats.Rgba, Endian.Native),
-            new PixelFormat(ColorFormats.Rgb48, Endian.Big),
-            new PixelFormat(ColorFormats.Rgba64, Endian.Big),
-            new PixelFormat(ColorFormats.Pal8, Endian.Native),
-            new PixelFormat(ColorFormats.Gray8, Endian.Native),
-            new PixelFormat(ColorFormats.Ya8, Endian.Native),
-            new PixelFormat(ColorFormats.Gray16, Endian.Big),
-            new PixelFormat(ColorFormats.Ya16, Endian.Big),
+            new PixelFormat(ColorFormats.rgb24, Endian.Unspecified),
+            new PixelFormat(ColorFormats.rgba, Endian.Unspecified),
+            new PixelFormat(ColorFormats.rgb48, Endian.BigEndian),
+            new PixelFormat(ColorFormats.rgba64, Endian.BigEndian),
+            new PixelFormat(ColorFormats.pal8, Endian.Unspecified),
+            new PixelFormat(ColorFormats.gray, Endian.Unspecified),
+            new PixelFormat(ColorFormats.ya8, Endian.Unspecified),
+            new PixelFormat(ColorFormats.gray16, Endian.BigEndian),
+            new PixelFormat(ColorFormats.ya16, Endian.BigEndian),
         };
 
         public apng()

@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// before encoding.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{
-            new PixelFormat(ColorFormats.Yuv420P, Endian.Native),
+            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
         };
 
         public asv1()

@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
         private const string ConstKey = "avrp";
         private const string ConstDescription = "Avid 1:1 10-bit RGB Packer";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };
         /// <summary>
@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// native order.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{
-            new PixelFormat(ColorFormats.Gbrp10, Endian.Little),
+            new PixelFormat(ColorFormats.gbrp10, Endian.LittleEndian),
         };
 
         public avrp()

@@ -18,14 +18,14 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Experimental is set here together with Dr1. It is the only flag in these files that
         /// marks an encoder as experimental.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Experimental;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Experimental;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };
         /// <summary>
         /// The only accepted input is packed Uyvy422, so planar sources need conversion first.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{
-            new PixelFormat(ColorFormats.Uyvy422, Endian.Native),
+            new PixelFormat(ColorFormats.uyvy422, Endian.Unspecified),
         };
 
         public avui()

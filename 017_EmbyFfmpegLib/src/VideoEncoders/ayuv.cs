@@ -14,14 +14,14 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
         private const string ConstKey = "ayuv";
         private const string ConstDescription = "Uncompressed packed MS 4:4:4:4";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };
         /// <summary>
         /// The single accepted format is planar Yuva444P, which carries an alpha plane.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{
-            new PixelFormat(ColorFormats.Yuva444P, Endian.Native),
+            new PixelFormat(ColorFormats.yuva444p, Endian.Unspecified),
         };
 
         public ayuv()

@@ -18,14 +18,14 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Threads is set here and frame threading is declared next. The two should be kept
         /// consistent if either one changes.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1 | GeneralCaps.Threads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.OtherThreads;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };
         /// <summary>
         /// The only accepted input is 10-bit 4:2:2 planar with little-endian byte order.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{
-            new PixelFormat(ColorFormats.Yuv422P10, Endian.Little),
+            new PixelFormat(ColorFormats.yuv422p10, Endian.LittleEndian),
         };
 
         public bitpacked()

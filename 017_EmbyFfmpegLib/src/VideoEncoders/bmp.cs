@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
         private const string ConstKey = "bmp";
         private const string ConstDescription = "BMP (Windows and OS/2 bitmap)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };
         /// <summary>
@@ -22,18 +22,18 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// use native order. The list covers palette, grey and 1-bit monochrome input.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{
-            new PixelFormat(ColorFormats.Bgra, Endian.Native),
-            new PixelFormat(ColorFormats.Bgr24, Endian.Native),
-            new PixelFormat(ColorFormats.Rgb565, Endian.Little),
-            new PixelFormat(ColorFormats.Rgb555, Endian.Little),
-            new PixelFormat(ColorFormats.Rgb444, Endian.Little),
-            new PixelFormat(ColorFormats.Rgb8, Endian.Native),
-            new PixelFormat(ColorFormats.Bgr8, Endian.Native),
-            new PixelFormat(ColorFormats.Rgb4Byte, Endian.Native),
-            new PixelFormat(ColorFormats.Bgr4Byte, Endian.Native),
-            new PixelFormat(ColorFormats.Gray8, Endian.Native),
-            new PixelFormat(ColorFormats.Pal8, Endian.Native),
-            new PixelFormat(ColorFormats.Monoblack, Endian.Native),
+            new PixelFormat(ColorFormats.bgra, Endian.Unspecified),
+            new PixelFormat(ColorFormats.bgr24, Endian.Unspecified),
+            new PixelFormat(ColorFormats.rgb565, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.rgb555, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.rgb444, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.rgb8, Endian.Unspecified),
+            new PixelFormat(ColorFormats.bgr8, Endian.Unspecified),
+            new PixelFormat(ColorFormats.rgb4_byte, Endian.Unspecified),
+            new PixelFormat(ColorFormats.bgr4_byte, Endian.Unspecified),
+            new PixelFormat(ColorFormats.gray, Endian.Unspecified),
+            new PixelFormat(ColorFormats.pal8, Endian.Unspecified),
+            new PixelFormat(ColorFormats.monob, Endian.Unspecified),
         };
 
         public bmp()

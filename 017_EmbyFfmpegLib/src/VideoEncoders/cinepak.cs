@@ -38,8 +38,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] 
         {
-            new PixelFormat(ColorFormats.AV_PIX_FMT_RGB24, Endian.None),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_GRAY8, Endian.None),
+            new PixelFormat(ColorFormats.rgb24, Endian.Unspecified),
+            new PixelFormat(ColorFormats.gray, Endian.Unspecified),
         };
         #endregion
 

@@ -16,28 +16,28 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 	{
 		private const string ConstKey = "dpx";
 		private const string ConstDescription = "DPX (Digital Picture Exchange) image";
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.SOFTWARE_OUTFMT;
-		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NONE;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 		private static readonly HardwareDevice[] ConstHwDevices = System.Array.Empty<HardwareDevice>();
 		/// <summary>
 		/// Formats that carry a byte order are listed once per endianness, little then big; the
 		/// others use native order.
 		/// </summary>
 		private static readonly PixelFormat[] ConstPixelFormats = {
-			new PixelFormat(ColorFormats.AV_PIX_FMT_GBRP, Endian.NATIVE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_RGB48BE, Endian.NATIVE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_YUV444P, Endian.NATIVE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_YUV444P10LE, Endian.NATIVE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_GRAY16, Endian.LITTLE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_GRAY16, Endian.BIG)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_BGR0, Endian.LITTLE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_BGR0, Endian.BIG)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_GBRAP10, Endian.LITTLE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_GBRAP10, Endian.BIG)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_GBRAP12, Endian.LITTLE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_GBRAP12, Endian.BIG)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_GBRAP16, Endian.LITTLE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_GBRAP16, Endian.BIG)
+			new PixelFormat(ColorFormats.gbrp, Endian.Unspecified)
+			, new PixelFormat(ColorFormats.rgb48, Endian.Unspecified)
+			, new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified)
+			, new PixelFormat(ColorFormats.yuv444p10, Endian.Unspecified)
+			, new PixelFormat(ColorFormats.gray16, Endian.LittleEndian)
+			, new PixelFormat(ColorFormats.gray16, Endian.BigEndian)
+			, new PixelFormat(ColorFormats.bgr0, Endian.LittleEndian)
+			, new PixelFormat(ColorFormats.bgr0, Endian.BigEndian)
+			, new PixelFormat(ColorFormats.gbrap10, Endian.LittleEndian)
+			, new PixelFormat(ColorFormats.gbrap10, Endian.BigEndian)
+			, new PixelFormat(ColorFormats.gbrap12, Endian.LittleEndian)
+			, new PixelFormat(ColorFormats.gbrap12, Endian.BigEndian)
+			, new PixelFormat(ColorFormats.gbrap16, Endian.LittleEndian)
+			, new PixelFormat(ColorFormats.gbrap16, Endian.BigEndian)
 		};
 
 		public dpx() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices,

@@ -12,19 +12,19 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 	public sealed class dvvideo
 		: VideoEncoderBase
 	{
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.VIDEO_PARAM | AvOptionFlags.ENCODING_PARAM;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
 		private const string ConstKey = "dvvideo";
 		private const string ConstDescription = "DV (Digital Video)";
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.MULTI_SLICE_THREADING | GeneralCaps.SOFTWARE_OUTFMT;
-		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.SLICE_THREADS | ThreadingCaps.MANUAL_THREADS;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.SliceThreads | GeneralCaps.None;
+		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice | ThreadingCaps.None;
 		private static readonly HardwareDevice[] ConstHwDevices = System.Array.Empty<HardwareDevice>();
 		/// <summary>
 		/// Only planar YUV 4:2:2, 4:2:0 and 4:1:1 are accepted.
 		/// </summary>
 		private static readonly PixelFormat[] ConstPixelFormats = {
-			new PixelFormat(ColorFormats.AV_PIX_FMT_YUV422P, Endian.NATIVE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P, Endian.NATIVE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_YUV411P, Endian.NATIVE)
+			new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified)
+			, new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified)
+			, new PixelFormat(ColorFormats.yuv411p, Endian.Unspecified)
 		};
 
 		public dvvideo() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices,

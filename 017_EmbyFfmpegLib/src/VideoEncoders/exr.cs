@@ -39,20 +39,20 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 			@float = 2
 		}
 
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.VIDEO_PARAM | AvOptionFlags.ENCODING_PARAM;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
 		private const string ConstKey = "exr";
 		private const string ConstDescription = "OpenEXR image";
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.MULTI_SLICE_THREADING | GeneralCaps.SOFTWARE_OUTFMT;
-		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.SLICE_THREADS;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.SliceThreads | GeneralCaps.None;
+		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice;
 		private static readonly HardwareDevice[] ConstHwDevices = System.Array.Empty<HardwareDevice>();
 		/// <summary>
 		/// Only little-endian half-float planar formats are accepted: RGB, gray, and RGB with
 		/// alpha.
 		/// </summary>
 		private static readonly PixelFormat[] ConstPixelFormats = {
-			new PixelFormat(ColorFormats.AV_PIX_FMT_GBRPF16LE, Endian.LITTLE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_GRAYF16LE, Endian.LITTLE)
-			, new PixelFormat(ColorFormats.AV_PIX_FMT_GBRAPF16LE, Endian.LITTLE)
+			new PixelFormat(ColorFormats.gbrpf16, Endian.LittleEndian)
+			, new PixelFormat(ColorFormats.grayf16, Endian.LittleEndian)
+			, new PixelFormat(ColorFormats.gbrapf16, Endian.LittleEndian)
 		};
 
 		public exr() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices,

@@ -26,7 +26,7 @@ public sealed class flashsv : VideoEncoderBase
     /// bgr24 in little-endian order is the only pixel format this encoder declares.
     /// </summary>
     private static readonly PixelFormat[] ConstPixelFormats = [
-            new PixelFormat(ColorFormats.bgr24, Endian.Little)
+            new PixelFormat(ColorFormats.bgr24, Endian.LittleEndian)
     ];
 
     public flashsv() : base(

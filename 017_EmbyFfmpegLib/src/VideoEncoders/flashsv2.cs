@@ -26,7 +26,7 @@ public sealed class flashsv2 : VideoEncoderBase
     /// Same single bgr24 little-endian format as version 1.
     /// </summary>
     private static readonly PixelFormat[] ConstPixelFormats = [
-            new PixelFormat(ColorFormats.bgr24, Endian.Little)
+            new PixelFormat(ColorFormats.bgr24, Endian.LittleEndian)
     ];
 
     public flashsv2() : base(

@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using Emby.Ffmpeg.Common;
 
-using Emby.Ffmpeg.Logging;
 
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Exceptions;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -40,7 +38,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Every option, flag value and enum value in this class carries this same pair, marking it
         /// as an encoding option for video.
         /// </summary>
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Video;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 
         /// <summary>
         /// This is the key handed to the base class, and it is the same string as the class name.
@@ -62,7 +60,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.YUV420P),
+            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
         };
 
         /// <summary>
@@ -76,7 +74,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
             threadingCaps: ConstThreadingCaps,
             hwDevices: ConstHwDevices,
             pixelFormats: ConstPixelFormats,
-            options: OptionDefinitions)
+            optionDefinitions: OptionDefinitions)
         {
         }
 
@@ -95,7 +93,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                 description: "Flags common for all mpegvideo-based encoders.",
                 unit: default(string),
                 flags: ConstFlags1,
-                flagValues: new FlagValueCollection {
+                values: new FlagValueCollection {
                     { "skip_rd", "RD optimal MB level residual skipping", ConstFlags1 },
                     { "strict_gop", "Strictly enforce gop size", ConstFlags1 },
                     { "qp_rd", "Use rate distortion optimization for qp selection", ConstFlags1 },
@@ -255,7 +253,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                 min: int.MinValue,
                 max: int.MaxValue,
                 type: default(Type)!,
-                enumValues: new EnumValueCollection {
+                values: new EnumValueCollection {
                     { 0,"sad", "Sum of absolute differences, fast", ConstFlags1},
                     { 1,"sse", "Sum of squared errors", ConstFlags1},
                     { 2,"satd", "Sum of absolute Hadamard transformed differences", ConstFlags1},
@@ -309,7 +307,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                 min: 0,
                 max: 2,
                 type: default(Type)!,
-                enumValues: new EnumValueCollection {
+                values: new EnumValueCollection {
                     { 0,"zero", default, ConstFlags1},
                     { 1,"epzs", default, ConstFlags1},
                     { 2,"xone", default, ConstFlags1 }

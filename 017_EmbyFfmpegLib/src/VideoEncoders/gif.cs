@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Constant Attributes.Flags
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 
         /// <summary>
         /// Constant Attributes.Key
@@ -47,7 +47,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// ConstantAttributes.PixelFormats
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{ new PixelFormat(ColorFormats.Rgb8, Endian.None), new PixelFormat(ColorFormats.Bgr8, Endian.None), new PixelFormat(ColorFormats.Rgb4Byte, Endian.None), new PixelFormat(ColorFormats.Bgr4Byte, Endian.None), new PixelFormat(ColorFormats.Gray8, Endian.None), new PixelFormat(ColorFormats.Pal8, Endian.None) };
+        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{ new PixelFormat(ColorFormats.rgb8, Endian.Unspecified), new PixelFormat(ColorFormats.bgr8, Endian.Unspecified), new PixelFormat(ColorFormats.rgb4_byte, Endian.Unspecified), new PixelFormat(ColorFormats.bgr4_byte, Endian.Unspecified), new PixelFormat(ColorFormats.gray, Endian.Unspecified), new PixelFormat(ColorFormats.pal8, Endian.Unspecified) };
 
         /// <summary>
         /// Constructor
@@ -62,12 +62,12 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         public static Model.Options.Collections.OptionDefCollection OptionDefinitions { get; } = new Model.Options.Collections.OptionDefCollection
         {
-            new Model.Options.Definitions.OptionDefFlags("gifflags", "set GIF flags", null, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, new Emby.Ffmpeg.Model.Options.Collections.FlagValueCollection{
-                { "offsetting", "enable picture offsetting", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam },
-                { "transdiff", "enable transparency detection between frames", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam }
+            new Model.Options.Definitions.OptionDefFlags("gifflags", "set GIF flags", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, new Emby.Ffmpeg.Model.Options.Collections.FlagValueCollection{
+                { "offsetting", "enable picture offsetting", AvOptionFlags.Encoding | AvOptionFlags.VideoParam },
+                { "transdiff", "enable transparency detection between frames", AvOptionFlags.Encoding | AvOptionFlags.VideoParam }
             }),
-            new Model.Options.Definitions.OptionDefBool("gifimage", "enable encoding only images per frame", false, "False", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-            new Model.Options.Definitions.OptionDefBool("global_palette", "write a palette to the global gif header where feasible", true, "True", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam)
+            new Model.Options.Definitions.OptionDefBool("gifimage", "enable encoding only images per frame", false, "False", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new Model.Options.Definitions.OptionDefBool("global_palette", "write a palette to the global gif header where feasible", true, "True", AvOptionFlags.Encoding | AvOptionFlags.VideoParam)
         };
 
         /// <summary>

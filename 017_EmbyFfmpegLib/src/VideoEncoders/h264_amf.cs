@@ -12,7 +12,6 @@ using Emby.Ffmpeg.Model.Options.Indexers;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Media.Model.Types;
-using Emby.Ffmpeg.Model.FfmpegRunner;
 
 
 namespace Emby.Ffmpeg.Lib.VideoEncoders
@@ -155,13 +154,13 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// DirectX is the only hardware device listed for this encoder.
         /// </summary>
-        private static readonly HardwareDevice[] ConstHwDevices = new[] { HardwareDevice.directx };
+        private static readonly HardwareDevice[] ConstHwDevices = new[] { HardwareDevice.Dxva2 };
 
         /// <summary>
         /// Includes the hardware surface formats d3d11 and dxva2_vld next to the plain nv12, p010le
         /// and yuv420p layouts.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = new[] { PixelFormat.d3d11, PixelFormat.dxva2_vld, PixelFormat.nv12, PixelFormat.p010le, PixelFormat.yuv420p };
+        private static readonly PixelFormat[] ConstPixelFormats = new[] { new PixelFormat(ColorFormats.d3d11, Endian.Unspecified), new PixelFormat(ColorFormats.dxva2_vld, Endian.Unspecified), new PixelFormat(ColorFormats.nv12, Endian.Unspecified), new PixelFormat(ColorFormats.p010, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified) };
 
         /// <summary>
         /// One static table is handed to the base by every instance. Its keys must match the string
@@ -170,30 +169,30 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefPairDouble {Key = "usage", DefaultValue = 0, Description = "Encoder Usage", Flags = (AvOptionFlags)0, AvOptionsList = new[] { new OptionDefChoice {Key = "transcoding", DefaultValue = 0, Description = "Generic Transcoding"}, new OptionDefChoice {Key = "ultralowlatency", DefaultValue = 1, Description = "The ultralowlatency value"}, new OptionDefChoice {Key = "lowlatency", DefaultValue = 2, Description = "The lowlatency value"}, new OptionDefChoice {Key = "webcam", DefaultValue = 3, Description = "Webcam"}}},
-            new OptionDefPairDouble {Key = "profile", DefaultValue = 77, Description = "Profile", Flags = (AvOptionFlags)0, AvOptionsList = new[] { new OptionDefChoice {Key = "main", DefaultValue = 77, Description = "The main value"}, new OptionDefChoice {Key = "high", DefaultValue = 100, Description = "The high value"}, new OptionDefChoice {Key = "constrained_baseline", DefaultValue = 256, Description = "The constrained_baseline value"}, new OptionDefChoice {Key = "constrained_high", DefaultValue = 257, Description = "The constrained_high value"}}},
-            new OptionDefPairDouble {Key = "level", DefaultValue = 0, Description = "Profile Level", Flags = (AvOptionFlags)0, AvOptionsList = new[] { new OptionDefChoice {Key = "auto", DefaultValue = 0, Description = "The auto value"}, new OptionDefChoice {Key = "1.0", DefaultValue = 10, Description = "The 1.0 value"}, new OptionDefChoice {Key = "1.1", DefaultValue = 11, Description = "The 1.1 value"}, new OptionDefChoice {Key = "1.2", DefaultValue = 12, Description = "The 1.2 value"}, new OptionDefChoice {Key = "1.3", DefaultValue = 13, Description = "The 1.3 value"}, new OptionDefChoice {Key = "2.0", DefaultValue = 20, Description = "The 2.0 value"}, new OptionDefChoice {Key = "2.1", DefaultValue = 21, Description = "The 2.1 value"}, new OptionDefChoice {Key = "2.2", DefaultValue = 22, Description = "The 2.2 value"}, new OptionDefChoice {Key = "3.0", DefaultValue = 30, Description = "The 3.0 value"}, new OptionDefChoice {Key = "3.1", DefaultValue = 31, Description = "The 3.1 value"}, new OptionDefChoice {Key = "3.2", DefaultValue = 32, Description = "The 3.2 value"}, new OptionDefChoice {Key = "4.0", DefaultValue = 40, Description = "The 4.0 value"}, new OptionDefChoice {Key = "4.1", DefaultValue = 41, Description = "The 4.1 value"}, new OptionDefChoice {Key = "4.2", DefaultValue = 42, Description = "The 4.2 value"}, new OptionDefChoice {Key = "5.0", DefaultValue = 50, Description = "The 5.0 value"}, new OptionDefChoice {Key = "5.1", DefaultValue = 51, Description = "The 5.1 value"}, new OptionDefChoice {Key = "5.2", DefaultValue = 52, Description = "The 5.2 value"}, new OptionDefChoice {Key = "6.0", DefaultValue = 60, Description = "The 6.0 value"}, new OptionDefChoice {Key = "6.1", DefaultValue = 61, Description = "The 6.1 value"}, new OptionDefChoice {Key = "6.2", DefaultValue = 62, Description = "The 6.2 value"}}},
-            new OptionDefPairDouble {Key = "quality", DefaultValue = 1, Description = "Quality Preference", Flags = (AvOptionFlags)0, AvOptionsList = new[] { new OptionDefChoice {Key = "speed", DefaultValue = 1, Description = "Prefer Speed"}, new OptionDefChoice {Key = "balanced", DefaultValue = 0, Description = "Balanced"}, new OptionDefChoice {Key = "quality", DefaultValue = 2, Description = "Prefer Quality"}}},
-            new OptionDefPairDouble {Key = "rc", DefaultValue = -1, Description = "Rate Control Method", Flags = (AvOptionFlags)0, AvOptionsList = new[] { new OptionDefChoice {Key = "cqp", DefaultValue = 0, Description = "Constant Quantization Parameter"}, new OptionDefChoice {Key = "cbr", DefaultValue = 1, Description = "Constant Bitrate"}, new OptionDefChoice {Key = "vbr_peak", DefaultValue = 2, Description = "Peak Contrained Variable Bitrate"}, new OptionDefChoice {Key = "vbr_latency", DefaultValue = 3, Description = "Latency Constrained Variable Bitrate"}}},
-            new OptionDefPairBool {Key = "enforce_hrd", DefaultValue = 0, Description = "Enforce HRD", Flags = (AvOptionFlags)0},
-            new OptionDefPairBool {Key = "filler_data", DefaultValue = 0, Description = "Filler Data Enable", Flags = (AvOptionFlags)0},
-            new OptionDefPairBool {Key = "vbaq", DefaultValue = 0, Description = "Enable VBAQ", Flags = (AvOptionFlags)0},
-            new OptionDefPairBool {Key = "frame_skipping", DefaultValue = 0, Description = "Rate Control Based Frame Skip", Flags = (AvOptionFlags)0},
-            new OptionDefPair {Key = "qp_i", DefaultValue = -1, Description = "Quantization Parameter for I-Frame", Flags = ConstFlags1},
-            new OptionDefPair {Key = "qp_p", DefaultValue = -1, Description = "Quantization Parameter for P-Frame", Flags = ConstFlags1},
-            new OptionDefPair {Key = "qp_b", DefaultValue = -1, Description = "Quantization Parameter for B-Frame", Flags = ConstFlags1},
-            new OptionDefPairBool {Key = "preanalysis", DefaultValue = 0, Description = "Pre-Analysis Mode", Flags = (AvOptionFlags)0},
-            new OptionDefPair {Key = "max_au_size", DefaultValue = 0, Description = "Maximum Access Unit Size for rate control (in bits)", Flags = (AvOptionFlags)0},
-            new OptionDefPair {Key = "header_spacing", DefaultValue = -1, Description = "Header Insertion Spacing", Flags = (AvOptionFlags)0},
-            new OptionDefPair {Key = "bf_delta_qp", DefaultValue = 4, Description = "B-Picture Delta QP", Flags = (AvOptionFlags)0},
-            new OptionDefPairBool {Key = "bf_ref", DefaultValue = 1, Description = "Enable Reference to B-Frames", Flags = (AvOptionFlags)0},
-            new OptionDefPair {Key = "bf_ref_delta_qp", DefaultValue = 4, Description = "Reference B-Picture Delta QP", Flags = (AvOptionFlags)0},
-            new OptionDefPair {Key = "intra_refresh_mb", DefaultValue = 0, Description = "Intra Refresh MBs Number Per Slot in Macroblocks", Flags = (AvOptionFlags)0},
-            new OptionDefPairDouble {Key = "coder", DefaultValue = 0, Description = "Coding Type", Flags = (AvOptionFlags)0, AvOptionsList = new[] { new OptionDefChoice {Key = "auto", DefaultValue = 0, Description = "Automatic"}, new OptionDefChoice {Key = "cabac", DefaultValue = 1, Description = "Context Adaptive Binary Arithmetic Coding"}, new OptionDefChoice {Key = "cavlc", DefaultValue = 2, Description = "Context Adaptive Variable-Length Coding"}}},
-            new OptionDefPairBool {Key = "me_half_pel", DefaultValue = 1, Description = "Enable ME Half Pixel", Flags = (AvOptionFlags)0},
-            new OptionDefPairBool {Key = "me_quarter_pel", DefaultValue = 1, Description = "Enable ME Quarter Pixel", Flags = (AvOptionFlags)0},
-            new OptionDefPairBool {Key = "aud", DefaultValue = 0, Description = "Inserts AU Delimiter NAL unit", Flags = (AvOptionFlags)0},
-            new OptionDefPairBool {Key = "log_to_dbg", DefaultValue = 0, Description = "Enable AMF logging to debug output", Flags = (AvOptionFlags)0}
+            new OptionDefEnum("usage", "Encoder Usage", 0, (AvOptionFlags)0, null, null, null, new EnumValueCollection { { 0, "transcoding", "Generic Transcoding", (AvOptionFlags)0 }, { 1, "ultralowlatency", "The ultralowlatency value", (AvOptionFlags)0 }, { 2, "lowlatency", "The lowlatency value", (AvOptionFlags)0 }, { 3, "webcam", "Webcam", (AvOptionFlags)0 } }),
+            new OptionDefEnum("profile", "Profile", 77, (AvOptionFlags)0, null, null, null, new EnumValueCollection { { 77, "main", "The main value", (AvOptionFlags)0 }, { 100, "high", "The high value", (AvOptionFlags)0 }, { 256, "constrained_baseline", "The constrained_baseline value", (AvOptionFlags)0 }, { 257, "constrained_high", "The constrained_high value", (AvOptionFlags)0 } }),
+            new OptionDefEnum("level", "Profile Level", 0, (AvOptionFlags)0, null, null, null, new EnumValueCollection { { 0, "auto", "The auto value", (AvOptionFlags)0 }, { 10, "1.0", "The 1.0 value", (AvOptionFlags)0 }, { 11, "1.1", "The 1.1 value", (AvOptionFlags)0 }, { 12, "1.2", "The 1.2 value", (AvOptionFlags)0 }, { 13, "1.3", "The 1.3 value", (AvOptionFlags)0 }, { 20, "2.0", "The 2.0 value", (AvOptionFlags)0 }, { 21, "2.1", "The 2.1 value", (AvOptionFlags)0 }, { 22, "2.2", "The 2.2 value", (AvOptionFlags)0 }, { 30, "3.0", "The 3.0 value", (AvOptionFlags)0 }, { 31, "3.1", "The 3.1 value", (AvOptionFlags)0 }, { 32, "3.2", "The 3.2 value", (AvOptionFlags)0 }, { 40, "4.0", "The 4.0 value", (AvOptionFlags)0 }, { 41, "4.1", "The 4.1 value", (AvOptionFlags)0 }, { 42, "4.2", "The 4.2 value", (AvOptionFlags)0 }, { 50, "5.0", "The 5.0 value", (AvOptionFlags)0 }, { 51, "5.1", "The 5.1 value", (AvOptionFlags)0 }, { 52, "5.2", "The 5.2 value", (AvOptionFlags)0 }, { 60, "6.0", "The 6.0 value", (AvOptionFlags)0 }, { 61, "6.1", "The 6.1 value", (AvOptionFlags)0 }, { 62, "6.2", "The 6.2 value", (AvOptionFlags)0 } }),
+            new OptionDefEnum("quality", "Quality Preference", 1, (AvOptionFlags)0, null, null, null, new EnumValueCollection { { 1, "speed", "Prefer Speed", (AvOptionFlags)0 }, { 0, "balanced", "Balanced", (AvOptionFlags)0 }, { 2, "quality", "Prefer Quality", (AvOptionFlags)0 } }),
+            new OptionDefEnum("rc", "Rate Control Method", -1, (AvOptionFlags)0, null, null, null, new EnumValueCollection { { 0, "cqp", "Constant Quantization Parameter", (AvOptionFlags)0 }, { 1, "cbr", "Constant Bitrate", (AvOptionFlags)0 }, { 2, "vbr_peak", "Peak Contrained Variable Bitrate", (AvOptionFlags)0 }, { 3, "vbr_latency", "Latency Constrained Variable Bitrate", (AvOptionFlags)0 } }),
+            new OptionDefBool("enforce_hrd", "Enforce HRD", false, (AvOptionFlags)0),
+            new OptionDefBool("filler_data", "Filler Data Enable", false, (AvOptionFlags)0),
+            new OptionDefBool("vbaq", "Enable VBAQ", false, (AvOptionFlags)0),
+            new OptionDefBool("frame_skipping", "Rate Control Based Frame Skip", false, (AvOptionFlags)0),
+            new OptionDefInt("qp_i", "Quantization Parameter for I-Frame", -1, ConstFlags1),
+            new OptionDefInt("qp_p", "Quantization Parameter for P-Frame", -1, ConstFlags1),
+            new OptionDefInt("qp_b", "Quantization Parameter for B-Frame", -1, ConstFlags1),
+            new OptionDefBool("preanalysis", "Pre-Analysis Mode", false, (AvOptionFlags)0),
+            new OptionDefInt("max_au_size", "Maximum Access Unit Size for rate control (in bits)", 0, (AvOptionFlags)0),
+            new OptionDefInt("header_spacing", "Header Insertion Spacing", -1, (AvOptionFlags)0),
+            new OptionDefInt("bf_delta_qp", "B-Picture Delta QP", 4, (AvOptionFlags)0),
+            new OptionDefBool("bf_ref", "Enable Reference to B-Frames", true, (AvOptionFlags)0),
+            new OptionDefInt("bf_ref_delta_qp", "Reference B-Picture Delta QP", 4, (AvOptionFlags)0),
+            new OptionDefInt("intra_refresh_mb", "Intra Refresh MBs Number Per Slot in Macroblocks", 0, (AvOptionFlags)0),
+            new OptionDefEnum("coder", "Coding Type", 0, (AvOptionFlags)0, null, null, null, new EnumValueCollection { { 0, "auto", "Automatic", (AvOptionFlags)0 }, { 1, "cabac", "Context Adaptive Binary Arithmetic Coding", (AvOptionFlags)0 }, { 2, "cavlc", "Context Adaptive Variable-Length Coding", (AvOptionFlags)0 } }),
+            new OptionDefBool("me_half_pel", "Enable ME Half Pixel", true, (AvOptionFlags)0),
+            new OptionDefBool("me_quarter_pel", "Enable ME Quarter Pixel", true, (AvOptionFlags)0),
+            new OptionDefBool("aud", "Inserts AU Delimiter NAL unit", false, (AvOptionFlags)0),
+            new OptionDefBool("log_to_dbg", "Enable AMF logging to debug output", false, (AvOptionFlags)0)
         };
 
         /// <summary>

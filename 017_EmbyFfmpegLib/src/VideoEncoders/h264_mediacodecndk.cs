@@ -20,18 +20,18 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// These flags are applied to each value in the rc-mode enum list and are the same as the
         /// flags on the option itself.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam|AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding|AvOptionFlags.VideoParam;
         private const string ConstKey = "h264_mediacodecndk";
         private const string ConstDescription = "H.264 MediaCodec NDK";
-        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.HardwareAccelerated;
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.Hardware;
         private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = Ffmpeg.Model.Enums.ThreadingCaps.None;
         private static readonly Emby.Ffmpeg.Model.Enums.HardwareDevice[] ConstHwDevices = {
 
                                                                                           };
 
         private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats = {
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Nv12, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Yuv420P, Emby.Media.Model.Enums.Endian.Default)
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.nv12, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.yuv420p, Emby.Media.Model.Enums.Endian.Unspecified)
 
                                                                                          };
 
@@ -96,23 +96,23 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
             var options = new OptionDefCollection();
 
             options.Add(new OptionDefString("mediacodec_name", "Name of the MediaCodec codec to use", null,
-                                            AvOptionFlags.EncodingParam|AvOptionFlags.VideoParam));
+                                            AvOptionFlags.Encoding|AvOptionFlags.VideoParam));
 
             // Default 1 (vbr), with a range of 1 to 2. The limits, the default and the two listed
             // values must stay in step with rc_modeEnum and the DefaultValue(1) attribute.
-            options.Add(new OptionDefEnum("rc-mode", "The bitrate mode to use", 1, AvOptionFlags.EncodingParam|AvOptionFlags.VideoParam, 1, 2, null, new EnumValueCollection
+            options.Add(new OptionDefEnum("rc-mode", "The bitrate mode to use", 1, AvOptionFlags.Encoding|AvOptionFlags.VideoParam, 1, 2, null, new EnumValueCollection
                                                                                                                                                     {
                                                                                                                                                         {1, "vbr", "Variable bitrate", ConstFlags1},
                                                                                                                                                         {2, "cbr", "Constant bitrate", ConstFlags1}
                                                                                                                                                     }));
 
             options.Add(new OptionDefImageSize("mediacodec_output_size", "Temporary hack to support scaling on output", null,
-                                               AvOptionFlags.EncodingParam|AvOptionFlags.VideoParam));
+                                               AvOptionFlags.Encoding|AvOptionFlags.VideoParam));
 
             // Default null, with "auto" as the extra string argument. The DefaultValue(null)
             // attribute on is_rtk matches this default.
             options.Add(new OptionDefBool("is-rtk", "Whether the encoder is Realtek's", null, "auto",
-                                          AvOptionFlags.EncodingParam|AvOptionFlags.VideoParam));
+                                          AvOptionFlags.Encoding|AvOptionFlags.VideoParam));
 
             OptionDefinitions = options;
         }

@@ -72,7 +72,7 @@ public sealed class h264_mf : VideoEncoderBase
 
     }
 
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding_Parameter | AvOptionFlags.Video_Parameter;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 
     private const string ConstKey = "h264_mf";
 
@@ -89,8 +89,8 @@ public sealed class h264_mf : VideoEncoderBase
 
     private static readonly PixelFormat[] ConstPixelFormats =
     [
-        new PixelFormat(ColorFormats.BGRA, Endian.Little),
-        new PixelFormat(ColorFormats.NV12, Endian.Little)
+        new PixelFormat(ColorFormats.bgra, Endian.LittleEndian),
+        new PixelFormat(ColorFormats.nv12, Endian.LittleEndian)
     ];
 
     /// <summary>

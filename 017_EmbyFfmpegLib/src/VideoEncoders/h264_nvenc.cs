@@ -4,10 +4,8 @@ using Emby.Ffmpeg.Model;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features;
 using Emby.Ffmpeg.Model.Features.Encoders;
-using Emby.Ffmpeg.Model.Options.Base;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Indexers;
-using Emby.Ffmpeg.Model.Options.Value;
 
 using System;
 using System.Collections.Generic;
@@ -28,7 +26,7 @@ public sealed class h264_nvenc
     /// </summary>
     private const AvOptionFlags
         ConstFlags1 =
-            AvOptionFlags.AvOptFlagVideoParam | AvOptionFlags.AvOptFlagEncodingParam;
+            AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
 
     /// <summary>
     /// ConstKey goes to the base constructor as the encoder name and must match FFmpeg's encoder
@@ -46,7 +44,7 @@ public sealed class h264_nvenc
     /// </summary>
     private const GeneralCaps
         ConstGeneralCaps =
-            GeneralCaps.AvCodecCapDelay | GeneralCaps.AvCodecCapHardware | GeneralCaps.AvCodecCapDr1 | GeneralCaps.AvCodecCapOptDrParams;
+            GeneralCaps.Delay | GeneralCaps.Hardware | GeneralCaps.DR1 | GeneralCaps.DR1;
 
     /// <summary>
     /// A literal 0 converts implicitly to any C# enum, so this means no threading capability flag
@@ -62,7 +60,7 @@ public sealed class h264_nvenc
     private static readonly HardwareDevice[]
         ConstHwDevices =
         [
-            HardwareDevice.AvHwDeviceTypeCuda
+            HardwareDevice.Cuda
         ];
 
     /// <summary>
@@ -72,31 +70,31 @@ public sealed class h264_nvenc
     private static readonly PixelFormat[]
         ConstPixelFormats =
         [
-            PixelFormat.Nv12,
-            PixelFormat.P010Le,
-            PixelFormat.Yuv444p,
-            PixelFormat.Yuv444p16Le,
-            PixelFormat.Bgr0,
-            PixelFormat.Bgra,
-            PixelFormat.Rgb0,
-            PixelFormat.Rgba,
-            PixelFormat.Gbrp,
-            PixelFormat.Gbrp16Le,
-            PixelFormat.YuV444p12Le,
-            PixelFormat.Nv16,
-            PixelFormat.P210Le,
-            PixelFormat.P016Le,
-            PixelFormat.YuV444p10Le,
-            PixelFormat.YuV420p,
-            PixelFormat.YuV420p10Le,
-            PixelFormat.YuV444p12Le,
-            PixelFormat.YuV444p16Le,
-            PixelFormat.Bgr0,
-            PixelFormat.Bgra,
-            PixelFormat.Rgb0,
-            PixelFormat.Rgba,
-            PixelFormat.Rgb0,
-            PixelFormat.Bayer8Rggb
+            new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
+            new PixelFormat(ColorFormats.p010, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv444p16, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.bgr0, Endian.Unspecified),
+            new PixelFormat(ColorFormats.bgra, Endian.Unspecified),
+            new PixelFormat(ColorFormats.rgb0, Endian.Unspecified),
+            new PixelFormat(ColorFormats.rgba, Endian.Unspecified),
+            new PixelFormat(ColorFormats.gbrp, Endian.Unspecified),
+            new PixelFormat(ColorFormats.gbrp16, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv444p12, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.nv16, Endian.Unspecified),
+            new PixelFormat(ColorFormats.p210, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.p016, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv444p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv420p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv444p12, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv444p16, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.bgr0, Endian.Unspecified),
+            new PixelFormat(ColorFormats.bgra, Endian.Unspecified),
+            new PixelFormat(ColorFormats.rgb0, Endian.Unspecified),
+            new PixelFormat(ColorFormats.rgba, Endian.Unspecified),
+            new PixelFormat(ColorFormats.rgb0, Endian.Unspecified),
+            new PixelFormat(ColorFormats.bayer_rggb8, Endian.Unspecified)
         ];
 
     #endregion

@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Declares HardwareAcceleration and DelayFlag, the same as the V4L2 wrappers.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.HardwareAcceleration | GeneralCaps.DelayFlag;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Hardware | GeneralCaps.Delay;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 

@@ -15,21 +15,21 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 	[Serializable]
 	public sealed class h264_qsv : VideoEncoderBase
 	{
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
         const string ConstKey = "h264_qsv";
         const string ConstDescription = "H.264 / AVC / MPEG-4 AVC / MPEG-4 part 10 (Intel Quick Sync Video acceleration)";
         const GeneralCaps ConstGeneralCaps = (GeneralCaps)32776;
-        const ThreadingCaps ConstThreadingCaps = ThreadingCaps.NONE;
+        const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Static readonly fixes only the reference. Changing an element alters the device list for
         /// every instance.
         /// </summary>
-        private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { HardwareDevice.DXVA2_VLD, HardwareDevice.VAAPI_VLD, HardwareDevice.VDPAU, HardwareDevice.VIDEOTOOLBOX };
+        private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { HardwareDevice.Dxva2, HardwareDevice.Vaapi, HardwareDevice.Vdpau, HardwareDevice.VideoToolbox };
         /// <summary>
         /// Shared by every instance the same way as the device list, so elements must not be
         /// changed.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { PixelFormat.AV_PIX_FMT_NV12, PixelFormat.AV_PIX_FMT_QSV, PixelFormat.AV_PIX_FMT_YUYV422, PixelFormat.AV_PIX_FMT_YUV420P, PixelFormat.AV_PIX_FMT_Y210LE, PixelFormat.AV_PIX_FMT_P010LE };
+        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(ColorFormats.nv12, Endian.Unspecified), new PixelFormat(ColorFormats.qsv, Endian.Unspecified), new PixelFormat(ColorFormats.yuyv422, Endian.Unspecified), new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified), new PixelFormat(ColorFormats.y210, Endian.LittleEndian), new PixelFormat(ColorFormats.p010, Endian.LittleEndian) };
 		/// <summary>
 		/// The static arrays and the definition collection are initialized before this runs, so the
 		/// base constructor never sees null for them.
@@ -42,7 +42,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// Built once per type from the base definitions followed by this encoder's own, then
 		/// passed to every instance through the constructor.
 		/// </summary>
-		public static OptionDefCollection OptionDefinitions { get; } = GetOptionDefinitionsBase().AddRange(GetOptionDefinitions());
+		public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
 		#endregion
 		#region Switches
 		/// <summary>

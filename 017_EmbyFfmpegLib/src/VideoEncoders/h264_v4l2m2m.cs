@@ -30,7 +30,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// HardwareAcceleration and DelayFlag are both declared.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.HardwareAcceleration | GeneralCaps.DelayFlag;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Hardware | GeneralCaps.Delay;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 

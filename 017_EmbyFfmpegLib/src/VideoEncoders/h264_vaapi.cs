@@ -27,9 +27,9 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// DelayedFrames means output can lag input, so a caller must drain the encoder at end of
         /// stream to get the last packets.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayedFrames |
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay |
                                                      GeneralCaps.DrawHorizBand |
-                                                     GeneralCaps.HardwareAccelerated;
+                                                     GeneralCaps.Hardware;
 
         /// <summary>
         /// No threading capability is declared, so no frame or slice threading is offered for this
@@ -52,7 +52,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
             {
-                new PixelFormat(ColorFormats.Vaapi, Endian.Default)
+                new PixelFormat(ColorFormats.vaapi_vld, Endian.Unspecified)
             };
 
         /// <summary>

@@ -161,13 +161,13 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 
         #region Fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         /// <summary>
         /// Passed to the base as this encoder's key. It is the FFmpeg encoder name.
         /// </summary>
         private const string ConstKey = "h264_videotoolbox";
         private const string ConstDescription = "VideoToolbox H.264 Encoder";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.FrameThreads | GeneralCaps._Dr1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.FrameThreads | GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Empty: the base receives no hardware devices for this encoder.
@@ -176,7 +176,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Input pixel formats passed to the base, in this order.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.NV12),  new PixelFormat(ColorFormats.BGRA),  new PixelFormat(ColorFormats.YUV420P) };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.nv12, Endian.Unspecified),  new PixelFormat(ColorFormats.bgra, Endian.Unspecified),  new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified) };
 
         #endregion
 

@@ -33,7 +33,7 @@ private  const  GeneralCaps ConstGeneralCaps = ((GeneralCaps) 1024);
 private  const  ThreadingCaps ConstThreadingCaps = ((ThreadingCaps) 2);
 
 private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[]{};
-private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgba, Emby.Media.Model.Enums.Endian.Little)};
+private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{new PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgba, Emby.Media.Model.Enums.Endian.LittleEndian)};
 #endregion
 
 public hap  () : base 

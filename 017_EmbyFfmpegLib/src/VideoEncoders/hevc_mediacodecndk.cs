@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Only DelayFlag is declared, so HardwareAcceleration is absent from this encoder's
         /// capabilities.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayFlag;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -47,8 +47,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Inputs are limited to NV12 and YUV420P, both with no endianness.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = {
-            new PixelFormat(ColorFormats.NV12, Endian.NONE),
-            new PixelFormat(ColorFormats.YUV420P, Endian.NONE),
+            new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
         };
 
         #endregion

@@ -48,8 +48,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.Constrained, default(Endian)) // yuv444p
-            , new PixelFormat(ColorFormats.Yuv, default(Endian)) // yuv420p
+            new PixelFormat(ColorFormats.Unknown, default(Endian)) // yuv444p
+            , new PixelFormat(ColorFormats.Unknown, default(Endian)) // yuv420p
         };
 
         #endregion Constants

@@ -429,8 +429,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// DelayingEncoder means the encoder may hold frames before it emits packets, so the end of
         /// input has to be drained rather than assumed to be complete.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayingEncoder
-                                                     | GeneralCaps.HardwareAccelerated; // AV_CODEC_CAP_DELAY | AV_CODEC_CAP_HARDWARE
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay
+                                                     | GeneralCaps.Hardware; // AV_CODEC_CAP_DELAY | AV_CODEC_CAP_HARDWARE
 
         /// <summary>
         /// No frame or slice threading is declared for this encoder.
@@ -452,21 +452,21 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
             {
-                PixelFormat.Cuda,
-                PixelFormat.D3d11,
-                PixelFormat.None,
-                PixelFormat.Yuv420P,
-                PixelFormat.Yuv444P,
-                PixelFormat.Nv12,
-                PixelFormat.P010Le,
-                PixelFormat.Yuv444P16Le,
-                PixelFormat.Rgb0,
-                PixelFormat.Bgr0,
-                PixelFormat.Gbrp,
-                PixelFormat.Yuv444P10Le,
-                PixelFormat.Gbrp16Le,
-                PixelFormat.Cuda,
-                PixelFormat.D3d11
+                new PixelFormat(ColorFormats.cuda, Endian.Unspecified),
+                new PixelFormat(ColorFormats.d3d11, Endian.Unspecified),
+                new PixelFormat(ColorFormats.Unknown, Endian.Unspecified),
+                new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
+                new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified),
+                new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
+                new PixelFormat(ColorFormats.p010, Endian.LittleEndian),
+                new PixelFormat(ColorFormats.yuv444p16, Endian.LittleEndian),
+                new PixelFormat(ColorFormats.rgb0, Endian.Unspecified),
+                new PixelFormat(ColorFormats.bgr0, Endian.Unspecified),
+                new PixelFormat(ColorFormats.gbrp, Endian.Unspecified),
+                new PixelFormat(ColorFormats.yuv444p10, Endian.LittleEndian),
+                new PixelFormat(ColorFormats.gbrp16, Endian.LittleEndian),
+                new PixelFormat(ColorFormats.cuda, Endian.Unspecified),
+                new PixelFormat(ColorFormats.d3d11, Endian.Unspecified)
             };
 
         /// <summary>Initializes a new instance of the <see cref="hevc_nvenc"/> class.</summary>
@@ -489,53 +489,47 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <value>The <see cref="Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection" /> of <see cref="Emby.Ffmpeg.Lib.VideoEncoders.hevc_nvenc"/></value>
         public static Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection OptionDefinitions { get; } = new Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection
         {
-            Bool = new BoolDefinitionCollection
-            {
-                { "extra_sei", false, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Pass on extra SEI data (e.g. a53 cc) to be included in the bitstream.", "true", "Pass on extra SEI data (e.g. a53 cc) to be included in the bitstream."},
-                { "udu_sei", false, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Pass on user data unregistered SEI if available", "false", "Pass on user data unregistered SEI if available"},
-                { "intra-refresh", false, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Use Periodic Intra Refresh instead of IDR frames", "false", "Use Periodic Intra Refresh instead of IDR frames"},
-                { "single-slice-intra-refresh", false, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Use single slice intra refresh", "false", "Use single slice intra refresh"},
-                { "constrained-encoding", false, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Enable constrainedFrame encoding where each slice in the constrained picture is independent of other slices", "false", "Enable constrainedFrame encoding where each slice in the constrained picture is independent of other slices"},
-                { "no-scenecut", false, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "When lookahead is enabled, set this to 1 to disable adaptive I-frame insertion at scene cuts", "false", "When lookahead is enabled, set this to 1 to disable adaptive I-frame insertion at scene cuts"},
-                { "forced-idr", false, AvOptionFlags.VideoParam, AvOptionFlags.None, "If forcing keyframes, force them as IDR frames.", "false", "If forcing keyframes, force them as IDR frames."},
-                { "spatial_aq", false, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Set to 1 to enable Spatial AQ", "false", "Set to 1 to enable Spatial AQ"},
-                { "temporal_aq", false, AvOptionFlags.VideoParam, AvOptionFlags.None, "Set to 1 to enable Temporal AQ", "false", "Set to 1 to enable Temporal AQ"},
-                { "zerolatency", false, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Set 1 to indicate zero latency operation (no reordering delay)", "false", "Set 1 to indicate zero latency operation (no reordering delay)"},
-                { "nonref_p", false, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Set this to 1 to enable automatic insertion of non-reference P-frames", "false", "Set this to 1 to enable automatic insertion of non-reference P-frames"},
-                { "strict_gop", false, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Set 1 to minimize GOP-to-GOP rate fluctuations", "false", "Set 1 to minimize GOP-to-GOP rate fluctuations"},
-                { "aud", false, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Use access unit delimiters", "false", "Use access unit delimiters"},
-                { "bluray-compat", false, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Bluray compatibility workarounds", "false", "Bluray compatibility workarounds"},
-                { "a53cc", true, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Use A53 Closed Captions (if available)", "true", "Use A53 Closed Captions (if available)"},
-                { "s12m_tc", true, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Use timecode (if available)", "true", "Use timecode (if available)"}
-            },
-            Int = new IntDefinitionCollection
-            {
-                { "preset", MediaBrowser.Model.Extensions.EnumExtension.GetDescriptionDictionary< presetEnum>().AsIntegers(), 15, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Set the encoding preset", "15", "Set the encoding preset"},
-                { "tune", MediaBrowser.Model.Extensions.EnumExtension.GetDescriptionDictionary< tuneEnum>().AsIntegers(), 1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Set the encoding tuning info", "1", "Set the encoding tuning info"},
-                { "profile", MediaBrowser.Model.Extensions.EnumExtension.GetDescriptionDictionary< profileEnum>().AsIntegers(), 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Set the encoding profile", "0", "Set the encoding profile"},
-                { "level", MediaBrowser.Model.Extensions.EnumExtension.GetDescriptionDictionary< levelEnum>().AsIntegers(), 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Set the encoding level restriction", "0", "Set the encoding level restriction"},
-                { "tier", MediaBrowser.Model.Extensions.EnumExtension.GetDescriptionDictionary< tierEnum>().AsIntegers(), 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Set the encoding tier", "0", "Set the encoding tier"},
-                { "rc", MediaBrowser.Model.Extensions.EnumExtension.GetDescriptionDictionary< rcEnum>().AsIntegers(), -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Override the preset rate-control", "-1", "Override the preset rate-control"},
-                { "rc-lookahead", 0, 2147483647, 0, AvOptionFlags.VideoParam, AvOptionFlags.None, "Number of frames to look ahead for rate-control", "0", "Number of frames to look ahead for rate-control"},
-                { "surfaces", 0, 64, 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Number of concurrent surfaces", "0", "Number of concurrent surfaces"},
-                { "cbr", MediaBrowser.Model.Extensions.EnumExtension.GetDescriptionDictionary< CommonFfmpegMappingEnums.BoolEnum>().AsIntegers(), null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Use cbr encoding mode", "false", "Use cbr encoding mode"},
-                { "2pass", MediaBrowser.Model.Extensions.EnumExtension.GetDescriptionDictionary< CommonFfmpegMappingEnums.BoolEnum>().AsIntegers(), null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Use 2pass encoding mode", null, "Use 2pass encoding mode"},
-                { "gpu", MediaBrowser.Model.Extensions.EnumExtension.GetDescriptionDictionary< gpuEnum>().AsIntegers(), -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Selects which NVENC capable GPU to use. First GPU is 0, second is 1, and so on.", "-1", "Selects which NVENC capable GPU to use. First GPU is 0, second is 1, and so on."},
-                { "delay", 0, 3, 2147483647, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Delay frame output by the given amount of frames", "2147483647", "Delay frame output by the given amount of frames"},
-                { "aq-strength", 1, 15, 8, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "When Spatial AQ is enabled, this field is used to specify AQ strength. AQ strength scale is from 1 (low) - 15 (aggressive)", "8", "When Spatial AQ is enabled, this field is used to specify AQ strength. AQ strength scale is from 1 (low) - 15 (aggressive)"},
-                { "cq", 0, 51, 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Set target quality level (0 to 51, 0 means automatic) for constant quality mode in VBR rate control", "0", "Set target quality level (0 to 51, 0 means automatic) for constant quality mode in VBR rate control"},
-                { "init_qpP", -1, 51, -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Initial QP value for P frame", "-1", "Initial QP value for P frame"},
-                { "init_qpB", -1, 51, -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Initial QP value for B frame", "-1", "Initial QP value for B frame"},
-                { "init_qpI", -1, 51, -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Initial QP value for I frame", "-1", "Initial QP value for I frame"},
-                { "qp", -1, 51, -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Constant quantization parameter rate control method", "-1", "Constant quantization parameter rate control method"},
-                { "qp_cb_offset", -12, 12, 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Quantization parameter offset for cb channel", "0", "Quantization parameter offset for cb channel"},
-                { "qp_cr_offset", -12, 12, 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Quantization parameter offset for cr channel", "0", "Quantization parameter offset for cr channel"},
-                { "weighted_pred", 0, 1, 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Set 1 to enable weighted prediction", "0", "Set 1 to enable weighted prediction"},
-                { "b_ref_mode", MediaBrowser.Model.Extensions.EnumExtension.GetDescriptionDictionary< b_ref_modeEnum>().AsIntegers(), 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Use B frames as references", "0", "Use B frames as references"},
-                { "dpb_size", 0, 16, 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Specifies the DPB size used for encoding (0 means automatic)", "0", "Specifies the DPB size used for encoding (0 means automatic)"},
-                { "multipass", MediaBrowser.Model.Extensions.EnumExtension.GetDescriptionDictionary< multipassEnum>().AsIntegers(), 0, AvOptionFlags.VideoParam, AvOptionFlags.None, "Set the multipass encoding", "0", "Set the multipass encoding"},
-                { "ldkfs", 0, 2147483647, 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, AvOptionFlags.None, "Low delay key frame scale; Specifies the Scene Change frame size increase allowed in case of single frame VBV and CBR", "0", "Low delay key frame scale; Specifies the Scene Change frame size increase allowed in case of single frame VBV and CBR"}
-            }
+            new OptionDefBool("extra_sei", "Pass on extra SEI data (e.g. a53 cc) to be included in the bitstream.", false, "true", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("udu_sei", "Pass on user data unregistered SEI if available", false, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("intra-refresh", "Use Periodic Intra Refresh instead of IDR frames", false, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("single-slice-intra-refresh", "Use single slice intra refresh", false, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("constrained-encoding", "Enable constrainedFrame encoding where each slice in the constrained picture is independent of other slices", false, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("no-scenecut", "When lookahead is enabled, set this to 1 to disable adaptive I-frame insertion at scene cuts", false, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("forced-idr", "If forcing keyframes, force them as IDR frames.", false, "false", AvOptionFlags.VideoParam),
+            new OptionDefBool("spatial_aq", "Set to 1 to enable Spatial AQ", false, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("temporal_aq", "Set to 1 to enable Temporal AQ", false, "false", AvOptionFlags.VideoParam),
+            new OptionDefBool("zerolatency", "Set 1 to indicate zero latency operation (no reordering delay)", false, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("nonref_p", "Set this to 1 to enable automatic insertion of non-reference P-frames", false, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("strict_gop", "Set 1 to minimize GOP-to-GOP rate fluctuations", false, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("aud", "Use access unit delimiters", false, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("bluray-compat", "Bluray compatibility workarounds", false, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("a53cc", "Use A53 Closed Captions (if available)", true, "true", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("s12m_tc", "Use timecode (if available)", true, "true", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefEnum("preset", "Set the encoding preset", 15, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, type: typeof(presetEnum)),
+            new OptionDefEnum("tune", "Set the encoding tuning info", 1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, type: typeof(tuneEnum)),
+            new OptionDefEnum("profile", "Set the encoding profile", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, type: typeof(profileEnum)),
+            new OptionDefEnum("level", "Set the encoding level restriction", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, type: typeof(levelEnum)),
+            new OptionDefEnum("tier", "Set the encoding tier", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, type: typeof(tierEnum)),
+            new OptionDefEnum("rc", "Override the preset rate-control", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, type: typeof(rcEnum)),
+            new OptionDefInt("rc-lookahead", "Number of frames to look ahead for rate-control", 0, AvOptionFlags.VideoParam, 0, 2147483647),
+            new OptionDefInt("surfaces", "Number of concurrent surfaces", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, 64),
+            new OptionDefBool("cbr", "Use cbr encoding mode", null, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefBool("2pass", "Use 2pass encoding mode", null, null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+            new OptionDefEnum("gpu", "Selects which NVENC capable GPU to use. First GPU is 0, second is 1, and so on.", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, type: typeof(gpuEnum)),
+            new OptionDefInt("delay", "Delay frame output by the given amount of frames", 2147483647, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, 3),
+            new OptionDefInt("aq-strength", "When Spatial AQ is enabled, this field is used to specify AQ strength. AQ strength scale is from 1 (low) - 15 (aggressive)", 8, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 1, 15),
+            new OptionDefInt("cq", "Set target quality level (0 to 51, 0 means automatic) for constant quality mode in VBR rate control", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, 51),
+            new OptionDefInt("init_qpP", "Initial QP value for P frame", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 51),
+            new OptionDefInt("init_qpB", "Initial QP value for B frame", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 51),
+            new OptionDefInt("init_qpI", "Initial QP value for I frame", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 51),
+            new OptionDefInt("qp", "Constant quantization parameter rate control method", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 51),
+            new OptionDefInt("qp_cb_offset", "Quantization parameter offset for cb channel", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -12, 12),
+            new OptionDefInt("qp_cr_offset", "Quantization parameter offset for cr channel", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -12, 12),
+            new OptionDefInt("weighted_pred", "Set 1 to enable weighted prediction", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, 1),
+            new OptionDefEnum("b_ref_mode", "Use B frames as references", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, type: typeof(b_ref_modeEnum)),
+            new OptionDefInt("dpb_size", "Specifies the DPB size used for encoding (0 means automatic)", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, 16),
+            new OptionDefEnum("multipass", "Set the multipass encoding", 0, AvOptionFlags.VideoParam, type: typeof(multipassEnum)),
+            new OptionDefInt("ldkfs", "Low delay key frame scale; Specifies the Scene Change frame size increase allowed in case of single frame VBV and CBR", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, 2147483647),
         };
         #region presetEnum
         

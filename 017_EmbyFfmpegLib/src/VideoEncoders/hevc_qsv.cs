@@ -20,14 +20,14 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Every option below uses this value. It is a const, so its position relative to the
         /// static fields has no effect on initialization order.
         /// </summary>
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.AVE;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
         /// <summary>
         /// new hides the same-named base members; the base learns these values only through its
         /// constructor arguments.
         /// </summary>
         new const string ConstKey = "hevc_qsv";
         new const string ConstDescription = "HEVC (Intel Quick Sync Video acceleration)";
-        new const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.EncoderFlushes;
+        new const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.EncoderFlush;
         /// <summary>
         /// None advertises no frame or slice threading for this encoder.
         /// </summary>
@@ -36,11 +36,11 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// This is static, so one array serves every hevc_qsv instance; changing its contents
         /// changes what all of them report.
         /// </summary>
-        static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { HardwareDevice.VAAPI, HardwareDevice.Qsv_nd, HardwareDevice.D3D11VA, HardwareDevice.DXVA2 };
+        static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { HardwareDevice.Vaapi, HardwareDevice.Qsv, HardwareDevice.D3D11VA, HardwareDevice.Dxva2 };
         /// <summary>
         /// The sole entry is the qsv format, so no software pixel format is listed as input.
         /// </summary>
-        static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat("qsv", ColorComponentFlags.Infinite, false, false) };
+        static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(ColorFormats.qsv, Endian.Unspecified) };
 
         /// <summary>
         /// OptionDefinitions is set during type initialization, which completes before any
@@ -59,45 +59,45 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            OptionDefFactory.CreateInt("async_depth", 1, int.MaxValue, ConstFlags1, "Maximum processing parallelism", 4),
-            OptionDefFactory.CreateInt("avbr_accuracy", 0, int.MaxValue, ConstFlags1, "Accuracy of the AVBR ratecontrol (unit of tenth of percent)", 1),
-            OptionDefFactory.CreateInt("avbr_convergence", 0, int.MaxValue, ConstFlags1, "Convergence of the AVBR ratecontrol (unit of 100 frames)", 1),
-            OptionDefFactory.CreateInt("preset", typeof(presetEnum), ConstFlags1, "The preset", 4),
-            OptionDefFactory.CreateBool("forced_idr", ConstFlags1, "Forcing I frames as IDR frames", false),
-            OptionDefFactory.CreateBool("low_power", ConstFlags1, "Enable low power mode(experimental: many limitations by mfx version, BRC modes, etc.)"),
-            OptionDefFactory.CreateInt("rdo", 0, int.MaxValue, ConstFlags1, "Enable rate distortion optimization", -1),
-            OptionDefFactory.CreateInt("max_frame_size", 0, int.MaxValue, ConstFlags1, "Maximum encoded frame size in bytes", -1),
-            OptionDefFactory.CreateInt("max_frame_size_i", 0, int.MaxValue, ConstFlags1, "Maximum encoded I frame size in bytes", -1),
-            OptionDefFactory.CreateInt("max_frame_size_p", 0, int.MaxValue, ConstFlags1, "Maximum encoded P frame size in bytes", -1),
-            OptionDefFactory.CreateInt("max_slice_size", 0, int.MaxValue, ConstFlags1, "Maximum encoded slice size in bytes", -1),
-            OptionDefFactory.CreateInt("mbbrc", -1, 1, ConstFlags1, "MB level bitrate control", -1),
-            OptionDefFactory.CreateInt("extbrc", -1, 1, ConstFlags1, "Extended bitrate control", -1),
-            OptionDefFactory.CreateInt("p_strategy", 0, 2, ConstFlags1, "Enable P-pyramid: 0-default 1-simple 2-pyramid(bf need to be set to 0).", 0),
-            OptionDefFactory.CreateInt("b_strategy", -1, 1, ConstFlags1, "Strategy to choose between I/P/B-frames", -1),
-            OptionDefFactory.CreateInt("dblk_idc", 0, 2, ConstFlags1, "This option disable deblocking. It has value in range 0~2.", 0),
-            OptionDefFactory.CreateBool("low_delay_brc", ConstFlags1, "Allow to strictly obey avg frame size"),
-            OptionDefFactory.CreateInt("max_qp_i", -1, 51, ConstFlags1, "Maximum video quantizer scale for I frame", -1),
-            OptionDefFactory.CreateInt("min_qp_i", -1, 51, ConstFlags1, "Minimum video quantizer scale for I frame", -1),
-            OptionDefFactory.CreateInt("max_qp_p", -1, 51, ConstFlags1, "Maximum video quantizer scale for P frame", -1),
-            OptionDefFactory.CreateInt("min_qp_p", -1, 51, ConstFlags1, "Minimum video quantizer scale for P frame", -1),
-            OptionDefFactory.CreateInt("max_qp_b", -1, 51, ConstFlags1, "Maximum video quantizer scale for B frame", -1),
-            OptionDefFactory.CreateInt("min_qp_b", -1, 51, ConstFlags1, "Minimum video quantizer scale for B frame", -1),
-            OptionDefFactory.CreateInt("idr_interval", -1, int.MaxValue, typeof(idr_intervalEnum), ConstFlags1, "Distance (in I-frames) between IDR frames", 0),
-            OptionDefFactory.CreateInt("load_plugin", 0, int.MaxValue, typeof(load_pluginEnum), ConstFlags1, "A user plugin to load in an internal session", 2),
-            OptionDefFactory.CreateString("load_plugins", ConstFlags1, "A :-separate list of hexadecimal plugin UIDs to load in an internal session"),
-            OptionDefFactory.CreateInt("look_ahead_depth", 0, 100, ConstFlags1, "Depth of look ahead in number frames, available when extbrc option is enabled", 0),
-            OptionDefFactory.CreateInt("profile", typeof(profileEnum), ConstFlags1, "The profile", 0),
-            OptionDefFactory.CreateBool("gpb", ConstFlags1, "1: GPB (generalized P/B frame); 0: regular P frame", true),
-            OptionDefFactory.CreateInt("tile_cols", 1, int.MaxValue, ConstFlags1, "Number of columns for tiled encoding", 0),
-            OptionDefFactory.CreateInt("tile_rows", 1, int.MaxValue, ConstFlags1, "Number of rows for tiled encoding", 0),
-            OptionDefFactory.CreateInt("recovery_point_sei", 0, 1, ConstFlags1, "Insert recovery point SEI messages", -1),
-            OptionDefFactory.CreateBool("aud", ConstFlags1, "Insert the Access Unit Delimiter NAL", false),
-            OptionDefFactory.CreateBool("pic_timing_sei", ConstFlags1, "Insert picture timing SEI with pic_struct_syntax element", true),
-            OptionDefFactory.CreateInt("transform_skip", 0, 1, ConstFlags1, "Turn this option ON to enable transformskip", -1),
-            OptionDefFactory.CreateInt("int_ref_type", 0, 2, typeof(int_ref_typeEnum), ConstFlags1, "Intra refresh type. B frames should be set to 0", -1),
-            OptionDefFactory.CreateInt("int_ref_cycle_size", -1, int.MaxValue, ConstFlags1, "Number of frames in the intra refresh cycle", -1),
-            OptionDefFactory.CreateInt("int_ref_qp_delta", int.MinValue, int.MaxValue, ConstFlags1, "QP difference for the refresh MBs", -32768),
-            OptionDefFactory.CreateInt("int_ref_cycle_dist", -1, int.MaxValue, ConstFlags1, "Distance between the beginnings of the intra-refresh cycles in frames", -1),
+            new OptionDefInt("async_depth", "Maximum processing parallelism", 4, ConstFlags1, 1, int.MaxValue),
+            new OptionDefInt("avbr_accuracy", "Accuracy of the AVBR ratecontrol (unit of tenth of percent)", 1, ConstFlags1, 0, int.MaxValue),
+            new OptionDefInt("avbr_convergence", "Convergence of the AVBR ratecontrol (unit of 100 frames)", 1, ConstFlags1, 0, int.MaxValue),
+            new OptionDefEnum("preset", "The preset", 4, ConstFlags1, type: typeof(presetEnum)),
+            new OptionDefBool("forced_idr", "Forcing I frames as IDR frames", false, ConstFlags1),
+            new OptionDefBool("low_power", "Enable low power mode(experimental: many limitations by mfx version, BRC modes, etc.)", null, ConstFlags1),
+            new OptionDefInt("rdo", "Enable rate distortion optimization", -1, ConstFlags1, 0, int.MaxValue),
+            new OptionDefInt("max_frame_size", "Maximum encoded frame size in bytes", -1, ConstFlags1, 0, int.MaxValue),
+            new OptionDefInt("max_frame_size_i", "Maximum encoded I frame size in bytes", -1, ConstFlags1, 0, int.MaxValue),
+            new OptionDefInt("max_frame_size_p", "Maximum encoded P frame size in bytes", -1, ConstFlags1, 0, int.MaxValue),
+            new OptionDefInt("max_slice_size", "Maximum encoded slice size in bytes", -1, ConstFlags1, 0, int.MaxValue),
+            new OptionDefInt("mbbrc", "MB level bitrate control", -1, ConstFlags1, -1, 1),
+            new OptionDefInt("extbrc", "Extended bitrate control", -1, ConstFlags1, -1, 1),
+            new OptionDefInt("p_strategy", "Enable P-pyramid: 0-default 1-simple 2-pyramid(bf need to be set to 0).", 0, ConstFlags1, 0, 2),
+            new OptionDefInt("b_strategy", "Strategy to choose between I/P/B-frames", -1, ConstFlags1, -1, 1),
+            new OptionDefInt("dblk_idc", "This option disable deblocking. It has value in range 0~2.", 0, ConstFlags1, 0, 2),
+            new OptionDefBool("low_delay_brc", "Allow to strictly obey avg frame size", null, ConstFlags1),
+            new OptionDefInt("max_qp_i", "Maximum video quantizer scale for I frame", -1, ConstFlags1, -1, 51),
+            new OptionDefInt("min_qp_i", "Minimum video quantizer scale for I frame", -1, ConstFlags1, -1, 51),
+            new OptionDefInt("max_qp_p", "Maximum video quantizer scale for P frame", -1, ConstFlags1, -1, 51),
+            new OptionDefInt("min_qp_p", "Minimum video quantizer scale for P frame", -1, ConstFlags1, -1, 51),
+            new OptionDefInt("max_qp_b", "Maximum video quantizer scale for B frame", -1, ConstFlags1, -1, 51),
+            new OptionDefInt("min_qp_b", "Minimum video quantizer scale for B frame", -1, ConstFlags1, -1, 51),
+            new OptionDefEnum("idr_interval", "Distance (in I-frames) between IDR frames", 0, ConstFlags1, -1, int.MaxValue, typeof(idr_intervalEnum)),
+            new OptionDefEnum("load_plugin", "A user plugin to load in an internal session", 2, ConstFlags1, 0, int.MaxValue, typeof(load_pluginEnum)),
+            new OptionDefString("load_plugins", "A :-separate list of hexadecimal plugin UIDs to load in an internal session", null, ConstFlags1),
+            new OptionDefInt("look_ahead_depth", "Depth of look ahead in number frames, available when extbrc option is enabled", 0, ConstFlags1, 0, 100),
+            new OptionDefEnum("profile", "The profile", 0, ConstFlags1, type: typeof(profileEnum)),
+            new OptionDefBool("gpb", "1: GPB (generalized P/B frame); 0: regular P frame", true, ConstFlags1),
+            new OptionDefInt("tile_cols", "Number of columns for tiled encoding", 0, ConstFlags1, 1, int.MaxValue),
+            new OptionDefInt("tile_rows", "Number of rows for tiled encoding", 0, ConstFlags1, 1, int.MaxValue),
+            new OptionDefInt("recovery_point_sei", "Insert recovery point SEI messages", -1, ConstFlags1, 0, 1),
+            new OptionDefBool("aud", "Insert the Access Unit Delimiter NAL", false, ConstFlags1),
+            new OptionDefBool("pic_timing_sei", "Insert picture timing SEI with pic_struct_syntax element", true, ConstFlags1),
+            new OptionDefInt("transform_skip", "Turn this option ON to enable transformskip", -1, ConstFlags1, 0, 1),
+            new OptionDefEnum("int_ref_type", "Intra refresh type. B frames should be set to 0", -1, ConstFlags1, 0, 2, typeof(int_ref_typeEnum)),
+            new OptionDefInt("int_ref_cycle_size", "Number of frames in the intra refresh cycle", -1, ConstFlags1, -1, int.MaxValue),
+            new OptionDefInt("int_ref_qp_delta", "QP difference for the refresh MBs", -32768, ConstFlags1, int.MinValue, int.MaxValue),
+            new OptionDefInt("int_ref_cycle_dist", "Distance between the beginnings of the intra-refresh cycles in frames", -1, ConstFlags1, -1, int.MaxValue),
         };
 
         /// <summary>

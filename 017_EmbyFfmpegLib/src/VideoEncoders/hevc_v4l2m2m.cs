@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
         // PRIVATE CONSTANTS
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
 
         /// <summary>
         /// This must match FFmpeg's encoder name, since it is the key for this encoder.

@@ -3,10 +3,8 @@ using System.ComponentModel;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Indexers;
-using Emby.Ffmpeg.Model.Options.Values;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 
@@ -23,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Every option below carries these flags, so each one applies only when encoding video.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         #endregion
 
         private const string ConstKey = "hevc_videotoolbox";
@@ -39,11 +37,11 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = 
         {
-            new PixelFormat(ColorFormats.AV_PIX_FMT_VIDEOTOOLBOX, Endian.None),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_NV12, Endian.None),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P, Endian.None),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_BGRA, Endian.None),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_P010, Endian.LE)
+            new PixelFormat(ColorFormats.videotoolbox_vld, Endian.Unspecified),
+            new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.bgra, Endian.Unspecified),
+            new PixelFormat(ColorFormats.p010, Endian.LittleEndian)
         };
 
         private const string ConstDescription = "VideoToolbox H.265 Encoder";
@@ -51,7 +49,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// AV_CODEC_CAP_DELAY means output can lag behind input, so the caller must flush the
         /// encoder at end of stream to get the last packets. No threading capability is advertised.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_DELAY | GeneralCaps.AV_CODEC_CAP_HARDWARE;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.Hardware;
         private const ThreadingCaps ConstThreadingCaps = 0;
 
         /// <summary>

@@ -16,20 +16,20 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [Serializable]
     public sealed class huffyuv : VideoEncoderBase
     {
-        private const AvOptionFlags   ConstFlags1      = AvOptionFlags.Video | AvOptionFlags.Encoding;
+        private const AvOptionFlags   ConstFlags1      = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
         private const string          ConstKey         = "huffyuv";
         private const string          ConstDescription = "Huffyuv / HuffYUV";
-        private const GeneralCaps     ConstGeneralCaps = GeneralCaps.LossyLess;
-        private const ThreadingCaps   ConstThreadingCaps = ThreadingCaps.FrameThreadSafe;
+        private const GeneralCaps     ConstGeneralCaps = GeneralCaps.None;
+        private const ThreadingCaps   ConstThreadingCaps = ThreadingCaps.Frame;
         /// <summary>
         /// An empty array, not null, so the encoder declares no hardware devices.
         /// </summary>
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.YUV422P, Endian.Little),
-            new PixelFormat(ColorFormats.RGB24, Endian.Little),
-            new PixelFormat(ColorFormats.BGRA, Endian.Little)
+            new PixelFormat(ColorFormats.yuv422p, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.rgb24, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.bgra, Endian.LittleEndian)
         };
 
         public huffyuv() : base("huffyuv", ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions)

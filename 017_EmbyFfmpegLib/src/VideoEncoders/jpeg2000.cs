@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [Serializable]
     public sealed class jpeg2000 : VideoEncoderBase
     {
-        private const AvOptionFlags   ConstFlags1      = AvOptionFlags.Video | AvOptionFlags.Encoding;
+        private const AvOptionFlags   ConstFlags1      = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
         private const string          ConstKey         = "jpeg2000";
         private const string          ConstDescription = "JPEG 2000";
         private const GeneralCaps     ConstGeneralCaps = GeneralCaps.None;
@@ -27,16 +27,16 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.RGB24, Endian.Little),
-            new PixelFormat(ColorFormats.YUV444P, Endian.Little),
-            new PixelFormat(ColorFormats.Gray, Endian.Little),
-            new PixelFormat(ColorFormats.YUV420P, Endian.Little),
-            new PixelFormat(ColorFormats.YUV422P, Endian.Little),
-            new PixelFormat(ColorFormats.YUV410P, Endian.Little),
-            new PixelFormat(ColorFormats.YUV411P, Endian.Little),
-            new PixelFormat(ColorFormats.PAL8, Endian.Little),
-            new PixelFormat(ColorFormats.Rgb48, Endian.Big),
-            new PixelFormat(ColorFormats.Gray16, Endian.Big)
+            new PixelFormat(ColorFormats.rgb24, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv444p, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.gray, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv420p, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv422p, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv410p, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv411p, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.pal8, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.rgb48, Endian.BigEndian),
+            new PixelFormat(ColorFormats.gray16, Endian.BigEndian)
         };
 
         /// <summary>

@@ -16,21 +16,21 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [Serializable]
     public sealed class jpegls : VideoEncoderBase
     {
-        private const AvOptionFlags   ConstFlags1      = AvOptionFlags.Video | AvOptionFlags.Encoding;
+        private const AvOptionFlags   ConstFlags1      = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
         private const string          ConstKey         = "jpegls";
         private const string          ConstDescription = "JPEG-LS";
-        private const GeneralCaps     ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.LossyLess;
-        private const ThreadingCaps   ConstThreadingCaps = ThreadingCaps.FrameThreadSafe;
+        private const GeneralCaps     ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.None;
+        private const ThreadingCaps   ConstThreadingCaps = ThreadingCaps.Frame;
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];
         /// <summary>
         /// Gray16 is the only format declared big-endian.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.Bgr24, Endian.Little),
-            new PixelFormat(ColorFormats.RGB24, Endian.Little),
-            new PixelFormat(ColorFormats.Gray, Endian.Little),
-            new PixelFormat(ColorFormats.Gray16, Endian.Big)
+            new PixelFormat(ColorFormats.bgr24, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.rgb24, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.gray, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.gray16, Endian.BigEndian)
         };
 
         public jpegls() : base("jpegls", ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions)

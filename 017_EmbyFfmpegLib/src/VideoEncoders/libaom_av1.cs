@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 	[Serializable]
 	public sealed class libaom_av1 : VideoEncoderBase
 	{
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 		/// <summary>
 		/// The constructor passes these values to the base as literals rather than reading these
 		/// constants. Editing a constant alone does not change what the encoder reports, so keep
@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// </summary>
 		private const string ConstKey = "libaom-av1";
 		private const string ConstDescription = "libaom AV1";
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.DelayFlaggingEnabled | GeneralCaps.FrameThreads;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.Delay | GeneralCaps.FrameThreads;
 		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 		/// <summary>
 		/// No hardware devices are listed, so this encoder is described as running in software
@@ -42,7 +42,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// LittleEndian to match their LE names.
 		/// </summary>
 		private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[15] {
-			new PixelFormat(ColorFormats.YUV420P, Endian.System), new PixelFormat(ColorFormats.YUV422P, Endian.System), new PixelFormat(ColorFormats.YUV444P, Endian.System), new PixelFormat(ColorFormats.GBRP, Endian.System), new PixelFormat(ColorFormats.YUV420P10LE, Endian.LittleEndian), new PixelFormat(ColorFormats.YUV422P10LE, Endian.LittleEndian), new PixelFormat(ColorFormats.YUV444P10LE, Endian.LittleEndian), new PixelFormat(ColorFormats.YUV420P12LE, Endian.LittleEndian), new PixelFormat(ColorFormats.YUV422P12LE, Endian.LittleEndian), new PixelFormat(ColorFormats.YUV444P12LE, Endian.LittleEndian), new PixelFormat(ColorFormats.GBRP10LE, Endian.LittleEndian), new PixelFormat(ColorFormats.GBRP12LE, Endian.LittleEndian), new PixelFormat(ColorFormats.GRAY8, Endian.System), new PixelFormat(ColorFormats.GRAY10LE, Endian.LittleEndian), new PixelFormat(ColorFormats.GRAY12LE, Endian.LittleEndian)
+			new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified), new PixelFormat(ColorFormats.gbrp, Endian.Unspecified), new PixelFormat(ColorFormats.yuv420p10, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv422p10, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv444p10, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv420p12, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv422p12, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv444p12, Endian.LittleEndian), new PixelFormat(ColorFormats.gbrp10, Endian.LittleEndian), new PixelFormat(ColorFormats.gbrp12, Endian.LittleEndian), new PixelFormat(ColorFormats.gray, Endian.Unspecified), new PixelFormat(ColorFormats.gray10, Endian.LittleEndian), new PixelFormat(ColorFormats.gray12, Endian.LittleEndian)
 		};
 
 		/// <summary>
@@ -112,87 +112,87 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// </summary>
 		public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
 		{
-			new OptionDefInt("cpu-used", "Quality/Speed ratio modifier", 1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, 0, 8),
-			new OptionDefInt("auto-alt-ref", "Enable use of alternate reference frames (2-pass only)", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, 2),
-			new OptionDefInt("lag-in-frames", "Number of frames to look ahead at for alternate reference frame selection", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, int.MaxValue),
-			new OptionDefInt("arnr-max-frames", "altref noise reduction max frame count", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, int.MaxValue),
-			new OptionDefInt("arnr-strength", "altref noise reduction filter strength", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, 6),
-			new OptionDefEnum("aq-mode", "adaptive quantization mode", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, 4,
+			new OptionDefInt("cpu-used", "Quality/Speed ratio modifier", 1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, 8),
+			new OptionDefInt("auto-alt-ref", "Enable use of alternate reference frames (2-pass only)", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 2),
+			new OptionDefInt("lag-in-frames", "Number of frames to look ahead at for alternate reference frame selection", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, int.MaxValue),
+			new OptionDefInt("arnr-max-frames", "altref noise reduction max frame count", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, int.MaxValue),
+			new OptionDefInt("arnr-strength", "altref noise reduction filter strength", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 6),
+			new OptionDefEnum("aq-mode", "adaptive quantization mode", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 4,
 				null,
 				new EnumValueCollection
 				{
-					{ 0, "none", "Aq not used", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam },
-					{ 1, "variance", "Variance based Aq", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam },
-					{ 2, "complexity", "Complexity based Aq", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam },
-					{ 3, "cyclic", "Cyclic Refresh Aq", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam }
+					{ 0, "none", "Aq not used", AvOptionFlags.Encoding | AvOptionFlags.VideoParam },
+					{ 1, "variance", "Variance based Aq", AvOptionFlags.Encoding | AvOptionFlags.VideoParam },
+					{ 2, "complexity", "Complexity based Aq", AvOptionFlags.Encoding | AvOptionFlags.VideoParam },
+					{ 3, "cyclic", "Cyclic Refresh Aq", AvOptionFlags.Encoding | AvOptionFlags.VideoParam }
 				}),
-			new OptionDefFlags("error-resilience", "Error resilience configuration", null, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, new FlagValueCollection
+			new OptionDefFlags("error-resilience", "Error resilience configuration", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, new FlagValueCollection
 			{
-				{ "default", "Improve resiliency against losses of whole frames", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam }
+				{ "default", "Improve resiliency against losses of whole frames", AvOptionFlags.Encoding | AvOptionFlags.VideoParam }
 			}),
-			new OptionDefInt("crf", "Select the quality for constant quality mode", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, 63),
-			new OptionDefInt("static-thresh", "A change threshold on blocks below which they will be skipped by the encoder", 0, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, 0, int.MaxValue),
-			new OptionDefInt("drop-threshold", "Frame drop threshold", 0, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue),
-			new OptionDefInt("denoise-noise-level", "Amount of noise to be removed", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, int.MaxValue),
-			new OptionDefInt("denoise-block-size", "Denoise block size", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, int.MaxValue),
-			new OptionDefInt("undershoot-pct", "Datarate undershoot (min) target (%)", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, 100),
-			new OptionDefInt("overshoot-pct", "Datarate overshoot (max) target (%)", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, 1000),
-			new OptionDefInt("minsection-pct", "GOP min bitrate (% of target)", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, 100),
-			new OptionDefInt("maxsection-pct", "GOP max bitrate (% of target)", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, 5000),
-			new OptionDefBool("frame-parallel", "Enable frame parallel decodability features", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefImageSize("tiles", "Tile columns x rows", null, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefInt("tile-columns", "Log2 of number of tile columns to use", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, 6),
-			new OptionDefInt("tile-rows", "Log2 of number of tile rows to use", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, 6),
-			new OptionDefBool("row-mt", "Enable row based multi-threading", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-cdef", "Enable CDEF filtering", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-global-motion", "Enable global motion", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-intrabc", "Enable intra block copy prediction mode", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-restoration", "Enable Loop Restoration filtering", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefEnum("usage", "Quality and compression efficiency vs speed trade-off", 0, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, 0, int.MaxValue,
+			new OptionDefInt("crf", "Select the quality for constant quality mode", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 63),
+			new OptionDefInt("static-thresh", "A change threshold on blocks below which they will be skipped by the encoder", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, int.MaxValue),
+			new OptionDefInt("drop-threshold", "Frame drop threshold", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue),
+			new OptionDefInt("denoise-noise-level", "Amount of noise to be removed", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, int.MaxValue),
+			new OptionDefInt("denoise-block-size", "Denoise block size", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, int.MaxValue),
+			new OptionDefInt("undershoot-pct", "Datarate undershoot (min) target (%)", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 100),
+			new OptionDefInt("overshoot-pct", "Datarate overshoot (max) target (%)", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 1000),
+			new OptionDefInt("minsection-pct", "GOP min bitrate (% of target)", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 100),
+			new OptionDefInt("maxsection-pct", "GOP max bitrate (% of target)", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 5000),
+			new OptionDefBool("frame-parallel", "Enable frame parallel decodability features", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefImageSize("tiles", "Tile columns x rows", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefInt("tile-columns", "Log2 of number of tile columns to use", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 6),
+			new OptionDefInt("tile-rows", "Log2 of number of tile rows to use", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 6),
+			new OptionDefBool("row-mt", "Enable row based multi-threading", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-cdef", "Enable CDEF filtering", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-global-motion", "Enable global motion", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-intrabc", "Enable intra block copy prediction mode", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-restoration", "Enable Loop Restoration filtering", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefEnum("usage", "Quality and compression efficiency vs speed trade-off", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, int.MaxValue,
 				null,
 				new EnumValueCollection
 				{
-					{ 0, "good", "Good quality", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam },
-					{ 1, "realtime", "Realtime encoding", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam },
-					{ 2, "allintra", "All Intra encoding", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam }
+					{ 0, "good", "Good quality", AvOptionFlags.Encoding | AvOptionFlags.VideoParam },
+					{ 1, "realtime", "Realtime encoding", AvOptionFlags.Encoding | AvOptionFlags.VideoParam },
+					{ 2, "allintra", "All Intra encoding", AvOptionFlags.Encoding | AvOptionFlags.VideoParam }
 				}),
-			new OptionDefEnum("tune", "The metric that the encoder tunes for. Automatically chosen by the encoder by default", -1, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam, -1, 1,
+			new OptionDefEnum("tune", "The metric that the encoder tunes for. Automatically chosen by the encoder by default", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 1,
 				null,
 				new EnumValueCollection
 				{
-					{ 0, "psnr", null, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam },
-					{ 1, "ssim", null, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam }
+					{ 0, "psnr", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam },
+					{ 1, "ssim", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam }
 				}),
-			new OptionDefBool("still-picture", "Encode in single frame mode (typically used for still AVIF images).", false, "False", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-rect-partitions", "Enable rectangular partitions", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-1to4-partitions", "Enable 1:4/4:1 partitions", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-ab-partitions", "Enable ab shape partitions", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-angle-delta", "Enable angle delta intra prediction", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-cfl-intra", "Enable chroma predicted from luma intra prediction", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-filter-intra", "Enable filter intra predictor", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-intra-edge-filter", "Enable intra edge filter", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-smooth-intra", "Enable smooth intra prediction mode", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-paeth-intra", "Enable paeth predictor in intra prediction", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-palette", "Enable palette prediction mode", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-flip-idtx", "Enable extended transform type", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-tx64", "Enable 64-pt transform", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("reduced-tx-type-set", "Use reduced set of transform types", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("use-intra-dct-only", "Use DCT only for INTRA modes", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("use-inter-dct-only", "Use DCT only for INTER modes", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("use-intra-default-tx-only", "Use default-transform only for INTRA modes", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-ref-frame-mvs", "Enable temporal mv prediction", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-reduced-reference-set", "Use reduced set of single and compound references", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-obmc", "Enable obmc", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-dual-filter", "Enable dual filter", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-diff-wtd-comp", "Enable difference-weighted compound", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-dist-wtd-comp", "Enable distance-weighted compound", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-onesided-comp", "Enable one sided compound", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-interinter-wedge", "Enable interinter wedge compound", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-interintra-wedge", "Enable interintra wedge compound", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-masked-comp", "Enable masked compound", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-interintra-comp", "Enable interintra compound", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefBool("enable-smooth-interintra", "Enable smooth interintra mode", null, "auto", AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam),
-			new OptionDefString("aom-params", "Set libaom options using a :-separated list of key=value pairs", null, AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam)
+			new OptionDefBool("still-picture", "Encode in single frame mode (typically used for still AVIF images).", false, "False", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-rect-partitions", "Enable rectangular partitions", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-1to4-partitions", "Enable 1:4/4:1 partitions", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-ab-partitions", "Enable ab shape partitions", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-angle-delta", "Enable angle delta intra prediction", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-cfl-intra", "Enable chroma predicted from luma intra prediction", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-filter-intra", "Enable filter intra predictor", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-intra-edge-filter", "Enable intra edge filter", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-smooth-intra", "Enable smooth intra prediction mode", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-paeth-intra", "Enable paeth predictor in intra prediction", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-palette", "Enable palette prediction mode", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-flip-idtx", "Enable extended transform type", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-tx64", "Enable 64-pt transform", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("reduced-tx-type-set", "Use reduced set of transform types", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("use-intra-dct-only", "Use DCT only for INTRA modes", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("use-inter-dct-only", "Use DCT only for INTER modes", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("use-intra-default-tx-only", "Use default-transform only for INTRA modes", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-ref-frame-mvs", "Enable temporal mv prediction", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-reduced-reference-set", "Use reduced set of single and compound references", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-obmc", "Enable obmc", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-dual-filter", "Enable dual filter", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-diff-wtd-comp", "Enable difference-weighted compound", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-dist-wtd-comp", "Enable distance-weighted compound", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-onesided-comp", "Enable one sided compound", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-interinter-wedge", "Enable interinter wedge compound", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-interintra-wedge", "Enable interintra wedge compound", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-masked-comp", "Enable masked compound", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-interintra-comp", "Enable interintra compound", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefBool("enable-smooth-interintra", "Enable smooth interintra mode", null, "auto", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
+			new OptionDefString("aom-params", "Set libaom options using a :-separated list of key=value pairs", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam)
 		};
 
 		/// <summary>
@@ -200,7 +200,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// instances share one definition set.
 		/// </summary>
 		public libaom_av1()
-			: base("libaom-av1", "libaom AV1", GeneralCaps.DrawHorizBand | GeneralCaps.DelayFlaggingEnabled | GeneralCaps.FrameThreads, ThreadingCaps.None, libaom_av1.ConstHwDevices, libaom_av1.ConstPixelFormats, OptionDefinitions)
+			: base("libaom-av1", "libaom AV1", GeneralCaps.DrawHorizBand | GeneralCaps.Delay | GeneralCaps.FrameThreads, ThreadingCaps.None, libaom_av1.ConstHwDevices, libaom_av1.ConstPixelFormats, OptionDefinitions)
 		{
 		}
 

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// <summary>
 		/// DelayAutoDetect is the only general capability, and threading is None.
 		/// </summary>
-		private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayAutoDetect;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay;
 		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
 		private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[]
@@ -32,9 +32,9 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// </summary>
 		private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
 		{
-			new PixelFormat(ColorFormats.Yuv420P, Endian.None),
-			new PixelFormat(ColorFormats.Yuv422P, Endian.None),
-			new PixelFormat(ColorFormats.Yuv444P, Endian.None),
+			new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
+			new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified),
+			new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified),
 		};
 
 		/// <summary>The option definitions.</summary>

@@ -29,7 +29,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private const AvOptionFlags ConstFlags1 = (
             AvOptionFlags.Encoding |
-            AvOptionFlags.Video);
+            AvOptionFlags.VideoParam);
 
         /// <summary>
         /// This is passed to the base as the encoder key and matches the class name.
@@ -40,7 +40,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Both capability sets go to the base unchanged. ThreadingCaps.None declares no threading
         /// capability.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.SlowFrames | GeneralCaps.DeLay;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None | GeneralCaps.Delay;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
@@ -53,8 +53,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         [
-            new PixelFormat(ColorFormats.YUV420P, Endian.Normal),
-            new PixelFormat(ColorFormats.YUVA420P, Endian.Normal),
+            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuva420p, Endian.Unspecified),
         ];
 
         #endregion

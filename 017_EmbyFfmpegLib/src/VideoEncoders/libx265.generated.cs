@@ -22,10 +22,10 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Every option below shares these flags, marking it as both an encoding and a video
         /// parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "libx265";
         private const string ConstDescription = "libx265 H.265 / HEVC";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.CapDelay | GeneralCaps.CapDR1 | GeneralCaps.CapHybridConfig;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.DR1 | GeneralCaps.Hybrid;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// An empty array declares no hardware devices.
@@ -35,7 +35,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// There are 18 formats: 8-bit YUV and full-range YUVJ at 4:2:0, 4:2:2 and 4:4:4, planar
         /// GBR, and 10- and 12-bit little-endian YUV, GBR and gray variants.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { PixelFormat.YUV420P, PixelFormat.YUVJ420P, PixelFormat.YUV422P, PixelFormat.YUVJ422P, PixelFormat.YUV444P, PixelFormat.YUVJ444P, PixelFormat.GBRP, PixelFormat.YUV420P10LE, PixelFormat.YUV422P10LE, PixelFormat.YUV444P10LE, PixelFormat.GBRP10LE, PixelFormat.YUV420P12LE, PixelFormat.YUV422P12LE, PixelFormat.YUV444P12LE, PixelFormat.GBRP12LE, PixelFormat.GRAY8, PixelFormat.GRAY10LE, PixelFormat.GRAY12LE };
+        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified), new PixelFormat(ColorFormats.yuvj420p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified), new PixelFormat(ColorFormats.yuvj422p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified), new PixelFormat(ColorFormats.yuvj444p, Endian.Unspecified), new PixelFormat(ColorFormats.gbrp, Endian.Unspecified), new PixelFormat(ColorFormats.yuv420p10, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv422p10, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv444p10, Endian.LittleEndian), new PixelFormat(ColorFormats.gbrp10, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv420p12, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv422p12, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv444p12, Endian.LittleEndian), new PixelFormat(ColorFormats.gbrp12, Endian.LittleEndian), new PixelFormat(ColorFormats.gray, Endian.Unspecified), new PixelFormat(ColorFormats.gray10, Endian.LittleEndian), new PixelFormat(ColorFormats.gray12, Endian.LittleEndian) };
 
         /// <summary>
         /// The static OptionDefinitions is initialized before any instance exists, so the base

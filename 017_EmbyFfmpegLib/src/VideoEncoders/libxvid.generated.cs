@@ -18,13 +18,13 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     public sealed class libxvid : VideoEncoderBase
     {
         #region constants
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "libxvid";
         private const string ConstDescription = "libxvidcore MPEG-4 part 2";
         private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };
-        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { PixelFormat.YUV420P };
+        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified) };
 
         public libxvid()
             : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions)
@@ -54,7 +54,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
             new OptionDefEnum(
                 key: "ssim",
                 description: "Show SSIM information to stdout",
-                enumValues: new EnumValueCollection {
+                values: new EnumValueCollection {
                     { 0, "off", null, ConstFlags1 },
                     { 1, "avg", null, ConstFlags1 },
                     { 2, "frame", null, ConstFlags1 },

@@ -18,13 +18,13 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     public sealed class ljpeg : VideoEncoderBase
     {
         #region constants
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "ljpeg";
         private const string ConstDescription = "Lossless JPEG";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.CapDelay;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { };
-        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { PixelFormat.BGR24, PixelFormat.BGRA, PixelFormat.BGR0, PixelFormat.YUVJ420P, PixelFormat.YUVJ444P, PixelFormat.YUVJ422P, PixelFormat.YUV420P, PixelFormat.YUV444P, PixelFormat.YUV422P };
+        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(ColorFormats.bgr24, Endian.Unspecified), new PixelFormat(ColorFormats.bgra, Endian.Unspecified), new PixelFormat(ColorFormats.bgr0, Endian.Unspecified), new PixelFormat(ColorFormats.yuvj420p, Endian.Unspecified), new PixelFormat(ColorFormats.yuvj444p, Endian.Unspecified), new PixelFormat(ColorFormats.yuvj422p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified) };
 
         public ljpeg()
             : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions)
@@ -39,7 +39,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
             new OptionDefEnum(
                 key: "pred",
                 description: "Prediction method",
-                enumValues: new EnumValueCollection {
+                values: new EnumValueCollection {
                     { 1, "left", null, ConstFlags1 },
                     { 2, "plane", null, ConstFlags1 },
                     { 3, "median", null, ConstFlags1 },

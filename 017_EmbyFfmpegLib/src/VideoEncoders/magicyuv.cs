@@ -20,7 +20,7 @@ using System.ComponentModel;
 public sealed class magicyuv : VideoEncoderBase
 {
     // Flags
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.EncodingParam;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
 
     // Given
     private const string ConstKey = "magicyuv";
@@ -36,13 +36,13 @@ public sealed class magicyuv : VideoEncoderBase
     /// summary, so change both together.
     /// </summary>
     private static readonly PixelFormat[] ConstPixelFormats = [
-        PixelFormat.gbrp,
-        PixelFormat.gbrap,
-        PixelFormat.yuv422p,
-        PixelFormat.yuv420p,
-        PixelFormat.yuv444p,
-        PixelFormat.yuva444p,
-        PixelFormat.gray
+        new PixelFormat(ColorFormats.gbrp, Endian.Unspecified),
+        new PixelFormat(ColorFormats.gbrap, Endian.Unspecified),
+        new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified),
+        new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
+        new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified),
+        new PixelFormat(ColorFormats.yuva444p, Endian.Unspecified),
+        new PixelFormat(ColorFormats.gray, Endian.Unspecified)
         ];
 
     /// <summary>
@@ -55,7 +55,7 @@ public sealed class magicyuv : VideoEncoderBase
             threadingCaps: ConstThreadingCaps,
             hwDevices: ConstHwDevices,
             pixelFormats: ConstPixelFormats,
-            options: OptionDefinitions)
+            optionDefinitions: OptionDefinitions)
     { }
 
     /// <summary>

@@ -1,11 +1,9 @@
 using System;
 using System.ComponentModel;
-using Emby.Ffmpeg.Lib.Internals.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Options;
 using Emby.Ffmpeg.Model.Options.Collections;
-using Emby.Media.Model.Extensions;
 using Emby.Media.Model.Types;
 // ReSharper disable UseObjectOrCollectionInitializer
 // ReSharper disable CommentTypo
@@ -15,13 +13,13 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [Serializable]
     public sealed class mjpeg_qsv : VideoEncoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         /// <summary>
         /// This key is FFmpeg's own name for this encoder.
         /// </summary>
         private const string ConstKey = "mjpeg_qsv";
         private const string ConstDescription = "MJPEG (Intel Quick Sync Video acceleration)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.HardwareAccelerated;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Hardware;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Only Quick Sync hardware is listed, matching the HardwareAccelerated capability.
@@ -31,10 +29,10 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         };
 
         private static readonly PixelFormat[] ConstPixelFormats = {
-            PixelFormat.Nv12,
-            PixelFormat.Qsv,
-            PixelFormat.P010Le,
-            PixelFormat.Vuyx
+            new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
+            new PixelFormat(ColorFormats.qsv, Endian.Unspecified),
+            new PixelFormat(ColorFormats.p010, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.vuyx, Endian.Unspecified)
         };
 
         public mjpeg_qsv() : base(

@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "mpeg1video";
         private const string ConstDescription = "MPEG-1 video";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.HardwareAcceleratedVariableResolution;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.VariableFrameSize;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice;
         /// <summary>
         /// No hardware device type is listed; the array is empty rather than null.
@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Only planar YUV 4:2:0 input is declared.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(Media.Model.Enums.ColorFormats.YUV420P) };
+        private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(Media.Model.Enums.ColorFormats.yuv420p, Endian.Unspecified) };
 
         /// <summary>
         /// Everything passed to the base comes from static members, so the parameterless

@@ -10,7 +10,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [Serializable]
     public sealed class mpeg2_qsv : VideoEncoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.EncodingParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
         private const string ConstKey = "mpeg2_qsv";
         private const string ConstDescription = "MPEG-2 video (Intel Quick Sync Video acceleration)";
         private const GeneralCaps ConstGeneralCaps = (GeneralCaps)0x8008;

@@ -56,10 +56,10 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// The hardware flag is added alongside threads and encode_init.
         /// </summary>
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.threads | GeneralCaps.encode_init | GeneralCaps.hardware;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.OtherThreads | GeneralCaps.None | GeneralCaps.Hardware;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[] { HardwareDevice.Vaapi };
-        static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(ColorFormats.VAAPI_VLD) };
+        static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] { new PixelFormat(ColorFormats.vaapi_vld, Endian.Unspecified) };
         /// <summary>
         /// The profile and level enum tables list only the named values, while their integer ranges
         /// (-99 to 7 and 0 to 15) are wider, so the options store can hold numbers with no name.

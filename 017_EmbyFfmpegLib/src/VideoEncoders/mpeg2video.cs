@@ -26,11 +26,11 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private const string ConstKey = "mpeg2video";
         private const string ConstDescription = "MPEG-2 video";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.DelayFlag;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.Delay;
         /// <summary>
         /// Slice threading is the only threading capability declared.
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.SliceThreads;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice;
 
         /// <summary>
         /// The list is empty, so this entry declares no hardware device support.
@@ -43,8 +43,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            PixelFormats.Yuv420p,
-            PixelFormats.Yuv422p
+            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified)
         };
 
         /// <summary>

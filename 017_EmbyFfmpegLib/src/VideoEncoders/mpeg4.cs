@@ -31,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 			ConstHwDevices = new HardwareDevice[0];
 
 			// The YUV420P pixel format is supported.
-			ConstPixelFormats = new[] { new PixelFormat(ColorFormats.YUV420P, Endian.Native) };
+			ConstPixelFormats = new[] { new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified) };
 
 			// ================================================================
 			// Options
@@ -139,7 +139,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		private const string ConstDescription = "MPEG-4 part 2";
 
 		private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.Delay;
-		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.FrameThreads;
+		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
 
 		/// <summary>
 		/// Assigned in the static constructor rather than inline, so they are filled in the same

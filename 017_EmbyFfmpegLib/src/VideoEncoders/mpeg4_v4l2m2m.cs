@@ -32,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 
         const string ConstKey = @"mpeg4_v4l2m2m";
         const string ConstDescription = @"V4L2 mem2mem MPEG4 encoder wrapper";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.encode_init | GeneralCaps.hardware;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.None | GeneralCaps.Hardware;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// This encoder declares no hardware device and no pixel format. Both arrays are empty

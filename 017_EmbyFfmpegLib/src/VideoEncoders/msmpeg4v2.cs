@@ -23,8 +23,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Every option and flag value below carries this one flag set, which marks it as a video
         /// encoding option.
         /// </summary>
-        private const Model.Enums.AvOptionFlags ConstFlags1 = Model.Enums.AvOptionFlags.Video |
-                                                                      Model.Enums.AvOptionFlags.Encode;
+        private const Model.Enums.AvOptionFlags ConstFlags1 = Model.Enums.AvOptionFlags.VideoParam |
+                                                                      Model.Enums.AvOptionFlags.Encoding;
         private const string ConstKey = "msmpeg4v2";
         private const string ConstDescription = "MPEG-4 part 2 Microsoft variant version 2";
         /// <summary>
@@ -40,7 +40,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// This is the only pixel format the encoder declares: YUV 4:2:0, little endian.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] {
-            new PixelFormat(Media.Model.Enums.ColorFormats.Yuv420, Media.Model.Enums.Endian.Little),
+            new PixelFormat(Media.Model.Enums.ColorFormats.yuv420p, Media.Model.Enums.Endian.LittleEndian),
         };
 
         #endregion

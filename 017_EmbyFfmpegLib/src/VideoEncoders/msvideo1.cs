@@ -27,12 +27,12 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders {
     private static readonly HardwareDevice[] ConstHwDevices = {};
 
     /// <summary>Defines the <see cref="ConstPixelFormats" /></summary>
-    private static readonly PixelFormat[] ConstPixelFormats = {new PixelFormat(ColorFormats.Bgr8, Endian.Little)};
+    private static readonly PixelFormat[] ConstPixelFormats = {new PixelFormat(ColorFormats.bgr8, Endian.LittleEndian)};
 
     /// <summary>Initializes a new instance of the <see cref="msvideo1" /> class.</summary>
     public msvideo1() : base(key: ConstKey, description: ConstDescription,
                              generalCaps: ConstGeneralCaps, threadingCaps: ConstThreadingCaps, hwDevices: ConstHwDevices,
-                             pixelFormats: ConstPixelFormats, optionDefs: OptionDefinitions) {
+                             pixelFormats: ConstPixelFormats, optionDefinitions: OptionDefinitions) {
     }
 
     /// <summary>Gets the OptionDefinitions</summary>

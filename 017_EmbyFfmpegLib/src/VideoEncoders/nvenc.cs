@@ -278,7 +278,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders {
     }
 
     /// <summary>Defines the FLAGS1</summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Encoding;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
 
     /// <summary>Defines the ConstKey</summary>
     private const string ConstKey = "nvenc";
@@ -287,8 +287,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders {
     private const string ConstDescription = "NVIDIA NVENC H.264 encoder";
 
     /// <summary>Defines the <see cref="ConstGeneralCaps" /></summary>
-    private const GeneralCaps ConstGeneralCaps = GeneralCaps.BaselineSlices | GeneralCaps.Delay |
-                                                 GeneralCaps.HardwareAcceleratedCapable;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.SliceThreads | GeneralCaps.Delay |
+                                                 GeneralCaps.Hardware;
 
     /// <summary>Defines the <see cref="ConstThreadingCaps" /></summary>
     private const ThreadingCaps ConstThreadingCaps = 0;
@@ -297,12 +297,12 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders {
     private static readonly HardwareDevice[] ConstHwDevices = {};
 
     /// <summary>Defines the <see cref="ConstPixelFormats" /></summary>
-    private static readonly PixelFormat[] ConstPixelFormats = {new PixelFormat(ColorFormats.Yuv420, Endian.Little)};
+    private static readonly PixelFormat[] ConstPixelFormats = {new PixelFormat(ColorFormats.yuv420p, Endian.LittleEndian)};
 
     /// <summary>Initializes a new instance of the <see cref="nvenc" /> class.</summary>
     public nvenc() : base(key: ConstKey, description: ConstDescription,
                           generalCaps: ConstGeneralCaps, threadingCaps: ConstThreadingCaps, hwDevices: ConstHwDevices,
-                          pixelFormats: ConstPixelFormats, optionDefs: OptionDefinitions) {
+                          pixelFormats: ConstPixelFormats, optionDefinitions: OptionDefinitions) {
     }
 
     /// <summary>Gets the OptionDefinitions</summary>

@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [System.Serializable]
     public sealed class nvenc_hevc : VideoEncoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "nvenc_hevc";
         private const string ConstDescription = "NVIDIA NVENC hevc encoder";
         /// <summary>

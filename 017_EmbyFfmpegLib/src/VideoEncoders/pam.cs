@@ -29,15 +29,15 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// </summary>
 		private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
 		{
-			new PixelFormat(ColorFormats.AV_PIX_FMT_RGB24, Endian.Native),
-			new PixelFormat(ColorFormats.AV_PIX_FMT_RGBA, Endian.Native),
-			new PixelFormat(ColorFormats.AV_PIX_FMT_RGB48BE, Endian.Big),
-			new PixelFormat(ColorFormats.AV_PIX_FMT_RGBA64BE, Endian.Big),
-			new PixelFormat(ColorFormats.AV_PIX_FMT_GRAY8, Endian.Native),
-			new PixelFormat(ColorFormats.AV_PIX_FMT_YA8, Endian.Native),
-			new PixelFormat(ColorFormats.AV_PIX_FMT_GRAY16BE, Endian.Big),
-			new PixelFormat(ColorFormats.AV_PIX_FMT_YA16BE, Endian.Big),
-			new PixelFormat(ColorFormats.AV_PIX_FMT_MONOBLACK, Endian.Native),
+			new PixelFormat(ColorFormats.rgb24, Endian.Unspecified),
+			new PixelFormat(ColorFormats.rgba, Endian.Unspecified),
+			new PixelFormat(ColorFormats.rgb48, Endian.BigEndian),
+			new PixelFormat(ColorFormats.rgba64, Endian.BigEndian),
+			new PixelFormat(ColorFormats.gray, Endian.Unspecified),
+			new PixelFormat(ColorFormats.ya8, Endian.Unspecified),
+			new PixelFormat(ColorFormats.gray16, Endian.BigEndian),
+			new PixelFormat(ColorFormats.ya16, Endian.BigEndian),
+			new PixelFormat(ColorFormats.monob, Endian.Unspecified),
 		};
 
 		/// <summary>

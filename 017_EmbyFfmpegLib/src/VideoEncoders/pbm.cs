@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// </summary>
 		private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
 		{
-			new PixelFormat(ColorFormats.AV_PIX_FMT_MONOWHITE, Endian.Native),
+			new PixelFormat(ColorFormats.monow, Endian.Unspecified),
 		};
 
 		/// <summary>

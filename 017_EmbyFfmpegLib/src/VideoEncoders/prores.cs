@@ -67,16 +67,16 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         private static readonly PixelFormat[] ConstPixelFormats =
         {
             new(
-                ColorFormats.Yuv422p10,
-                Endian.Le
+                ColorFormats.yuv422p10,
+                Endian.LittleEndian
             ),
             new(
-                ColorFormats.Yuv444p10,
-                Endian.Le
+                ColorFormats.yuv444p10,
+                Endian.LittleEndian
             ),
             new(
-                ColorFormats.Yuva444p10,
-                Endian.Le
+                ColorFormats.yuva444p10,
+                Endian.LittleEndian
             )
         };
 

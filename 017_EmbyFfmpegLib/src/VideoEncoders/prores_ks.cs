@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Os the m_ constFlags1
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam |
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding |
                                                   AvOptionFlags.VideoParam;
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Os the m_ const general caps
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrParams;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
         /// <summary>
         /// Os the m_ const threading caps
@@ -55,9 +55,9 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-        new PixelFormat(ColorFormats.AV_PIX_FMT_YUV422P10LE, Endian.Little),
-        new PixelFormat(ColorFormats.AV_PIX_FMT_YUV444P10LE, Endian.Little),
-        new PixelFormat(ColorFormats.AV_PIX_FMT_YUVA444P10LE, Endian.Little)            };
+        new PixelFormat(ColorFormats.yuv422p10, Endian.LittleEndian),
+        new PixelFormat(ColorFormats.yuv444p10, Endian.LittleEndian),
+        new PixelFormat(ColorFormats.yuva444p10, Endian.LittleEndian)            };
 
         /// <summary>
         /// Gets the option definitions.
@@ -78,7 +78,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                     ConstFlags1,
                     min: -1, 
                     max: 5, 
-                    choices: new EnumValueCollection
+                    values: new EnumValueCollection
                     {
                         { -1, "auto", null, ConstFlags1 },
                         { 0, "proxy", null, ConstFlags1 },
@@ -104,7 +104,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                     ConstFlags1,
                     min: -1, 
                     max: 6, 
-                    choices: new EnumValueCollection
+                    values: new EnumValueCollection
                     {
                         { -1, "auto", null, ConstFlags1 },
                         { 0, "proxy", null, ConstFlags1 },

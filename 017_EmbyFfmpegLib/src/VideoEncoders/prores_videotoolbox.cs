@@ -3,10 +3,8 @@ using System.ComponentModel;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Indexers;
-using Emby.Ffmpeg.Model.Options.Values;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 
@@ -20,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     public sealed class prores_videotoolbox : VideoEncoderBase
     {
         #region AVOptionFlags constants
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         #endregion
 
         private const string ConstKey = "prores_videotoolbox";
@@ -32,15 +30,15 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = 
         {
-            new PixelFormat(ColorFormats.AV_PIX_FMT_VIDEOTOOLBOX, Endian.None),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P, Endian.None),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_NV12, Endian.None),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_AYUV64, Endian.LE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_UYVY422, Endian.None),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_P010, Endian.LE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_NV16, Endian.None),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_NV24, Endian.None),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_BGRA, Endian.None)
+            new PixelFormat(ColorFormats.videotoolbox_vld, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
+            new PixelFormat(ColorFormats.ayuv64, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.uyvy422, Endian.Unspecified),
+            new PixelFormat(ColorFormats.p010, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.nv16, Endian.Unspecified),
+            new PixelFormat(ColorFormats.nv24, Endian.Unspecified),
+            new PixelFormat(ColorFormats.bgra, Endian.Unspecified)
         };
 
         private const string ConstDescription = "VideoToolbox ProRes Encoder";
@@ -48,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// AV_CODEC_CAP_DELAY means output can lag behind input, so the encoder must be flushed at
         /// end of stream. No threading capability is advertised.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1 | GeneralCaps.AV_CODEC_CAP_DELAY | GeneralCaps.AV_CODEC_CAP_HARDWARE;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.Hardware;
         private const ThreadingCaps ConstThreadingCaps = 0;
 
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection

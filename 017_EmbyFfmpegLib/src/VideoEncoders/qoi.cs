@@ -26,7 +26,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Os the m_ const general caps
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrParams;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
         /// <summary>
         /// Os the m_ const threading caps
@@ -44,8 +44,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-        new PixelFormat(ColorFormats.AV_PIX_FMT_BGRA, Endian.None),
-        new PixelFormat(ColorFormats.AV_PIX_FMT_RGBA, Endian.None)            };
+        new PixelFormat(ColorFormats.bgra, Endian.Unspecified),
+        new PixelFormat(ColorFormats.rgba, Endian.Unspecified)            };
 
         /// <summary>
         /// Gets the option definitions.

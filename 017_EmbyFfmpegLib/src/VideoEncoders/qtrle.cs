@@ -44,10 +44,10 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-        new PixelFormat(ColorFormats.AV_PIX_FMT_RGBA, Endian.None),
-        new PixelFormat(ColorFormats.AV_PIX_FMT_RGB555BE, Endian.Big),
-        new PixelFormat(ColorFormats.AV_PIX_FMT_RGB24, Endian.None),
-        new PixelFormat(ColorFormats.AV_PIX_FMT_ARGB, Endian.None)
+        new PixelFormat(ColorFormats.rgba, Endian.Unspecified),
+        new PixelFormat(ColorFormats.rgb555, Endian.BigEndian),
+        new PixelFormat(ColorFormats.rgb24, Endian.Unspecified),
+        new PixelFormat(ColorFormats.argb, Endian.Unspecified)
         };
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Os the m_ const general caps
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.ExperimentalSupport;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Experimental;
 
         /// <summary>
         /// Os the m_ const threading caps
@@ -44,7 +44,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-        new PixelFormat(ColorFormats.AV_PIX_FMT_GBRP10LE, Endian.Little)            };
+        new PixelFormat(ColorFormats.gbrp10, Endian.LittleEndian)            };
 
         /// <summary>
         /// Gets the option definitions.

@@ -28,8 +28,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Os the m_ const general caps
         /// </summary>
         private const GeneralCaps ConstGeneralCaps =
-            GeneralCaps.DrParams
-            | GeneralCaps.ExperimentalSupport
+            GeneralCaps.DR1
+            | GeneralCaps.Experimental
             ;
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Os the m_ constFlags1
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam |
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding |
                                                   AvOptionFlags.VideoParam;
         /// <summary>
         /// Os the m_ const key
@@ -51,7 +51,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-        new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P, Endian.None)            };
+        new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified)            };
 
         /// <summary>
         /// Gets the option definitions.

@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [Serializable]
     public sealed class rpza : VideoEncoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "rpza";
         private const string ConstDescription = "QuickTime video (RPZA)";
         private const GeneralCaps ConstGeneralCaps = 0;
@@ -73,7 +73,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
             // RGB555 is the only accepted pixel format, in either byte order.
             ConstPixelFormats = new PixelFormat[]
             {
-                new PixelFormat(ColorFormats.rgb555, Endian.Both),
+                new PixelFormat(ColorFormats.rgb555, Endian.Unspecified),
             };
             var optionDefinitions = new OptionDefCollection();
             // Defaults here (1, 1, 0, 1) must stay equal to the DefaultValue attributes on the

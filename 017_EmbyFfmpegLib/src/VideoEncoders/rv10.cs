@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// video option.
         /// </summary>
         private const AvOptionFlags ConstFlags1 =
-                    AvOptionFlags.Encoding | AvOptionFlags.Video;
+                    AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 
         /// <summary>
         /// This key is the name the encoder is registered under, and it is passed to the base
@@ -46,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// YUV420P in little-endian order is the only pixel format this encoder lists.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[] {
-                        new PixelFormat(ColorFormats.YUV420P, Endian.Little) };
+                        new PixelFormat(ColorFormats.yuv420p, Endian.LittleEndian) };
 
         /// <summary>
         /// The key, description, capabilities, devices, pixel formats and option definitions are

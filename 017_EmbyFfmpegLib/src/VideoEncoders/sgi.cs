@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [Serializable]
     public sealed class sgi : VideoEncoderBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Video;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         const String ConstKey = "sgi";
         const String ConstDescription = "SGI image";
         const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
@@ -25,15 +25,15 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb24, Endian.None),
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgba, Endian.None),
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb48, Endian.Little),
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb48, Endian.Big),
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgba64, Endian.Little),
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgba64, Endian.Big),
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Gray16, Endian.Little),
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Gray16, Endian.Big),
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Gray, Endian.None),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb24, Endian.Unspecified),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgba, Endian.Unspecified),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb48, Endian.LittleEndian),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb48, Endian.BigEndian),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgba64, Endian.LittleEndian),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgba64, Endian.BigEndian),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.gray16, Endian.LittleEndian),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.gray16, Endian.BigEndian),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.gray, Endian.Unspecified),
         };
         
         public sgi() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions) { }

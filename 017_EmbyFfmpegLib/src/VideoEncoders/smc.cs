@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Pal8, Endian.None),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.pal8, Endian.Unspecified),
         };
         
         public smc() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions) { }

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Every option and every enum value carries these flags, which mark them as video encoding
         /// options.
         /// </summary>
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Video;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         const String ConstKey = "snow";
         const String ConstDescription = "Snow";
         const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
@@ -28,10 +28,10 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Yuv420P, Endian.None),
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Yuv410P, Endian.None),
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Yuv444P, Endian.None),
-            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.Gray, Endian.None),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.yuv420p, Endian.Unspecified),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.yuv410p, Endian.Unspecified),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.yuv444p, Endian.Unspecified),
+            new PixelFormat(Emby.Media.Model.Enums.ColorFormats.gray, Endian.Unspecified),
         };
         
         public snow() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions) { }

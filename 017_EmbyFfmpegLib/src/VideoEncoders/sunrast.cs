@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 	public sealed class sunrast
 		: VideoEncoderBase
 	{
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.FFERDtvEsncX;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 		private const string ConstKey = "sunrast";
 		private const string ConstDescription = "Sun Rasterfile image";
 		private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		new HardwareDevice[]{};
 		
 		private static readonly PixelFormat[] ConstPixelFormats = 
-		new PixelFormat[]{new PixelFormat(ColorFormats.BGR24, Endian.Native), new PixelFormat(ColorFormats.PAL8, Endian.Native), new PixelFormat(ColorFormats.GRAY8, Endian.Native), new PixelFormat(ColorFormats.MONOWHITE, Endian.Native)};
+		new PixelFormat[]{new PixelFormat(ColorFormats.bgr24, Endian.Unspecified), new PixelFormat(ColorFormats.pal8, Endian.Unspecified), new PixelFormat(ColorFormats.gray, Endian.Unspecified), new PixelFormat(ColorFormats.monow, Endian.Unspecified)};
 		
 
 		public sunrast() : 

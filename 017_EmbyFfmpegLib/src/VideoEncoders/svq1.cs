@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 	public sealed class svq1
 		: VideoEncoderBase
 	{
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.FFERDtvEsncX;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 		private const string ConstKey = "svq1";
 		private const string ConstDescription = "Sorenson Vector Quantizer 1 / Sorenson Video 1 / SVQ1";
 		private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		new HardwareDevice[]{};
 		
 		private static readonly PixelFormat[] ConstPixelFormats = 
-		new PixelFormat[]{new PixelFormat(ColorFormats.YUV410P, Endian.Native)};
+		new PixelFormat[]{new PixelFormat(ColorFormats.yuv410p, Endian.Unspecified)};
 		
 
 		public svq1() : 

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 	public sealed class targa
 		: VideoEncoderBase
 	{
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.FFERDtvEsncX;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 		private const string ConstKey = "targa";
 		private const string ConstDescription = "Truevision Targa image";
 		private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		new HardwareDevice[]{};
 		
 		private static readonly PixelFormat[] ConstPixelFormats = 
-		new PixelFormat[]{new PixelFormat(ColorFormats.BGR24, Endian.Native), new PixelFormat(ColorFormats.BGRA, Endian.Native), new PixelFormat(ColorFormats.RGB555LE, Endian.Little), new PixelFormat(ColorFormats.GRAY8, Endian.Native), new PixelFormat(ColorFormats.PAL8, Endian.Native)};
+		new PixelFormat[]{new PixelFormat(ColorFormats.bgr24, Endian.Unspecified), new PixelFormat(ColorFormats.bgra, Endian.Unspecified), new PixelFormat(ColorFormats.rgb555, Endian.LittleEndian), new PixelFormat(ColorFormats.gray, Endian.Unspecified), new PixelFormat(ColorFormats.pal8, Endian.Unspecified)};
 		
 
 		public targa() : 

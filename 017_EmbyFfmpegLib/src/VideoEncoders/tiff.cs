@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 	public sealed class tiff
 		: VideoEncoderBase
 	{
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.FFERDtvEsncX;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 		private const string ConstKey = "tiff";
 		private const string ConstDescription = "TIFF image";
 		private const GeneralCaps ConstGeneralCaps = GeneralCaps.FrameThreads;
@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		new HardwareDevice[]{};
 		
 		private static readonly PixelFormat[] ConstPixelFormats = 
-		new PixelFormat[]{new PixelFormat(ColorFormats.RGB24, Endian.Native), new PixelFormat(ColorFormats.RGB48LE, Endian.Little), new PixelFormat(ColorFormats.PAL8, Endian.Native), new PixelFormat(ColorFormats.RGBA, Endian.Native), new PixelFormat(ColorFormats.RGBA64LE, Endian.Little), new PixelFormat(ColorFormats.GRAY8, Endian.Native), new PixelFormat(ColorFormats.YA8, Endian.Native), new PixelFormat(ColorFormats.GRAY16LE, Endian.Little), new PixelFormat(ColorFormats.YA16LE, Endian.Little), new PixelFormat(ColorFormats.MONOBLACK, Endian.Native), new PixelFormat(ColorFormats.MONOWHITE, Endian.Native), new PixelFormat(ColorFormats.YUV420P, Endian.Native), new PixelFormat(ColorFormats.YUV422P, Endian.Native), new PixelFormat(ColorFormats.YUV440P, Endian.Native), new PixelFormat(ColorFormats.YUV444P, Endian.Native), new PixelFormat(ColorFormats.YUV410P, Endian.Native), new PixelFormat(ColorFormats.YUV411P, Endian.Native)};
+		new PixelFormat[]{new PixelFormat(ColorFormats.rgb24, Endian.Unspecified), new PixelFormat(ColorFormats.rgb48, Endian.LittleEndian), new PixelFormat(ColorFormats.pal8, Endian.Unspecified), new PixelFormat(ColorFormats.rgba, Endian.Unspecified), new PixelFormat(ColorFormats.rgba64, Endian.LittleEndian), new PixelFormat(ColorFormats.gray, Endian.Unspecified), new PixelFormat(ColorFormats.ya8, Endian.Unspecified), new PixelFormat(ColorFormats.gray16, Endian.LittleEndian), new PixelFormat(ColorFormats.ya16, Endian.LittleEndian), new PixelFormat(ColorFormats.monob, Endian.Unspecified), new PixelFormat(ColorFormats.monow, Endian.Unspecified), new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv440p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv410p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv411p, Endian.Unspecified)};
 		
 
 		public tiff() : 

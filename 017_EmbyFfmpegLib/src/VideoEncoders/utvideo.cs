@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 	public sealed class utvideo
 		: VideoEncoderBase
 	{
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.FFERDtvEsncX;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 		private const string ConstKey = "utvideo";
 		private const string ConstDescription = "Ut Video";
 		private const GeneralCaps ConstGeneralCaps = GeneralCaps.FrameThreads;
@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		new HardwareDevice[]{};
 		
 		private static readonly PixelFormat[] ConstPixelFormats = 
-		new PixelFormat[]{new PixelFormat(ColorFormats.GBRP, Endian.Native), new PixelFormat(ColorFormats.GBRAP, Endian.Native), new PixelFormat(ColorFormats.YUV422P, Endian.Native), new PixelFormat(ColorFormats.YUV420P, Endian.Native), new PixelFormat(ColorFormats.YUV444P, Endian.Native)};
+		new PixelFormat[]{new PixelFormat(ColorFormats.gbrp, Endian.Unspecified), new PixelFormat(ColorFormats.gbrap, Endian.Unspecified), new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified), new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified)};
 		
 
 		public utvideo() : 

@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 			new HardwareDevice[]{};
 		
 		private static readonly PixelFormat[] ConstPixelFormats = 
-			new PixelFormat[]{new PixelFormat(ColorFormats.YUV422P10LE, Endian.Little), new PixelFormat(ColorFormats.YUV422P, Endian.Native)};
+			new PixelFormat[]{new PixelFormat(ColorFormats.yuv422p10, Endian.LittleEndian), new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified)};
 
 		public v210() : 
 			base(ConstKey, 

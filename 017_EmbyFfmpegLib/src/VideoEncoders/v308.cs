@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         const string ConstKey = "v308";
         const string ConstDescription = "Uncompressed packed 4:4:4";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV444P, Endian.AV_PIX_FMT_ENDIAN_NONE),
+            new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified),
         };
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
         const string ConstKey = "v408";
         const string ConstDescription = "Uncompressed packed QT 4:4:4:4";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUVA444P, Endian.AV_PIX_FMT_ENDIAN_NONE),
+            new PixelFormat(ColorFormats.yuva444p, Endian.Unspecified),
         };
 
         /// <summary>

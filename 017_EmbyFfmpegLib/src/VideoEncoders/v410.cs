@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
         const string ConstKey = "v410";
         const string ConstDescription = "Uncompressed 4:4:4 10-bit";
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV444P10LE, Endian.AV_PIX_FMT_ENDIAN_LITTLE_ENDIAN),
+            new PixelFormat(ColorFormats.yuv444p10, Endian.LittleEndian),
         };
 
         /// <summary>

@@ -15,15 +15,15 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [Serializable]
     public sealed class vbn : VideoEncoderBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM |
-                         AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding |
+                         AvOptionFlags.VideoParam;
         const string ConstKey = "vbn";
         const string ConstDescription = "Vizrt Binary Image";
         /// <summary>
         /// Slice threading here pairs with ThreadingCaps.Slice below; change both together.
         /// </summary>
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1 |
-                         GeneralCaps.AV_CODEC_CAP_SLICE_THREADS;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 |
+                         GeneralCaps.SliceThreads;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice;
 
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[]
@@ -33,8 +33,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.AV_PIX_FMT_RGBA, Endian.AV_PIX_FMT_ENDIAN_NONE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_RGB24, Endian.AV_PIX_FMT_ENDIAN_NONE),
+            new PixelFormat(ColorFormats.rgba, Endian.Unspecified),
+            new PixelFormat(ColorFormats.rgb24, Endian.Unspecified),
         };
 
         ///<summary>

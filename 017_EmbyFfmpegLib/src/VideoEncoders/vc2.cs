@@ -19,15 +19,15 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Every option below carries these flags, which mark it as a video encoding parameter.
         /// </summary>
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM |
-                         AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding |
+                         AvOptionFlags.VideoParam;
         const string ConstKey = "vc2";
         const string ConstDescription = "SMPTE VC-2";
         /// <summary>
         /// Slice threading here pairs with ThreadingCaps.Slice below; change both together.
         /// </summary>
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.AV_CODEC_CAP_DR1 |
-                         GeneralCaps.AV_CODEC_CAP_SLICE_THREADS;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 |
+                         GeneralCaps.SliceThreads;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice;
 
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[]
@@ -41,15 +41,15 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P, Endian.AV_PIX_FMT_ENDIAN_NONE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV422P, Endian.AV_PIX_FMT_ENDIAN_NONE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV444P, Endian.AV_PIX_FMT_ENDIAN_NONE),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P10LE, Endian.AV_PIX_FMT_ENDIAN_LITTLE_ENDIAN),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV422P10LE, Endian.AV_PIX_FMT_ENDIAN_LITTLE_ENDIAN),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV444P10LE, Endian.AV_PIX_FMT_ENDIAN_LITTLE_ENDIAN),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV420P12LE, Endian.AV_PIX_FMT_ENDIAN_LITTLE_ENDIAN),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV422P12LE, Endian.AV_PIX_FMT_ENDIAN_LITTLE_ENDIAN),
-            new PixelFormat(ColorFormats.AV_PIX_FMT_YUV444P12LE, Endian.AV_PIX_FMT_ENDIAN_LITTLE_ENDIAN),
+            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv420p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv422p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv444p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv420p12, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv422p12, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv444p12, Endian.LittleEndian),
         };
 
         ///<summary>

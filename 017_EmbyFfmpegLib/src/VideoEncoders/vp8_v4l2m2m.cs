@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [System.Serializable]
     public sealed class vp8_v4l2m2m : VideoEncoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam|AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding|AvOptionFlags.VideoParam;
         /// <summary>
         /// The key is handed to the base constructor and names the FFmpeg encoder, so it must match
         /// that name exactly.

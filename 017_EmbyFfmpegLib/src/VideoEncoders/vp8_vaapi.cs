@@ -15,14 +15,14 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [System.Serializable]
     public sealed class vp8_vaapi : VideoEncoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam|AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding|AvOptionFlags.VideoParam;
         private const string ConstKey = "vp8_vaapi";
         private const string ConstDescription = "VP8 (VAAPI)";
         /// <summary>
         /// Unlike the V4L2 wrapper, this encoder carries DelayFlag as well as Hardware and
         /// Experimental.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayFlag|GeneralCaps.Hardware|GeneralCaps.Experimental;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay|GeneralCaps.Hardware|GeneralCaps.Experimental;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// VAAPI is the only device listed, and the only pixel format is the VAAPI hardware format.
@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         };
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.Vaapi, Endian.None),
+            new PixelFormat(ColorFormats.vaapi_vld, Endian.Unspecified),
         };
         /// <summary>
         /// Static, so it is built once and shared by all instances. Each name here is also the key

@@ -2,11 +2,9 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 {
     using System;
 	using System.ComponentModel;
-	using Emby.Ffmpeg.Model.Attributes;
 	using Emby.Ffmpeg.Model.Enums;
 	using Emby.Ffmpeg.Model.Features.Encoders;
 	using Mb = Emby.Ffmpeg.Model.Options.Collections;
-	using Mc = Emby.Ffmpeg.Model.Core;
 	using Mo = Emby.Ffmpeg.Model.Options;
     using Emby.Media.Model.Types;
 
@@ -19,21 +17,21 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
         # region private fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 		private const string ConstKey = "vp9_qsv";
 		private const string ConstDescription = "VP9 video (Intel Quick Sync Video acceleration)";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayFlag | GeneralCaps.HardwareFlag | GeneralCaps.OtherThreads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.Hardware | GeneralCaps.OtherThreads;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// QSV is the only listed device, so this encoder runs only on Quick Sync hardware.
         /// </summary>
         private static readonly HardwareDevice[] ConstHwDevices =
-            new HardwareDevice[] { HardwareDevice.qsv, 
+            new HardwareDevice[] { HardwareDevice.Qsv, 
             };
         private static readonly PixelFormat[] ConstPixelFormats = 
-            new PixelFormat[] { PixelFormat.Unknown, 
-                                PixelFormat.nv12, 
-                                PixelFormat.p010le, 
+            new PixelFormat[] { new PixelFormat(ColorFormats.Unknown, Endian.Unspecified), 
+                                new PixelFormat(ColorFormats.nv12, Endian.Unspecified), 
+                                new PixelFormat(ColorFormats.p010, Endian.LittleEndian), 
             };
 
         # endregion

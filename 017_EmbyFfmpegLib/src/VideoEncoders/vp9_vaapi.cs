@@ -15,14 +15,14 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     [System.Serializable]
     public sealed class vp9_vaapi : VideoEncoderBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam|AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding|AvOptionFlags.VideoParam;
         private const string ConstKey = "vp9_vaapi";
         private const string ConstDescription = "VP9 (VAAPI)";
         /// <summary>
         /// DelayFlag, Hardware and Experimental are the same caps as vp8_vaapi, while the V4L2
         /// wrapper lacks DelayFlag.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DelayFlag|GeneralCaps.Hardware|GeneralCaps.Experimental;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay|GeneralCaps.Hardware|GeneralCaps.Experimental;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// VAAPI is the only device, and the VAAPI hardware format is the only pixel format, as in
@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         };
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.Vaapi, Endian.None),
+            new PixelFormat(ColorFormats.vaapi_vld, Endian.Unspecified),
         };
         /// <summary>
         /// Static, so it is built once and shared by all instances. The names, defaults and ranges

@@ -3,14 +3,9 @@ using Emby.Ffmpeg.Model.Options.Definitions;
 using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Common;
-using Emby.Ffmpeg.Model.Disposables;
 using Emby.Ffmpeg.Model.Enums;
-using Emby.Ffmpeg.Model.Features.Base;
 using Emby.Ffmpeg.Model.Features.Encoders;
-using Emby.Ffmpeg.Model.Features.Interfaces;
-using Emby.Ffmpeg.Model.Options.Base;
 using Emby.Ffmpeg.Model.Options.Indexers;
-using MediaBrowser.Model.Dlna;
 
 namespace Emby.Ffmpeg.Lib.VideoEncoders
 {
@@ -22,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Every option definition and every flag and enum entry below uses this combination,
         /// marking them as video encoding parameters.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "wmv1";
         private const string ConstDescription = "Windows Media Video 7";
         private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
@@ -36,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// </summary>
 		private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats = new Emby.Media.Model.Types.PixelFormat[]
 		{
-            new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Yuv420P, Emby.Media.Model.Enums.Endian.None)
+            new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.yuv420p, Emby.Media.Model.Enums.Endian.Unspecified)
         };
 
         /// <summary>

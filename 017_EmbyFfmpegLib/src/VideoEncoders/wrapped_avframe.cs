@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
         private const string ConstKey = "wrapped_avframe";
         private const string ConstDescription = "AVFrame to AVPacket passthrough";
-        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.AvCodecCapsNone;
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.None;
         private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = Ffmpeg.Model.Enums.ThreadingCaps.None;
         private static readonly Emby.Ffmpeg.Model.Enums.HardwareDevice[] ConstHwDevices = {
 

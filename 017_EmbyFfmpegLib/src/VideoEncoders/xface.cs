@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
         private const string ConstKey = "xface";
         private const string ConstDescription = "X-face image";
-        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.UntrustedCodec;
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.None;
         private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = Ffmpeg.Model.Enums.ThreadingCaps.None;
         private static readonly Emby.Ffmpeg.Model.Enums.HardwareDevice[] ConstHwDevices = {
 
@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// A single MonoWhite entry with Default endianness, the same as xbm.
         /// </summary>
         private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats = {
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.MonoWhite, Emby.Media.Model.Enums.Endian.Default)
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.monow, Emby.Media.Model.Enums.Endian.Unspecified)
 
                                                                                          };
 

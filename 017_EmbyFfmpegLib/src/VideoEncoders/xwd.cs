@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
         private const string ConstKey = "xwd";
         private const string ConstDescription = "XWD (X Window Dump) image";
-        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.UntrustedCodec;
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.None;
         private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = Ffmpeg.Model.Enums.ThreadingCaps.None;
         private static readonly Emby.Ffmpeg.Model.Enums.HardwareDevice[] ConstHwDevices = {
 
@@ -26,27 +26,27 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// plus 13 single ones, for 21 in total.
         /// </summary>
         private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats = {
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Bgra, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgba, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Argb, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Abgr, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb24, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Bgr24, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb565, Emby.Media.Model.Enums.Endian.Big),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb565, Emby.Media.Model.Enums.Endian.Little),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Bgr565, Emby.Media.Model.Enums.Endian.Big),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Bgr565, Emby.Media.Model.Enums.Endian.Little),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb555, Emby.Media.Model.Enums.Endian.Big),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb555, Emby.Media.Model.Enums.Endian.Little),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Bgr555, Emby.Media.Model.Enums.Endian.Big),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Bgr555, Emby.Media.Model.Enums.Endian.Little),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb8, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Bgr8, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb4Byte, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Bgr4Byte, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Pal8, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Gray, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.MonoWhite, Emby.Media.Model.Enums.Endian.Default)
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.bgra, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgba, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.argb, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.abgr, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb24, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.bgr24, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb565, Emby.Media.Model.Enums.Endian.BigEndian),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb565, Emby.Media.Model.Enums.Endian.LittleEndian),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.bgr565, Emby.Media.Model.Enums.Endian.BigEndian),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.bgr565, Emby.Media.Model.Enums.Endian.LittleEndian),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb555, Emby.Media.Model.Enums.Endian.BigEndian),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb555, Emby.Media.Model.Enums.Endian.LittleEndian),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.bgr555, Emby.Media.Model.Enums.Endian.BigEndian),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.bgr555, Emby.Media.Model.Enums.Endian.LittleEndian),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb8, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.bgr8, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb4_byte, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.bgr4_byte, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.pal8, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.gray, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.monow, Emby.Media.Model.Enums.Endian.Unspecified)
 
                                                                                          };
 

@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
         private const string ConstKey = "yuv4";
         private const string ConstDescription = "Uncompressed packed 4:2:0";
-        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.UntrustedCodec;
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.None;
         private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = Ffmpeg.Model.Enums.ThreadingCaps.None;
         private static readonly Emby.Ffmpeg.Model.Enums.HardwareDevice[] ConstHwDevices = {
 
@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Yuv420P is the only entry, so inputs in any other layout do not match this list.
         /// </summary>
         private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats = {
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Yuv420P, Emby.Media.Model.Enums.Endian.Default)
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.yuv420p, Emby.Media.Model.Enums.Endian.Unspecified)
 
                                                                                          };
 

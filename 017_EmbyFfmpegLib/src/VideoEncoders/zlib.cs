@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// This field holds ChunkThreadsSlices alone, not a combination of flags.
         /// </summary>
-        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.ChunkThreadsSlices;
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.SliceThreads;
         private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = Ffmpeg.Model.Enums.ThreadingCaps.Frame;
         private static readonly Emby.Ffmpeg.Model.Enums.HardwareDevice[] ConstHwDevices = {
 
@@ -26,7 +26,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Bgr24 is the only listed format.
         /// </summary>
         private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats = {
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Bgr24, Emby.Media.Model.Enums.Endian.Default)
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.bgr24, Emby.Media.Model.Enums.Endian.Unspecified)
 
                                                                                          };
 

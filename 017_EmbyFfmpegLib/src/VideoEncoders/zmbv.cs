@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
         private const string ConstKey = "zmbv";
         private const string ConstDescription = "Zip Motion Blocks Video";
-        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.UntrustedCodec;
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Ffmpeg.Model.Enums.GeneralCaps.None;
         private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = Ffmpeg.Model.Enums.ThreadingCaps.None;
         private static readonly Emby.Ffmpeg.Model.Enums.HardwareDevice[] ConstHwDevices = {
 
@@ -24,10 +24,10 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// different entries and do not match. Pal8 and Bgr0 use Default.
         /// </summary>
         private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats = {
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Pal8, Emby.Media.Model.Enums.Endian.Default),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb555, Emby.Media.Model.Enums.Endian.Little),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Rgb565, Emby.Media.Model.Enums.Endian.Little),
-                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.Bgr0, Emby.Media.Model.Enums.Endian.Default)
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.pal8, Emby.Media.Model.Enums.Endian.Unspecified),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb555, Emby.Media.Model.Enums.Endian.LittleEndian),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgb565, Emby.Media.Model.Enums.Endian.LittleEndian),
+                                                                                             new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.bgr0, Emby.Media.Model.Enums.Endian.Unspecified)
 
                                                                                          };
 

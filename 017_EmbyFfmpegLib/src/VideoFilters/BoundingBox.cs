@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             #region Constants
 
-            private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+            private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
 
             /// <summary>
             /// The filter graph looks the filter up by this short name, not by the class name.

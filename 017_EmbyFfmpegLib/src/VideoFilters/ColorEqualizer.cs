@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Common;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -7,9 +6,7 @@ using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using System;
 using System.ComponentModel;
-using Emby.Media.Model.Extensions;
 using Emby.Media.Model.Enums;
-using Media.Info;
 using Emby.Ffmpeg.Model.Options.Indexers;
 namespace Emby.Ffmpeg.Lib.VideoFilters {
     /// <summary>
@@ -18,11 +15,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
     /// </summary>
     [Serializable]
     public sealed class ColorEqualizer : VideoFilterBase {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VIDEO_PARAM|AvOptionFlags.FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.Filtering;
         private const string ConstKey = "eq";
         private const string ConstDescription = "Adjust brightness, contrast, gamma, and saturation";
-        private static readonly InputPin[] ConstInputs = new InputPin[]{new VideoInputPin("default", 0, new[]{ColorFormats.Rgb24,ColorFormats.Bgr24,ColorFormats.YUV420P,ColorFormats.YUV411P,ColorFormats.YUV422P,ColorFormats.Gray8,ColorFormats.YUV444P,ColorFormats.YUV410P,ColorFormats.YUV440P,ColorFormats.YUVJ420P,ColorFormats.YUVJ444P,})};
-        private static readonly OutputPin[] ConstOutputs = new OutputPin[]{new VideoOutputPin("default", 0, new[]{ColorFormats.Rgb24,ColorFormats.Bgr24,ColorFormats.YUV420P,ColorFormats.YUV411P,ColorFormats.YUV422P,ColorFormats.Gray8,ColorFormats.YUV444P,ColorFormats.YUV410P,ColorFormats.YUV440P,ColorFormats.YUVJ420P,ColorFormats.YUVJ444P,})};
+        private static readonly InputPin[] ConstInputs = new InputPin[]{new VideoInputPin("default", 0, new[]{ColorFormats.rgb24,ColorFormats.bgr24,ColorFormats.yuv420p,ColorFormats.yuv411p,ColorFormats.yuv422p,ColorFormats.gray,ColorFormats.yuv444p,ColorFormats.yuv410p,ColorFormats.yuv440p,ColorFormats.yuvj420p,ColorFormats.yuvj444p,})};
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[]{new VideoOutputPin("default", 0, new[]{ColorFormats.rgb24,ColorFormats.bgr24,ColorFormats.yuv420p,ColorFormats.yuv411p,ColorFormats.yuv422p,ColorFormats.gray,ColorFormats.yuv444p,ColorFormats.yuv410p,ColorFormats.yuv440p,ColorFormats.yuvj420p,ColorFormats.yuvj444p,})};
         private const bool ConstSliceThreading = false;
         private const bool ConstTimeline = true;
         private const bool ConstCommands = false;

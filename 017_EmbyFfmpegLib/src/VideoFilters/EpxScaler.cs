@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Common;
-using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -7,9 +6,7 @@ using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using System;
 using System.ComponentModel;
-using Emby.Media.Model.Extensions;
 using Emby.Media.Model.Enums;
-using Media.Info;
 using Emby.Ffmpeg.Model.Options.Indexers;
 namespace Emby.Ffmpeg.Lib.VideoFilters {
     /// <summary>
@@ -18,11 +15,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
     /// </summary>
     [Serializable]
     public sealed class EpxScaler : VideoFilterBase {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VIDEO_PARAM|AvOptionFlags.FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.Filtering;
         private const string ConstKey = "epx";
         private const string ConstDescription = "Scale the input using EPX algorithm";
-        private static readonly InputPin[] ConstInputs = new InputPin[]{new VideoInputPin("default", 0, new[]{ColorFormats.All})};
-        private static readonly OutputPin[] ConstOutputs = new OutputPin[]{new VideoOutputPin("default", 0, new[]{ColorFormats.All})};
+        private static readonly InputPin[] ConstInputs = new InputPin[]{new VideoInputPin("default", 0, new[]{ColorFormats.Unknown})};
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[]{new VideoOutputPin("default", 0, new[]{ColorFormats.Unknown})};
         private const bool ConstSliceThreading = true;
         private const bool ConstTimeline = false;
         private const bool ConstCommands = false;

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;

@@ -16,7 +16,7 @@ public sealed class PsnrFilter : VideoFilterBase
     /// The stats_file definition below spells out the same video and filtering flags, so change
     /// both together.
     /// </summary>
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
     const String ConstKey = "psnr";
     const String ConstDescription = "Calculate the PSNR between two video streams";
     /// <summary>
@@ -36,7 +36,7 @@ public sealed class PsnrFilter : VideoFilterBase
     /// <summary>Static option definitions</summary>
     public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
     {
-        new OptionDefString("stats_file", "set file where to store per-frame difference information", null, AvOptionFlags.Video | AvOptionFlags.Filtering)
+        new OptionDefString("stats_file", "set file where to store per-frame difference information", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering)
     };
 
     /// <summary>Class constructor</summary>

@@ -16,7 +16,7 @@ public sealed class pullup : VideoFilterBase
     /// MetricPlane casts mpEnum straight to the stored integer, so Luma, ChromaBlue and ChromaRed
     /// must keep the numbers 0, 1 and 2.
     /// </summary>
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
     /// <summary>
     /// This is the filter name for the base constructor. The properties below store their values
     /// under the short keys jl, jr, jt, jb, sb and mp rather than under their own names, and the

@@ -11,7 +11,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters;
 [Serializable]
 public sealed class QpFilter : VideoFilterBase
 {
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
     /// <summary>
     /// This key is both the filter name and the name of the filter's single option, the qp
     /// expression, so renaming it renames both.
@@ -30,7 +30,7 @@ public sealed class QpFilter : VideoFilterBase
     /// <summary>Static option definitions</summary>
     public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
     {
-        new OptionDefString(ConstKey, "set qp expression", null, AvOptionFlags.Video | AvOptionFlags.Filtering)
+        new OptionDefString(ConstKey, "set qp expression", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering)
     };
 
     /// <summary>Class constructor</summary>

@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters;
 [Serializable]
 public sealed class random : VideoFilterBase
 {
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
     /// <summary>
     /// The frames option accepts 2 to 512 and defaults to 30. Seed accepts -1 and up with no upper
     /// bound and defaults to -1. The property defaults below repeat these values, so change both
@@ -33,8 +33,8 @@ public sealed class random : VideoFilterBase
     /// <summary>Static option definitions</summary>
     public static OptionDefCollection OptionDefinitions { get; } = new()
     {
-        new OptionDefInt("frames", "set number of frames in cache", 30, AvOptionFlags.Video | AvOptionFlags.Filtering, 2, 512),
-        new OptionDefInt64("seed", "set the seed", -1, AvOptionFlags.Video | AvOptionFlags.Filtering, -1, null),
+        new OptionDefInt("frames", "set number of frames in cache", 30, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 2, 512),
+        new OptionDefInt64("seed", "set the seed", -1, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, -1, null),
     };
 
     /// <summary>Class constructor</summary>

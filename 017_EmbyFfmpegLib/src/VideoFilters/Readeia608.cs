@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters;
 [Serializable]
 public sealed class readeia608 : VideoFilterBase
 {
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
     /// <summary>
     /// The option definitions are empty, so the properties below are read and written only through
     /// the Options store, three of them under the short keys spw, chp and lp.

@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters;
 [Serializable]
 public sealed class readvitc : VideoFilterBase
 {
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
     /// <summary>
     /// scan_max defaults to 45 lines. The black and white thresholds default to 0.20 and 0.60 and
     /// are stored as doubles under thr_b and thr_w.

@@ -16,7 +16,7 @@ public sealed class realtime : VideoFilterBase
     /// This includes the audio flag although both pins are video. The same three flags are written
     /// out again in each option definition.
     /// </summary>
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Video | AvOptionFlags.Filtering;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
     const String ConstKey = "realtime";
     const String ConstDescription = "Slow down filtering to match realtime";
     /// <summary>
@@ -35,8 +35,8 @@ public sealed class realtime : VideoFilterBase
     /// <summary>Static option definitions</summary>
     public static OptionDefCollection OptionDefinitions { get; } = new()
     {
-        new OptionDefDuration("limit", "sleep time limit", 2, AvOptionFlags.Audio | AvOptionFlags.Video | AvOptionFlags.Filtering, null, null),
-        new OptionDefDouble("speed", "speed factor", 1, AvOptionFlags.Audio | AvOptionFlags.Video | AvOptionFlags.Filtering, null, Double.MaxValue),
+        new OptionDefDuration("limit", "sleep time limit", 2, AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Filtering, null, null),
+        new OptionDefDouble("speed", "speed factor", 1, AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Filtering, null, Double.MaxValue),
     };
 
     /// <summary>Class constructor</summary>

@@ -1,5 +1,4 @@
 using Emby.Ffmpeg.Model;
-using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -178,7 +177,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Every option and every named value carries this same pair of flags.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)(AvOptionFlags.VideoParam|AvOptionFlags.FilteringParam); 
+        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)(AvOptionFlags.VideoParam|AvOptionFlags.Filtering); 
         private const string ConstKey = "setparams";
         private const string ConstDescription = 
             "Force field, or color property for the output video frame";
@@ -208,9 +207,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                  ConstDescription,
                  ConstInputs,
                  ConstOutputs,
-                 supportsSliceThreading : ConstSliceThreading,
-                 supportsTimeline: ConstTimeline,
-                 supportsCommands: ConstCommands,
+                 sliceThreading : ConstSliceThreading,
+                 timeline: ConstTimeline,
+                 commands: ConstCommands,
                  OptionDefinitions)
             {}
         

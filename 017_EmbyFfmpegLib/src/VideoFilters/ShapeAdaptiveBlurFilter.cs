@@ -19,11 +19,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Every option in this filter carries these flags, marking it as a video parameter of a
         /// filtering step.
         /// </summary>
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "sab";
         private const string ConstDescription = "Apply shape adaptive blur";
-        private static readonly InputPin[] ConstInputs = { new InputPin("default", VideoFormat.yuv420p, int.MaxValue, true, false) };
-        private static readonly OutputPin[] ConstOutputs = { new OutputPin("default", VideoFormat.yuv420p, true, 0) };
+        private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, AllColorFormats) };
+        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, AllColorFormats) };
         /// <summary>
         /// Slice threading is off, so each frame is processed whole. Timeline support lets an
         /// enable expression switch the blur per frame. Commands are off, so settings cannot be
@@ -44,20 +44,20 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// fractional radii and strengths such as 1.5 can be given. Each alias must keep the type,
         /// flags and default of its long form.
         /// </summary>
-        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(new[]
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(new OptionDefBase[]
         {
-            new OptionDef("luma_radius", "set luma radius", OptionDef.OptionType.Float, ConstFlags1, 1),
-            new OptionDef("lr", "set luma radius", OptionDef.OptionType.Float, ConstFlags1, 1),
-            new OptionDef("luma_pre_filter_radius", "set luma pre-filter radius", OptionDef.OptionType.Float, ConstFlags1, 1),
-            new OptionDef("lpfr", "set luma pre-filter radius", OptionDef.OptionType.Float, ConstFlags1, 1),
-            new OptionDef("luma_strength", "set luma strength", OptionDef.OptionType.Float, ConstFlags1, 1),
-            new OptionDef("ls", "set luma strength", OptionDef.OptionType.Float, ConstFlags1, 1),
-            new OptionDef("chroma_radius", "set chroma radius", OptionDef.OptionType.Float, ConstFlags1, -0.9),
-            new OptionDef("cr", "set chroma radius", OptionDef.OptionType.Float, ConstFlags1, -0.9),
-            new OptionDef("chroma_pre_filter_radius", "set chroma pre-filter radius", OptionDef.OptionType.Float, ConstFlags1, -0.9),
-            new OptionDef("cpfr", "set chroma pre-filter radius", OptionDef.OptionType.Float, ConstFlags1, -0.9),
-            new OptionDef("chroma_strength", "set chroma strength", OptionDef.OptionType.Float, ConstFlags1, -0.9),
-            new OptionDef("cs", "set chroma strength", OptionDef.OptionType.Float, ConstFlags1, -0.9),
+            new OptionDefFloat("luma_radius", "set luma radius", 1, ConstFlags1),
+            new OptionDefFloat("lr", "set luma radius", 1, ConstFlags1),
+            new OptionDefFloat("luma_pre_filter_radius", "set luma pre-filter radius", 1, ConstFlags1),
+            new OptionDefFloat("lpfr", "set luma pre-filter radius", 1, ConstFlags1),
+            new OptionDefFloat("luma_strength", "set luma strength", 1, ConstFlags1),
+            new OptionDefFloat("ls", "set luma strength", 1, ConstFlags1),
+            new OptionDefFloat("chroma_radius", "set chroma radius", -0.9, ConstFlags1),
+            new OptionDefFloat("cr", "set chroma radius", -0.9, ConstFlags1),
+            new OptionDefFloat("chroma_pre_filter_radius", "set chroma pre-filter radius", -0.9, ConstFlags1),
+            new OptionDefFloat("cpfr", "set chroma pre-filter radius", -0.9, ConstFlags1),
+            new OptionDefFloat("chroma_strength", "set chroma strength", -0.9, ConstFlags1),
+            new OptionDefFloat("cs", "set chroma strength", -0.9, ConstFlags1),
         });
 
         #region Properties

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// The constant flags1.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering;
 
         /// <summary>
         /// The constant key.
@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             new VideoInputPin(
                 name: "default",
                 index: 0,
-                availableFormats: new[] { ColorFormats.Rgb0 }),
+                colorFormats: new[] { ColorFormats.rgb0 }),
         };
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             new VideoOutputPin(
                 name: "default",
                 index: 0,
-                availableFormats: new[] { ColorFormats.Rgb0 }),
+                colorFormats: new[] { ColorFormats.rgb0 }),
         };
 
         /// <summary>
@@ -88,10 +88,10 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
             new OptionDefInt(
-                name: "n",
+                key: "n",
                 description: "set scale factor",
                 defaultValue: 3,
-                flags: AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering,
                 min: 2,
                 max: 4),
         };

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Every addroi option carries the video and filtering flags.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "addroi";
         private const string ConstDescription = "Add region of interest to frame";
         private static readonly Ffmpeg.Model.Features.Filters.Pins.InputPin[] ConstInputs =

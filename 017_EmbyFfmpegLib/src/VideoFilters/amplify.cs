@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Every amplify option carries the video and filtering flags.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "amplify";
         private const string ConstDescription = "Amplify changes between successive video frames";
         /// <summary>

@@ -42,7 +42,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Every ass option carries the video and filtering flags.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "ass";
         private const string ConstDescription = "Render ASS subtitles onto input video using the libass library";
         private static readonly Ffmpeg.Model.Features.Filters.Pins.InputPin[] ConstInputs =

@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             /// Every option of this filter carries this same flag pair, which marks it as a video
             /// filtering parameter.
             /// </summary>
-            private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+            private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
 
             /// <summary>
             /// This is passed to the base as the filter name, so it must match the name FFmpeg

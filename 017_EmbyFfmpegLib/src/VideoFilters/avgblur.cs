@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             /// <summary>
             /// All three options share this flag pair.
             /// </summary>
-            private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+            private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
 
             /// <summary>
             /// This must match the filter name that FFmpeg registers.

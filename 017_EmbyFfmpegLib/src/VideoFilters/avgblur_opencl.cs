@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             /// <summary>
             /// All three options share this flag pair.
             /// </summary>
-            private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+            private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
 
             private const string ConstKey = "avgblur_opencl";
             private const string ConstDescription = "Apply average blur filter";

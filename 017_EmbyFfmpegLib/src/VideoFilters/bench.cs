@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             #region Constants
 
-            private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+            private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
 
             private const string ConstKey = "bench";
             private const string ConstDescription = "Benchmark part of a filtergraph";

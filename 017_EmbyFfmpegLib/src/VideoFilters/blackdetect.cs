@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             #region Constants
 
-            private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+            private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
 
             private const string ConstKey = "blackdetect";
             private const string ConstDescription = "Detect video intervals that are (almost) black";

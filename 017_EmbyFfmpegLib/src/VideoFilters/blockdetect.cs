@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters;
 [global::System.Serializable]
 public sealed class blockdetect : VideoFilterBase
 {
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
     const string ConstKey = "blockdetect";
     const string ConstDescription = "Blockdetect filter";

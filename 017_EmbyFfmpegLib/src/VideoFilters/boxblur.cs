@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters;
 [global::System.Serializable]
 public sealed class boxblur : VideoFilterBase
 {
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
     const string ConstKey = "boxblur";
     const string ConstDescription = "Blur the input";

@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters;
 [global::System.Serializable]
 public sealed class boxblur_opencl : VideoFilterBase
 {
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
     const string ConstKey = "boxblur_opencl";
     const string ConstDescription = "Apply boxblur filter to input video";
@@ -23,12 +23,12 @@ public sealed class boxblur_opencl : VideoFilterBase
     /// </summary>
     static readonly InputPin[] ConstInputs =
     {
-        new VideoInputPin("default", 0, new[] { ColorFormats.Opencl })
+        new VideoInputPin("default", 0, new[] { ColorFormats.opencl })
     };
 
     static readonly OutputPin[] ConstOutputs =
     {
-        new VideoOutputPin("default", 0, new[] { ColorFormats.Opencl })
+        new VideoOutputPin("default", 0, new[] { ColorFormats.opencl })
     };
 
     const bool ConstSliceThreading = false;

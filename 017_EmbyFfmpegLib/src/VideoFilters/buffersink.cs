@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters;
 [global::System.Serializable]
 public sealed class buffersink : VideoFilterBase
 {
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
     const string ConstKey = "buffersink";
     const string ConstDescription = "Buffer video frames, and make them available to the end of the filter graph";

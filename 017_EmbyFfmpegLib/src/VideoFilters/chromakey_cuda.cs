@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         #region FFmpeg Filter Properties
 
         private const AvOptionFlags
-            ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+            ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string
             ConstKey = "chromakey_cuda";
@@ -48,12 +48,12 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private static readonly InputPin[]
             ConstInputs = new InputPin[] {
-                new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.NV12 })
+                new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.nv12 })
             };
 
         private static readonly OutputPin[]
             ConstOutputs = new OutputPin[] {
-                new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.NV12 })
+                new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.nv12 })
             };
 
         /// <summary>

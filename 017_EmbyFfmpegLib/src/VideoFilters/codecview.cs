@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class codecview : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filter;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "codecview";
         private const string ConstDescription = "Visualize information about some codecs";
         private const bool ConstSliceThreading = false;
@@ -30,14 +30,14 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoInputPin("default", 0, new ColorFormats[]
             {
-                ColorFormats.YUV420P
+                ColorFormats.yuv420p
             })
         };
         private static readonly OutputPin[] ConstOutputs =
         {
             new VideoOutputPin("default", 0, new ColorFormats[]
             {
-                ColorFormats.YUV420P
+                ColorFormats.yuv420p
             })
         };
 
@@ -57,36 +57,36 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public static OptionDefCollection OptionDefinitions { get; } =
             new OptionDefCollection
             {
-                new OptionDefFlags("mv", "set motion vectors to visualize", null, AvOptionFlags.VideoParam | AvOptionFlags.Filter, new FlagValueCollection
+                new OptionDefFlags("mv", "set motion vectors to visualize", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, new FlagValueCollection
                 {
-                    { "pf", "forward predicted MVs of P-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filter },
-                    { "bf", "forward predicted MVs of B-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filter },
-                    { "bb", "backward predicted MVs of B-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filter }
+                    { "pf", "forward predicted MVs of P-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { "bf", "forward predicted MVs of B-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { "bb", "backward predicted MVs of B-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
-                new OptionDefBool("qp", "", false, "False", AvOptionFlags.VideoParam | AvOptionFlags.Filter),
-new OptionDefFlags("mv_type", "set motion vectors type", null, AvOptionFlags.VideoParam | AvOptionFlags.Filter, new FlagValueCollection
+                new OptionDefBool("qp", "", false, "False", AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+new OptionDefFlags("mv_type", "set motion vectors type", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, new FlagValueCollection
                 {
-                    { "fp", "forward predicted MVs", AvOptionFlags.VideoParam | AvOptionFlags.Filter },
-                    { "bp", "backward predicted MVs", AvOptionFlags.VideoParam | AvOptionFlags.Filter }
+                    { "fp", "forward predicted MVs", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { "bp", "backward predicted MVs", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
-new OptionDefFlags("mvt", "set motion vectors type", null, AvOptionFlags.VideoParam | AvOptionFlags.Filter, new FlagValueCollection
+new OptionDefFlags("mvt", "set motion vectors type", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, new FlagValueCollection
                 {
-                    { "fp", "forward predicted MVs", AvOptionFlags.VideoParam | AvOptionFlags.Filter },
-                    { "bp", "backward predicted MVs", AvOptionFlags.VideoParam | AvOptionFlags.Filter }
+                    { "fp", "forward predicted MVs", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { "bp", "backward predicted MVs", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
-new OptionDefFlags("frame_type", "set frame types to visualize motion vectors of", null, AvOptionFlags.VideoParam | AvOptionFlags.Filter, new FlagValueCollection
+new OptionDefFlags("frame_type", "set frame types to visualize motion vectors of", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, new FlagValueCollection
                 {
-                    { "if", "I-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filter },
-                    { "pf", "P-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filter },
-                    { "bf", "B-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filter }
+                    { "if", "I-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { "pf", "P-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { "bf", "B-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
-new OptionDefFlags("ft", "set frame types to visualize motion vectors of", null, AvOptionFlags.VideoParam | AvOptionFlags.Filter, new FlagValueCollection
+new OptionDefFlags("ft", "set frame types to visualize motion vectors of", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, new FlagValueCollection
                 {
-                    { "if", "I-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filter },
-                    { "pf", "P-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filter },
-                    { "bf", "B-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filter }
+                    { "if", "I-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { "pf", "P-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { "bf", "B-frames", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
-                new OptionDefBool("block", "set block partitioning structure to visualize", false, "False", AvOptionFlags.VideoParam | AvOptionFlags.Filter),
+                new OptionDefBool("block", "set block partitioning structure to visualize", false, "False", AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
 
             };
 

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class colorbalance : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filter;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "colorbalance";
         private const string ConstDescription = "Adjust the color balance";
         private const bool ConstSliceThreading = true;

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         ///     AvOptionFlags flags
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filter;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         /// <summary>
         ///     Filter ffmpeg key

@@ -28,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private static readonly InputPin[] ConstInputs =
         {
             // InputPin 0
-            new VideoInputPin("default", 0, new[] { ColorFormats.bgr24, ColorFormats.bgr48be, ColorFormats.bgra, ColorFormats.bgra64be, ColorFormats.rgb24, ColorFormats.rgb48be, ColorFormats.rgba, ColorFormats.rgba64be}),
+            new VideoInputPin("default", 0, new[] { ColorFormats.bgr24, ColorFormats.bgr48, ColorFormats.bgra, ColorFormats.bgra64, ColorFormats.rgb24, ColorFormats.rgb48, ColorFormats.rgba, ColorFormats.rgba64}),
 
         };
         /// <summary>
@@ -38,7 +38,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private static readonly OutputPin[] ConstOutputs =
         {
             // OutputPin 0
-            new VideoOutputPin("default", 0, new[] { ColorFormats.bgr24, ColorFormats.bgr48be, ColorFormats.bgra, ColorFormats.bgra64be, ColorFormats.rgb24, ColorFormats.rgb48be, ColorFormats.rgba, ColorFormats.rgba64be}),
+            new VideoOutputPin("default", 0, new[] { ColorFormats.bgr24, ColorFormats.bgr48, ColorFormats.bgra, ColorFormats.bgra64, ColorFormats.rgb24, ColorFormats.rgb48, ColorFormats.rgba, ColorFormats.rgba64}),
         };
 
         // Supports Slices

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Variables
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Param | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
         /// <summary>
         /// This key is the filter name written into graphs and command lines, so it must stay
         /// identical to the engine's filter name.

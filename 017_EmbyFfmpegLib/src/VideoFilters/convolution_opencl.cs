@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Variables
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Param | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
         private const string ConstKey = "convolution_opencl";
         private const string ConstDescription = "Apply convolution mask to input video";
 
@@ -27,10 +27,10 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// output lists are kept identical, so the filter never changes the pixel format.
         /// </summary>
         private static readonly InputPin[] ConstInputs =
-            {new VideoInputPin("default", 0, new[] {ColorFormats.NV12})};
+            {new VideoInputPin("default", 0, new[] {ColorFormats.nv12})};
 
         private static readonly OutputPin[] ConstOutputs =
-            {new VideoOutputPin("default", 0, new[] {ColorFormats.NV12})};
+            {new VideoOutputPin("default", 0, new[] {ColorFormats.nv12})};
 
         /// <summary>
         /// Slice threading, timeline and commands are all off here, while the CPU class has slice

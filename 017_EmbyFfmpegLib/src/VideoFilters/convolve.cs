@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Variables
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Param | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
         private const string ConstKey = "convolve";
         private const string ConstDescription = "Convolve first video stream with second video stream";
         private static readonly InputPin[] ConstInputs = {new VideoInputPin()};

@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Every option and enum value below carries these flags, marking them as video filtering
         /// parameters.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "cover_rect";
         private const string ConstDescription = "Find and cover a user specified object";
         /// <summary>
@@ -43,7 +43,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoInputPin(
                 name: "default",
-                threadCount: 0,
+                index: 0,
                 colorFormats: new[] {ColorFormats.yuv420p, ColorFormats.yuvj420p})
         };
 
@@ -51,7 +51,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoOutputPin(
                 name: "default",
-                threadCount: 0,
+                index: 0,
                 colorFormats: new[] {ColorFormats.yuv420p, ColorFormats.yuvj420p})
         };
 

@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Shared by every option of this filter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "crop";
         private const string ConstDescription = "Crop the input video";
         /// <summary>
@@ -41,7 +41,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoInputPin(
                 name: "default",
-                threadCount: 0,
+                index: 0,
                 colorFormats: AllColorFormats)
         };
 
@@ -49,7 +49,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoOutputPin(
                 name: "default",
-                threadCount: 0,
+                index: 0,
                 colorFormats: AllColorFormats)
         };
 

@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Unlike the other filters here, these flags also include AudioParam.
         /// </summary>
-        private const AvOptionFlags ConstFlags1=AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1=AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         /// <summary>
         /// The first option definition uses this constant as its own key, so the timestamp option
         /// is also named "cue". Changing this value renames both the filter and that option.
@@ -43,7 +43,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoInputPin(
                 name: "default",
-                threadCount: 0,
+                index: 0,
                 colorFormats: AllColorFormats)
         };
 
@@ -51,7 +51,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoOutputPin(
                 name: "default",
-                threadCount: 0,
+                index: 0,
                 colorFormats: AllColorFormats)
         };
 

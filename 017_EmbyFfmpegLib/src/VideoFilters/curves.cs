@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Shared by the preset option, every preset value and all the string options.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "curves";
         private const string ConstDescription = "Adjust components curves";
         /// <summary>
@@ -40,7 +40,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoInputPin(
                 name: "default",
-                threadCount: 0,
+                index: 0,
                 colorFormats: AllColorFormats)
         };
 
@@ -48,7 +48,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoOutputPin(
                 name: "default",
-                threadCount: 0,
+                index: 0,
                 colorFormats: AllColorFormats)
         };
 

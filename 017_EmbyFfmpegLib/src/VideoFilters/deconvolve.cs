@@ -1,5 +1,3 @@
-using Emby.Ffmpeg.Model.Features.Filters.DynamicAttributes;
-using Emby.Ffmpeg.Model.Options.Data;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;

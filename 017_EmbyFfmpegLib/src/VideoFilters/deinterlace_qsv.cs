@@ -50,11 +50,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             // filter's input or output.
             ConstInputs = new InputPin[]
             {
-                new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.Nv12 })
+                new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.nv12 })
             };
             ConstOutputs = new OutputPin[]
             {
-                new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.Nv12 })
+                new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.nv12 })
             };
             OptionDefCollection definitions = new OptionDefCollection();
             // The default is 2 (advanced) and the range is 1 to 2. There is no choice 0, so

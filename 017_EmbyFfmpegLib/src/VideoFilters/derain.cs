@@ -112,11 +112,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             // filter on either side.
             ConstInputs = new InputPin[]
             {
-                new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.Bgr24 })
+                new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.bgr24 })
             };
             ConstOutputs = new OutputPin[]
             {
-                new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.Bgr24 })
+                new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.bgr24 })
             };
             OptionDefCollection definitions = new OptionDefCollection();
             // The choices are 0 for derain, which is the default, and 1 for dehaze, with the range

@@ -44,7 +44,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// literals, so they must be kept in step with the constants above.
         /// </summary>
         public deshake()
-           : base("deshake", "Stabilize shaky video", ConstInputs, ConstOutputs, supportSliceThreading: false, supportTimeLine: false, supportCommands: false, OptionDefinitions)
+           : base("deshake", "Stabilize shaky video", ConstInputs, ConstOutputs, sliceThreading: false, timeline: false, commands: false, OptionDefinitions)
         {
         }
 

@@ -70,7 +70,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Declares no slice threading, timeline or command support, matching the constants above.
         /// </summary>
         public deshake_opencl()
-           : base("deshake_opencl", "Feature-point based video stabilization filter", ConstInputs, ConstOutputs, supportSliceThreading: false, supportTimeLine: false, supportCommands: false, OptionDefinitions)
+           : base("deshake_opencl", "Feature-point based video stabilization filter", ConstInputs, ConstOutputs, sliceThreading: false, timeline: false, commands: false, OptionDefinitions)
         {
         }
 

@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public static OptionDefCollection OptionDefinitions { get; }
 
         public despill()
-           : base("despill", "Despill video", ConstInputs, ConstOutputs, supportSliceThreading: true, supportTimeLine: true, supportCommands: false, OptionDefinitions)
+           : base("despill", "Despill video", ConstInputs, ConstOutputs, sliceThreading: true, timeline: true, commands: false, OptionDefinitions)
         {
         }
 

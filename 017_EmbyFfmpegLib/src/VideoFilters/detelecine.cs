@@ -32,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public static OptionDefCollection OptionDefinitions { get; }
 
         public detelecine()
-           : base("detelecine", "Apply an inverse telecine pattern", ConstInputs, ConstOutputs, supportSliceThreading: false, supportTimeLine: false, supportCommands: false, OptionDefinitions)
+           : base("detelecine", "Apply an inverse telecine pattern", ConstInputs, ConstOutputs, sliceThreading: false, timeline: false, commands: false, OptionDefinitions)
         {
         }
 

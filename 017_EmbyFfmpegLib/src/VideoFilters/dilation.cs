@@ -32,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public static OptionDefCollection OptionDefinitions { get; }
 
         public dilation()
-           : base("dilation", "Apply dilation effect", ConstInputs, ConstOutputs, supportSliceThreading: true, supportTimeLine: true, supportCommands: false, OptionDefinitions)
+           : base("dilation", "Apply dilation effect", ConstInputs, ConstOutputs, sliceThreading: true, timeline: true, commands: false, OptionDefinitions)
         {
         }
 

@@ -9,7 +9,6 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     using Emby.Ffmpeg.Model.Options;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
-    using Emby.Ffmpeg.Model.Options.Property.Types;
 
     using Emby.Media.Model.Enums;
 
@@ -28,7 +27,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Every option of this filter carries these flags, marking it as a video option that
         /// applies when filtering.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "dilation_opencl";
 
@@ -43,7 +42,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoInputPin(
                     "default",
                     0,
-                    new ColorFormats[] { ColorFormats.Opencl })
+                    new ColorFormats[] { ColorFormats.opencl })
             };
 
         private static readonly OutputPin[] ConstOutputs =
@@ -51,7 +50,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoOutputPin(
                     "default",
                     0, 
-                    new ColorFormats[] { ColorFormats.Opencl })
+                    new ColorFormats[] { ColorFormats.opencl })
             };
 
         /// <summary>

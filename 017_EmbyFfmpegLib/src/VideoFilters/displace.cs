@@ -9,8 +9,6 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     using Emby.Ffmpeg.Model.Options;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
-    using Emby.Ffmpeg.Model.Options.Definitions.EnumDefinitionTypes;
-    using Emby.Ffmpeg.Model.Options.Property.Types;
 
     using Emby.Media.Model.Enums;
 
@@ -25,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "displace";
 
@@ -40,13 +38,13 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoInputPin(
                     "default",
                     0,
-                    new ColorFormats[] { ColorFormats.Yuv410P }),new VideoInputPin(
+                    new ColorFormats[] { ColorFormats.yuv410p }),new VideoInputPin(
                     "texture",
                     1,
-                    new ColorFormats[] { ColorFormats.Yuv410P }),new VideoInputPin(
+                    new ColorFormats[] { ColorFormats.yuv410p }),new VideoInputPin(
                     "map",
                     2,
-                    new ColorFormats[] { ColorFormats.Yuv410P })
+                    new ColorFormats[] { ColorFormats.yuv410p })
             };
 
         private static readonly OutputPin[] ConstOutputs =
@@ -54,7 +52,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoOutputPin(
                     "default",
                     0, 
-                    new ColorFormats[] { ColorFormats.Yuv410P })
+                    new ColorFormats[] { ColorFormats.yuv410p })
             };
 
         private const bool ConstSliceThreading = false;

@@ -9,7 +9,6 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     using Emby.Ffmpeg.Model.Options;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
-    using Emby.Ffmpeg.Model.Options.Property.Types;
 
     using Emby.Media.Model.Enums;
 
@@ -32,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "dnn_classify";
 
@@ -46,7 +45,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoInputPin(
                     "default",
                     0,
-                    new ColorFormats[] { ColorFormats.Gbrpf32 })
+                    new ColorFormats[] { ColorFormats.gbrpf32 })
             };
 
         private static readonly OutputPin[] ConstOutputs =
@@ -54,7 +53,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoOutputPin(
                     "default",
                     0, 
-                    new ColorFormats[] { ColorFormats.Gbrpf32 })
+                    new ColorFormats[] { ColorFormats.gbrpf32 })
             };
 
         private const bool ConstSliceThreading = false;

@@ -9,8 +9,6 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     using Emby.Ffmpeg.Model.Options;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
-    using Emby.Ffmpeg.Model.Options.Definitions.EnumDefinitionTypes;
-    using Emby.Ffmpeg.Model.Options.Property.Types;
 
     using Emby.Media.Model.Enums;
 
@@ -30,7 +28,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "dnn_processing";
 
@@ -45,7 +43,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoInputPin(
                     "default",
                     0,
-                    new ColorFormats[] { ColorFormats.Rgb24, ColorFormats.Bgr24, ColorFormats.Grayf32 })
+                    new ColorFormats[] { ColorFormats.rgb24, ColorFormats.bgr24, ColorFormats.grayf32 })
             };
 
         private static readonly OutputPin[] ConstOutputs =
@@ -53,7 +51,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoOutputPin(
                     "default",
                     0, 
-                    new ColorFormats[] { ColorFormats.Rgb24, ColorFormats.Bgr24, ColorFormats.Grayf32 })
+                    new ColorFormats[] { ColorFormats.rgb24, ColorFormats.bgr24, ColorFormats.grayf32 })
             };
 
         private const bool ConstSliceThreading = false;

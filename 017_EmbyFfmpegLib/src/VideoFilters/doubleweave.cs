@@ -9,8 +9,6 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     using Emby.Ffmpeg.Model.Options;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
-    using Emby.Ffmpeg.Model.Options.Definitions.EnumDefinitionTypes;
-    using Emby.Ffmpeg.Model.Options.Property.Types;
 
     using Emby.Media.Model.Enums;
 
@@ -25,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "doubleweave";
 
@@ -39,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoInputPin(
                     "default",
                     0,
-                    new ColorFormats[] { ColorFormats.Gray8, ColorFormats.Gray9, ColorFormats.Gray9 })
+                    new ColorFormats[] { ColorFormats.gray, ColorFormats.gray9, ColorFormats.gray9 })
             };
 
         private static readonly OutputPin[] ConstOutputs =
@@ -47,7 +45,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoOutputPin(
                     "default",
                     0, 
-                    new ColorFormats[] { ColorFormats.Gray8, ColorFormats.Gray9, ColorFormats.Gray9 })
+                    new ColorFormats[] { ColorFormats.gray, ColorFormats.gray9, ColorFormats.gray9 })
             };
 
         /// <summary>

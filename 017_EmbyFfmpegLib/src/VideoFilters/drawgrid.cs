@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
     /// </summary>
     [Serializable]
     public sealed class drawgrid : VideoFilterBase {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "drawgrid";
 

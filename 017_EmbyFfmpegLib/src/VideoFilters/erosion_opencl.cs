@@ -17,18 +17,18 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class erosion_opencl : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = VideoParam | Filtering;
         private const string ConstKey = "erosion_opencl";
         private const string ConstDescription = "Apply erosion effect";
 
         private static readonly InputPin[] ConstInputs = new InputPin[]
         {
-            new VideoInputPin("default", 0, new ColorFormats[]{ColorFormats.OpenCl})
+            new VideoInputPin("default", 0, new ColorFormats[]{ColorFormats.opencl})
         };
 
         private static readonly OutputPin[] ConstOutputs = new OutputPin[]
         {
-            new VideoOutputPin("default", 0, new ColorFormats[]{ColorFormats.OpenCl})
+            new VideoOutputPin("default", 0, new ColorFormats[]{ColorFormats.opencl})
         };
 
         /// <summary>
@@ -46,12 +46,12 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             var options = new OptionDefCollection();
             // All four plane thresholds default to 65535, the top of their 0–65535 range. A plane
             // keeps this default unless its own option is set.
-            options.Add(new OptionDefFloat("threshold0", "set threshold for 1st plane", 65535, AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM, 0, 65535));
-            options.Add(new OptionDefFloat("threshold1", "set threshold for 2nd plane", 65535, AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM, 0, 65535));
-            options.Add(new OptionDefFloat("threshold2", "set threshold for 3rd plane", 65535, AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM, 0, 65535));
-            options.Add(new OptionDefFloat("threshold3", "set threshold for 4th plane", 65535, AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM, 0, 65535));
+            options.Add(new OptionDefFloat("threshold0", "set threshold for 1st plane", 65535, VideoParam | Filtering, 0, 65535));
+            options.Add(new OptionDefFloat("threshold1", "set threshold for 2nd plane", 65535, VideoParam | Filtering, 0, 65535));
+            options.Add(new OptionDefFloat("threshold2", "set threshold for 3rd plane", 65535, VideoParam | Filtering, 0, 65535));
+            options.Add(new OptionDefFloat("threshold3", "set threshold for 4th plane", 65535, VideoParam | Filtering, 0, 65535));
             // Range 0–255 fits in eight bits, and the default 255 has all of them set.
-            options.Add(new OptionDefInt("coordinates", "set coordinates", 255, AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM, 0, 255));
+            options.Add(new OptionDefInt("coordinates", "set coordinates", 255, VideoParam | Filtering, 0, 255));
             OptionDefinitions = options;
         }
 

@@ -18,18 +18,18 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class estdif : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = VideoParam | Filtering;
         private const string ConstKey = "estdif";
         private const string ConstDescription = "Apply Edge Slope Tracing deinterlace";
 
         private static readonly InputPin[] ConstInputs = new InputPin[]
         {
-            new VideoInputPin("default", 0, new ColorFormats[]{ColorFormats.YUV420P})
+            new VideoInputPin("default", 0, new ColorFormats[]{ColorFormats.yuv420p})
         };
 
         private static readonly OutputPin[] ConstOutputs = new OutputPin[]
         {
-            new VideoOutputPin("default", 0, new ColorFormats[]{ColorFormats.YUV420P})
+            new VideoOutputPin("default", 0, new ColorFormats[]{ColorFormats.yuv420p})
         };
 
         private const bool ConstSliceThreading = true;

@@ -17,18 +17,18 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class exposure : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = VideoParam | Filtering;
         private const string ConstKey = "exposure";
         private const string ConstDescription = "Adjust exposure of the video stream";
 
         private static readonly InputPin[] ConstInputs = new InputPin[]
         {
-            new VideoInputPin("default", 0, new ColorFormats[]{ColorFormats.GBRPF32, ColorFormats.GBRAPF32})
+            new VideoInputPin("default", 0, new ColorFormats[]{ColorFormats.gbrpf32, ColorFormats.gbrapf32})
         };
 
         private static readonly OutputPin[] ConstOutputs = new OutputPin[]
         {
-            new VideoOutputPin("default", 0, new ColorFormats[]{ColorFormats.GBRPF32, ColorFormats.GBRAPF32})
+            new VideoOutputPin("default", 0, new ColorFormats[]{ColorFormats.gbrpf32, ColorFormats.gbrapf32})
         };
 
         private const bool ConstSliceThreading = true;
@@ -43,9 +43,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             // This option's name reuses ConstKey, so the exposure option is also called
             // "exposure". Renaming the filter key would also rename this option. Range −3 to 3,
             // default 0.
-            options.Add(new OptionDefFloat(ConstKey, "set the exposure correction", 0, AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM, -3, 3));
+            options.Add(new OptionDefFloat(ConstKey, "set the exposure correction", 0, VideoParam | Filtering, -3, 3));
             // Range −1 to 1. The default 0 applies no black level correction.
-            options.Add(new OptionDefFloat("black", "set the black level correction", 0, AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM, -1, 1));
+            options.Add(new OptionDefFloat("black", "set the black level correction", 0, VideoParam | Filtering, -1, 1));
             OptionDefinitions = options;
         }
 

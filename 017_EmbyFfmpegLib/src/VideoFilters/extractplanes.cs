@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class extractplanes : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = VideoParam | Filtering;
         private const string ConstKey = "extractplanes";
         private const string ConstDescription = "Extract planes as grayscale frames";
 
@@ -71,15 +71,15 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             var options = new OptionDefCollection();
             // The default is null, so no planes are chosen unless this is set. Flag names y, u, v,
             // r, g, b and a are listed in the same order as the enum bits, from Luma up to Alpha.
-            options.Add(new OptionDefFlags("planes", "set planes", null, AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM, new FlagValueCollection
+            options.Add(new OptionDefFlags("planes", "set planes", null, VideoParam | Filtering, new FlagValueCollection
             {
-                { "y", "set luma plane", AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM },
-                { "u", "set u plane", AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM },
-                { "v", "set v plane", AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM },
-                { "r", "set red plane", AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM },
-                { "g", "set green plane", AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM },
-                { "b", "set blue plane", AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM },
-                { "a", "set alpha plane", AV_OPT_FLAG_VIDEO_PARAM | AV_OPT_FLAG_FILTERING_PARAM }
+                { "y", "set luma plane", VideoParam | Filtering },
+                { "u", "set u plane", VideoParam | Filtering },
+                { "v", "set v plane", VideoParam | Filtering },
+                { "r", "set red plane", VideoParam | Filtering },
+                { "g", "set green plane", VideoParam | Filtering },
+                { "b", "set blue plane", VideoParam | Filtering },
+                { "a", "set alpha plane", VideoParam | Filtering }
             }));
             OptionDefinitions = options;
         }

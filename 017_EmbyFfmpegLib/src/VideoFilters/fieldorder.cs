@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// The single option of this filter is defined with both flags, marking it as a video
         /// filtering parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "fieldorder";
         private const string ConstDescription = "Set the field order";
         private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, AllColorFormats) };

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Every option below is defined with both flags, including the color option.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "fillborders";
         private const string ConstDescription = "Fill borders of the input video";
         private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, AllColorFormats) };

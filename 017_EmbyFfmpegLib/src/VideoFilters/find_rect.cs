@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 
         #region Private Fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "find_rect";
         private const string ConstDescription = "Find a user specified object";
         /// <summary>

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 
         #region Private Fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "format";
         private const string ConstDescription = "Convert the input video to one of the specified pixel formats";
         /// <summary>

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Shared by every option definition and enum value below, marking each as a video
         /// filtering parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
         private const string ConstKey = "fps";
         private const string ConstDescription = "Force constant framerate";
         /// <summary>

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [SuppressMessage("Microsoft.Naming", "CA1720:IdentifiersShouldNotContainTypeNames", MessageId = "double", Justification = "Parameter name maps to the mediainfo")]
     public sealed class framepack : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
         private const string ConstKey = "framepack";
         private const string ConstDescription = "Generate a frame packed stereoscopic video";
         /// <summary>

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [SuppressMessage("Microsoft.Naming", "CA1720:IdentifiersShouldNotContainTypeNames", MessageId = "double", Justification = "Parameter name maps to the mediainfo")]
     public sealed class fspp : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
         private const string ConstKey = "fspp";
         private const string ConstDescription = "Apply Fast Simple Post-processing filter";
         private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, AllColorFormats) };

@@ -21,7 +21,7 @@ public sealed class graphmonitor : Emby.Ffmpeg.Model.Features.Filters.VideoFilte
     private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] ConstInputs = { new Emby.Ffmpeg.Model.Features.Filters.Pins.VideoInputPin("default", 0, Emby.Ffmpeg.Model.Features.Filters.VideoFilterBase.AllColorFormats) };
 
     /// <summary>The outputs.</summary>
-    private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] ConstOutputs = { new Emby.Ffmpeg.Model.Features.Filters.Pins.VideoOutputPin("default", 0, new[] { Media.Model.Enums.ColorFormats.Yuva444P }) };
+    private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] ConstOutputs = { new Emby.Ffmpeg.Model.Features.Filters.Pins.VideoOutputPin("default", 0, new[] { Media.Model.Enums.ColorFormats.yuva444p }) };
 
     /// <summary>The slice threading.</summary>
     private const bool ConstSliceThreading = false;

@@ -15,10 +15,10 @@ public sealed class grayworld : Emby.Ffmpeg.Model.Features.Filters.VideoFilterBa
     private const string ConstDescription = "Adjust white balance using LAB gray world algorithm";
 
     /// <summary>The inputs.</summary>
-    private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] ConstInputs = { new Emby.Ffmpeg.Model.Features.Filters.Pins.VideoInputPin("default", 0, new[] { Media.Model.Enums.ColorFormats.Rgb24, Media.Model.Enums.ColorFormats.Bgr24 }) };
+    private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] ConstInputs = { new Emby.Ffmpeg.Model.Features.Filters.Pins.VideoInputPin("default", 0, new[] { Media.Model.Enums.ColorFormats.rgb24, Media.Model.Enums.ColorFormats.bgr24 }) };
 
     /// <summary>The outputs.</summary>
-    private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] ConstOutputs = { new Emby.Ffmpeg.Model.Features.Filters.Pins.VideoOutputPin("default", 0, new[] { Media.Model.Enums.ColorFormats.Rgb24, Media.Model.Enums.ColorFormats.Bgr24 }) };
+    private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] ConstOutputs = { new Emby.Ffmpeg.Model.Features.Filters.Pins.VideoOutputPin("default", 0, new[] { Media.Model.Enums.ColorFormats.rgb24, Media.Model.Enums.ColorFormats.bgr24 }) };
 
     /// <summary>The slice threading.</summary>
     private const bool ConstSliceThreading = true;

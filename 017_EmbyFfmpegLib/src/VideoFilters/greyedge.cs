@@ -18,10 +18,10 @@ public sealed class greyedge : Emby.Ffmpeg.Model.Features.Filters.VideoFilterBas
     private const string ConstDescription = "Estimates scene illumination by grey edge assumption";
 
     /// <summary>The inputs.</summary>
-    private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] ConstInputs = { new Emby.Ffmpeg.Model.Features.Filters.Pins.VideoInputPin("default", 0, new[] { Media.Model.Enums.ColorFormats.Rgb48Le }) };
+    private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] ConstInputs = { new Emby.Ffmpeg.Model.Features.Filters.Pins.VideoInputPin("default", 0, new[] { Media.Model.Enums.ColorFormats.rgb48 }) };
 
     /// <summary>The outputs.</summary>
-    private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] ConstOutputs = { new Emby.Ffmpeg.Model.Features.Filters.Pins.VideoOutputPin("default", 0, new[] { Media.Model.Enums.ColorFormats.Rgb48Le }) };
+    private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] ConstOutputs = { new Emby.Ffmpeg.Model.Features.Filters.Pins.VideoOutputPin("default", 0, new[] { Media.Model.Enums.ColorFormats.rgb48 }) };
 
     /// <summary>The slice threading.</summary>
     private const bool ConstSliceThreading = true;

@@ -38,9 +38,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             OptionDefinitions = new OptionDefCollection();
             // Exactly one video input.
             ConstInputs = new InputPin[] {
-                    new InputPin("default", "Input video stream", Emby.Ffmpeg.Model.Enums.AVMediaType.AVMEDIA_TYPE_VIDEO, MinInputs: 1, MaxInputs: 1)};
+                    new VideoInputPin("default", 0, AllColorFormats)};
             ConstOutputs = new OutputPin[] {
-                    new OutputPin("default", "Output video stream", Emby.Ffmpeg.Model.Enums.AVMediaType.AVMEDIA_TYPE_VIDEO, null)};
+                    new VideoOutputPin("default", 0, AllColorFormats)};
         }
         
         public static Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection OptionDefinitions {

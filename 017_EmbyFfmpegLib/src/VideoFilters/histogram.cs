@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 		/// Every option and every named choice carries both flags, marking it as a video parameter
 		/// used during filtering.
 		/// </summary>
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 		/// <summary>
 		/// This key has to match the FFmpeg filter name, because it is passed to the base class as
 		/// the filter's identity.

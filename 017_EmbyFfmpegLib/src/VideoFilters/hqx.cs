@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Shared by every option definition and flag value below.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "hqx";
         private const string ConstDescription = "Scale the input by 2, 3 or 4 using the hq*x magnification algorithm";
         /// <summary>

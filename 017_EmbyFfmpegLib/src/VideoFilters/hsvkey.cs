@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Option flags for this filter's definitions, marking each as a video filtering parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "hsvkey";
         private const string ConstDescription = "Turns a certain HSV range into transparency. Operates on YUV colors";
         /// <summary>

@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Option flags for this filter's definitions, marking each as a video filtering parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "hue";
         private const string ConstDescription = "Adjust the hue and saturation of the input video";
         /// <summary>

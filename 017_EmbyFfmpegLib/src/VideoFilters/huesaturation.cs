@@ -44,7 +44,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Option flags for this filter's definitions, marking each as a video filtering parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "huesaturation";
         private const string ConstDescription = "Apply hue-saturation-intensity adjustments";
         /// <summary>

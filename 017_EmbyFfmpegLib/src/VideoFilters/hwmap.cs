@@ -35,7 +35,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Applied to every option definition and every mode flag value below.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "hwmap";
         private const string ConstDescription = "Map hardware frames";
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -36,7 +35,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection 
         { 
-		    new OptionDefInt("device", "Number of the device to use", 0, true, int.MinValue, int.MaxValue, ConstFlags1)
+		    new OptionDefInt("device", "Number of the device to use", 0, ConstFlags1, int.MinValue, int.MaxValue)
         };
 
 		public hwupload_cuda() : base(ConstKey, ConstDescription, ConstInputs, ConstOutputs, 

@@ -1,5 +1,4 @@
 using System;
-using Emby.Ffmpeg.Model.Extensions;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;

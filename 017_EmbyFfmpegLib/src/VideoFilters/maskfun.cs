@@ -54,34 +54,34 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoInputPin("default", 0, new ColorFormats[]
                 {
                     #region 4:1:1
-                    ColorFormats.Yuv411p,        // Yuv411p   8 bits, [YUV]       planar YUV 4:1:1, 12bpp, (1 Cr & Cb sample per 4x1 Y samples)
+                    ColorFormats.yuv411p,        // Yuv411p   8 bits, [YUV]       planar YUV 4:1:1, 12bpp, (1 Cr & Cb sample per 4x1 Y samples)
                     #endregion 4:1:1
                     #region Gray
-                    ColorFormats.Gray8,          // Gray      8 bits, [YYYYYYYY]  Y            , 8bpp
-                    ColorFormats.Gray16,          // Gray     16 bits, [YYYYYYYY]  Y            , 16bpp, big-endian
+                    ColorFormats.gray,          // Gray      8 bits, [YYYYYYYY]  Y            , 8bpp
+                    ColorFormats.gray16,          // Gray     16 bits, [YYYYYYYY]  Y            , 16bpp, big-endian
                     #endregion Gray
                     #region 4:2:0
-                    ColorFormats.Yuv420p,        // Yuv420p   8 bits, [YUV]       planar YUV 4:2:0, 12bpp, (1 Cr & Cb sample per 2x2 Y samples)
+                    ColorFormats.yuv420p,        // Yuv420p   8 bits, [YUV]       planar YUV 4:2:0, 12bpp, (1 Cr & Cb sample per 2x2 Y samples)
                     #endregion 4:2:0
                     #region 4:2:2
-                    ColorFormats.Yuv422p,        // Yuv422p   8 bits, [YUV]       planar YUV 4:2:2, 16bpp, (1 Cr & Cb sample per 2x1 Y samples)
-                    ColorFormats.Yuv422p10,      // Yuv422p  10 bits, [YUV]       planar YUV 4:2:2, 20bpp, (1 Cr & Cb sample per 2x1 Y samples)
-                    ColorFormats.Yuv422p16,      // Yuv422p  16 bits, [YUV]       planar YUV 4:2:2, 32bpp, (1 Cr & Cb sample per 2x1 Y samples)
+                    ColorFormats.yuv422p,        // Yuv422p   8 bits, [YUV]       planar YUV 4:2:2, 16bpp, (1 Cr & Cb sample per 2x1 Y samples)
+                    ColorFormats.yuv422p10,      // Yuv422p  10 bits, [YUV]       planar YUV 4:2:2, 20bpp, (1 Cr & Cb sample per 2x1 Y samples)
+                    ColorFormats.yuv422p16,      // Yuv422p  16 bits, [YUV]       planar YUV 4:2:2, 32bpp, (1 Cr & Cb sample per 2x1 Y samples)
                     #endregion 4:2:2
                     #region 4:4:4
-                    ColorFormats.Yuv444p,        // Yuv444p   8 bits, [YUV]       planar YUV 4:4:4, 24bpp, (1 Cr & Cb sample per 1x1 Y samples)
-                    ColorFormats.Yuv444p10,      // Yuv444p  10 bits, [YUV]       planar YUV 4:4:4, 30bpp, (1 Cr & Cb sample per 1x1 Y samples)
-                    ColorFormats.Yuv444p16,      // Yuv444p  16 bits, [YUV]       planar YUV 4:4:4, 48bpp, (1 Cr & Cb sample per 1x1 Y samples)
+                    ColorFormats.yuv444p,        // Yuv444p   8 bits, [YUV]       planar YUV 4:4:4, 24bpp, (1 Cr & Cb sample per 1x1 Y samples)
+                    ColorFormats.yuv444p10,      // Yuv444p  10 bits, [YUV]       planar YUV 4:4:4, 30bpp, (1 Cr & Cb sample per 1x1 Y samples)
+                    ColorFormats.yuv444p16,      // Yuv444p  16 bits, [YUV]       planar YUV 4:4:4, 48bpp, (1 Cr & Cb sample per 1x1 Y samples)
                     #endregion 4:4:4
                     #region 4:4:4:4
-                    ColorFormats.Gbrap16,        // Gbrap  16 bits, [GBRA]        planar ARGB 4:4:4:4, 64bpp, big-endian
+                    ColorFormats.gbrap16,        // Gbrap  16 bits, [GBRA]        planar ARGB 4:4:4:4, 64bpp, big-endian
                     #endregion 4:4:4:4
                     #region AVOption Defaults
-                    ColorFormats.Yuv444p,
-                    ColorFormats.Yuv422p,
-                    ColorFormats.Yuv420p,
-                    ColorFormats.Yuv411p,
-                    ColorFormats.Gray8,
+                    ColorFormats.yuv444p,
+                    ColorFormats.yuv422p,
+                    ColorFormats.yuv420p,
+                    ColorFormats.yuv411p,
+                    ColorFormats.gray,
 
                     #endregion 
                 })
@@ -94,34 +94,34 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoOutputPin("default", 0, new ColorFormats[]
                 {
                      #region 4:1:1
-                    ColorFormats.Yuv411p,        // Yuv411p   8 bits, [YUV]       planar YUV 4:1:1, 12bpp, (1 Cr & Cb sample per 4x1 Y samples)
+                    ColorFormats.yuv411p,        // Yuv411p   8 bits, [YUV]       planar YUV 4:1:1, 12bpp, (1 Cr & Cb sample per 4x1 Y samples)
                     #endregion 4:1:1
                      #region Gray
-                    ColorFormats.Gray8,          // Gray      8 bits, [YYYYYYYY]  Y            , 8bpp
-                    ColorFormats.Gray16,          // Gray     16 bits, [YYYYYYYY]  Y            , 16bpp, big-endian
+                    ColorFormats.gray,          // Gray      8 bits, [YYYYYYYY]  Y            , 8bpp
+                    ColorFormats.gray16,          // Gray     16 bits, [YYYYYYYY]  Y            , 16bpp, big-endian
                          #endregion Gray
                     #region 4:2:0
-                    ColorFormats.Yuv420p,        // Yuv420p   8 bits, [YUV]       planar YUV 4:2:0, 12bpp, (1 Cr & Cb sample per 2x2 Y samples)
+                    ColorFormats.yuv420p,        // Yuv420p   8 bits, [YUV]       planar YUV 4:2:0, 12bpp, (1 Cr & Cb sample per 2x2 Y samples)
                     #endregion 4:2:0
                     #region 4:2:2
-                    ColorFormats.Yuv422p,        // Yuv422p   8 bits, [YUV]       planar YUV 4:2:2, 16bpp, (1 Cr & Cb sample per 2x1 Y samples)
-                    ColorFormats.Yuv422p10,      // Yuv422p  10 bits, [YUV]       planar YUV 4:2:2, 20bpp, (1 Cr & Cb sample per 2x1 Y samples)
-                    ColorFormats.Yuv422p16,      // Yuv422p  16 bits, [YUV]       planar YUV 4:2:2, 32bpp, (1 Cr & Cb sample per 2x1 Y samples)
+                    ColorFormats.yuv422p,        // Yuv422p   8 bits, [YUV]       planar YUV 4:2:2, 16bpp, (1 Cr & Cb sample per 2x1 Y samples)
+                    ColorFormats.yuv422p10,      // Yuv422p  10 bits, [YUV]       planar YUV 4:2:2, 20bpp, (1 Cr & Cb sample per 2x1 Y samples)
+                    ColorFormats.yuv422p16,      // Yuv422p  16 bits, [YUV]       planar YUV 4:2:2, 32bpp, (1 Cr & Cb sample per 2x1 Y samples)
                     #endregion 4:2:2
                     #region 4:4:4
-                    ColorFormats.Yuv444p,        // Yuv444p   8 bits, [YUV]       planar YUV 4:4:4, 24bpp, (1 Cr & Cb sample per 1x1 Y samples)
-                    ColorFormats.Yuv444p10,      // Yuv444p  10 bits, [YUV]       planar YUV 4:4:4, 30bpp, (1 Cr & Cb sample per 1x1 Y samples)
-                    ColorFormats.Yuv444p16,      // Yuv444p  16 bits, [YUV]       planar YUV 4:4:4, 48bpp, (1 Cr & Cb sample per 1x1 Y samples)
+                    ColorFormats.yuv444p,        // Yuv444p   8 bits, [YUV]       planar YUV 4:4:4, 24bpp, (1 Cr & Cb sample per 1x1 Y samples)
+                    ColorFormats.yuv444p10,      // Yuv444p  10 bits, [YUV]       planar YUV 4:4:4, 30bpp, (1 Cr & Cb sample per 1x1 Y samples)
+                    ColorFormats.yuv444p16,      // Yuv444p  16 bits, [YUV]       planar YUV 4:4:4, 48bpp, (1 Cr & Cb sample per 1x1 Y samples)
                     #endregion 4:4:4
                     #region 4:4:4:4
-                    ColorFormats.Gbrap16,        // Gbrap  16 bits, [GBRA]        planar ARGB 4:4:4:4, 64bpp, big-endian
+                    ColorFormats.gbrap16,        // Gbrap  16 bits, [GBRA]        planar ARGB 4:4:4:4, 64bpp, big-endian
                     #endregion 4:4:4:4
                     #region AVOption Defaults
-                    ColorFormats.Yuv444p,
-                    ColorFormats.Yuv422p,
-                    ColorFormats.Yuv420p,
-                    ColorFormats.Yuv411p,
-                    ColorFormats.Gray8,
+                    ColorFormats.yuv444p,
+                    ColorFormats.yuv422p,
+                    ColorFormats.yuv420p,
+                    ColorFormats.yuv411p,
+                    ColorFormats.gray,
 
                     #endregion 
                 })

@@ -49,7 +49,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoInputPin("default", 0, new ColorFormats[]
                 {
                     #region 4:2:0
-                    ColorFormats.Yuv420p,        // Yuv420p   8 bits, [YUV]       planar YUV 4:2:0, 12bpp, (1 Cr & Cb sample per 2x2 Y samples)
+                    ColorFormats.yuv420p,        // Yuv420p   8 bits, [YUV]       planar YUV 4:2:0, 12bpp, (1 Cr & Cb sample per 2x2 Y samples)
 
                     #endregion 4:2:0
                 })
@@ -62,7 +62,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoOutputPin("default", 0, new ColorFormats[]
                 {
                     #region 4:2:0
-                    ColorFormats.Yuv420p,        // Yuv420p   8 bits, [YUV]       planar YUV 4:2:0, 12bpp, (1 Cr & Cb sample per 2x2 Y samples)
+                    ColorFormats.yuv420p,        // Yuv420p   8 bits, [YUV]       planar YUV 4:2:0, 12bpp, (1 Cr & Cb sample per 2x2 Y samples)
 
                     #endregion 4:2:0
                 })

@@ -7,7 +7,6 @@ using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using System;
 using Emby.Ffmpeg.Model.Options.Indexers;
-using Emby.Ffmpeg.Model.Types;
 using Emby.Media.Model.Types;
 using System.ComponentModel;
 
@@ -39,7 +38,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 
         #region Fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoFilterFlags;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "metadata";
         private const string ConstDescription = "Manipulate video frame metadata";
         private static readonly InputPin[] ConstInputs =
@@ -65,32 +64,32 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
             new OptionDefEnum("mode", "set a mode of operation", 0,
-                              AvOptionFlags.VideoFilterFlags, 0, 4,
+                              AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 4,
                               null, new EnumValueCollection
                               {
-                                  { 0, "select", "select frame", AvOptionFlags.VideoFilterFlags },
-                                  { 1, "add", "add new metadata", AvOptionFlags.VideoFilterFlags },
-                                  { 2, "modify", "modify metadata", AvOptionFlags.VideoFilterFlags },
-                                  { 3, "delete", "delete metadata", AvOptionFlags.VideoFilterFlags },
-                                  { 4, "print", "print metadata", AvOptionFlags.VideoFilterFlags }
+                                  { 0, "select", "select frame", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                                  { 1, "add", "add new metadata", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                                  { 2, "modify", "modify metadata", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                                  { 3, "delete", "delete metadata", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                                  { 4, "print", "print metadata", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                               }),
-            new OptionDefString("key", "set metadata key", null, AvOptionFlags.VideoFilterFlags),
-            new OptionDefString("value", "set metadata value", null, AvOptionFlags.VideoFilterFlags),
+            new OptionDefString("key", "set metadata key", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+            new OptionDefString("value", "set metadata value", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
             new OptionDefEnum("function", "function for comparing values", 0,
-                              AvOptionFlags.VideoFilterFlags, 0, 6,
+                              AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 6,
                               null, new EnumValueCollection
                               {
-                                  { 0, "same_str", null, AvOptionFlags.VideoFilterFlags },
-                                  { 1, "starts_with", null, AvOptionFlags.VideoFilterFlags },
-                                  { 2, "less", null, AvOptionFlags.VideoFilterFlags },
-                                  { 3, "equal", null, AvOptionFlags.VideoFilterFlags },
-                                  { 4, "greater", null, AvOptionFlags.VideoFilterFlags },
-                                  { 5, "expr", null, AvOptionFlags.VideoFilterFlags },
-                                  { 6, "ends_with", null, AvOptionFlags.VideoFilterFlags }
+                                  { 0, "same_str", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                                  { 1, "starts_with", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                                  { 2, "less", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                                  { 3, "equal", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                                  { 4, "greater", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                                  { 5, "expr", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                                  { 6, "ends_with", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                               }),
-            new OptionDefString("expr", "set expression for expr function", null, AvOptionFlags.VideoFilterFlags),
-            new OptionDefFilePath("file", "set file where to print metadata information", null, AvOptionFlags.VideoFilterFlags),
-            new OptionDefBool("direct", "reduce buffering when printing to user-set file or pipe", false, "False", AvOptionFlags.VideoFilterFlags),
+            new OptionDefString("expr", "set expression for expr function", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+            new OptionDefFilePath("file", "set file where to print metadata information", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+            new OptionDefBool("direct", "reduce buffering when printing to user-set file or pipe", false, "False", AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
         };
 
         #endregion

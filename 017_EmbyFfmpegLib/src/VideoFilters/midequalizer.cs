@@ -7,7 +7,6 @@ using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using System;
 using Emby.Ffmpeg.Model.Options.Indexers;
-using Emby.Ffmpeg.Model.Types;
 using Emby.Media.Model.Types;
 using System.ComponentModel;
 
@@ -35,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 
         #region Fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoFilterFlags;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "midequalizer";
         private const string ConstDescription = "Apply Midway Equalization";
         private static readonly InputPin[] ConstInputs =

@@ -20,24 +20,24 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class morpho : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 =  AvOptionFlags.Video  | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 =  AvOptionFlags.VideoParam  | AvOptionFlags.Filtering;
         private const string ConstKey        =  "morpho";
         private const string ConstDescription = "Apply Morphological filter";
         private static readonly InputPin[]  ConstInputs  = 
         {
             new VideoInputPin("default", 0, new []
             {
-                ColorFormats.Gray
-          ,  ColorFormats.Yuv420P
-          ,  ColorFormats.Yuvj422P
-          ,  ColorFormats.Yuv444P
-          ,  ColorFormats.Yuv410P
-          ,  ColorFormats.Yuv411P
-          ,  ColorFormats.Gray16Be
-          ,  ColorFormats.Gray16Le
-          ,  ColorFormats.Yuv440P
-          ,  ColorFormats.Yuvj440P
-          ,  ColorFormats.Yuva420P
+                ColorFormats.gray
+          ,  ColorFormats.yuv420p
+          ,  ColorFormats.yuvj422p
+          ,  ColorFormats.yuv444p
+          ,  ColorFormats.yuv410p
+          ,  ColorFormats.yuv411p
+          ,  ColorFormats.gray16
+          ,  ColorFormats.gray16
+          ,  ColorFormats.yuv440p
+          ,  ColorFormats.yuvj440p
+          ,  ColorFormats.yuva420p
             })
         };
         /// <summary>
@@ -48,17 +48,17 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoOutputPin("default", 0, new[]
             {
-                ColorFormats.Gray
-          ,  ColorFormats.Yuv420P
-          ,  ColorFormats.Yuvj422P
-          ,  ColorFormats.Yuv444P
-          ,  ColorFormats.Yuv410P
-          ,  ColorFormats.Yuv411P
-          ,  ColorFormats.Gray16Be
-          ,  ColorFormats.Gray16Le
-          ,  ColorFormats.Yuv440P
-          ,  ColorFormats.Yuvj440P
-          ,  ColorFormats.Yuva420P
+                ColorFormats.gray
+          ,  ColorFormats.yuv420p
+          ,  ColorFormats.yuvj422p
+          ,  ColorFormats.yuv444p
+          ,  ColorFormats.yuv410p
+          ,  ColorFormats.yuv411p
+          ,  ColorFormats.gray16
+          ,  ColorFormats.gray16
+          ,  ColorFormats.yuv440p
+          ,  ColorFormats.yuvj440p
+          ,  ColorFormats.yuva420p
             })
         };
         private const bool ConstSliceThreading = false;

@@ -20,21 +20,21 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class mpdecimate : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 =  AvOptionFlags.Video  | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 =  AvOptionFlags.VideoParam  | AvOptionFlags.Filtering;
         private const string ConstKey        =  "mpdecimate";
         private const string ConstDescription = "Remove near-duplicate frames";
         private static readonly InputPin[]  ConstInputs  = 
         {
             new VideoInputPin("default", 0, new []
             {
-                ColorFormats.Yuv420P
+                ColorFormats.yuv420p
             })
         };
         private static readonly OutputPin[] ConstOutputs =
         {
             new VideoOutputPin("default", 0, new[]
             {
-                ColorFormats.Yuv420P
+                ColorFormats.yuv420p
             })
         };
         private const bool ConstSliceThreading = false;

@@ -29,69 +29,69 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoInputPin("default", 0, new []
             {
-                ColorFormats.Gray
-          ,  ColorFormats.Yuv420P
-          ,  ColorFormats.Yuvj422P
-          ,  ColorFormats.Yuv422P
-          ,  ColorFormats.Yuv444P
-          ,  ColorFormats.Yuv411P
-          ,  ColorFormats.Rgba
-          ,  ColorFormats.Rgb0
-          ,  ColorFormats.Gray16Be
-          ,  ColorFormats.Gray16Le
-          ,  ColorFormats.Yuv410P
-          ,  ColorFormats.Yuv440P
-          ,  ColorFormats.Yuvj440P
-          ,  ColorFormats.Yuva420P
-          ,  ColorFormats.Gbrp9Be
-          ,  ColorFormats.Gbrp9Le
-          ,  ColorFormats.Gbrp10Be
-          ,  ColorFormats.Gbrp10Le
-          ,  ColorFormats.Gbrap10Be
-          ,  ColorFormats.Gbrap10Le
-          ,  ColorFormats.Gbrp12Be
-          ,  ColorFormats.Gbrp12Le
-          ,  ColorFormats.Gbrap12Be
-          ,  ColorFormats.Gbrap12Le
-          ,  ColorFormats.Gbrp14Be
-          ,  ColorFormats.Gbrp14Le
-          ,  ColorFormats.Gbrp16Be
-          ,  ColorFormats.Gbrp16Le
-          ,  ColorFormats.Gbrap16Be
-          ,  ColorFormats.Gbrap16Le
-          ,  ColorFormats.Yuv422P10Be
-          ,  ColorFormats.Yuv422P10Le
-          ,  ColorFormats.Yuv422P16Be
-          ,  ColorFormats.Yuv422P16Le
-          ,  ColorFormats.Yuv420P9Be
-          ,  ColorFormats.Yuv420P9Le
-          ,  ColorFormats.Yuv422P9Be
-          ,  ColorFormats.Yuv422P9Le
-          ,  ColorFormats.Yuv444P9Be
-          ,  ColorFormats.Yuv444P9Le
-          ,  ColorFormats.Yuv420P10Be
-          ,  ColorFormats.Yuv420P10Le
-          ,  ColorFormats.Yuv444P10Be
-          ,  ColorFormats.Yuv444P10Le
-          ,  ColorFormats.Yuva422P10Be
-          ,  ColorFormats.Yuva422P10Le
-          ,  ColorFormats.Yuva444P10Be
-          ,  ColorFormats.Yuva444P10Le
-          ,  ColorFormats.Yuv420P12Be
-          ,  ColorFormats.Yuv420P12Le
-          ,  ColorFormats.Yuv422P12Be
-          ,  ColorFormats.Yuv422P12Le
-          ,  ColorFormats.Yuv444P12Be
-          ,  ColorFormats.Yuv444P12Le
-          ,  ColorFormats.Yuv420P14Be
-          ,  ColorFormats.Yuv420P14Le
-          ,  ColorFormats.Yuv422P14Be
-          ,  ColorFormats.Yuv422P14Le
-          ,  ColorFormats.Yuv444P14Be
-          ,  ColorFormats.Yuv444P14Le
-          ,  ColorFormats.Ya16Be
-          ,  ColorFormats.Ya16Le
-          ,  ColorFormats.Gray8A
+                ColorFormats.gray
+          ,  ColorFormats.yuv420p
+          ,  ColorFormats.yuvj422p
+          ,  ColorFormats.yuv422p
+          ,  ColorFormats.yuv444p
+          ,  ColorFormats.yuv411p
+          ,  ColorFormats.rgba
+          ,  ColorFormats.rgb0
+          ,  ColorFormats.gray16
+          ,  ColorFormats.gray16
+          ,  ColorFormats.yuv410p
+          ,  ColorFormats.yuv440p
+          ,  ColorFormats.yuvj440p
+          ,  ColorFormats.yuva420p
+          ,  ColorFormats.gbrp9
+          ,  ColorFormats.gbrp9
+          ,  ColorFormats.gbrp10
+          ,  ColorFormats.gbrp10
+          ,  ColorFormats.gbrap10
+          ,  ColorFormats.gbrap10
+          ,  ColorFormats.gbrp12
+          ,  ColorFormats.gbrp12
+          ,  ColorFormats.gbrap12
+          ,  ColorFormats.gbrap12
+          ,  ColorFormats.gbrp14
+          ,  ColorFormats.gbrp14
+          ,  ColorFormats.gbrp16
+          ,  ColorFormats.gbrp16
+          ,  ColorFormats.gbrap16
+          ,  ColorFormats.gbrap16
+          ,  ColorFormats.yuv422p10
+          ,  ColorFormats.yuv422p10
+          ,  ColorFormats.yuv422p16
+          ,  ColorFormats.yuv422p16
+          ,  ColorFormats.yuv420p9
+          ,  ColorFormats.yuv420p9
+          ,  ColorFormats.yuv422p9
+          ,  ColorFormats.yuv422p9
+          ,  ColorFormats.yuv444p9
+          ,  ColorFormats.yuv444p9
+          ,  ColorFormats.yuv420p10
+          ,  ColorFormats.yuv420p10
+          ,  ColorFormats.yuv444p10
+          ,  ColorFormats.yuv444p10
+          ,  ColorFormats.yuva422p10
+          ,  ColorFormats.yuva422p10
+          ,  ColorFormats.yuva444p10
+          ,  ColorFormats.yuva444p10
+          ,  ColorFormats.yuv420p12
+          ,  ColorFormats.yuv420p12
+          ,  ColorFormats.yuv422p12
+          ,  ColorFormats.yuv422p12
+          ,  ColorFormats.yuv444p12
+          ,  ColorFormats.yuv444p12
+          ,  ColorFormats.yuv420p14
+          ,  ColorFormats.yuv420p14
+          ,  ColorFormats.yuv422p14
+          ,  ColorFormats.yuv422p14
+          ,  ColorFormats.yuv444p14
+          ,  ColorFormats.yuv444p14
+          ,  ColorFormats.ya16
+          ,  ColorFormats.ya16
+          ,  ColorFormats.ya8
             })
         };
         /// <summary>
@@ -101,7 +101,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoOutputPin("default", 0, new[]
             {
-                ColorFormats.None
+                ColorFormats.Unknown
             })
         };
         /// <summary>

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class multiply : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 =  AvOptionFlags.Video  | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 =  AvOptionFlags.VideoParam  | AvOptionFlags.Filtering;
         private const string ConstKey        =  "multiply";
         private const string ConstDescription = "Multiply first video stream with second video stream";
         /// <summary>
@@ -31,21 +31,21 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoInputPin("source", 0, new []
             {
-                ColorFormats.Grayf32Be
-          ,  ColorFormats.Grayf32Le
+                ColorFormats.grayf32
+          ,  ColorFormats.grayf32
             }),
             new VideoInputPin("factor", 1, new []
             {
-                ColorFormats.Grayf32Be
-          ,  ColorFormats.Grayf32Le
+                ColorFormats.grayf32
+          ,  ColorFormats.grayf32
             })
         };
         private static readonly OutputPin[] ConstOutputs =
         {
             new VideoOutputPin("default", 0, new[]
             {
-                ColorFormats.Grayf32Be
-          ,  ColorFormats.Grayf32Le
+                ColorFormats.grayf32
+          ,  ColorFormats.grayf32
             })
         };
         private const bool ConstSliceThreading = true;

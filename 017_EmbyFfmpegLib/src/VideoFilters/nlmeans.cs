@@ -20,66 +20,66 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class nlmeans : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 =  AvOptionFlags.Video  | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 =  AvOptionFlags.VideoParam  | AvOptionFlags.Filtering;
         private const string ConstKey        =  "nlmeans";
         private const string ConstDescription = "Non-local means denoiser";
         private static readonly InputPin[]  ConstInputs  = 
         {
             new VideoInputPin("default", 0, new []
             {
-                ColorFormats.Gray
-          ,  ColorFormats.Gray10Be
-          ,  ColorFormats.Gray10Le
-          ,  ColorFormats.Gray12Be
-          ,  ColorFormats.Gray12Le
-          ,  ColorFormats.Gray14Be
-          ,  ColorFormats.Gray14Le
-          ,  ColorFormats.Gray16Be
-          ,  ColorFormats.Gray16Le
-          ,  ColorFormats.Gray8A
-          ,  ColorFormats.Gray9Be
-          ,  ColorFormats.Gray9Le
-          ,  ColorFormats.Ya16Be
-          ,  ColorFormats.Ya16Le
-          ,  ColorFormats.Yuv410P
-          ,  ColorFormats.Yuv411P
-          ,  ColorFormats.Yuv420P
-          ,  ColorFormats.Yuv420P10Be
-          ,  ColorFormats.Yuv420P10Le
-          ,  ColorFormats.Yuv420P12Be
-          ,  ColorFormats.Yuv420P12Le
-          ,  ColorFormats.Yuv420P14Be
-          ,  ColorFormats.Yuv420P14Le
-          ,  ColorFormats.Yuv420P16Be
-          ,  ColorFormats.Yuv420P16Le
-          ,  ColorFormats.Yuv420P9Be
-          ,  ColorFormats.Yuv420P9Le
-          ,  ColorFormats.Yuv422P
-          ,  ColorFormats.Yuv422P10Be
-          ,  ColorFormats.Yuv422P10Le
-          ,  ColorFormats.Yuv422P12Be
-          ,  ColorFormats.Yuv422P12Le
-          ,  ColorFormats.Yuv422P14Be
-          ,  ColorFormats.Yuv422P14Le
-          ,  ColorFormats.Yuv422P16Be
-          ,  ColorFormats.Yuv422P16Le
-          ,  ColorFormats.Yuv422P9Be
-          ,  ColorFormats.Yuv422P9Le
-          ,  ColorFormats.Yuv440P
-          ,  ColorFormats.Yuv444P
-          ,  ColorFormats.Yuv444P10Be
-          ,  ColorFormats.Yuv444P10Le
-          ,  ColorFormats.Yuv444P16Be
-          ,  ColorFormats.Yuv444P16Le
-          ,  ColorFormats.Yuv444P9Be
-          ,  ColorFormats.Yuv444P9Le
+                ColorFormats.gray
+          ,  ColorFormats.gray10
+          ,  ColorFormats.gray10
+          ,  ColorFormats.gray12
+          ,  ColorFormats.gray12
+          ,  ColorFormats.gray14
+          ,  ColorFormats.gray14
+          ,  ColorFormats.gray16
+          ,  ColorFormats.gray16
+          ,  ColorFormats.ya8
+          ,  ColorFormats.gray9
+          ,  ColorFormats.gray9
+          ,  ColorFormats.ya16
+          ,  ColorFormats.ya16
+          ,  ColorFormats.yuv410p
+          ,  ColorFormats.yuv411p
+          ,  ColorFormats.yuv420p
+          ,  ColorFormats.yuv420p10
+          ,  ColorFormats.yuv420p10
+          ,  ColorFormats.yuv420p12
+          ,  ColorFormats.yuv420p12
+          ,  ColorFormats.yuv420p14
+          ,  ColorFormats.yuv420p14
+          ,  ColorFormats.yuv420p16
+          ,  ColorFormats.yuv420p16
+          ,  ColorFormats.yuv420p9
+          ,  ColorFormats.yuv420p9
+          ,  ColorFormats.yuv422p
+          ,  ColorFormats.yuv422p10
+          ,  ColorFormats.yuv422p10
+          ,  ColorFormats.yuv422p12
+          ,  ColorFormats.yuv422p12
+          ,  ColorFormats.yuv422p14
+          ,  ColorFormats.yuv422p14
+          ,  ColorFormats.yuv422p16
+          ,  ColorFormats.yuv422p16
+          ,  ColorFormats.yuv422p9
+          ,  ColorFormats.yuv422p9
+          ,  ColorFormats.yuv440p
+          ,  ColorFormats.yuv444p
+          ,  ColorFormats.yuv444p10
+          ,  ColorFormats.yuv444p10
+          ,  ColorFormats.yuv444p16
+          ,  ColorFormats.yuv444p16
+          ,  ColorFormats.yuv444p9
+          ,  ColorFormats.yuv444p9
             })
         };
         private static readonly OutputPin[] ConstOutputs =
         {
             new VideoOutputPin("default", 0, new[]
             {
-                ColorFormats.None
+                ColorFormats.Unknown
             })
         };
         private const bool ConstSliceThreading = true;

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class nlmeans_opencl : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 =  AvOptionFlags.Video  | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 =  AvOptionFlags.VideoParam  | AvOptionFlags.Filtering;
         private const string ConstKey        =  "nlmeans_opencl";
         private const string ConstDescription = "Non-local means denoiser through OpenCL";
         /// <summary>
@@ -32,14 +32,14 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoInputPin("default", 0, new []
             {
-                ColorFormats.Opencl
+                ColorFormats.opencl
             })
         };
         private static readonly OutputPin[] ConstOutputs =
         {
             new VideoOutputPin("default", 0, new[]
             {
-                ColorFormats.Opencl
+                ColorFormats.opencl
             })
         };
         private const bool ConstSliceThreading = false;

@@ -35,8 +35,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         const string ConstKey = "oscilloscope";
         const string ConstDescription = "2D Video Oscilloscope";
-        static readonly InputPin[] ConstInputs = new InputPin[] { VideoInputPin.Default };
-        static readonly OutputPin[] ConstOutputs = new OutputPin[] { VideoOutputPin.Default };
+        static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, AllColorFormats) };
+        static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, AllColorFormats) };
         /// <summary>
         /// Slice threading is off but timeline support is on. This is the reverse of the three
         /// overlay filters, which all declare timeline off.
@@ -46,38 +46,24 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         const bool ConstCommands = false;
 
         /// <summary>Filter option definitions for <see cref="oscilloscope"/>.</summary>
-        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(
-         new OptionConst("x", "Scope x position", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false),
-         new OptionConst("y", "Scope y position", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false),
-         new OptionConst("s", "Scope size", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false),
-         new OptionConst("t", "Scope tilt", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false),
-         new OptionConst("o", "Trace opacity", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false),
-         new OptionConst("tx", "Trace x position", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false),
-         new OptionConst("ty", "Trace y position", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false),
-         new OptionConst("tw", "Trace width", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false),
-         new OptionConst("th", "Trace height", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false),
-         new OptionConst("c", "Components to trace", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Int, false),
-         new OptionConst("g", "Draw trace grid", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false),
-         new OptionConst("st", "Draw statistics", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false),
-         new OptionConst("sc", "Draw scope", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false)
-        )
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
             // The constructor arguments declare each option's key, help text and type. This
             // initializer then adds a definition with a default for each one. Both lists must use
             // the same keys, and each key must match the string used by its accessor below.
-            new OptionDef("x", "Scope x position", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false, true, @defaultValue:0.5),
-            new OptionDef("y", "Scope y position", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false, true, @defaultValue:0.5),
-            new OptionDef("s", "Scope size", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false, true, @defaultValue:0.8),
-            new OptionDef("t", "Scope tilt", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false, true, @defaultValue:0.5),
-            new OptionDef("o", "Trace opacity", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false, true, @defaultValue:0.8),
-            new OptionDef("tx", "Trace x position", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false, true, @defaultValue:0.5),
-            new OptionDef("ty", "Trace y position", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false, true, @defaultValue:0.9),
-            new OptionDef("tw", "Trace width", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false, true, @defaultValue:0.8),
-            new OptionDef("th", "Trace height", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Float, false, true, @defaultValue:0.3),
-            new OptionDef("c", "Components to trace", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Int, false, true, @defaultValue:7),
-            new OptionDef("g", "Draw trace grid", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false, true, @defaultValue:true),
-            new OptionDef("st", "Draw statistics", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false, true, @defaultValue:true),
-            new OptionDef("sc", "Draw scope", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false, true, @defaultValue:true)
+            new OptionDefFloat("x", "Scope x position", 0.5, ConstFlags1),
+            new OptionDefFloat("y", "Scope y position", 0.5, ConstFlags1),
+            new OptionDefFloat("s", "Scope size", 0.8, ConstFlags1),
+            new OptionDefFloat("t", "Scope tilt", 0.5, ConstFlags1),
+            new OptionDefFloat("o", "Trace opacity", 0.8, ConstFlags1),
+            new OptionDefFloat("tx", "Trace x position", 0.5, ConstFlags1),
+            new OptionDefFloat("ty", "Trace y position", 0.9, ConstFlags1),
+            new OptionDefFloat("tw", "Trace width", 0.8, ConstFlags1),
+            new OptionDefFloat("th", "Trace height", 0.3, ConstFlags1),
+            new OptionDefInt("c", "Components to trace", 7, ConstFlags1),
+            new OptionDefBool("g", "Draw trace grid", true, ConstFlags1),
+            new OptionDefBool("st", "Draw statistics", true, ConstFlags1),
+            new OptionDefBool("sc", "Draw scope", true, ConstFlags1)
         };
 
 

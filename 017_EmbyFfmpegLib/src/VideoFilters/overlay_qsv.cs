@@ -26,6 +26,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// One shared ConstFormats array covers the main input, the overlay input and the output,
         /// so all three accept the same formats. Index 0 is main and index 1 is overlay.
         /// </summary>
+        private static readonly ColorFormats[] ConstFormats = { ColorFormats.qsv };
         private static readonly InputPin[] ConstInputs = { new VideoInputPin("main", 0, ConstFormats), new VideoInputPin("overlay", 1, ConstFormats) };
         private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, ConstFormats) };
         private const bool ConstSliceThreading = false;

@@ -31,8 +31,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         const string ConstKey = "overlaygraphicsubs";
         const string ConstDescription = "Overlay graphical subtitles on top of the input";
-        static readonly InputPin[] ConstInputs = new InputPin[] { VideoInputPin.Default };
-        static readonly OutputPin[] ConstOutputs = new OutputPin[] { VideoOutputPin.Default };
+        static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("main", 0, AllColorFormats), new SubtitleInputPin("overlay", 1) };
+        static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, AllColorFormats) };
         /// <summary>
         /// Unlike overlay, slice threading is off here, and so are timeline and commands.
         /// </summary>
@@ -41,21 +41,14 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         const bool ConstCommands = false;
 
         /// <summary>Filter option definitions for <see cref="overlaygraphicsubs"/>.</summary>
-        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(
-         new OptionConst("x", "Set the x expression", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false),
-         new OptionConst("y", "Set the y expression", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false),
-         new OptionConst("eof_action", "Action to take when encountering EOF from secondary input", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Int, false),
-         new OptionConst("eval", "Specify when to evaluate expressions", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Int, false),
-         new OptionConst("shortest", "Force termination when the shortest input terminates", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false),
-         new OptionConst("repeatlast", "Repeat overlay of the last overlay frame", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false)
-        )
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDef("x", "Set the x expression", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false, true, @defaultValue:null),
-            new OptionDef("y", "Set the y expression", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false, true, @defaultValue:null),
-            new OptionDef("eof_action", "Action to take when encountering EOF from secondary input", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Int, false, true, @defaultValue:0),
-            new OptionDef("eval", "Specify when to evaluate expressions", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Int, false, true, @defaultValue:1),
-            new OptionDef("shortest", "Force termination when the shortest input terminates", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false, true, @defaultValue:false),
-            new OptionDef("repeatlast", "Repeat overlay of the last overlay frame", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false, true, @defaultValue:true)
+            new OptionDefString("x", "Set the x expression", null, ConstFlags1),
+            new OptionDefString("y", "Set the y expression", null, ConstFlags1),
+            new OptionDefInt("eof_action", "Action to take when encountering EOF from secondary input", 0, ConstFlags1),
+            new OptionDefInt("eval", "Specify when to evaluate expressions", 1, ConstFlags1),
+            new OptionDefBool("shortest", "Force termination when the shortest input terminates", false, ConstFlags1),
+            new OptionDefBool("repeatlast", "Repeat overlay of the last overlay frame", true, ConstFlags1)
         };
 
 

@@ -31,40 +31,28 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         const string ConstKey = "overlaytextsubs";
         const string ConstDescription = "Overlay textual subtitles on top of the input";
-        static readonly InputPin[] ConstInputs = new InputPin[] { VideoInputPin.Default };
-        static readonly OutputPin[] ConstOutputs = new OutputPin[] { VideoOutputPin.Default };
+        static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("main", 0, AllColorFormats), new SubtitleInputPin("overlay", 1) };
+        static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, AllColorFormats) };
         const bool ConstSliceThreading = false;
         const bool ConstTimeline = false;
         const bool ConstCommands = false;
 
         /// <summary>Filter option definitions for <see cref="overlaytextsubs"/>.</summary>
-        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(
-         new OptionConst("alpha", "Enable processing of alpha channel", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false),
-         new OptionConst("font_size", "Default font size", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Double, false),
-         new OptionConst("force_style", "Force subtitle style", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false),
-         new OptionConst("margin", "Default margin", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Int, false),
-         new OptionConst("default_font_path", "Path to default font", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false),
-         new OptionConst("fonts_dir", "Directory to scan for fonts", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false),
-         new OptionConst("fontsdir", "Directory to scan for fonts", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.FilePath, false),
-         new OptionConst("fontconfig_file", "Fontconfig file to load", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false),
-         new OptionConst("language", "Default language", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false),
-         new OptionConst("render_latest_only", "Newest sub event for each time", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false),
-         new OptionConst("original_size", "Set the size of the original video (used to scale fonts)", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.ImageSize, false)
-        )
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
             // font_size defaults to 18 and margin to 20. The DefaultValue attributes on font_size
             // and margin repeat these by hand.
-            new OptionDef("alpha", "Enable processing of alpha channel", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false, true, @defaultValue:false),
-            new OptionDef("font_size", "Default font size", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Double, false, true, @defaultValue:18D),
-            new OptionDef("force_style", "Force subtitle style", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false, true, @defaultValue:null),
-            new OptionDef("margin", "Default margin", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Int, false, true, @defaultValue:20D),
-            new OptionDef("default_font_path", "Path to default font", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false, true, @defaultValue:null),
-            new OptionDef("fonts_dir", "Directory to scan for fonts", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false, true, @defaultValue:null),
-            new OptionDef("fontsdir", "Directory to scan for fonts", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.FilePath, false, true, @defaultValue:null),
-            new OptionDef("fontconfig_file", "Fontconfig file to load", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false, true, @defaultValue:null),
-            new OptionDef("language", "Default language", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.String, false, true, @defaultValue:null),
-            new OptionDef("render_latest_only", "Newest sub event for each time", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.Bool, false, true, @defaultValue:false),
-            new OptionDef("original_size", "Set the size of the original video (used to scale fonts)", ConstFlags1, MediaBrowser.Model.MediaInfo.MediaStreamType.Video, AvOptionType.ImageSize, false, true, @defaultValue:null)
+            new OptionDefBool("alpha", "Enable processing of alpha channel", false, ConstFlags1),
+            new OptionDefDouble("font_size", "Default font size", 18D, ConstFlags1),
+            new OptionDefString("force_style", "Force subtitle style", null, ConstFlags1),
+            new OptionDefInt("margin", "Default margin", 20, ConstFlags1),
+            new OptionDefString("default_font_path", "Path to default font", null, ConstFlags1),
+            new OptionDefString("fonts_dir", "Directory to scan for fonts", null, ConstFlags1),
+            new OptionDefFilePath("fontsdir", "Directory to scan for fonts", null, ConstFlags1),
+            new OptionDefString("fontconfig_file", "Fontconfig file to load", null, ConstFlags1),
+            new OptionDefString("language", "Default language", null, ConstFlags1),
+            new OptionDefBool("render_latest_only", "Newest sub event for each time", false, ConstFlags1),
+            new OptionDefImageSize("original_size", "Set the size of the original video (used to scale fonts)", null, ConstFlags1)
         };
 
 

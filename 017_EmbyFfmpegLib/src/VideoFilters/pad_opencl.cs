@@ -32,14 +32,14 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs = new InputPin[]
         {
-            new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.AV_PIX_FMT_OPENCL })
+            new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.opencl })
         };
         /// <summary>
         /// The output keeps the same single OpenCL format as the input.
         /// </summary>
         private static readonly OutputPin[] ConstOutputs = new OutputPin[]
         {
-            new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.AV_PIX_FMT_OPENCL })
+            new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.opencl })
         };
 
         private const bool ConstSliceThreading = false;

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     public sealed class palettegen : VideoFilterBase
     {
         //Command flags
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
 
         //Filter info
         private const string ConstKey = "palettegen";

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class perms : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "perms";
         private const string ConstDescription = "Set permissions for the output video frame";
         private static readonly InputPin[] ConstInputs = new InputPin[]
@@ -56,25 +56,25 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "mode",
                 description: "select permissions mode",
                 defaultValue: (int)modeEnum.none,
-                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video | AvOptionFlags.Filtering,
-                minimum: 0,
-                maximum: 4,
+                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 4,
                 unit: null,
                 values: new EnumValueCollection
                 {
-                    { (Int32)modeEnum.none, "none", "do nothing", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video | AvOptionFlags.Filtering },
-                    { (Int32)modeEnum.ro, "ro", "set all output frames read-only", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video | AvOptionFlags.Filtering },
-                    { (Int32)modeEnum.rw, "rw", "set all output frames writable", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video | AvOptionFlags.Filtering },
-                    { (Int32)modeEnum.toggle, "toggle", "switch permissions", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video | AvOptionFlags.Filtering },
-                    { (Int32)modeEnum.random, "random", "set permissions randomly", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video | AvOptionFlags.Filtering },
+                    { (Int32)modeEnum.none, "none", "do nothing", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { (Int32)modeEnum.ro, "ro", "set all output frames read-only", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { (Int32)modeEnum.rw, "rw", "set all output frames writable", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { (Int32)modeEnum.toggle, "toggle", "switch permissions", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { (Int32)modeEnum.random, "random", "set permissions randomly", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
                 }),
             new OptionDefInt64(
                 key: "seed",
                 description: "set the seed for the random mode",
                 defaultValue: -1L,
-                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video | AvOptionFlags.Filtering,
-                minimum: -1L,
-                maximum: null),
+                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: -1L,
+                max: null),
         };
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class phase : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam;
         private const string ConstKey = "phase";
         private const string ConstDescription = "Phase shift fields";
         private static readonly InputPin[] ConstInputs = new InputPin[]
@@ -52,21 +52,21 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "mode",
                 description: "set phase mode",
                 defaultValue: (int)modeEnum.AutoAnalyze,
-                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video,
-                minimum: 0,
-                maximum: 8,
+                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam,
+                min: 0,
+                max: 8,
                 unit: null,
                 values: new EnumValueCollection
                 {
-                    { (Int32)modeEnum.Progressive, "p", "Progressive", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
-                    { (Int32)modeEnum.TopFirst, "t", "Top first", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
-                    { (Int32)modeEnum.BottomFirst, "b", "Bottom first", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
-                    { (Int32)modeEnum.TopFirstAnalyze, "T", "Top first analyze", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
-                    { (Int32)modeEnum.BottomFirstAnalyze, "B", "Bottom first analyze", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
-                    { (Int32)modeEnum.Analyze, "u", "Analyze", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
-                    { (Int32)modeEnum.FullAnalyze, "U", "Full analyze", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
-                    { (Int32)modeEnum.Auto, "a", "Auto", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
-                    { (Int32)modeEnum.AutoAnalyze, "A", "Auto analyze", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
+                    { (Int32)modeEnum.Progressive, "p", "Progressive", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
+                    { (Int32)modeEnum.TopFirst, "t", "Top first", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
+                    { (Int32)modeEnum.BottomFirst, "b", "Bottom first", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
+                    { (Int32)modeEnum.TopFirstAnalyze, "T", "Top first analyze", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
+                    { (Int32)modeEnum.BottomFirstAnalyze, "B", "Bottom first analyze", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
+                    { (Int32)modeEnum.Analyze, "u", "Analyze", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
+                    { (Int32)modeEnum.FullAnalyze, "U", "Full analyze", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
+                    { (Int32)modeEnum.Auto, "a", "Auto", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
+                    { (Int32)modeEnum.AutoAnalyze, "A", "Auto analyze", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
                 }),
         };
 

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Every option and enum value of this filter carries this flag pair, marking it as a video
         /// filtering parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "remap_opencl";
         private const string ConstDescription = "Remap pixels using OpenCL";
         /// <summary>
@@ -28,14 +28,14 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new VideoInputPin("source", 0, new [] { ColorFormats.Opencl }),
-            new VideoInputPin("xmap", 1, new [] { ColorFormats.Opencl }),
-            new VideoInputPin("ymap", 2, new [] { ColorFormats.Opencl })
+            new VideoInputPin("source", 0, new [] { ColorFormats.opencl }),
+            new VideoInputPin("xmap", 1, new [] { ColorFormats.opencl }),
+            new VideoInputPin("ymap", 2, new [] { ColorFormats.opencl })
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new VideoOutputPin("default", 0, new [] { ColorFormats.Opencl })
+            new VideoOutputPin("default", 0, new [] { ColorFormats.opencl })
         };
         private const bool ConstSliceThreading = false;
         private const bool ConstTimeline = false;

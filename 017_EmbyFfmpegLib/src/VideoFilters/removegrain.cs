@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class removegrain : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "removegrain";
         private const string ConstDescription = "Remove grain";
         /// <summary>

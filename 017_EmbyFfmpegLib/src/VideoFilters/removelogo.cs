@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class removelogo : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "removelogo";
         private const string ConstDescription = "Remove a TV logo based on a mask image";
         /// <summary>
@@ -24,12 +24,12 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new VideoInputPin("default", 0, new [] { ColorFormats.Yuv420p })
+            new VideoInputPin("default", 0, new [] { ColorFormats.yuv420p })
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new VideoOutputPin("default", 0, new [] { ColorFormats.Yuv420p })
+            new VideoOutputPin("default", 0, new [] { ColorFormats.yuv420p })
         };
         /// <summary>
         /// Timeline is on, but slice threading and commands are off.

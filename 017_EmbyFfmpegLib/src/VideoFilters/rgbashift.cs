@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class rgbashift : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "rgbashift";
         private const string ConstDescription = "Shift RGBA";
         /// <summary>
@@ -23,12 +23,12 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new VideoInputPin("default", 0, new [] { ColorFormats.Rgba })
+            new VideoInputPin("default", 0, new [] { ColorFormats.rgba })
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new VideoOutputPin("default", 0, new [] { ColorFormats.Rgba })
+            new VideoOutputPin("default", 0, new [] { ColorFormats.rgba })
         };
         /// <summary>
         /// Slice threading and timeline are on; commands are off.

@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class roberts_opencl : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "roberts_opencl";
         private const string ConstDescription = "Apply roberts operator";
         /// <summary>
@@ -23,12 +23,12 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new VideoInputPin("default", 0, new [] { ColorFormats.Opencl })
+            new VideoInputPin("default", 0, new [] { ColorFormats.opencl })
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new VideoOutputPin("default", 0, new [] { ColorFormats.Opencl })
+            new VideoOutputPin("default", 0, new [] { ColorFormats.opencl })
         };
         /// <summary>
         /// All capability flags are off for this OpenCL variant.

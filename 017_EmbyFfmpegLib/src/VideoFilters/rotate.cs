@@ -19,15 +19,15 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Every option in this filter carries these flags, marking it as a video parameter of a
         /// filtering step.
         /// </summary>
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "rotate";
         private const string ConstDescription = "Rotate the input image";
         /// <summary>
         /// The pin arrays are static and shared by every instance, so their elements must not be
         /// replaced at run time.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = { new InputPin("default", VideoFormat.yuv420p, int.MaxValue, true, false) };
-        private static readonly OutputPin[] ConstOutputs = { new OutputPin("default", VideoFormat.yuv420p, true, 0) };
+        private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, AllColorFormats) };
+        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, AllColorFormats) };
         /// <summary>
         /// Of these three filters, only rotate turns slice threading on, so a frame may be split
         /// into slices that run in parallel. Timeline support lets an enable expression switch it
@@ -48,17 +48,17 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// sets the same option. Angle and sizes are strings because they hold expressions, such as
         /// "PI/2" for a quarter turn.
         /// </summary>
-        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(new[]
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(new OptionDefBase[]
         {
-            new OptionDef("angle", "set angle (in radians)", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("a", "set angle (in radians)", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("out_w", "set output width expression", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("ow", "set output width expression", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("out_h", "set output height expression", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("oh", "set output height expression", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("fillcolor", "set background fill color", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("c", "set background fill color", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("bilinear", "use bilinear interpolation", OptionDef.OptionType.Bool, ConstFlags1, true),
+            new OptionDefString("angle", "set angle (in radians)", null, ConstFlags1),
+            new OptionDefString("a", "set angle (in radians)", null, ConstFlags1),
+            new OptionDefString("out_w", "set output width expression", null, ConstFlags1),
+            new OptionDefString("ow", "set output width expression", null, ConstFlags1),
+            new OptionDefString("out_h", "set output height expression", null, ConstFlags1),
+            new OptionDefString("oh", "set output height expression", null, ConstFlags1),
+            new OptionDefString("fillcolor", "set background fill color", null, ConstFlags1),
+            new OptionDefString("c", "set background fill color", null, ConstFlags1),
+            new OptionDefBool("bilinear", "use bilinear interpolation", true, ConstFlags1),
         });
 
         #region Properties

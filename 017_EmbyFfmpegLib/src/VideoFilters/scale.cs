@@ -19,11 +19,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Every option in this filter carries these flags, marking it as a video parameter of a
         /// filtering step.
         /// </summary>
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "scale";
         private const string ConstDescription = "Scale the input video size and/or convert the image format";
-        private static readonly InputPin[] ConstInputs = { new InputPin("default", VideoFormat.yuv420p, int.MaxValue, true, false) };
-        private static readonly OutputPin[] ConstOutputs = { new OutputPin("default", VideoFormat.yuv420p, true, 0) };
+        private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, AllColorFormats) };
+        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, AllColorFormats) };
         /// <summary>
         /// Neither slice threading nor timeline support is on, so an enable expression cannot
         /// switch scaling per frame. Commands are off too, so options cannot be changed while
@@ -44,27 +44,27 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// width. The enum-typed options are stored as plain integers, and their numbers must match
         /// the members of the enums at the end of this class.
         /// </summary>
-        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(new[]
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(new OptionDefBase[]
         {
-            new OptionDef("w", "set the scaled video width", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("width", "set the scaled video width", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("h", "set the scaled video height", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("height", "set the scaled video height", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("flags", "set libswscale flags", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("interl", "set interlacing", OptionDef.OptionType.Bool, ConstFlags1, false, OptionDef.UnitType.interl),
-            new OptionDef("in_color_matrix", "set input YCbCr type", OptionDef.OptionType.String, ConstFlags1, null),
-            new OptionDef("out_color_matrix", "set output YCbCr type", OptionDef.OptionType.String, ConstFlags1),
-            new OptionDef("in_range", "set input color range", OptionDef.OptionType.Int, ConstFlags1, 0, OptionDef.UnitType.in_range),
-            new OptionDef("out_range", "set output color range", OptionDef.OptionType.Int, ConstFlags1, 0, OptionDef.UnitType.out_range),
-            new OptionDef("in_v_chr_pos", "input vertical chroma position in luma grid/256", OptionDef.OptionType.Int, ConstFlags1, -513),
-            new OptionDef("in_h_chr_pos", "input horizontal chroma position in luma grid/256", OptionDef.OptionType.Int, ConstFlags1, -513),
-            new OptionDef("out_v_chr_pos", "output vertical chroma position in luma grid/256", OptionDef.OptionType.Int, ConstFlags1, -513),
-            new OptionDef("out_h_chr_pos", "output horizontal chroma position in luma grid/256", OptionDef.OptionType.Int, ConstFlags1, -513),
-            new OptionDef("force_original_aspect_ratio", "decrease or increase w/h if necessary to keep the original AR", OptionDef.OptionType.Int, ConstFlags1, 0, OptionDef.UnitType.force_original_aspect_ratio),
-            new OptionDef("force_divisible_by", "enforce that the output resolution is divisible by a defined integer when force_original_aspect_ratio is used", OptionDef.OptionType.Int, ConstFlags1, 1),
-            new OptionDef("param0", "Scaler param 0", OptionDef.OptionType.Double, ConstFlags1, 123456),
-            new OptionDef("param1", "Scaler param 1", OptionDef.OptionType.Double, ConstFlags1, 123456),
-            new OptionDef("eval", "specify when to evaluate expressions", OptionDef.OptionType.Int, ConstFlags1, 0, OptionDef.UnitType._eval),
+            new OptionDefString("w", "set the scaled video width", null, ConstFlags1),
+            new OptionDefString("width", "set the scaled video width", null, ConstFlags1),
+            new OptionDefString("h", "set the scaled video height", null, ConstFlags1),
+            new OptionDefString("height", "set the scaled video height", null, ConstFlags1),
+            new OptionDefString("flags", "set libswscale flags", null, ConstFlags1),
+            new OptionDefBool("interl", "set interlacing", false, ConstFlags1),
+            new OptionDefString("in_color_matrix", "set input YCbCr type", null, ConstFlags1),
+            new OptionDefString("out_color_matrix", "set output YCbCr type", null, ConstFlags1),
+            new OptionDefEnum("in_range", "set input color range", 0, ConstFlags1),
+            new OptionDefEnum("out_range", "set output color range", 0, ConstFlags1),
+            new OptionDefInt("in_v_chr_pos", "input vertical chroma position in luma grid/256", -513, ConstFlags1),
+            new OptionDefInt("in_h_chr_pos", "input horizontal chroma position in luma grid/256", -513, ConstFlags1),
+            new OptionDefInt("out_v_chr_pos", "output vertical chroma position in luma grid/256", -513, ConstFlags1),
+            new OptionDefInt("out_h_chr_pos", "output horizontal chroma position in luma grid/256", -513, ConstFlags1),
+            new OptionDefEnum("force_original_aspect_ratio", "decrease or increase w/h if necessary to keep the original AR", 0, ConstFlags1),
+            new OptionDefInt("force_divisible_by", "enforce that the output resolution is divisible by a defined integer when force_original_aspect_ratio is used", 1, ConstFlags1),
+            new OptionDefDouble("param0", "Scaler param 0", 123456, ConstFlags1),
+            new OptionDefDouble("param1", "Scaler param 1", 123456, ConstFlags1),
+            new OptionDefEnum("eval", "specify when to evaluate expressions", 0, ConstFlags1),
         });
 
         #region Properties

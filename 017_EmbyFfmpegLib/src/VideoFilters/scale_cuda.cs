@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Every option in this filter carries this same pair of flags, marking it as a video
         /// parameter that is set on a filter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "scale_cuda";
         private const string ConstDescription = "GPU accelerated video resizer";
 
@@ -29,13 +29,13 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.AV_PIX_FMT_CUDA })
+            new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.cuda })
             ,
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.AV_PIX_FMT_CUDA })
+            new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.cuda })
             ,
         };
 

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Both flags together make 65552 (16 + 65536). That is the "flags:65552" quoted in each
         /// option remark below, and every option in this filter uses this one mask.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.Filtering;
         private const string ConstKey= "scale_qsv";
         private const string ConstDescription= "QuickSync video scaling and format conversion";
         private static readonly InputPin[] ConstInputs;
@@ -59,7 +59,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             {
                 ///<see cref="Pins.VideoInputPin">
                 new VideoInputPin("default", 0, new ColorFormats[]{
-                    ColorFormats.QSV
+                    ColorFormats.qsv
                 })
             };
 
@@ -68,7 +68,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ConstOutputs = new OutputPin[]
             {
                 new VideoOutputPin("default", 0, new ColorFormats[]{
-                        ColorFormats.QSV
+                        ColorFormats.qsv
                 })
             };
             #endregion

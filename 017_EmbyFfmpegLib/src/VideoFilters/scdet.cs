@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// The same mask as the other filters: 16 + 65536 = 65552, matching the option remarks.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.Filtering;
         private const string ConstKey= "scdet";
         private const string ConstDescription= "Detect video scene change";
         private static readonly InputPin[] ConstInputs;

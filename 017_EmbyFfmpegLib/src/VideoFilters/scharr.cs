@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     public sealed class scharr : Model.Features.Filters.VideoFilterBase
     {
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.Filtering;
         private const string ConstKey= "scharr";
         private const string ConstDescription= "Apply scharr operator";
         private static readonly InputPin[] ConstInputs;

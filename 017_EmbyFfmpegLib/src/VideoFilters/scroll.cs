@@ -15,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     public sealed class scroll : Model.Features.Filters.VideoFilterBase
     {
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.Filtering;
         private const string ConstKey= "scroll";
         private const string ConstDescription= "Scroll input video";
         private static readonly InputPin[] ConstInputs;

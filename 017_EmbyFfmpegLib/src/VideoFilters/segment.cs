@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     public sealed class segment : Model.Features.Filters.VideoFilterBase
     {
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.Filtering;
         private const string ConstKey= "segment";
         private const string ConstDescription= "Segment video stream";
         private static readonly InputPin[] ConstInputs;

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     public sealed class select : Model.Features.Filters.VideoFilterBase
     {
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.Filtering;
         private const string ConstKey= "select";
         private const string ConstDescription= "Select video frames to pass in output";
         private static readonly InputPin[] ConstInputs;

@@ -3,7 +3,6 @@ using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
-using MediaBrowser.Model.MediaInfo;
 using System;
 using System.ComponentModel;
 
@@ -51,7 +50,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDefEnum(key: @"correction_method", description: @"select correction method", defaultValue: (Int32)correction_methodEnum.absolute, flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering, min: (Int32)correction_methodEnum.absolute, max: (Int32)correction_methodEnum.relative, containerType: null, optionEnumValues: new EnumValueCollection()
+            new OptionDefEnum(key: @"correction_method", description: @"select correction method", defaultValue: (Int32)correction_methodEnum.absolute, flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering, min: (Int32)correction_methodEnum.absolute, max: (Int32)correction_methodEnum.relative, type: null, values: new EnumValueCollection()
             {
                 { (Int32)correction_methodEnum.absolute, @"absolute", @"the absolute value", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
                 { (Int32)correction_methodEnum.relative, @"relative", @"the relative value", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },

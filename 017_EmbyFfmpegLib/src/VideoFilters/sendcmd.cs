@@ -3,7 +3,6 @@ using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
-using MediaBrowser.Model.MediaInfo;
 using System;
 using System.ComponentModel;
 

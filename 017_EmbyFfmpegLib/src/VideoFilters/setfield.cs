@@ -3,7 +3,6 @@ using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
-using MediaBrowser.Model.MediaInfo;
 using System;
 using System.ComponentModel;
 
@@ -37,7 +36,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDefEnum(key: @"mode", description: @"select interlace mode", defaultValue: (Int32)modeEnum.auto, flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering, min: (Int32)modeEnum.auto, max: (Int32)modeEnum.prog, containerType: null, optionEnumValues: new EnumValueCollection()
+            new OptionDefEnum(key: @"mode", description: @"select interlace mode", defaultValue: (Int32)modeEnum.auto, flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering, min: (Int32)modeEnum.auto, max: (Int32)modeEnum.prog, type: null, values: new EnumValueCollection()
             {
                 { (Int32)modeEnum.auto, @"auto", @"keep the same input field", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
                 { (Int32)modeEnum.bff, @"bff", @"mark as bottom-field-first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 #pragma warning restore CA1815 // Override equals and operator equals on value types
     {
         /* AvOptionDef flags */
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         /* Filter Metadata */
         private const string ConstKey = "shear";

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 #pragma warning restore CA1815 // Override equals and operator equals on value types
     {
         /* AvOptionDef flags */
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         /* Filter Metadata */
         private const string ConstKey = "showpalette";
@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private static readonly InputPin[] ConstInputs =
         {
             // [ 0] = Source #0 (default)
-            new VideoInputPin("default", 0, new[] { ColorFormats.Pal8 })
+            new VideoInputPin("default", 0, new[] { ColorFormats.pal8 })
         };
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private static readonly OutputPin[] ConstOutputs =
         {
             // [ 0] = Sink #0 (default)
-            new VideoOutputPin("default", 0, new[] { ColorFormats.Bgr24 })
+            new VideoOutputPin("default", 0, new[] { ColorFormats.bgr24 })
         };
 
         private const bool ConstSliceThreading = false;

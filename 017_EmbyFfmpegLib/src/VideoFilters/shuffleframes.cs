@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class shuffleframes : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filter;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "shuffleframes";
 
@@ -54,7 +54,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "mapping",
                 description: "set destination indexes of input frames",
                 defaultValue: null,
-                flags: AvOptionFlags.Video | AvOptionFlags.Filter)
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering)
         };
 
         public shuffleframes()

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class shufflepixels : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filter;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "shufflepixels";
 
@@ -46,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "direction",
                 description: "set shuffle direction",
                 defaultValue: directionEnum.forward,
-                flags: AvOptionFlags.Video | AvOptionFlags.Filter)
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering)
         };
 
         public shufflepixels()

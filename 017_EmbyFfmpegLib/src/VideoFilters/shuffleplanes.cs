@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class shuffleplanes : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filter;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "shuffleplanes";
 
@@ -54,28 +54,28 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 min: 0,
                 max: 255,
                 defaultValue: 0,
-                flags: AvOptionFlags.Video | AvOptionFlags.Filter),
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
             new OptionDefInt(
                 key: "map1",
                 description: "Index of the input plane to be used as the second output plane",
                 min: 0,
                 max: 255,
                 defaultValue: 1,
-                flags: AvOptionFlags.Video | AvOptionFlags.Filter),
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
             new OptionDefInt(
                 key: "map2",
                 description: "Index of the input plane to be used as the third output plane",
                 min: 0,
                 max: 255,
                 defaultValue: 2,
-                flags: AvOptionFlags.Video | AvOptionFlags.Filter),
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
             new OptionDefInt(
                 key: "map3",
                 description: "Index of the input plane to be used as the fourth output plane",
                 min: 0,
                 max: 255,
                 defaultValue: 3,
-                flags: AvOptionFlags.Video | AvOptionFlags.Filter)
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering)
         };
 
         public shuffleplanes()

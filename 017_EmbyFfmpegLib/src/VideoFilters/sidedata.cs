@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class sidedata : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filter;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = "sidedata";
 
@@ -53,44 +53,44 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "mode",
                 description: "set a mode of operation",
                 defaultValue: 0,
-                minimumValue: 0,
-                maximumValue: 1,
-                flags: AvOptionFlags.Video | AvOptionFlags.Filter,
-                enumValues: new EnumValueCollection
+                min: 0,
+                max: 1,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                values: new EnumValueCollection
                 {
-                    { 0, "select",  "select frame", AvOptionFlags.Video | AvOptionFlags.Filter },
-                    { 1, "delete",  "delete side data", AvOptionFlags.Video | AvOptionFlags.Filter }
+                    { 0, "select",  "select frame", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 1, "delete",  "delete side data", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
             new OptionDefEnum(
                 key: "type",
                 description: "set side data type",
                 defaultValue: -1,
-                minimumValue: -1,
-                maximumValue: int.MaxValue,
-                flags: AvOptionFlags.Video | AvOptionFlags.Filter,
-                enumValues: new EnumValueCollection
+                min: -1,
+                max: int.MaxValue,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                values: new EnumValueCollection
                 {
-                    { 0, "PANSCAN",  null, AvOptionFlags.Video | AvOptionFlags.Filter },
-                    { 1, "A53_CC",  null, AvOptionFlags.Video | AvOptionFlags.Filter },
-                    { 2, "STEREO3D",  null, AvOptionFlags.Video | AvOptionFlags.Filter },
-                    {3, "MATRIXENCODING", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {4, "DOWNMIX_INFO", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {5, "REPLAYGAIN", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {6, "DISPLAYMATRIX", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {7, "AFD", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {8, "MOTION_VECTORS", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {9, "SKIP_SAMPLES", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {10, "AUDIO_SERVICE_TYPE", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {11, "MASTERING_DISPLAY_METADATA", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {12, "GOP_TIMECODE", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {13, "SPHERICAL", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {14, "CONTENT_LIGHT_LEVEL", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {15, "ICC_PROFILE", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {16, "S12M_TIMECOD", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {17, "DYNAMIC_HDR_PLUS", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {18, "REGIONS_OF_INTEREST", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {22, "DETECTION_BOUNDING_BOXES", null, AvOptionFlags.Video | AvOptionFlags.Filter},
-                    {20, "SEI_UNREGISTERED", null, AvOptionFlags.Video | AvOptionFlags.Filter}
+                    { 0, "PANSCAN",  null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 1, "A53_CC",  null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 2, "STEREO3D",  null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    {3, "MATRIXENCODING", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {4, "DOWNMIX_INFO", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {5, "REPLAYGAIN", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {6, "DISPLAYMATRIX", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {7, "AFD", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {8, "MOTION_VECTORS", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {9, "SKIP_SAMPLES", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {10, "AUDIO_SERVICE_TYPE", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {11, "MASTERING_DISPLAY_METADATA", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {12, "GOP_TIMECODE", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {13, "SPHERICAL", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {14, "CONTENT_LIGHT_LEVEL", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {15, "ICC_PROFILE", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {16, "S12M_TIMECOD", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {17, "DYNAMIC_HDR_PLUS", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {18, "REGIONS_OF_INTEREST", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {22, "DETECTION_BOUNDING_BOXES", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {20, "SEI_UNREGISTERED", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 })
         };
 

@@ -15,11 +15,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class siti : Ffmpeg.Model.Features.Filters.VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering |  AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering |  AvOptionFlags.VideoParam;
         private const string ConstKey = "siti";
         private const string ConstDescription = "Calculate spatial information (SI) and temporal information (TI)";
-        private static readonly InputPin[] ConstInputs = {new VideoInputPin("default", 0, ColorFormats.Yuv2)};
-        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, ColorFormats.Yuv2)};
+        private static readonly InputPin[] ConstInputs = {new VideoInputPin("default", 0, ColorFormats.yuyv422)};
+        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, ColorFormats.yuyv422)};
         private const bool ConstSliceThreading = false;
         private const bool ConstTimeline = false;
         private const bool ConstCommands = false;

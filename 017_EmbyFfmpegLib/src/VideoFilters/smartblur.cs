@@ -16,11 +16,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class smartblur : Ffmpeg.Model.Features.Filters.VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering |  AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering |  AvOptionFlags.VideoParam;
         private const string ConstKey = "smartblur";
         private const string ConstDescription = "Blur the input video without impacting the outlines";
-        private static readonly InputPin[] ConstInputs = {new VideoInputPin("default", 0, ColorFormats.Yuv2)};
-        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, ColorFormats.Yuv2)};
+        private static readonly InputPin[] ConstInputs = {new VideoInputPin("default", 0, ColorFormats.yuyv422)};
+        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, ColorFormats.yuyv422)};
         private const bool ConstSliceThreading = false;
         private const bool ConstTimeline = true;
         private const bool ConstCommands = false;

@@ -15,11 +15,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class sobel : Ffmpeg.Model.Features.Filters.VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering |  AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering |  AvOptionFlags.VideoParam;
         private const string ConstKey = "sobel";
         private const string ConstDescription = "Apply sobel operator";
-        private static readonly InputPin[] ConstInputs = {new VideoInputPin("default", 0, ColorFormats.Yuv1)};
-        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, ColorFormats.Yuv1)};
+        private static readonly InputPin[] ConstInputs = {new VideoInputPin("default", 0, ColorFormats.Unknown)};
+        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, ColorFormats.Unknown)};
         private const bool ConstSliceThreading = true;
         private const bool ConstTimeline = true;
         private const bool ConstCommands = false;

@@ -18,11 +18,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// ColorFormats.Opencl, so frames must already be in that format. Slice threading, timeline
         /// and commands are all off.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering |  AvOptionFlags.Video;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering |  AvOptionFlags.VideoParam;
         private const string ConstKey = "sobel_opencl";
         private const string ConstDescription = "Apply sobel operator";
-        private static readonly InputPin[] ConstInputs = {new VideoInputPin("default", 0, new[] {ColorFormats.Opencl})};
-        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, new[] {ColorFormats.Opencl})};
+        private static readonly InputPin[] ConstInputs = {new VideoInputPin("default", 0, new[] {ColorFormats.opencl})};
+        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, new[] {ColorFormats.opencl})};
         private const bool ConstSliceThreading = false;
         private const bool ConstTimeline = false;
         private const bool ConstCommands = false;

@@ -17,9 +17,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Flags given to the single 'outputs' option.
         /// </summary>
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM
-                        | Ffmpeg.Model.Enums.AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM
-                        | Ffmpeg.Model.Enums.AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.VideoParam
+                        | Ffmpeg.Model.Enums.AvOptionFlags.AudioParam
+                        | Ffmpeg.Model.Enums.AvOptionFlags.Filtering;
         /// <summary>
         /// Name under which libavfilter looks up the filter; it has to match exactly.
         /// </summary>
@@ -74,9 +74,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                   description: ConstDescription,
                   inputs: ConstInputs,
                   outputs: ConstOutputs,
-                  hasSliceThreading: ConstSliceThreading,
-                  supportsTimelineEditing: ConstTimeline,
-                  supportsRuntimeCommands: ConstCommands,
+                  sliceThreading: ConstSliceThreading,
+                  timeline: ConstTimeline,
+                  commands: ConstCommands,
                   optionDefinitions: OptionDefinitions)
         {
         }

@@ -19,8 +19,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// These options are tagged as subtitle parameters rather than video ones, since they
         /// control how subtitle events are emitted.
         /// </summary>
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.AV_OPT_FLAG_SUBTITLE_PARAM
-                        | Ffmpeg.Model.Enums.AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.Subtitles
+                        | Ffmpeg.Model.Enums.AvOptionFlags.Filtering;
         /// <summary>
         /// Name under which libavfilter looks up the filter; it has to match exactly.
         /// </summary>
@@ -39,7 +39,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoOutputPin("video_passthrough", 0,AllColorFormats), new SubtitleOutputPin("subtitles", 1,new SubtitleFormats[]
             {
-                SubtitleFormats.ASS,
+                SubtitleFormats.Ass,
             })
         };
         private const bool ConstSliceThreading = false;
@@ -100,7 +100,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 flags: ConstFlags1,
                 min: -1,
                 max: 1,
-                specificEnumType: null,
+                type: null,
                 values: new EnumValueCollection
                 {
                     { -1, "auto", "pick first one that appears", ConstFlags1},
@@ -120,9 +120,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                   description: ConstDescription,
                   inputs: ConstInputs,
                   outputs: ConstOutputs,
-                  hasSliceThreading: ConstSliceThreading,
-                  supportsTimelineEditing: ConstTimeline,
-                  supportsRuntimeCommands: ConstCommands,
+                  sliceThreading: ConstSliceThreading,
+                  timeline: ConstTimeline,
+                  commands: ConstCommands,
                   optionDefinitions: OptionDefinitions)
         {
         }

@@ -17,8 +17,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Every option is given these flags, marking it a video parameter used in filtering.
         /// </summary>
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM
-                        | Ffmpeg.Model.Enums.AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.VideoParam
+                        | Ffmpeg.Model.Enums.AvOptionFlags.Filtering;
         private const string ConstKey = "spp";
         private const string ConstDescription = "Apply a simple post processing filter";
         /// <summary>
@@ -73,7 +73,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 description: "set thresholding mode",
                 defaultValue: 0,
                 flags: ConstFlags1,
-                specificEnumType: typeof(modeEnum),
+                type: typeof(modeEnum),
                 values: new EnumValueCollection
                 {
                     { 0, "hard", "Hard thresholding" },
@@ -100,9 +100,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                   description: ConstDescription,
                   inputs: ConstInputs,
                   outputs: ConstOutputs,
-                  hasSliceThreading: ConstSliceThreading,
-                  supportsTimelineEditing: ConstTimeline,
-                  supportsRuntimeCommands: ConstCommands,
+                  sliceThreading: ConstSliceThreading,
+                  timeline: ConstTimeline,
+                  commands: ConstCommands,
                   optionDefinitions: OptionDefinitions)
         {
         }

@@ -18,8 +18,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Every option below is tagged with these flags, marking it a video parameter that applies
         /// to filtering.
         /// </summary>
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM
-                        | Ffmpeg.Model.Enums.AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.VideoParam
+                        | Ffmpeg.Model.Enums.AvOptionFlags.Filtering;
         /// <summary>
         /// Name under which libavfilter looks up the filter; it has to match the filter name
         /// exactly.
@@ -66,7 +66,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 description: "DNN backend used for model execution",
                 defaultValue: 0,
                 flags: ConstFlags1,
-                specificEnumType: typeof(dnn_backendEnum),
+                type: typeof(dnn_backendEnum),
                 values: new EnumValueCollection
                 {
                     { 0, "native", "Native backend flag" }
@@ -110,9 +110,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                   description: ConstDescription,
                   inputs: ConstInputs,
                   outputs: ConstOutputs,
-                  hasSliceThreading: ConstSliceThreading,
-                  supportsTimelineEditing: ConstTimeline,
-                  supportsRuntimeCommands: ConstCommands,
+                  sliceThreading: ConstSliceThreading,
+                  timeline: ConstTimeline,
+                  commands: ConstCommands,
                   optionDefinitions: OptionDefinitions)
         {
         }

@@ -16,8 +16,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Flags for both options, marking them video parameters used in filtering.
         /// </summary>
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM
-                        | Ffmpeg.Model.Enums.AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.VideoParam
+                        | Ffmpeg.Model.Enums.AvOptionFlags.Filtering;
         private const string ConstKey = "ssim";
         private const string ConstDescription = "Calculate the SSIM between two video streams";
         /// <summary>
@@ -77,9 +77,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                   description: ConstDescription,
                   inputs: ConstInputs,
                   outputs: ConstOutputs,
-                  hasSliceThreading: ConstSliceThreading,
-                  supportsTimelineEditing: ConstTimeline,
-                  supportsRuntimeCommands: ConstCommands,
+                  sliceThreading: ConstSliceThreading,
+                  timeline: ConstTimeline,
+                  commands: ConstCommands,
                   optionDefinitions: OptionDefinitions)
         {
         }

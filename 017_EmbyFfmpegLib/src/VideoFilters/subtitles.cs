@@ -18,11 +18,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class subtitles : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
         private const string ConstKey = "subtitles";
         private const string ConstDescription = "Render text subtitles onto input video using the libass library";
-        private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.Yuv420P }) };
-        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.Yuv420P }) };
+        private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.yuv420p }) };
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.yuv420p }) };
         private const Boolean ConstSliceThreading = false;
         private const Boolean ConstTimeline = false;
         private const Boolean ConstCommands = false;
@@ -40,15 +40,15 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDefFilename("filename", "Set the filename of file to read", null, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
-            new OptionDefString("f", "Set the filename of file to read", null, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
-            new OptionDefImageSize("original_size", "Set the size of the original video (used to scale fonts)", null, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
-            new OptionDefFilename("fontsdir", "Set the directory containing the fonts to read", null, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
-            new OptionDefBool("alpha", "Enable processing of alpha channel", false, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
-            new OptionDefString("charenc", "Set input character encoding", null, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
-            new OptionDefInt("stream_index", "Set stream index", -1, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
-            new OptionDefInt("si", "Set stream index", -1, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
-            new OptionDefString("force_style", "Force subtitle style", null, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
+            new OptionDefFilePath("filename", "Set the filename of file to read", null, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
+            new OptionDefString("f", "Set the filename of file to read", null, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
+            new OptionDefImageSize("original_size", "Set the size of the original video (used to scale fonts)", null, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
+            new OptionDefFilePath("fontsdir", "Set the directory containing the fonts to read", null, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
+            new OptionDefBool("alpha", "Enable processing of alpha channel", false, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
+            new OptionDefString("charenc", "Set input character encoding", null, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
+            new OptionDefInt("stream_index", "Set stream index", -1, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
+            new OptionDefInt("si", "Set stream index", -1, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
+            new OptionDefString("force_style", "Force subtitle style", null, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
         };
         [Description("Set the filename of file to read")]
         public String filename { get => Options.FilePath["filename"]; set => Options.FilePath["filename"] = value; }

@@ -15,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         private const String ConstKey = "super2xsai";
         private const String ConstDescription = "Scale the input by 2x using the Super2xSaI pixel art algorithm";
-        private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.Rgb24 }) };
-        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.Rgb24 }) };
+        private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.rgb24 }) };
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.rgb24 }) };
         private const Boolean ConstSliceThreading = true;
         private const Boolean ConstTimeline = false;
         private const Boolean ConstCommands = false;

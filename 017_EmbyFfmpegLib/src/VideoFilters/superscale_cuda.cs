@@ -16,11 +16,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class superscale_cuda : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
         private const String ConstKey = "superscale_cuda";
         private const String ConstDescription = "GPU accelerated video resizer";
-        private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.Cuda }) };
-        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.Cuda }) };
+        private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.cuda }) };
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.cuda }) };
         private const Boolean ConstSliceThreading = false;
         private const Boolean ConstTimeline = false;
         private const Boolean ConstCommands = false;
@@ -34,9 +34,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDefString("w", "Output video width", null, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
-            new OptionDefString("h", "Output video height", null, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
-            new OptionDefString("format", "Output format", null, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
+            new OptionDefString("w", "Output video width", null, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
+            new OptionDefString("h", "Output video height", null, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
+            new OptionDefString("format", "Output format", null, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
         };
         /// <summary>
         /// The property name differs from the option key "w", and the key is what the collection is

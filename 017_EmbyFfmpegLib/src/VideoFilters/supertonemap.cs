@@ -15,11 +15,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class supertonemap : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
         private const String ConstKey = "supertonemap";
         private const String ConstDescription = "Fast conversion to/from different dynamic ranges";
-        private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, new Media.Model.Enums.ColorFormats[] { Media.Model.Enums.ColorFormats.Nv12 }) };
-        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, new Media.Model.Enums.ColorFormats[] { Media.Model.Enums.ColorFormats.Nv12 }) };
+        private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, new Media.Model.Enums.ColorFormats[] { Media.Model.Enums.ColorFormats.nv12 }) };
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, new Media.Model.Enums.ColorFormats[] { Media.Model.Enums.ColorFormats.nv12 }) };
         private const Boolean ConstSliceThreading = true;
         private const Boolean ConstTimeline = false;
         private const Boolean ConstCommands = false;
@@ -35,10 +35,10 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDefInt("tonemap", "Tonemap algorithm selection", 7, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam){ConstValues = new Object[]{new ConstValue("none", "Do not apply any tone map.", tonemapEnum.none), new ConstValue("linear", "Do a linear tone map with TONEMAP_PARAM as constant coefficient.", tonemapEnum.linear), new ConstValue("gamma", "Like linear, but also raise the value to the power of (1 / TONEMAP_PARAM).", tonemapEnum.gamma), new ConstValue("clip", "Like linear, but also clip values greater than (1 / TONEMAP_PARAM).", tonemapEnum.clip), new ConstValue("reinhard", "Local tone map using reinhard operator. Higher value of TONEMAP_PARAM will retain more detail and will also increase the average brightness of the output.", tonemapEnum.reinhard), new ConstValue("hable", "Use the 6-parameter filmic operator from John Hable. The TONEMAP_PARAM gives the percentage of linear blend to apply to the output (i.e. 0.0 is full Hable, 1.0 is almost same as input). This preserves more details in the dark and saturated regions compared to Reinhard while having a less contrasty image.", tonemapEnum.hable), new ConstValue("mobius", "Similar to hable, however with a different adjustment formula.", tonemapEnum.mobius), new ConstValue("bt2390", "ITU BT.2390 EETF", tonemapEnum.bt2390)}},
-            new OptionDefDouble("param", "Tonemap parameter", null, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam),
-            new OptionDefDouble("desat", "Desaturation strength", 2, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam){Min = 0, Max = 10},
-            new OptionDefDouble("peak", "Signal peak override", 0, AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam){Min = 0, Max = 1000},
+            new OptionDefEnum("tonemap", "Tonemap algorithm selection", 7, AvOptionFlags.Filtering | AvOptionFlags.VideoParam, type: typeof(tonemapEnum)),
+            new OptionDefDouble("param", "Tonemap parameter", null, AvOptionFlags.Filtering | AvOptionFlags.VideoParam),
+            new OptionDefDouble("desat", "Desaturation strength", 2, AvOptionFlags.Filtering | AvOptionFlags.VideoParam, 0, 10),
+            new OptionDefDouble("peak", "Signal peak override", 0, AvOptionFlags.Filtering | AvOptionFlags.VideoParam, 0, 1000),
         };
         /// <summary>
         /// The cast from int? to tonemapEnum? does not validate, so a stored int outside 0–7 comes

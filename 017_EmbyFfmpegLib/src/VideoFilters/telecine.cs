@@ -3,7 +3,6 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     using System;
     using System.ComponentModel;
     using Emby.Ffmpeg.Model.Enums;
-    using Emby.Ffmpeg.Model.Exceptions;
     using Emby.Ffmpeg.Model.Features.Filters;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
     using Emby.Ffmpeg.Model.Options.Collections;
@@ -19,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Constants
         // ReSharper disable InconsistentNaming
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "telecine";
         private const string ConstDescription = "Apply a telecine pattern";
         private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, new ColorFormats[] { }) };

@@ -3,7 +3,6 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     using System;
     using System.ComponentModel;
     using Emby.Ffmpeg.Model.Enums;
-    using Emby.Ffmpeg.Model.Exceptions;
     using Emby.Ffmpeg.Model.Features.Filters;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
     using Emby.Ffmpeg.Model.Options.Collections;
@@ -20,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Constants
         // ReSharper disable InconsistentNaming
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         /// <summary>
         /// This key is passed to the base constructor together with the option table below. The
         /// string keys used by the properties must match the names in that table.

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class thumbnail : VideoFilterBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = @"thumbnail";
         private const string ConstDescription = @"Select the most representative frame in a given sequence of consecutive frames";

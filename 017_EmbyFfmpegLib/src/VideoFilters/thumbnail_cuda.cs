@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class thumbnail_cuda : VideoFilterBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = @"thumbnail_cuda";
         private const string ConstDescription = @"Select the most representative frame in a given sequence of consecutive frames";
@@ -27,10 +27,10 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// produce and accept that format.
         /// </summary>
         private static readonly InputPin[] ConstInputs = {
-            new VideoInputPin(@"default", 0, new[]{ColorFormats.Cuda})
+            new VideoInputPin(@"default", 0, new[]{ColorFormats.cuda})
         };
         private static readonly OutputPin[] ConstOutputs = {
-            new VideoOutputPin(@"default", 0, new[]{ColorFormats.Cuda})
+            new VideoOutputPin(@"default", 0, new[]{ColorFormats.cuda})
         };
         private const bool ConstSliceThreading = false;
         private const bool ConstTimeline = false;

@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class tmedian : VideoFilterBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = @"tmedian";
         private const string ConstDescription = @"Pick median pixels from successive frames";

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class tmix : VideoFilterBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         private const string ConstKey = @"tmix";
         private const string ConstDescription = @"Mix successive video frames";

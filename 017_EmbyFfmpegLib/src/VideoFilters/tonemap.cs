@@ -29,8 +29,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Input and output pins list the same two 16-bit-per-channel RGB formats, so the pixel
         /// layout passes through unchanged. One format has an alpha channel and the other does not.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = { new VideoInputPin(@"default", 0, new[] { Emby.Media.Model.Enums.ColorFormats.rgb48le, Emby.Media.Model.Enums.ColorFormats.rgba64le }) };
-        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin(@"default", 0, new[] { Emby.Media.Model.Enums.ColorFormats.rgb48le, Emby.Media.Model.Enums.ColorFormats.rgba64le }) };
+        private static readonly InputPin[] ConstInputs = { new VideoInputPin(@"default", 0, new[] { Emby.Media.Model.Enums.ColorFormats.rgb48, Emby.Media.Model.Enums.ColorFormats.rgba64 }) };
+        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin(@"default", 0, new[] { Emby.Media.Model.Enums.ColorFormats.rgb48, Emby.Media.Model.Enums.ColorFormats.rgba64 }) };
         /// <summary>
         /// Slice threading is declared here, unlike tonemap_cuda.
         /// </summary>

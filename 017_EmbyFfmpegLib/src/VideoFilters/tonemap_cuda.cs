@@ -29,8 +29,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Only one 10-bit planar YUV 4:2:0 format is accepted and produced, unlike the 16-bit RGB
         /// formats of the CPU tonemap filter.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = { new VideoInputPin(@"default", 0, new[] { Emby.Media.Model.Enums.ColorFormats.yuv420p10le }) };
-        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin(@"default", 0, new[] { Emby.Media.Model.Enums.ColorFormats.yuv420p10le }) };
+        private static readonly InputPin[] ConstInputs = { new VideoInputPin(@"default", 0, new[] { Emby.Media.Model.Enums.ColorFormats.yuv420p10 }) };
+        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin(@"default", 0, new[] { Emby.Media.Model.Enums.ColorFormats.yuv420p10 }) };
         /// <summary>
         /// No slice threading is declared, unlike the CPU tonemap filter.
         /// </summary>

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 	[Serializable]
 	public sealed class tonemap_opencl: VideoFilterBase
 	{
-		const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
+		const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 		const string ConstKey = "tonemap_opencl";
 		const string ConstDescription = "Perform HDR to SDR conversion with tonemapping";
 		/// <summary>
@@ -26,13 +26,13 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 		static readonly InputPin[] ConstInputs =
 		{
 			new VideoInputPin("default", 0,
-				new[] { ColorFormats.OpenCL })
+				new[] { ColorFormats.opencl })
 		};
 
 		static readonly OutputPin[] ConstOutputs =
 		{
 			new VideoOutputPin("default", 0,
-				new[] { ColorFormats.OpenCL })
+				new[] { ColorFormats.opencl })
 		};
 
 		const bool ConstSliceThreading = false;

@@ -12,14 +12,14 @@ namespace Emby.Ffmpeg.Lib.VideoFilters;
 [Serializable]
 public sealed class transpose_opencl : VideoFilterBase
 {
-  private const Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.Video | Ffmpeg.Model.Enums.AvOptionFlags.Filtering;
+  private const Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.VideoParam | Ffmpeg.Model.Enums.AvOptionFlags.Filtering;
   private const string ConstKey = "transpose_opencl";
   private const string ConstDescription = "Transpose input video";
   /// <summary>
   /// Frames reaching this filter must already be NV12, since no other input format is declared.
   /// </summary>
-  private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, new [] { Media.Model.Enums.ColorFormats.NV12 }) };
-  private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new [] { Media.Model.Enums.ColorFormats.NV12 }) };
+  private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, new [] { Media.Model.Enums.ColorFormats.nv12 }) };
+  private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new [] { Media.Model.Enums.ColorFormats.nv12 }) };
   private const bool ConstSliceThreading = false;
   private const bool ConstTimeline = false;
   private const bool ConstCommands = false;

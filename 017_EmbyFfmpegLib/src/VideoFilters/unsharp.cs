@@ -21,8 +21,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         // - AV_OPT_FLAG_VIDEO_PARAM
         // - AV_OPT_FLAG_FILTERING_PARAM
         private const AvOptionFlags ConstFlags1 =
-            AvOptionFlags.VideoParameter |
-            AvOptionFlags.FilteringParameter;
+            AvOptionFlags.VideoParam |
+            AvOptionFlags.Filtering;
 
         // Overrides AVFilter
         // - Name: unsharp

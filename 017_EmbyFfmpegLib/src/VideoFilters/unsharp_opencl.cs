@@ -21,8 +21,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         // - AV_OPT_FLAG_VIDEO_PARAM
         // - AV_OPT_FLAG_FILTERING_PARAM
         private const AvOptionFlags ConstFlags1 =
-            AvOptionFlags.VideoParameter |
-            AvOptionFlags.FilteringParameter;
+            AvOptionFlags.VideoParam |
+            AvOptionFlags.Filtering;
 
         // Overrides AVFilter
         // - Name: unsharp_opencl
@@ -43,7 +43,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private static readonly InputPin[] ConstInputs =
         {
             new VideoInputPin("default", 0,
-                new[] { ColorFormats.Ayuv444p | ColorFormats.Yuv420p | ColorFormats.Yuv422p | ColorFormats.Yuv444p | ColorFormats.Yuy2 })
+                new[] { ColorFormats.ayuv | ColorFormats.yuv420p | ColorFormats.yuv422p | ColorFormats.yuv444p | ColorFormats.yuyv422 })
         };
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private static readonly OutputPin[] ConstOutputs =
         {
             new VideoOutputPin("default", 0,
-                new[] { ColorFormats.Ayuv444p | ColorFormats.Yuv420p | ColorFormats.Yuv422p | ColorFormats.Yuv444p | ColorFormats.Yuy2 })
+                new[] { ColorFormats.ayuv | ColorFormats.yuv420p | ColorFormats.yuv422p | ColorFormats.yuv444p | ColorFormats.yuyv422 })
         };
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Video and filtering flags combined. Every option definition and every enum or flag value
         /// in OptionDefinitions spells out this same combination.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
 
         /// <summary>
         /// This is the key handed to the base constructor, and it matches the class name. Keep the
@@ -80,259 +80,259 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             new OptionDefEnum(
                 key: "mode",
                 description: "set vectorscope mode",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0,
                 max: 5,
-                enumType: null,
+                type: null,
                 values: new EnumValueCollection
                 {
-                    { 0, "gray", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 0, "tint", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 1, "color", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 2, "color2", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 3, "color3", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 4, "color4", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 5, "color5", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM }
+                    { 0, "gray", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 0, "tint", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 1, "color", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 2, "color2", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 3, "color3", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 4, "color4", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 5, "color5", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
             new OptionDefEnum(
                 key: "m",
                 description: "set vectorscope mode",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0,
                 max: 5,
-                enumType: null,
+                type: null,
                 values: new EnumValueCollection
                 {
-                    { 0, "gray", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 0, "tint", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 1, "color", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 2, "color2", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 3, "color3", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 4, "color4", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 5, "color5", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM }
+                    { 0, "gray", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 0, "tint", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 1, "color", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 2, "color2", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 3, "color3", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 4, "color4", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 5, "color5", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
             new OptionDefInt(
                 key: "x",
                 description: "set color component on X axis",
-                defValue: 1,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 1,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0,
                 max: 2),
             new OptionDefInt(
                 key: "y",
                 description: "set color component on Y axis",
-                defValue: 2,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 2,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0,
                 max: 2),
             new OptionDefFloat(
                 key: "intensity",
                 description: "set intensity",
-                defValue: 0.004,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0.004,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0.0,
                 max: 1.0),
             new OptionDefFloat(
                 key: "i",
                 description: "set intensity",
-                defValue: 0.004,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0.004,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0.0,
                 max: 1.0),
             new OptionDefEnum(
                 key: "envelope",
                 description: "set envelope",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0,
                 max: 3,
-                enumType: null,
+                type: null,
                 values: new EnumValueCollection
                 {
-                    { 0, "none", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 1, "instant", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 2, "peak", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 3, "peak+instant", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM }
+                    { 0, "none", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 1, "instant", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 2, "peak", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 3, "peak+instant", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
             new OptionDefEnum(
                 key: "e",
                 description: "set envelope",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0,
                 max: 3,
-                enumType: null,
+                type: null,
                 values: new EnumValueCollection
                 {
-                    { 0, "none", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 1, "instant", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 2, "peak", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 3, "peak+instant", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM }
+                    { 0, "none", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 1, "instant", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 2, "peak", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 3, "peak+instant", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
             new OptionDefEnum(
                 key: "graticule",
                 description: "set graticule",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0,
                 max: 3,
-                enumType: null,
+                type: null,
                 values: new EnumValueCollection
                 {
-                    { 0, "none", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 1, "green", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 2, "color", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 3, "invert", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM }
+                    { 0, "none", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 1, "green", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 2, "color", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 3, "invert", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
             new OptionDefEnum(
                 key: "g",
                 description: "set graticule",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0,
                 max: 3,
-                enumType: null,
+                type: null,
                 values: new EnumValueCollection
                 {
-                    { 0, "none", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 1, "green", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 2, "color", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 3, "invert", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM }
+                    { 0, "none", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 1, "green", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 2, "color", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 3, "invert", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
             new OptionDefFloat(
                 key: "opacity",
                 description: "set graticule opacity",
-                defValue: 0.75,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0.75,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0.0,
                 max: 1.0),
             new OptionDefFloat(
                 key: "o",
                 description: "set graticule opacity",
-                defValue: 0.75,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0.75,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0.0,
                 max: 1.0),
             new OptionDefFlags(
                 key: "flags",
                 description: "set graticule flags",
-                defValue: null,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: null,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 values: new FlagValueCollection
                 {
-                    { "white", "draw white point", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { "black", "draw black point", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { "name", "draw point name", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM }
+                    { "white", "draw white point", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { "black", "draw black point", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { "name", "draw point name", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
             new OptionDefFlags(
                 key: "f",
                 description: "set graticule flags",
-                defValue: null,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: null,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 values: new FlagValueCollection
                 {
-                    { "white", "draw white point", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { "black", "draw black point", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { "name", "draw point name", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM }
+                    { "white", "draw white point", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { "black", "draw black point", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { "name", "draw point name", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
             new OptionDefFloat(
                 key: "bgopacity",
                 description: "set background opacity",
-                defValue: 0.3,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0.3,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0.0,
                 max: 1.0),
             new OptionDefFloat(
                 key: "b",
                 description: "set background opacity",
-                defValue: 0.3,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0.3,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0.0,
                 max: 1.0),
             new OptionDefFloat(
                 key: "lthreshold",
                 description: "set low threshold",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: (float)0,
                 max: 1.0f),
             new OptionDefFloat(
                 key: "l",
                 description: "set low threshold",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: (float)0,
                 max: 1.0f),
             new OptionDefFloat(
                 key: "hthreshold",
                 description: "set high threshold",
-                defValue: 1.0f,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 1.0f,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: (float)0,
                 max: 1.0f),
             new OptionDefFloat(
                 key: "h",
                 description: "set high threshold",
-                defValue: 1.0f,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 1.0f,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: (float)0,
                 max: 1.0f),
             new OptionDefEnum(
                 key: "colorspace",
                 description: "set colorspace",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0,
                 max: 2,
-                enumType: null,
+                type: null,
                 values: new EnumValueCollection
                 {
-                    { 0, "auto", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 1, "601", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 2, "709", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM }
+                    { 0, "auto", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 1, "601", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 2, "709", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
             new OptionDefEnum(
                 key: "c",
                 description: "set colorspace",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: 0,
                 max: 2,
-                enumType: null,
+                type: null,
                 values: new EnumValueCollection
                 {
-                    { 0, "auto", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 1, "601", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM },
-                    { 2, "709", null, AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM }
+                    { 0, "auto", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 1, "601", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { 2, "709", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
                 }),
             new OptionDefFloat(
                 key: "tint0",
                 description: "set 1st tint",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: (float)-1,
                 max: 1.0f),
             new OptionDefFloat(
                 key: "t0",
                 description: "set 1st tint",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: (float)-1,
                 max: 1.0f),
             new OptionDefFloat(
                 key: "tint1",
                 description: "set 2nd tint",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: (float)-1,
                 max: 1.0f),
             new OptionDefFloat(
                 key: "t1",
                 description: "set 2nd tint",
-                defValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
+                defaultValue: 0,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 min: (float)-1,
                 max: 1.0f)
         };

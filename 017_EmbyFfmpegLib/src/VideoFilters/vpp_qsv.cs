@@ -1,5 +1,3 @@
-using Emby.Ffmpeg.Lib.Duplicators;
-using Emby.Ffmpeg.Lib.Features.Filters.Pins;
 using Emby.Ffmpeg.Lib.Options;
 using Emby.Ffmpeg.Model;
 using Emby.Ffmpeg.Model.Enums;
@@ -18,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters;
 [Serializable]
 public sealed class vpp_qsv : VideoFilterBase
 {
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Vid | AvOptionFlags.Filtering;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
     private const string ConstKey = "vpp_qsv";
     private const string ConstDescription = "Quick Sync Video VPP";
     private static readonly InputPin[] ConstInputs 

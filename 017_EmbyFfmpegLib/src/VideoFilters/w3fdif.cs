@@ -1,5 +1,3 @@
-using Emby.Ffmpeg.Lib.Duplicators;
-using Emby.Ffmpeg.Lib.Features.Filters.Pins;
 using Emby.Ffmpeg.Lib.Options;
 using Emby.Ffmpeg.Model;
 using Emby.Ffmpeg.Model.Enums;
@@ -17,7 +15,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters;
 [Serializable]
 public sealed class w3fdif : VideoFilterBase
 {
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Vid | AvOptionFlags.Filtering;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
     private const string ConstKey = "w3fdif";
     private const string ConstDescription = "Apply Martin Weston three field deinterlace";
     /// <summary>

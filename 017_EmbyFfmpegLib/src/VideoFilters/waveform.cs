@@ -557,7 +557,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         #endregion
         // Internal and private defines
         #region Defines
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         /// <summary>
         /// The filter name given to FFmpeg when the command is built. It must match the FFmpeg
         /// filter name exactly.
@@ -601,30 +601,30 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "mode",
                 description: "set mode",
                 defaultValue: 1,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 1,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 1,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "row", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "column", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "row", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "column", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             list1.Add(new OptionDefEnum(
                 key: "m",
                 description: "set mode",
                 defaultValue: 1,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 1,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 1,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "row", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "column", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "row", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "column", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             // Range 0 to 1, default 0.04. The DefaultValue(0.04) attributes on intensity and
@@ -633,17 +633,17 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "intensity",
                 description: "set intensity",
                 defaultValue: 0.04,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 1
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 1
             ));
             list1.Add(new OptionDefFloat(
                 key: "i",
                 description: "set intensity",
                 defaultValue: 0.04,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 1
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 1
             ));
             // defaultValue and strDefault state the same default twice and must agree. The
             // DefaultValue(true) attributes on mirror and MirrorAlias repeat it a third time.
@@ -651,15 +651,15 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "mirror",
                 description: "set mirroring",
                 defaultValue: true,
-                strDefault: "True",
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM
+                defaultValueText: "True",
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering
             ));
             list1.Add(new OptionDefBool(
                 key: "r",
                 description: "set mirroring",
                 defaultValue: true,
-                strDefault: "True",
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM
+                defaultValueText: "True",
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering
             ));
             // Default 1 selects stack. The range 0 to 2 covers overlay, stack and parade, matching
             // displayEnum and dEnum.
@@ -667,32 +667,32 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "display",
                 description: "set display mode",
                 defaultValue: 1,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 2,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 2,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "overlay", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "stack", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 2 , "parade", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "overlay", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "stack", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 2 , "parade", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             list1.Add(new OptionDefEnum(
                 key: "d",
                 description: "set display mode",
                 defaultValue: 1,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 2,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 2,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "overlay", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "stack", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 2 , "parade", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "overlay", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "stack", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 2 , "parade", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             // The minimum is 1, not 0, so at least one component stays selected; 0 is outside the
@@ -701,17 +701,17 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "components",
                 description: "set components to display",
                 defaultValue: 1,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 1,
-                maxValue: 15
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 1,
+                max: 15
             ));
             list1.Add(new OptionDefInt(
                 key: "c",
                 description: "set components to display",
                 defaultValue: 1,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 1,
-                maxValue: 15
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 1,
+                max: 15
             ));
             // Value 3 is registered under the string "peak+instant", which differs from the enum
             // member name peak_instant. Match on the number, not on the member name.
@@ -719,34 +719,34 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "envelope",
                 description: "set envelope to display",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 3,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 3,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "none", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "instant", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 2 , "peak", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 3 , "peak+instant", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "none", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "instant", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 2 , "peak", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 3 , "peak+instant", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             list1.Add(new OptionDefEnum(
                 key: "e",
                 description: "set envelope to display",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 3,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 3,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "none", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "instant", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 2 , "peak", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 3 , "peak+instant", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "none", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "instant", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 2 , "peak", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 3 , "peak+instant", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             // Eight members, numbered 0 to 7. maxValue must grow with the list if a member is
@@ -755,42 +755,42 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "filter",
                 description: "set filter",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 7,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 7,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "lowpass", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "flat", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 2 , "aflat", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 3 , "chroma", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 4 , "color", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 5 , "acolor", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 6 , "xflat", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 7 , "yflat", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "lowpass", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "flat", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 2 , "aflat", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 3 , "chroma", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 4 , "color", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 5 , "acolor", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 6 , "xflat", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 7 , "yflat", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             list1.Add(new OptionDefEnum(
                 key: "f",
                 description: "set filter",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 7,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 7,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "lowpass", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "flat", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 2 , "aflat", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 3 , "chroma", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 4 , "color", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 5 , "acolor", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 6 , "xflat", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 7 , "yflat", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "lowpass", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "flat", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 2 , "aflat", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 3 , "chroma", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 4 , "color", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 5 , "acolor", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 6 , "xflat", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 7 , "yflat", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             // Default 0 is none, so no graticule is drawn unless one is chosen. The "flags" and
@@ -799,34 +799,34 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "graticule",
                 description: "set graticule",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 3,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 3,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "none", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "green", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 2 , "orange", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 3 , "invert", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "none", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "green", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 2 , "orange", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 3 , "invert", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             list1.Add(new OptionDefEnum(
                 key: "g",
                 description: "set graticule",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 3,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 3,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "none", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "green", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 2 , "orange", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 3 , "invert", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "none", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "green", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 2 , "orange", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 3 , "invert", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             // Graticule opacity shares its range, 0 to 1, and its default, 0.75, with bgopacity.
@@ -835,17 +835,17 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "opacity",
                 description: "set graticule opacity",
                 defaultValue: 0.75,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 1
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 1
             ));
             list1.Add(new OptionDefFloat(
                 key: "o",
                 description: "set graticule opacity",
                 defaultValue: 0.75,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 1
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 1
             ));
             // Flag members are matched by name, so this definition has no min or max. The null
             // default means no flag is set unless the caller asks for one; none (0) is the empty
@@ -854,12 +854,12 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "flags",
                 description: "set graticule flags",
                 defaultValue: null,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                memberCollection: new FlagValueCollection()
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                values: new FlagValueCollection()
                 {
                         
-                    { "numbers", "draw numbers", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { "dots", "draw dots instead of lines", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { "numbers", "draw numbers", AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { "dots", "draw dots instead of lines", AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             // The short key is "fl" rather than "f" because "f" is already the alias of "filter".
@@ -867,12 +867,12 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "fl",
                 description: "set graticule flags",
                 defaultValue: null,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                memberCollection: new FlagValueCollection()
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                values: new FlagValueCollection()
                 {
                         
-                    { "numbers", "draw numbers", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { "dots", "draw dots instead of lines", AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { "numbers", "draw numbers", AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { "dots", "draw dots instead of lines", AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             // Default 0 selects digital. The range 0 to 2 covers digital, millivolts and ire in
@@ -881,49 +881,49 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "scale",
                 description: "set scale",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 2,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 2,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "digital", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "millivolts", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 2 , "ire", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "digital", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "millivolts", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 2 , "ire", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             list1.Add(new OptionDefEnum(
                 key: "s",
                 description: "set scale",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 2,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 2,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "digital", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "millivolts", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 2 , "ire", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "digital", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "millivolts", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 2 , "ire", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             list1.Add(new OptionDefFloat(
                 key: "bgopacity",
                 description: "set background opacity",
                 defaultValue: 0.75,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 1
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 1
             ));
             list1.Add(new OptionDefFloat(
                 key: "b",
                 description: "set background opacity",
                 defaultValue: 0.75,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 1
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 1
             ));
             // The tints are the only options here whose range goes below zero: -1 to 1, with 0 as
             // the default.
@@ -931,63 +931,63 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "tint0",
                 description: "set 1st tint",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: -1,
-                maxValue: 1
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: -1,
+                max: 1
             ));
             list1.Add(new OptionDefFloat(
                 key: "t0",
                 description: "set 1st tint",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: -1,
-                maxValue: 1
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: -1,
+                max: 1
             ));
             list1.Add(new OptionDefFloat(
                 key: "tint1",
                 description: "set 2nd tint",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: -1,
-                maxValue: 1
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: -1,
+                max: 1
             ));
             list1.Add(new OptionDefFloat(
                 key: "t1",
                 description: "set 2nd tint",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: -1,
-                maxValue: 1
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: -1,
+                max: 1
             ));
             // Default 0 selects none. The alias is "fm" because "f" is already used by filter.
             list1.Add(new OptionDefEnum(
                 key: "fitmode",
                 description: "set fit mode",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 1,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 1,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "none", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "size", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "none", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "size", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             list1.Add(new OptionDefEnum(
                 key: "fm",
                 description: "set fit mode",
                 defaultValue: 0,
-                flags: AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM,
-                minValue: 0,
-                maxValue: 1,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                min: 0,
+                max: 1,
                 unit: null,
-                memberCollection: new EnumValueCollection()
+                values: new EnumValueCollection()
                 {
                         
-                    { 0 , "none", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM},
-                    { 1 , "size", null , AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM}
+                    { 0 , "none", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    { 1 , "size", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
             // OptionDefinitions is a get-only static property, so this is the only place it can be

@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// The constant flags1.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering;
 
         /// <summary>
         /// The constant key.

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// The constant flags1.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering;
 
         /// <summary>
         /// The constant key.
@@ -38,11 +38,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             new VideoInputPin(
                 name: "main",
                 index: 0,
-                availableFormats: new[] { ColorFormats.Vulkan }),
+                colorFormats: new[] { ColorFormats.vulkan }),
             new VideoInputPin(
                 name: "xfade",
                 index: 1,
-                availableFormats: new[] { ColorFormats.Vulkan }),
+                colorFormats: new[] { ColorFormats.vulkan }),
         };
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             new VideoOutputPin(
                 name: "default",
                 index: 0,
-                availableFormats: new[] { ColorFormats.Vulkan }),
+                colorFormats: new[] { ColorFormats.vulkan }),
         };
 
         /// <summary>
@@ -93,45 +93,45 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
             new OptionDefEnum(
-                name: "transition",
+                key: "transition",
                 description: "set cross fade transition",
                 defaultValue: 1,
-                flags: AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering,
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering,
                 min: 0,
                 max: 9,
-                enumValues: new EnumValueCollection
+                values: new EnumValueCollection
                 {
-                    { 0, "custom", "custom transition", AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering },
-                    { 1, "fade", "fade transition", AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering },
-                    { 2, "wipeleft", "wipe left transition", AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering },
-                    { 3, "wiperight", "wipe right transition", AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering },
-                    { 4, "wipeup", "wipe up transition", AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering },
-                    { 5, "wipedown", "wipe down transition", AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering },
-                    { 6, "slideleft", "slide left transition", AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering },
-                    { 7, "slideright", "slide right transition", AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering },
-                    { 8, "slideup", "slide up transition", AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering },
-                    { 9, "slidedown", "slide down transition", AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering },
+                    { 0, "custom", "custom transition", AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering },
+                    { 1, "fade", "fade transition", AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering },
+                    { 2, "wipeleft", "wipe left transition", AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering },
+                    { 3, "wiperight", "wipe right transition", AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering },
+                    { 4, "wipeup", "wipe up transition", AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering },
+                    { 5, "wipedown", "wipe down transition", AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering },
+                    { 6, "slideleft", "slide left transition", AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering },
+                    { 7, "slideright", "slide right transition", AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering },
+                    { 8, "slideup", "slide up transition", AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering },
+                    { 9, "slidedown", "slide down transition", AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering },
                 }),
             new OptionDefString(
-                name: "source",
+                key: "source",
                 description: "set OpenCL program source file for custom transition",
                 defaultValue: null,
-                flags: AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering),
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering),
             new OptionDefString(
-                name: "kernel",
+                key: "kernel",
                 description: "set kernel name in program file for custom transition",
                 defaultValue: null,
-                flags: AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering),
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering),
             new OptionDefDuration(
-                name: "duration",
+                key: "duration",
                 description: "set cross fade duration",
                 defaultValue: 1.0,
-                flags: AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering),
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering),
             new OptionDefDuration(
-                name: "offset",
+                key: "offset",
                 description: "set cross fade start relative to first input stream",
                 defaultValue: 0.0,
-                flags: AvOptionFlags.Video | AvOptionFlags.Param | AvOptionFlags.Filtering),
+                flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering | AvOptionFlags.Filtering),
         };
 
         /// <summary>

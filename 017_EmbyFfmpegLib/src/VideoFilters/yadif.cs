@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         /// Every option below carries these flags; the per-item flags in each enum table reuse
         /// them.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = @"yadif";
         private const string ConstDescription = @"Deinterlace the input image";
         /// <summary>
@@ -83,7 +83,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
                     min: 0,
                     max: 3,
                     type: null,
-                    items: new EnumValueCollection
+                    values: new EnumValueCollection
                            {
                                { 0, @"send_frame", @"send one frame for each frame", ConstFlags1 },
                                { 1, @"send_field", @"send one frame for each field", ConstFlags1 },
@@ -98,7 +98,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
                     min: -1,
                     max: 1,
                     type: null,
-                    items: new EnumValueCollection
+                    values: new EnumValueCollection
                            {
                                { 0, @"tff", @"assume top field first", ConstFlags1 },
                                { 1, @"bff", @"assume bottom field first", ConstFlags1 },
@@ -112,7 +112,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
                     min: 0,
                     max: 1,
                     type: null,
-                    items: new EnumValueCollection
+                    values: new EnumValueCollection
                            {
                                { 0, @"all", @"deinterlace all frames", ConstFlags1 },
                                { 1, @"interlaced", @"only deinterlace frames marked as interlaced", ConstFlags1 }

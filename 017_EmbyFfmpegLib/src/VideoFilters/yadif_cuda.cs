@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
     [Serializable]
     public sealed class yadif_cuda : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = @"yadif_cuda";
         private const string ConstDescription = @"Deinterlace CUDA frames";
         /// <summary>
@@ -66,7 +66,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
                     min: 0,
                     max: 3,
                     type: null,
-                    items: new EnumValueCollection
+                    values: new EnumValueCollection
                            {
                                { 0, @"send_frame", @"send one frame for each frame", ConstFlags1 },
                                { 1, @"send_field", @"send one frame for each field", ConstFlags1 },
@@ -81,7 +81,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
                     min: -1,
                     max: 1,
                     type: null,
-                    items: new EnumValueCollection
+                    values: new EnumValueCollection
                            {
                                { 0, @"tff", @"assume top field first", ConstFlags1 },
                                { 1, @"bff", @"assume bottom field first", ConstFlags1 },
@@ -95,7 +95,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
                     min: 0,
                     max: 1,
                     type: null,
-                    items: new EnumValueCollection
+                    values: new EnumValueCollection
                            {
                                { 0, @"all", @"deinterlace all frames", ConstFlags1 },
                                { 1, @"interlaced", @"only deinterlace frames marked as interlaced", ConstFlags1 }

@@ -1,4 +1,4 @@
-using Emby.Client.Model.Players;
+using Player = Emby.Client.Model.Players.Player;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading;

@@ -8,10 +8,10 @@ using Emby.Client.Model.Interop.JS.Attributes;
 using FFmpegInteropX;
 using Emby.Client.Model.Plugins.Enums;
 using Emby.Client.Model.Plugins.Info;
-using Emby.Client.Model.Players.Enums;
 using Emby.Client.Model.Players.Player;
 using Emby.Client.Model.Services;
 using Emby.WinInteropPlayer.Common;
+using Emby.WinInteropPlayer.Features.DisplayModeControl;
 using Emby.WinInteropPlayer.Features.Common;
 using Emby.WinInteropPlayer.Features.StreamControl;
 using Emby.WinInteropPlayer.Features.TransportControl;
@@ -30,7 +30,6 @@ using SysDebug = System.Diagnostics.Debug;
 using Emby.Client.Model.Plugins.Interfaces;
 using Emby.WinInteropPlayer.Options;
 using Microsoft.UI.Xaml;
-using WindowsUtility = Emby.WinInteropPlayer.Common.WindowsUtility;
 
 namespace Emby.WinInteropPlayer.Players;
 

@@ -12,6 +12,11 @@ namespace MediaBrowser.Common.Extensions
             Id = id;
         }
 
+        public ResourceNotFoundException()
+            : base("Resource not found")
+        {
+        }
+
         public ResourceNotFoundException(string message)
             : base(message)
         {

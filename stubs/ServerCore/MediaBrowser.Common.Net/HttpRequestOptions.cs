@@ -8,6 +8,38 @@ namespace MediaBrowser.Common.Net
 {
     public class HttpRequestOptions
     {
+        public HttpRequestOptions()
+        {
+        }
+
+        /// <summary>Options for a media source's URL: its required headers are sent.</summary>
+        public HttpRequestOptions(MediaBrowser.Model.Dto.MediaSourceInfo mediaSource)
+        {
+            foreach (var header in mediaSource.RequiredHttpHeaders)
+            {
+                RequestHeaders[header.Key] = header.Value;
+            }
+        }
+
+        /// <summary>The URL as it goes to the log; the Url when null.</summary>
+        public string LogUrl { get; set; }
+
+        public int TimeoutMs { get; set; }
+
+        public bool EnableHttpCompression { get; set; } = true;
+
+        public bool LogResponseHeaders { get; set; }
+
+        public bool SingleTcpConnection { get; set; }
+
+        public bool EnableAutomaticTimeouts { get; set; } = true;
+
+        /// <summary>Which parts of the URL the log masks.</summary>
+        public UrlLogSanitation Sanitation { get; } = new UrlLogSanitation();
+
+        /// <summary>A connection (from IIOManager.GetConnectionContext) that requests share.</summary>
+        public IDisposable ConnectionContext { get; set; }
+
         public string Url { get; set; }
         public FileOpenOptions FileOpenOptions { get; set; }
         public FileShareMode FileShareMode { get; set; }

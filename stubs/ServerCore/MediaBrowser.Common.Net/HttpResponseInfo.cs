@@ -8,6 +8,13 @@ namespace MediaBrowser.Common.Net
     {
         public Stream Content { get; set; }
 
+        public long? ContentLength { get; set; }
+
+        public string ContentType { get; set; }
+
+        /// <summary>The URL that answered, after redirects.</summary>
+        public string ResponseUrl { get; set; }
+
         public void Dispose()
         {
             Content?.Dispose();

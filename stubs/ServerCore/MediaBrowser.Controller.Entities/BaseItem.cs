@@ -14,6 +14,12 @@ namespace MediaBrowser.Controller.Entities
         /// <summary>The library that items ask for their parents and children; the core sets it at start.</summary>
         public static ILibraryManager LibraryManager { get; set; }
 
+        /// <summary>The library that loaded or added the item; other hosts in the process leave it alone.</summary>
+        internal ILibraryManager HoldingLibrary { get; set; }
+
+        /// <summary>The library that holds the item, else the core's.</summary>
+        protected ILibraryManager Library => HoldingLibrary ?? LibraryManager;
+
         public string Name { get; set; }
 
         public long InternalId { get; set; }
@@ -102,6 +108,6 @@ namespace MediaBrowser.Controller.Entities
         /// <summary>The id that the API sends and takes.</summary>
         public string GetClientId() => InternalId.ToString(CultureInfo.InvariantCulture);
 
-        public BaseItem GetParent() => ParentId == 0 ? null : LibraryManager.GetItemById(ParentId);
+        public BaseItem GetParent() => ParentId == 0 ? null : Library.GetItemById(ParentId);
     }
 }

@@ -10,7 +10,7 @@ namespace MediaBrowser.Controller.Entities
         public QueryResult<BaseItem> GetItems(InternalItemsQuery query, IDataContext dataContext, CancellationToken cancellationToken)
         {
             query.Parent = this;
-            return LibraryManager.GetItemsResult(query, dataContext, cancellationToken);
+            return Library.GetItemsResult(query, dataContext, cancellationToken);
         }
 
         public QueryResult<BaseItem> GetItems(InternalItemsQuery query, CancellationToken cancellationToken)

@@ -12,7 +12,7 @@ namespace MediaBrowser.Controller.Entities
             query.Parent = null;
             query.Recursive = true;
             query.GenreIds = new[] { InternalId };
-            return LibraryManager.GetItemsResult(query, dataContext, cancellationToken);
+            return Library.GetItemsResult(query, dataContext, cancellationToken);
         }
     }
 }

@@ -23,11 +23,11 @@ namespace MediaBrowser.Controller.Library
             _userManager = userManager;
         }
 
-        /// <summary>The children of the root folder, less the excluded ones (by client id or Guid), of the given collection types if any.</summary>
+        /// <summary>The libraries among the children of the root folder (not its channels, studios...), less the excluded ones (by client id or Guid), of the given collection types if any.</summary>
         public BaseItem[] GetUserViews(UserViewQuery query, IDataContext dataContext, CancellationToken cancellationToken)
         {
             return _libraryManager.GetUserRootFolder()
-                .GetChildren(new InternalItemsQuery(GetUser(query.UserId)), dataContext, cancellationToken)
+                .GetChildren(new InternalItemsQuery(GetUser(query.UserId)) { IncludeItemTypes = new[] { nameof(CollectionFolder) } }, dataContext, cancellationToken)
                 .Where(i => !query.ExcludeUserViewIdStrings.Contains(i.GetClientId(), StringComparer.OrdinalIgnoreCase)
                     && !query.ExcludeUserViewIdStrings.Contains(i.IdString, StringComparer.OrdinalIgnoreCase))
                 .Where(i => query.CollectionTypes.Length == 0

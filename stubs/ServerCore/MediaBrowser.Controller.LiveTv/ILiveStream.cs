@@ -1,4 +1,5 @@
 // Stand-in for the server core: an open live stream of a tuner.
+using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -11,5 +12,11 @@ namespace MediaBrowser.Controller.LiveTv
         Task Open(CancellationToken openCancellationToken);
 
         Task Close();
+
+        /// <summary>Copies the stream to the target as it comes, until it ends or is closed.</summary>
+        Task CopyToAsync(Stream target, CancellationToken cancellationToken);
+
+        /// <summary>Deletes the files the stream buffered; called after Close.</summary>
+        Task DeleteTempFiles();
     }
 }

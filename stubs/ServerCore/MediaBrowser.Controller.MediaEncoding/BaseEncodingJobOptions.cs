@@ -85,6 +85,15 @@ namespace MediaBrowser.Controller.MediaEncoding
 
         public bool EnableMpegtsM2TsMode { get; set; }
 
+        public string DeviceProfileId { get; set; }
+
+        public bool CopyTimestamps { get; set; }
+
+        public int? MaxVideoBitDepth { get; set; }
+
+        /// <summary>Comma-separated segment containers, the preferred first; null: ts.</summary>
+        public string SegmentContainer { get; set; }
+
         public int? SegmentLength { get; set; }
 
         public int? SubtitleSegmentLength { get; set; }

@@ -19,7 +19,7 @@ namespace MediaBrowser.Controller.TV
             _libraryManager = libraryManager;
         }
 
-        /// <summary>Per series (the query's one, or every series under its parent), the first unplayed episode after the last played one; specials aside.</summary>
+        /// <summary>Per series (the query's one, or every series under its parent but outside the excluded libraries), the first unplayed episode after the last played one; specials aside.</summary>
         public QueryResult<BaseItem> GetNextUp(NextUpQuery query, User user, DtoOptions options, IDataContext dataContext, CancellationToken cancellationToken)
         {
             var series = query.SeriesId != 0
@@ -28,7 +28,8 @@ namespace MediaBrowser.Controller.TV
                 {
                     Parent = query.ParentId == 0 ? null : _libraryManager.GetItemById(query.ParentId),
                     Recursive = true,
-                    IncludeItemTypes = new[] { nameof(Series) }
+                    IncludeItemTypes = new[] { nameof(Series) },
+                    ExcludeUserViewIdStrings = query.ExcludeUserViewIdStrings
                 });
 
             var items = series.OfType<Series>().Select(i => GetNextUp(i, user)).Where(i => i != null).ToArray();

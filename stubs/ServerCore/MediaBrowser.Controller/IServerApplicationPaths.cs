@@ -13,5 +13,14 @@ namespace MediaBrowser.Controller
         string ConfigurationDirectoryPath { get; }
 
         string LogDirectoryPath { get; }
+
+        /// <summary>The fonts extracted from media files for subtitle burn-in.</summary>
+        string SubtitleFontsPath { get; }
+
+        /// <summary>The OCR (tesseract) language models.</summary>
+        string OcrDataPath { get; }
+
+        /// <summary>The folder of transcoding and live stream temporary files.</summary>
+        string GetTranscodingTempPath();
     }
 }

@@ -24,5 +24,11 @@ namespace MediaBrowser.Controller
         public string ConfigurationDirectoryPath => Path.Combine(ProgramDataPath, "config");
 
         public string LogDirectoryPath => Path.Combine(ProgramDataPath, "logs");
+
+        public string SubtitleFontsPath => Path.Combine(CachePath, "subtitlefonts");
+
+        public string OcrDataPath => Path.Combine(ProgramDataPath, "ocr");
+
+        public string GetTranscodingTempPath() => Path.Combine(ProgramDataPath, "transcoding-temp");
     }
 }

@@ -22,6 +22,17 @@ namespace MediaBrowser.Model.Dto
         public bool SupportsTranscoding { get; set; }
         public bool IsInfiniteStream { get; set; }
         public bool IgnoreDts { get; set; }
+        public long? RunTimeTicks { get; set; }
+        public string EncoderPath { get; set; }
+        public MediaProtocol? EncoderProtocol { get; set; }
+        public string ProbePath { get; set; }
+        public MediaProtocol? ProbeProtocol { get; set; }
+        public bool HasMixedProtocols { get; set; }
+        public TransportStreamTimestamp? Timestamp { get; set; }
+        public Dictionary<string, string> RequiredHttpHeaders { get; set; } = new Dictionary<string, string>();
+        public Video3DFormat? Video3DFormat { get; set; }
+        public bool RequiresLooping { get; set; }
+        public int? TrancodeLiveStartIndex { get; set; }
 
         /// <summary>Sets Bitrate, when it is not known, to the sum of the streams' known bit rates.</summary>
         public void InferTotalBitrate()

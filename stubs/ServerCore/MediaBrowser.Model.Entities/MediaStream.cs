@@ -36,5 +36,6 @@ namespace MediaBrowser.Model.Entities
         public int? Channels { get; set; }
         public string Extradata { get; set; }
         public string NalLengthSize { get; set; }
+        public int? Rotation { get; set; }
     }
 }

@@ -5,9 +5,14 @@ namespace MediaBrowser.Model.Extensions
 {
     public static class StringHelper
     {
-        public static bool EqualsIgnoreCase(string str1, string str2)
+        public static bool EqualsIgnoreCase(this string str1, string str2)
         {
             return string.Equals(str1, str2, StringComparison.OrdinalIgnoreCase);
+        }
+
+        public static string Replace(string str, string oldValue, string newValue, StringComparison comparison)
+        {
+            return str.Replace(oldValue, newValue, comparison);
         }
     }
 }

@@ -13,6 +13,8 @@ namespace MediaBrowser.Model.IO
 
         public bool Exists { get; set; }
 
+        public long Length { get; set; }
+
         public DateTimeOffset LastWriteTimeUtc { get; set; }
 
         public DateTimeOffset CreationTimeUtc { get; set; }

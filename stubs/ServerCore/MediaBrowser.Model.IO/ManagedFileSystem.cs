@@ -60,5 +60,37 @@ namespace MediaBrowser.Model.IO
 
             return new DirectoryInfo(path).EnumerateFiles().Select(f => new FileSystemMetadata { FullName = f.FullName, Name = f.Name, Extension = f.Extension });
         }
+
+        public Stream GetFileStream(string path, FileOpenMode mode, FileAccessMode access, FileShareMode share, FileOpenOptions fileOpenOptions = FileOpenOptions.None)
+        {
+            return GetFileStream(path, mode, access, share, 4096, fileOpenOptions);
+        }
+
+        public Stream GetFileStream(string path, FileOpenMode mode, FileAccessMode access, FileShareMode share, int bufferSize, FileOpenOptions fileOpenOptions)
+        {
+            var options = ((fileOpenOptions & FileOpenOptions.Asynchronous) != 0 ? FileOptions.Asynchronous : FileOptions.None)
+                | ((fileOpenOptions & FileOpenOptions.SequentialScan) != 0 ? FileOptions.SequentialScan : FileOptions.None);
+            return new FileStream(path, (FileMode)mode, (FileAccess)access, (FileShare)share, bufferSize, options);
+        }
+
+        public FileSystemMetadata GetFileInfo(string path)
+        {
+            var info = new FileInfo(path);
+            return new FileSystemMetadata
+            {
+                FullName = info.FullName,
+                Name = info.Name,
+                Extension = info.Extension,
+                Exists = info.Exists,
+                Length = info.Exists ? info.Length : 0,
+                LastWriteTimeUtc = info.Exists ? info.LastWriteTimeUtc : default,
+                CreationTimeUtc = info.Exists ? info.CreationTimeUtc : default,
+            };
+        }
+
+        public void DeleteFile(string path) => File.Delete(path);
+
+        public void DeleteDirectory(string path, bool recursive) => Directory.Delete(path, recursive);
+
     }
 }

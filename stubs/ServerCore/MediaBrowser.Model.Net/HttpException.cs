@@ -12,5 +12,8 @@ namespace MediaBrowser.Model.Net
         }
 
         public HttpStatusCode? StatusCode { get; set; }
+
+        /// <summary>Set when the request got no answer in time.</summary>
+        public bool IsTimedOut { get; set; }
     }
 }

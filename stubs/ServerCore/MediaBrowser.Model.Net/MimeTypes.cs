@@ -19,7 +19,13 @@ namespace MediaBrowser.Model.Net
 
         public static string GetMimeType(ReadOnlySpan<char> path)
         {
-            return Provider.TryGetContentType(path.ToString(), out var contentType) ? contentType : "application/octet-stream";
+            return GetMimeType(path, true);
+        }
+
+        /// <summary>Without enableStreamDefault, an unknown extension gives null instead of application/octet-stream.</summary>
+        public static string GetMimeType(ReadOnlySpan<char> path, bool enableStreamDefault)
+        {
+            return Provider.TryGetContentType(path.ToString(), out var contentType) ? contentType : enableStreamDefault ? "application/octet-stream" : null;
         }
     }
 }

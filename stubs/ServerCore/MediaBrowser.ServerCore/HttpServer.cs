@@ -46,7 +46,9 @@ namespace MediaBrowser.ServerCore
         {
             _host = host;
             _logger = host.LogManager.GetLogger("HttpServer");
-            foreach (var serviceType in host.GetExportTypes(typeof(IService)))
+            // The parts' services, and the core's own (the live stream files).
+            var coreServices = typeof(HttpServer).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && typeof(IService).IsAssignableFrom(t));
+            foreach (var serviceType in host.GetExportTypes(typeof(IService)).Concat(coreServices))
             {
                 AddRoutes(serviceType);
             }
@@ -103,6 +105,13 @@ namespace MediaBrowser.ServerCore
         {
             if (context.Request.Path == "/socket" && context.WebSockets.IsWebSocketRequest)
             {
+                // A web socket is a signed-in client's: it needs a known access token too.
+                if (_host.Resolve<IAuthorizationContext>().GetAuthorizationInfo(new HttpRequestInfo(context))?.User == null)
+                {
+                    context.Response.StatusCode = 401;
+                    return;
+                }
+
                 await WebSocketConnection.RunAsync(context, _host, _logger).ConfigureAwait(false);
                 return;
             }

@@ -37,6 +37,7 @@ namespace MediaBrowser.ServerCore
             _appHost = appHost;
             _logger = logger;
             BaseItem.LibraryManager = this;
+            _root.HoldingLibrary = this;
             var file = Path.Combine(paths.DataPath, "library.json");
             if (!File.Exists(file))
             {
@@ -62,6 +63,7 @@ namespace MediaBrowser.ServerCore
                 }
 
                 item.PresentationUniqueKey ??= item.GetClientId();
+                item.HoldingLibrary = this;
                 _items[item.InternalId] = item;
             }
         }
@@ -83,6 +85,7 @@ namespace MediaBrowser.ServerCore
                     item.Id = Guid.NewGuid();
                 }
 
+                item.HoldingLibrary = this;
                 _items[item.InternalId] = item;
             }
 

@@ -12,7 +12,7 @@ using MediaBrowser.Model.Querying;
 
 namespace MediaBrowser.ServerCore
 {
-    public class LiveTvManager : ILiveTvManager
+    public partial class LiveTvManager : ILiveTvManager
     {
         private readonly ILibraryManager _libraryManager;
 

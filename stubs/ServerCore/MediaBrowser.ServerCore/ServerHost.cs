@@ -279,6 +279,7 @@ namespace MediaBrowser.ServerCore
             public IEnumerable<ConfigurationStore> GetConfigurations()
             {
                 yield return new ConfigurationStore { Key = "branding", ConfigurationType = typeof(MediaBrowser.Model.Branding.BrandingOptions) };
+                yield return new ConfigurationStore { Key = "livetv", ConfigurationType = typeof(MediaBrowser.Model.LiveTv.LiveTvOptions) };
             }
         }
     }

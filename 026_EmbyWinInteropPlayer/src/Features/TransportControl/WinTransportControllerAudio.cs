@@ -124,7 +124,7 @@ public class WinTransportControllerAudio : WinTransportControllerBase {
     private void SetPosition(int valueMs) {
         if (TryGetPlayer(out var player)) {
             // Milliseconds above 999 carry over into seconds in this TimeSpan constructor.
-            player.PlaybackSession.Position = new TimeSpan(hours: 0, minutes: 0, seconds: 0, milliseconds: valueMs);
+            player.PlaybackSession.Position = new TimeSpan(days: 0, hours: 0, minutes: 0, seconds: 0, milliseconds: valueMs);
         }
     }
 

@@ -1,0 +1,9 @@
+namespace Emby.Ffmpeg.Model.Interfaces
+{
+    /// <summary>
+    /// A source of a video stream that a filter input or an output stream can be connected to.
+    /// </summary>
+    public interface IVideoStreamSource : IStreamSource
+    {
+    }
+}

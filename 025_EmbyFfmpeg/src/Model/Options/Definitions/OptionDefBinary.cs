@@ -1,0 +1,24 @@
+using Emby.Ffmpeg.Model.Enums;
+
+namespace Emby.Ffmpeg.Model.Options.Definitions
+{
+    /// <summary>
+    /// A binary option, given as hex text.
+    /// </summary>
+    public class OptionDefBinary : OptionDefBase
+    {
+        public OptionDefBinary(string key, string description, string defaultValue = null, AvOptionFlags flags = AvOptionFlags.None, string defaultValueText = null)
+            : base(key, description, flags)
+        {
+            DefaultValue = defaultValue;
+            DefaultValueText = defaultValueText;
+        }
+
+        public string DefaultValue { get; }
+
+        /// <summary>
+        /// The text ffmpeg shows for the default.
+        /// </summary>
+        public string DefaultValueText { get; }
+    }
+}

@@ -1,0 +1,24 @@
+using Emby.Ffmpeg.Model.Enums;
+
+namespace Emby.Ffmpeg.Model.Options.Definitions
+{
+    /// <summary>
+    /// An option that names a file.
+    /// </summary>
+    public class OptionDefFilePath : OptionDefBase
+    {
+        public OptionDefFilePath(string key, string description, string defaultValue = null, AvOptionFlags flags = AvOptionFlags.None, string defaultValueText = null)
+            : base(key, description, flags)
+        {
+            DefaultValue = defaultValue;
+            DefaultValueText = defaultValueText;
+        }
+
+        public string DefaultValue { get; }
+
+        /// <summary>
+        /// The text ffmpeg shows for the default.
+        /// </summary>
+        public string DefaultValueText { get; }
+    }
+}
