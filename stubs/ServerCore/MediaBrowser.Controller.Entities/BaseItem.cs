@@ -14,6 +14,9 @@ namespace MediaBrowser.Controller.Entities
         /// <summary>The library that items ask for their parents and children; the core sets it at start.</summary>
         public static ILibraryManager LibraryManager { get; set; }
 
+        /// <summary>Brings media streams to the form the server hands out.</summary>
+        public static IMediaSourceManager MediaSourceManager { get; set; } = new MediaBrowser.ServerCore.MediaSourceManager();
+
         /// <summary>The library that loaded or added the item; other hosts in the process leave it alone.</summary>
         internal ILibraryManager HoldingLibrary { get; set; }
 

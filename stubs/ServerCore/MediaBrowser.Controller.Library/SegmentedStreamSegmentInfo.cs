@@ -17,6 +17,9 @@ namespace MediaBrowser.Controller.Library
 
         public bool IsClosed { get; set; }
 
+        /// <summary>The segment file's size once written.</summary>
+        public long ByteLength { get; set; }
+
         /// <summary>Set when the segment's timeline does not follow the previous segment's.</summary>
         public bool IsDiscontinuity { get; set; }
 

@@ -8,6 +8,25 @@ namespace MediaBrowser.Model.Dto
 {
     public class MediaSourceInfo
     {
+        public MediaSourceInfo()
+        {
+        }
+
+        /// <summary>A copy of the source, with its own stream list and headers.</summary>
+        public MediaSourceInfo(MediaSourceInfo source)
+        {
+            foreach (var property in typeof(MediaSourceInfo).GetProperties())
+            {
+                if (property.CanWrite && property.GetIndexParameters().Length == 0)
+                {
+                    property.SetValue(this, property.GetValue(source));
+                }
+            }
+
+            MediaStreams = source.MediaStreams.ToList();
+            RequiredHttpHeaders = new Dictionary<string, string>(source.RequiredHttpHeaders);
+        }
+
         public string Id { get; set; }
         public string Path { get; set; }
         public MediaProtocol Protocol { get; set; }
@@ -33,6 +52,25 @@ namespace MediaBrowser.Model.Dto
         public Video3DFormat? Video3DFormat { get; set; }
         public bool RequiresLooping { get; set; }
         public int? TrancodeLiveStartIndex { get; set; }
+        public string DirectStreamUrl { get; set; }
+        public bool AddApiKeyToDirectStreamUrl { get; set; }
+        public bool IsRemote { get; set; }
+        public long? Size { get; set; }
+        public string[] Formats { get; set; } = global::System.Array.Empty<string>();
+        public int? DefaultAudioStreamIndex { get; set; }
+        public int? DefaultSubtitleStreamIndex { get; set; }
+        /// <summary>The wall-clock time of the stream's first frame (live streams).</summary>
+        public global::System.DateTimeOffset? WallClockStart { get; set; }
+
+        /// <summary>With force, the sum of the streams' known bit rates replaces a known Bitrate too.</summary>
+        public void InferTotalBitrate(bool force)
+        {
+            var total = MediaStreams.Where(s => s.BitRate.HasValue).Sum(s => s.BitRate.Value);
+            if ((force || !Bitrate.HasValue) && total > 0)
+            {
+                Bitrate = total;
+            }
+        }
 
         /// <summary>Sets Bitrate, when it is not known, to the sum of the streams' known bit rates.</summary>
         public void InferTotalBitrate()

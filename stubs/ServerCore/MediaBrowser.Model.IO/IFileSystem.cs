@@ -28,9 +28,9 @@ namespace MediaBrowser.Model.IO
         /// <summary>The files of the folder with one of the extensions (all when null).</summary>
         IEnumerable<FileSystemMetadata> GetFiles(string path, string[] extensions, bool enableCaseSensitiveExtensions, bool recursive);
 
-        System.IO.Stream GetFileStream(string path, FileOpenMode mode, FileAccessMode access, FileShareMode share, FileOpenOptions fileOpenOptions = FileOpenOptions.None);
+        global::System.IO.Stream GetFileStream(string path, FileOpenMode mode, FileAccessMode access, FileShareMode share, FileOpenOptions fileOpenOptions = FileOpenOptions.None);
 
-        System.IO.Stream GetFileStream(string path, FileOpenMode mode, FileAccessMode access, FileShareMode share, int bufferSize, FileOpenOptions fileOpenOptions);
+        global::System.IO.Stream GetFileStream(string path, FileOpenMode mode, FileAccessMode access, FileShareMode share, int bufferSize, FileOpenOptions fileOpenOptions);
 
         /// <summary>The file at the path (Length set); Exists is false when there is none.</summary>
         FileSystemMetadata GetFileInfo(string path);

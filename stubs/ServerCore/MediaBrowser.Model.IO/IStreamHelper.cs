@@ -10,5 +10,8 @@ namespace MediaBrowser.Model.IO
     {
         /// <summary>Copies what the source holds now to the writer.</summary>
         Task CopyToAsync(Stream source, PipeWriter destination, int bufferSize, int emptyReadLimit, CancellationToken cancellationToken);
+
+        /// <summary>Copies the source to the writer until the source ends; onBytesRead gets each read's count.</summary>
+        Task CopyToAsync(Stream source, PipeWriter destination, int bufferSize, global::System.Action<long> onBytesRead, CancellationToken cancellationToken);
     }
 }

@@ -4,5 +4,7 @@ namespace MediaBrowser.Model.System
     public interface IServiceRoot
     {
         T GetService<T>();
+
+        MediaBrowser.Model.Logging.ILogManager LogManager => GetService<MediaBrowser.Model.Logging.ILogManager>();
     }
 }
