@@ -8,5 +8,7 @@ namespace MediaBrowser.Common.Configuration
         string TempDirectory { get; }
 
         string CachePath { get; }
+
+        string ProgramDataPath { get; }
     }
 }

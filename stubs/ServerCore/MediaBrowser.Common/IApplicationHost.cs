@@ -8,6 +8,10 @@ namespace MediaBrowser.Common
     {
         string Name { get; }
 
+        string SystemId { get; }
+
+        MediaBrowser.Model.Updates.PackageVersionClass SystemUpdateLevel { get; }
+
         Version ApplicationVersion { get; }
 
         T Resolve<T>();

@@ -8,5 +8,13 @@ namespace MediaBrowser.Controller.Net
         public User User { get; set; }
 
         public string Token { get; set; }
+
+        public string Client { get; set; }
+
+        public string Device { get; set; }
+
+        public string DeviceId { get; set; }
+
+        public string Version { get; set; }
     }
 }

@@ -23,5 +23,8 @@ namespace MediaBrowser.Controller.Session
 
         /// <summary>Sends a named message with its data to the sessions of administrators.</summary>
         Task SendMessageToAdminSessions<T>(string name, T data, CancellationToken cancellationToken);
+
+        /// <summary>Sets what the transcoding of the device's sessions is doing now.</summary>
+        void ReportTranscodingInfo(string deviceId, string playSessionId, MediaBrowser.Model.Session.TranscodingInfo info);
     }
 }

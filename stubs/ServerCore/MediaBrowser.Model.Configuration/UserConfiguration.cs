@@ -8,5 +8,8 @@ namespace MediaBrowser.Model.Configuration
         public string[] LatestItemsExcludes { get; set; } = Array.Empty<string>();
         public string[] MyMediaExcludes { get; set; } = Array.Empty<string>();
         public bool HidePlayedInLatest { get; set; } = true;
+        public bool PlayDefaultAudioTrack { get; set; } = true;
+        public bool RememberAudioSelections { get; set; } = true;
+        public bool RememberSubtitleSelections { get; set; } = true;
     }
 }

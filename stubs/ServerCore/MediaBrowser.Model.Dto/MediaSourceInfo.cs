@@ -52,6 +52,8 @@ namespace MediaBrowser.Model.Dto
         public Video3DFormat? Video3DFormat { get; set; }
         public bool RequiresLooping { get; set; }
         public int? TrancodeLiveStartIndex { get; set; }
+        /// <summary>What drives a live source (e.g. the tuner host's stream); null for files.</summary>
+        public object Controller { get; set; }
         public string DirectStreamUrl { get; set; }
         public bool AddApiKeyToDirectStreamUrl { get; set; }
         public bool IsRemote { get; set; }

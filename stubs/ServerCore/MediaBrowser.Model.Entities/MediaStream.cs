@@ -37,5 +37,41 @@ namespace MediaBrowser.Model.Entities
         public string Extradata { get; set; }
         public string NalLengthSize { get; set; }
         public int? Rotation { get; set; }
+        public string CodecTag { get; set; }
+        public string Path { get; set; }
+        public string DisplayTitle { get; set; }
+        public string DisplayLanguage { get; set; }
+        public bool IsHearingImpaired { get; set; }
+
+        /// <summary>Closed captions carried in the video (EIA-608/708).</summary>
+        public bool IsClosedCaptions => Type == MediaStreamType.Subtitle && Codec is { } codec
+            && (codec.Equals("eia_608", global::System.StringComparison.OrdinalIgnoreCase) || codec.Equals("eia_708", global::System.StringComparison.OrdinalIgnoreCase));
+
+        /// <summary>A subtitle stream that is text, not pictures (PGS, DVD, DVB, XSUB).</summary>
+        public bool IsTextSubtitleStream => Type == MediaStreamType.Subtitle && !IsClosedCaptions && Codec is { } codec
+            && global::System.Array.IndexOf(new[] { "pgs", "pgssub", "hdmv_pgs_subtitle", "dvdsub", "dvd_subtitle", "dvbsub", "dvb_subtitle", "xsub", "dvb_teletext" }, codec.ToLowerInvariant()) < 0;
+
+        /// <summary>The real frame rate, when it is a plausible one (ffmpeg reports e.g. 90000 for some streams).</summary>
+        public float? SaneRealFrameRate => RealFrameRate is > 0 and <= 240 ? RealFrameRate : null;
+
+        /// <summary>"SDR", or the HDR kind that the colour transfer says (with the long names when requested).</summary>
+        public string GenerateVideoRange(bool detailed)
+        {
+            if (Type != MediaStreamType.Video)
+            {
+                return null;
+            }
+
+            switch (ColorTransfer?.ToLowerInvariant())
+            {
+                case "smpte2084":
+                    return detailed ? "HDR 10" : "HDR";
+                case "arib-std-b67":
+                case "arib_std_b67":
+                    return detailed ? "HLG" : "HDR";
+                default:
+                    return string.IsNullOrEmpty(VideoRange) ? "SDR" : VideoRange;
+            }
+        }
     }
 }

@@ -10,6 +10,11 @@ namespace MediaBrowser.Model.Extensions
             return string.Equals(str1, str2, StringComparison.OrdinalIgnoreCase);
         }
 
+        public static bool ContainsIgnoreCase(this string str, string value)
+        {
+            return str != null && value != null && str.Contains(value, StringComparison.OrdinalIgnoreCase);
+        }
+
         public static string Replace(string str, string oldValue, string newValue, StringComparison comparison)
         {
             return str.Replace(oldValue, newValue, comparison);

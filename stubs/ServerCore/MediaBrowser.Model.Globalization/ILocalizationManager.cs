@@ -16,5 +16,8 @@ namespace MediaBrowser.Model.Globalization
 
         /// <summary>The country named by an ISO code (two or three letters) or its English name; null when unknown.</summary>
         CountryInfo FindCountryInfo(ReadOnlySpan<char> country);
+
+        /// <summary>The language of a media stream (its ISO 639 code), or null when it has none or it is unknown.</summary>
+        CultureDto FindLanguageInfo(MediaBrowser.Model.Entities.MediaStream stream);
     }
 }

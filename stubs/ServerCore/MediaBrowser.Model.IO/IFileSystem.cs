@@ -38,5 +38,21 @@ namespace MediaBrowser.Model.IO
         void DeleteFile(string path);
 
         void DeleteDirectory(string path, bool recursive);
+
+        bool FileExists(string path);
+
+        bool DirectoryExists(string path);
+
+        /// <summary>The files of a folder; a folder that does not exist throws DirectoryNotFoundException.</summary>
+        IEnumerable<FileSystemMetadata> GetFiles(string path, bool recursive);
+
+        global::System.IO.Stream OpenRead(string path);
+
+        global::System.Threading.Tasks.Task<string> ReadAllTextAsync(string path, global::System.Text.Encoding encoding, global::System.Threading.CancellationToken cancellationToken);
+
+        global::System.Threading.Tasks.Task WriteAllTextAsync(string path, string text, global::System.Text.Encoding encoding, global::System.Threading.CancellationToken cancellationToken);
+
+        /// <summary>Lets the owner run the file (on systems with permission bits).</summary>
+        void SetExecutable(string path);
     }
 }

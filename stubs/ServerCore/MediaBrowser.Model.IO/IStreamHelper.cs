@@ -12,6 +12,6 @@ namespace MediaBrowser.Model.IO
         Task CopyToAsync(Stream source, PipeWriter destination, int bufferSize, int emptyReadLimit, CancellationToken cancellationToken);
 
         /// <summary>Copies the source to the writer until the source ends; onBytesRead gets each read's count.</summary>
-        Task CopyToAsync(Stream source, PipeWriter destination, int bufferSize, global::System.Action<long> onBytesRead, CancellationToken cancellationToken);
+        Task CopyToAsync(Stream source, PipeWriter destination, int bufferSize, global::System.Action<long> onBytesRead = null, CancellationToken cancellationToken = default);
     }
 }

@@ -92,5 +92,31 @@ namespace MediaBrowser.Model.IO
 
         public void DeleteDirectory(string path, bool recursive) => Directory.Delete(path, recursive);
 
+        public bool FileExists(string path) => File.Exists(path);
+
+        public bool DirectoryExists(string path) => Directory.Exists(path);
+
+        public IEnumerable<FileSystemMetadata> GetFiles(string path, bool recursive)
+        {
+            return Directory.EnumerateFiles(path, "*", recursive ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly)
+                .Select(f => new FileInfo(f))
+                .Select(f => new FileSystemMetadata { FullName = f.FullName, Name = f.Name, Extension = f.Extension, Exists = true, Length = f.Length })
+                .ToList();
+        }
+
+        public Stream OpenRead(string path) => File.OpenRead(path);
+
+        public global::System.Threading.Tasks.Task<string> ReadAllTextAsync(string path, global::System.Text.Encoding encoding, global::System.Threading.CancellationToken cancellationToken) => File.ReadAllTextAsync(path, encoding, cancellationToken);
+
+        public global::System.Threading.Tasks.Task WriteAllTextAsync(string path, string text, global::System.Text.Encoding encoding, global::System.Threading.CancellationToken cancellationToken) => File.WriteAllTextAsync(path, text, encoding, cancellationToken);
+
+        public void SetExecutable(string path)
+        {
+            if (!OperatingSystem.IsWindows())
+            {
+                File.SetUnixFileMode(path, File.GetUnixFileMode(path) | UnixFileMode.UserExecute | UnixFileMode.GroupExecute | UnixFileMode.OtherExecute);
+            }
+        }
+
     }
 }

@@ -9,6 +9,7 @@ namespace MediaBrowser.Model.MediaInfo
         Rtsp,
         Udp,
         Rtp,
-        Ftp
+        Ftp,
+        Mms
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the server core: URL helpers of the HTTP server.
+// Stand-in for the server core: URL helpers.
 using System;
 using System.Linq;
 
@@ -6,20 +6,18 @@ namespace MediaBrowser.Model.Services
 {
     public static class MyHttpUtility
     {
-        /// <summary>The URL without the query parameters of the given names (case-insensitive).</summary>
-        public static string RemoveQueryParamsFromUrl(ReadOnlySpan<char> url, string[] names)
+        /// <summary>The query (with or without its leading '?') without the named fields; the names match case-insensitively.</summary>
+        public static string RemoveQueryParamsFromQueryString(string queryString, string[] names)
         {
-            var text = url.ToString();
-            var index = text.IndexOf('?');
-            if (index < 0)
+            if (string.IsNullOrEmpty(queryString))
             {
-                return text;
+                return queryString;
             }
 
-            var kept = text.Substring(index + 1).Split('&')
-                .Where(p => !names.Any(n => string.Equals(p.Split('=')[0], n, StringComparison.OrdinalIgnoreCase)))
-                .ToArray();
-            return kept.Length == 0 ? text.Substring(0, index) : text.Substring(0, index + 1) + string.Join("&", kept);
+            var prefix = queryString.StartsWith('?') ? "?" : string.Empty;
+            var kept = queryString.Substring(prefix.Length).Split('&', StringSplitOptions.RemoveEmptyEntries)
+                .Where(p => !names.Contains(p.Split('=')[0], StringComparer.OrdinalIgnoreCase));
+            return prefix + string.Join("&", kept);
         }
     }
 }

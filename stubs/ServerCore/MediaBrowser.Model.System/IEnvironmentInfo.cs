@@ -4,5 +4,11 @@ namespace MediaBrowser.Model.System
     public interface IEnvironmentInfo
     {
         OperatingSystem OperatingSystem { get; }
+
+        string OperatingSystemVersion { get; }
+
+        global::System.Runtime.InteropServices.Architecture OsArchitecture { get; }
+
+        global::System.Runtime.InteropServices.Architecture ProcessArchitecture { get; }
     }
 }

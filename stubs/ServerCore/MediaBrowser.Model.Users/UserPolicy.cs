@@ -12,5 +12,10 @@ namespace MediaBrowser.Model.Users
         /// <summary>When off, the user sees only the libraries in EnabledFolders (ids) and what is outside any library.</summary>
         public bool EnableAllFolders { get; set; } = true;
         public string[] EnabledFolders { get; set; } = Array.Empty<string>();
+        public bool EnableAudioPlaybackTranscoding { get; set; } = true;
+        public bool EnableVideoPlaybackTranscoding { get; set; } = true;
+        public bool EnablePlaybackRemuxing { get; set; } = true;
+        public bool EnableTranscodingQuality { get; set; } = true;
+        public int RemoteClientBitrateLimit { get; set; }
     }
 }

@@ -3,6 +3,7 @@
 // thread follows the client's locale.
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Resources;
 using MediaBrowser.Model.Globalization;
 
@@ -51,6 +52,23 @@ namespace MediaBrowser.ServerCore
             catch (CultureNotFoundException)
             {
             }
+        }
+
+        public CultureDto FindLanguageInfo(MediaBrowser.Model.Entities.MediaStream stream)
+        {
+            var code = stream?.Language;
+            if (string.IsNullOrEmpty(code))
+            {
+                return null;
+            }
+
+            var culture = CultureInfo.GetCultures(CultureTypes.NeutralCultures).FirstOrDefault(c =>
+                code.Equals(c.TwoLetterISOLanguageName, StringComparison.OrdinalIgnoreCase)
+                || code.Equals(c.ThreeLetterISOLanguageName, StringComparison.OrdinalIgnoreCase)
+                || code.Equals(c.Name, StringComparison.OrdinalIgnoreCase));
+            return culture == null || culture.Equals(CultureInfo.InvariantCulture)
+                ? null
+                : new CultureDto { Name = culture.Name, DisplayName = culture.EnglishName, TwoLetterISOLanguageName = culture.TwoLetterISOLanguageName, ThreeLetterISOLanguageName = culture.ThreeLetterISOLanguageName };
         }
 
         public CountryInfo FindCountryInfo(ReadOnlySpan<char> country)

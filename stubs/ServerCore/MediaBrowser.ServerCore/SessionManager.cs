@@ -118,6 +118,14 @@ namespace MediaBrowser.ServerCore
 
         public Task SendMessageToAdminSessions<T>(string name, T data, CancellationToken cancellationToken) => Task.CompletedTask;
 
+        public void ReportTranscodingInfo(string deviceId, string playSessionId, MediaBrowser.Model.Session.TranscodingInfo info)
+        {
+            foreach (var session in Sessions.Where(s => string.Equals(s.DeviceId, deviceId, StringComparison.OrdinalIgnoreCase)))
+            {
+                session.TranscodingInfo = info;
+            }
+        }
+
         private T Fill<T>(T args, SessionInfo session, BaseItem item, long? positionTicks) where T : PlaybackProgressEventArgs
         {
             args.Session = session;

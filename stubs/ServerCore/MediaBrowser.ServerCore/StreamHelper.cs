@@ -32,7 +32,7 @@ namespace MediaBrowser.ServerCore
             }
         }
 
-        public async Task CopyToAsync(Stream source, PipeWriter destination, int bufferSize, Action<long> onBytesRead, CancellationToken cancellationToken)
+        public async Task CopyToAsync(Stream source, PipeWriter destination, int bufferSize, Action<long> onBytesRead = null, CancellationToken cancellationToken = default)
         {
             while (true)
             {
