@@ -6,10 +6,16 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
+using Emby.LiveTV.TunerHosts;
 using Emby.ProcessRun.Manager;
 using Emby.Web.GenericUI.Model.Interfaces;
 using MediaBrowser.Common.Plugins;
+using MediaBrowser.Controller.Configuration;
 using MediaBrowser.Controller.Drawing;
+using MediaBrowser.Controller.IO;
+using MediaBrowser.Controller.LiveTv;
+using MediaBrowser.Model.IO;
+using MediaBrowser.Model.LiveTv;
 using MediaBrowser.ServerCore;
 
 namespace MediaServer
@@ -65,6 +71,7 @@ namespace MediaServer
                 typeof(Tvdb.Plugin).Assembly,
                 typeof(Emby.Web.GenericUI.Api.GenericUIApiService).Assembly,
                 typeof(Emby.Notifications.NotificationManager).Assembly,
+                typeof(Emby.LiveTV.LiveStream).Assembly,
             });
 
             // The image processor gets its encoder, which needs the processor in turn.
@@ -72,6 +79,11 @@ namespace MediaServer
             imageProcessor.ImageEncoder = (IImageEncoder)host.CreateInstance(typeof(Emby.Drawing.LibVips.LibVipsImageProcessor));
             host.Start();
             host.Resolve<IUIPagesManager>().RegisterPluginPageControllers(host.GetExports<IPlugin>().ToArray());
+
+            // The live-TV manager opens a channel's stream URL, or a recording that still grows, as a tuner host would.
+            var liveTv = (LiveTvManager)host.Resolve<ILiveTvManager>();
+            liveTv.LiveStreamFactory = source => new SharedHttpPipelineSource(host.Resolve<IStreamHelper>(), source, new TunerHostInfo { Id = "url" }, liveTv, host.Resolve<IFileSystem>(), host.Resolve<IIOManager>(), host.LogManager, host.Resolve<IServerConfigurationManager>(), host);
+            liveTv.RecordingStreamFactory = source => new SharedFileStream(source, new TunerHostInfo { Id = "recording" }, source.Path, liveTv, host.Resolve<IFileSystem>(), host.LogManager.GetLogger("SharedFileStream"), host.ApplicationPaths, host, host.Resolve<IStreamHelper>()) { EnableMultiFileSupport = true };
             return host;
         }
     }

@@ -118,6 +118,10 @@ namespace Emby.Media.Model.Types
 
 		public static implicit operator Rational(int value) => new Rational(value, 1);
 
+		public static Rational operator /(Rational left, Rational right) => new Rational(left.Numerator * right.Denominator, left.Denominator * right.Numerator);
+
+		public static decimal operator /(decimal value, Rational divisor) => value * divisor.Denominator / divisor.Numerator;
+
 		public static explicit operator double(Rational value) => (double)value.Numerator / value.Denominator;
 
 		public static explicit operator float(Rational value) => (float)value.Numerator / value.Denominator;

@@ -16,6 +16,9 @@ namespace MediaBrowser.Common
 
         T Resolve<T>();
 
+        /// <summary>Whether the program was started with this command-line option (e.g. -ignore_vaapi_enabled_flag).</summary>
+        bool ContainsStartupOption(string option);
+
         IEnumerable<T> GetExports<T>(bool manageLifetime = true);
     }
 }

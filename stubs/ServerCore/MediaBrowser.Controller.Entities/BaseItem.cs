@@ -14,6 +14,8 @@ namespace MediaBrowser.Controller.Entities
         /// <summary>The library that items ask for their parents and children; the core sets it at start.</summary>
         public static ILibraryManager LibraryManager { get; set; }
 
+        public static MediaBrowser.Model.Globalization.ILocalizationManager LocalizationManager { get; set; } = new MediaBrowser.ServerCore.LocalizationManager();
+
         /// <summary>Brings media streams to the form the server hands out.</summary>
         public static IMediaSourceManager MediaSourceManager { get; set; } = new MediaBrowser.ServerCore.MediaSourceManager();
 

@@ -10,5 +10,7 @@ namespace MediaBrowser.Controller.MediaEncoding
         string DetectPath { get; }
 
         EnvironmentVariableSetting[] EnvironmentVariables { get; }
+
+        bool ShowD3D9CodecVariants { get; }
     }
 }

@@ -9,6 +9,8 @@ namespace MediaBrowser.Controller.MediaEncoding
 {
     public interface ISubtitleEncoder
     {
+        Task<string> GetSubtitleFileCharacterSet(string path, MediaBrowser.Model.Globalization.CultureDto language, MediaProtocol protocol, IDictionary<string, string> requestHeaders, CancellationToken cancellationToken);
+
         Task<string> GetSubtitleFileCharacterSet(ReadOnlyMemory<char> path, ReadOnlyMemory<char> language, MediaProtocol protocol, IDictionary<string, string> requestHeaders, CancellationToken cancellationToken);
     }
 }

@@ -38,6 +38,9 @@ namespace MediaBrowser.Model.Entities
         public string NalLengthSize { get; set; }
         public int? Rotation { get; set; }
         public string CodecTag { get; set; }
+        public MediaBrowser.Model.MediaInfo.ExtendedVideoTypes ExtendedVideoType { get; set; }
+        public MediaBrowser.Model.MediaInfo.ExtendedVideoSubTypes ExtendedVideoSubType { get; set; }
+        public MediaBrowser.Model.MediaInfo.MediaProtocol Protocol { get; set; }
         public string Path { get; set; }
         public string DisplayTitle { get; set; }
         public string DisplayLanguage { get; set; }

@@ -35,6 +35,8 @@ namespace MediaBrowser.Model.IO
         /// <summary>The file at the path (Length set); Exists is false when there is none.</summary>
         FileSystemMetadata GetFileInfo(string path);
 
+        global::System.IO.Stream GetFileStream(string path, FileOpenMode mode, FileAccessMode access, FileShareMode share, bool isAsync);
+
         void DeleteFile(string path);
 
         void DeleteDirectory(string path, bool recursive);

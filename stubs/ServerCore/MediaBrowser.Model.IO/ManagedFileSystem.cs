@@ -73,6 +73,11 @@ namespace MediaBrowser.Model.IO
             return new FileStream(path, (FileMode)mode, (FileAccess)access, (FileShare)share, bufferSize, options);
         }
 
+        public Stream GetFileStream(string path, FileOpenMode mode, FileAccessMode access, FileShareMode share, bool isAsync)
+        {
+            return GetFileStream(path, mode, access, share, isAsync ? FileOpenOptions.Asynchronous : FileOpenOptions.None);
+        }
+
         public FileSystemMetadata GetFileInfo(string path)
         {
             var info = new FileInfo(path);

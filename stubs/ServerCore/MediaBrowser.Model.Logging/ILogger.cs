@@ -14,5 +14,9 @@ namespace MediaBrowser.Model.Logging
         void Error(string message, params object[] paramList);
 
         void ErrorException(string message, Exception exception, params object[] paramList);
+
+        void Fatal(string message, params object[] paramList);
+
+        void FatalException(string message, Exception exception, params object[] paramList);
     }
 }

@@ -26,6 +26,10 @@ namespace MediaBrowser.Model.Logging
 
         public void ErrorException(string message, Exception exception, params object[] paramList) => Write("Error", Format(message, paramList) + Environment.NewLine + exception, null);
 
+        public void Fatal(string message, params object[] paramList) => Write("Fatal", message, paramList);
+
+        public void FatalException(string message, Exception exception, params object[] paramList) => Write("Fatal", Format(message, paramList) + Environment.NewLine + exception, null);
+
         private void Write(string level, string message, object[] paramList)
         {
             lock (_writer)

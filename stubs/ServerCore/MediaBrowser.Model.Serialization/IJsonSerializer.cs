@@ -15,6 +15,8 @@ namespace MediaBrowser.Model.Serialization
 
         T DeserializeFromString<T>(string text);
 
+        T DeserializeFromSpan<T>(ReadOnlySpan<char> text);
+
         object DeserializeFromString(string text, Type type);
 
         object DeserializeFromStream(Stream stream, Type type);

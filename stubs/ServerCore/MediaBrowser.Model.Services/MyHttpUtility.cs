@@ -19,5 +19,20 @@ namespace MediaBrowser.Model.Services
                 .Where(p => !names.Contains(p.Split('=')[0], StringComparer.OrdinalIgnoreCase));
             return prefix + string.Join("&", kept);
         }
+
+        /// <summary>The URL without the named query fields.</summary>
+        public static string RemoveQueryParamsFromUrl(ReadOnlySpan<char> url, string[] names)
+        {
+            var text = url.ToString();
+            var index = text.IndexOf('?');
+            if (index < 0)
+            {
+                return text;
+            }
+
+            var query = RemoveQueryParamsFromQueryString(text.Substring(index), names);
+            return text.Substring(0, index) + (query == "?" ? string.Empty : query);
+        }
+
     }
 }

@@ -27,6 +27,8 @@ namespace MediaBrowser.ServerCore
 
         public T DeserializeFromString<T>(string text) => System.Text.Json.JsonSerializer.Deserialize<T>(text, Options);
 
+        public T DeserializeFromSpan<T>(System.ReadOnlySpan<char> text) => System.Text.Json.JsonSerializer.Deserialize<T>(text, Options);
+
         public object DeserializeFromString(string text, Type type) => System.Text.Json.JsonSerializer.Deserialize(text, type, Options);
     }
 }

@@ -101,6 +101,8 @@ namespace MediaBrowser.ServerCore
 
         public T Resolve<T>() => (T)Resolve(typeof(T));
 
+        public bool ContainsStartupOption(string option) => Environment.GetCommandLineArgs().Contains(option, StringComparer.OrdinalIgnoreCase);
+
         public object Resolve(Type type)
         {
             lock (_services)

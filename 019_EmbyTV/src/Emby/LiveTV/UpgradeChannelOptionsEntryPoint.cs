@@ -1,5 +1,6 @@
 using MediaBrowser.Controller.LiveTv;
 using MediaBrowser.Controller.Plugins;
+using MediaBrowser.ServerCore;
 
 namespace Emby.LiveTV
 {

@@ -6,14 +6,15 @@ namespace Emby.TV.TsProcessor.Common {
 	public static class SocketHelper {
 		/// <summary>
 		/// Clears the inherit flag on the socket handle so child processes do not hold it open.
-		/// This uses kernel32, so it only works on Windows.
+		/// The call is kernel32's, so it runs on Windows only; other systems don't pass socket handles on to child processes.
 		/// </summary>
 		public static void FixSocketHandleInheritance(Socket socket) {
 			// Remove inheritance from socket to work around .NET bug Bug 19056 "System.Net.Dns.GetHostAddresses("localhost") results in a socket leak"
 			// https://github.com/dotnet/corefx/issues/19056
 			// https://bugzilla.xamarin.com/show_bug.cgi?id=43742
 			// https://github.com/mono/mono/commit/b956c007973d313ed28be152bfd543038fcd1225
-			 SetHandleInformation(socket.Handle, HANDLE_FLAGS.INHERIT, HANDLE_FLAGS.None);
+			if (System.OperatingSystem.IsWindows())
+				SetHandleInformation(socket.Handle, HANDLE_FLAGS.INHERIT, HANDLE_FLAGS.None);
 		}
 
 		[DllImport("kernel32.dll", SetLastError = true)]

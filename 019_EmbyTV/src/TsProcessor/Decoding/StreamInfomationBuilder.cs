@@ -87,7 +87,7 @@ public class StreamInfomationBuilder
             switch (esInfo.StreamType)
             {
                 case 0x01: streamTypeVideo = VideoMediaTypes.mpeg1video; break; // MPEG-1
-                case 0x02: streamTypeVideo = VideoMediaTypes.mpeg2; break; // MPEG-2
+                case 0x02: streamTypeVideo = VideoMediaTypes.mpeg2video; break; // MPEG-2
                 case 0x03: streamTypeAudio = AudioMediaTypes.mp3; break; // MPEG-1 Audio
                 case 0x04: streamTypeAudio = AudioMediaTypes.mp2; break; // MPEG-2 Audio
 
@@ -113,7 +113,7 @@ public class StreamInfomationBuilder
                         SubtitlingDescriptor.Language? subtitleLanguageInfo = esInfo.Descriptors.OfType<SubtitlingDescriptor>().First().Languages?.FirstOrDefault();
                         stream = new SubtitleStream()
                         {
-                            SubtitleCodec = SubtitleMediaTypes.dvbsub,
+                            SubtitleCodec = SubtitleMediaTypes.dvb_subtitle,
                             Pid = esInfo.ElementaryPid.ToString(),
                             Language = subtitleLanguageInfo?.Iso639LanguageCode,
                             Title = subtitleLanguageInfo?.SubtitlingType,
@@ -125,7 +125,7 @@ public class StreamInfomationBuilder
                         TeletextDescriptor.Language? teletextLanguageInfo = esInfo.Descriptors.OfType<TeletextDescriptor>().First().Languages?.FirstOrDefault();
                         stream = new SubtitleStream()
                         {
-                            SubtitleCodec = SubtitleMediaTypes.dvbtxt,
+                            SubtitleCodec = SubtitleMediaTypes.dvb_teletext,
                             Pid = esInfo.ElementaryPid.ToString(),
                             Language = teletextLanguageInfo?.Iso639LanguageCode,
                             Title = teletextLanguageInfo?.TeletextType,

@@ -67,14 +67,14 @@ public class DecodingGraphRunner : DecodingGraphRunnerBase
 
             if (decodingOptions.TimeCorrectionOptions.PcrCorrectionMethod == Dtv.Model.Options.Enums.PcrCorrectionMethod.Relative)
             {
-                var relativePcrCorrector = new PcrCorrectionRelativeTransform(ServiceRoot, DecodingContext, Logger);
+                var relativePcrCorrector = new PcrCorrectionRelativeTransform(ServiceRoot, DecodingContext, Logger, true);
                 tasks.Add(relativePcrCorrector.Completion);
                 currentBlock.LinkTo(relativePcrCorrector, new DataflowLinkOptions { PropagateCompletion = true });
                 currentBlock = relativePcrCorrector;
             }
             else if (decodingOptions.TimeCorrectionOptions.PcrCorrectionMethod == Dtv.Model.Options.Enums.PcrCorrectionMethod.BitrateBased)
             {
-                var pcrCorrection = new PcrCorrectionTransform(ServiceRoot, DecodingContext, Logger);
+                var pcrCorrection = new PcrCorrectionTransform(ServiceRoot, DecodingContext, Logger, true);
                 tasks.Add(pcrCorrection.Completion);
                 currentBlock.LinkTo(pcrCorrection, new DataflowLinkOptions { PropagateCompletion = true });
                 currentBlock = pcrCorrection;

@@ -11,7 +11,7 @@ namespace Emby.TV.Dtv.Model.Base
     {
         #region Static stuff.
 
-        static readonly PassThroughResourceManager PassThroughResourceManager;
+        static readonly PassThroughResourceManager PassThroughResourceManager = new PassThroughResourceManager(typeof(CommonBase));
 
         #endregion
         #region Constructor

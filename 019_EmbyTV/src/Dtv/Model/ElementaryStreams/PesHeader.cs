@@ -4,7 +4,7 @@ using System;
 using System.Buffers.Binary;
 using System.Runtime.InteropServices;
 
-namespace Emby.TV.TsProcessor.Model.ElementaryStreams
+namespace Emby.TV.Dtv.Model.ElementaryStreams
 {
     // see http://dvd.sourceforge.net/dvdinfo/pes-hdr.html
     public struct PesHeader
@@ -70,6 +70,14 @@ namespace Emby.TV.TsProcessor.Model.ElementaryStreams
                         throw new Exception("PES Syntax error: pts_dts_flag = 1");
                 }
             }
+        }
+
+        /// <summary>
+        /// Reads the PES header at offset of a packet's bytes.
+        /// </summary>
+        public PesHeader(ReadOnlySpan<byte> data, int offset)
+            : this(data.ToArray(), offset)
+        {
         }
 
         /// <summary>

@@ -3,7 +3,7 @@
 using System.Collections;
 using System.Collections.Generic;
 
-namespace Emby.TV.TsProcessor.Model.Packets
+namespace Emby.TV.Dtv.Model.Packets
 {
     /// <summary>
     /// Ordered group of transport stream packets handed to writers as one batch; a thin wrapper
@@ -35,6 +35,8 @@ namespace Emby.TV.TsProcessor.Model.Packets
         }
 
         public void Add(TsPacket packet) => list.Add(packet);
+
+        public void AddRange(IEnumerable<TsPacket> packets) => list.AddRange(packets);
 
         public void Clear()
             => list.Clear();

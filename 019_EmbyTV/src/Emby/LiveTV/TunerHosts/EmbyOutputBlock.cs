@@ -25,7 +25,7 @@ namespace Emby.LiveTV.TunerHosts
     /// tracker. After each cut the previous file stays open briefly so PES packets begun before the
     /// cut can finish there.
     /// </summary>
-    public class EmbyOutputBlock : BaseOutputBlock, IDisposable
+    public class EmbyOutputBlock : BaseOutputBlock, IOutputBlock, IDisposable
     {
         /// <summary>
         /// Packets allowed after a cut before the previous segment is closed, even if some PES

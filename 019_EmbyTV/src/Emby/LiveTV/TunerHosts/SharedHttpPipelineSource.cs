@@ -13,14 +13,13 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Threading.Tasks.Dataflow;
 using Emby.Media.Common.Extensions;
-using Emby.Media.Model.Classes;
 using Emby.Media.Model.Containers;
 using Emby.Media.Model.Streams;
 using Emby.Model.Sanitation;
 using Emby.TV.Dtv.Model.Decoding;
 using Emby.TV.Dtv.Model.Options;
 using Emby.TV.Dtv.Model.Options.Enums;
-using Emby.TV.TsProcessor.DataFlow.Inputs;
+using Emby.TV.TsProcessor.DataFlow.Input;
 using Emby.TV.TsProcessor.DataFlow.Output;
 using Emby.TV.TsProcessor.DataFlow.Transforms;
 using Emby.TV.TsProcessor.Runners;
@@ -42,6 +41,7 @@ using MediaBrowser.Model.LiveTv;
 using MediaBrowser.Model.Logging;
 using MediaBrowser.Model.MediaInfo;
 using MediaBrowser.Model.Net;
+using MediaBrowser.ServerCore;
 
 namespace Emby.LiveTV.TunerHosts
 {

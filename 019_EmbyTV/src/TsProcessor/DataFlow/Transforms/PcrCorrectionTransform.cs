@@ -4,7 +4,6 @@ using System.Threading.Tasks.Dataflow;
 using Emby.TV.TsProcessor.DataFlow.Base;
 using Emby.TV.Dtv.Model.Decoding;
 using Emby.TV.Dtv.Model.Packets;
-using Emby.TV.Dtv.Utils;
 using Emby.TV.Dtv.Model.Options.Enums;
 using MediaBrowser.Model.System;
 using MediaBrowser.Model.Logging;
@@ -114,12 +113,12 @@ namespace Emby.TV.TsProcessor.DataFlow.Transforms
             // and add code here to ignore the NULL bit of the adaptation field if the AdapatationFieldExists is false.
             // That would be less safe than just getting rid of these obviously bad packets, because we might prematurely end up in the NullPacket FieldSection 
             // which would be a failure that none of the adapatation-related code would look for.
-            if (tsPacket.Pid == (ushort)PidType.NullPackets || tsPacket.TransportErrorIndicator)
+            if (tsPacket.Pid == (ushort)PidType.NullPid || tsPacket.TransportErrorIndicator)
             {
                 return tsPacket;
             }
 
-            if (tsPacket.Pid == (ushort)PidType.PAT || tsPacket.Pid == 0x1000)
+            if (tsPacket.Pid == (ushort)PidType.PatPid || tsPacket.Pid == 0x1000)
             {
                 return tsPacket;
             }

@@ -714,7 +714,7 @@ namespace Emby.TV.TsProcessor.DataFlow.Transforms
                         {
                             if (allStream is AudioStream mediaAudioStream
                                 && ushort.TryParse(allStream.Pid, out var audioPid)
-                                && mediaAudioStream.AudioCodec == AudioMediaTypes.AC3)
+                                && mediaAudioStream.AudioCodec == AudioMediaTypes.ac3)
                             {
                                 selectedAudioPid = audioPid;
                                 break;
@@ -722,10 +722,10 @@ namespace Emby.TV.TsProcessor.DataFlow.Transforms
                         }
                     }
 
-                    // StereoFirst takes the first track with at most two channels, then
+                    // FirstTwoChannelStream takes the first track with at most two channels, then
                     // AudioStream0. If neither exists, every audio track is kept, as in any other
                     // mode.
-                    if (selectedAudioPid is null && this.programFilterOptions.AudioStreamSelection == AudioStreamSelectionMode.StereoFirst)
+                    if (selectedAudioPid is null && this.programFilterOptions.AudioStreamSelection == AudioStreamSelectionMode.FirstTwoChannelStream)
                     {
                         foreach (var allStream in mediaStreams.Streams)
                         {
@@ -739,7 +739,7 @@ namespace Emby.TV.TsProcessor.DataFlow.Transforms
                         }
                     }
 
-                    if (selectedAudioPid is null && this.programFilterOptions.AudioStreamSelection == AudioStreamSelectionMode.StereoFirst && mediaStreams.AudioStream0 is { } defaultAudioStream)
+                    if (selectedAudioPid is null && this.programFilterOptions.AudioStreamSelection == AudioStreamSelectionMode.FirstTwoChannelStream && mediaStreams.AudioStream0 is { } defaultAudioStream)
                     {
                         selectedAudioPid = ushort.Parse(defaultAudioStream.Pid);
                     }
@@ -772,7 +772,7 @@ namespace Emby.TV.TsProcessor.DataFlow.Transforms
                     }
 
                     var teletextStream = mediaStreams.SubtitleStreams
-                        .FirstOrDefault(e => e.SubtitleCodec == SubtitleMediaTypes.TELETEXT);
+                        .FirstOrDefault(e => e.SubtitleCodec == SubtitleMediaTypes.dvb_teletext);
 
                     // Teletext is set up at most once, and only when a teletext stream exists and
                     // the decoder finds a service.

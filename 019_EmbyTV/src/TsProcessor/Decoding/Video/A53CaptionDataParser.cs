@@ -240,7 +240,7 @@ internal static class A53CaptionDataParser
     }
 }
 
-public sealed class EmbeddedClosedCaptionsDetectedEventArgs : EventArgs
+public sealed class EmbeddedClosedCaptionsDetectedEventArgs : System.EventArgs
 {
     public EmbeddedClosedCaptionsDetectedEventArgs(EmbeddedClosedCaptionChannels channels)
     {

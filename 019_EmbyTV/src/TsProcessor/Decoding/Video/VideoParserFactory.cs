@@ -15,7 +15,7 @@ public static class VideoParserFactory
     {
         return videoCodec switch
         {
-            VideoMediaTypes.mpeg2 => new MP2VideoParser(),
+            VideoMediaTypes.mpeg2video => new MP2VideoParser(),
             VideoMediaTypes.h264 => new H264Parser(),
             VideoMediaTypes.hevc => new H265Parser(),
             _ => null,

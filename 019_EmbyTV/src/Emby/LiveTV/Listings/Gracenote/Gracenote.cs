@@ -31,7 +31,10 @@ namespace Emby.LiveTV.Listings.Gracenote
         private readonly IJsonSerializer _jsonSerializer;
         private readonly ILocalizationManager _localizationManager;
 
-        private const string BaseUrl = "https://data.tmsapi.com/v1.1";
+        /// <summary>
+        /// The guide data service's address: the GUIDE_DATA_URL environment setting.
+        /// </summary>
+        private static readonly string BaseUrl = Environment.GetEnvironmentVariable("GUIDE_DATA_URL");
         private const string ApiKey = "YOUR_API_KEY";
         private readonly ISecurityManager _securityManager;
 

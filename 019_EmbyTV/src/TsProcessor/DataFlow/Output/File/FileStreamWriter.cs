@@ -11,7 +11,7 @@ namespace Emby.TV.TsProcessor.DataFlow.Output.File
     /// <summary>
     /// Writes the raw bytes of every received packet to a file.
     /// </summary>
-    public class FileStreamWriter : BaseOutputBlock, IStreamTarget
+    public class FileStreamWriter : BaseOutputBlock, IOutputBlock, IStreamTarget
     {
         private readonly DecodingContext decodingContext;
         private readonly string targetFileName;

@@ -31,7 +31,7 @@ namespace Emby.TV.TsProcessor.DataFlow.Output.Hls
     /// stays open after a cut until the PES packets begun in it end, then it goes to the segment
     /// hub.
     /// </summary>
-    public class HlsOutput : BaseOutputBlock, IHasHlsSegmentHub
+    public class HlsOutput : BaseOutputBlock, IOutputBlock, IHasHlsSegmentHub
     {
         /// <summary>
         /// Most packets that may pass after a cut while the previous segment still waits for its

@@ -109,6 +109,11 @@ namespace Emby.TV.TsProcessor.Decoding.Video.H264
         }
 
         /// <summary>
+        /// Checks the elementary stream data in the one packet that starts a unit.
+        /// </summary>
+        public bool CheckPacketForIdr(TsPacket tsPacket) => CheckPesForIdr(tsPacket.PayloadSpan, out _);
+
+        /// <summary>
         /// Joins the payloads on the first packet's PID, up to the next packet on that PID that
         /// starts a unit. Packets on other PIDs are skipped. Throws unless the first packet starts
         /// a unit.
@@ -271,8 +276,8 @@ namespace Emby.TV.TsProcessor.Decoding.Video.H264
             }
             else if (nalType == SEIDescriptor)
             {
-                var ccFlags = A53CaptionDataParser.ParseSei(data, offsetToNalType: 1);
-                if (ccFlags != EmbeddedClosedCaptionChannels.NoOrUnknown)
+                var ccFlags = A53CaptionDataParser.ParseSei(data, headerLength: 1);
+                if (ccFlags != EmbeddedClosedCaptionChannels.None)
                 {
                     EmbeddedClosedCaptionsDetected?.Invoke(this, new EmbeddedClosedCaptionsDetectedEventArgs(ccFlags));
                 }

@@ -408,13 +408,13 @@ public class H265Parser : IVideoParser
             switch (sps.general_profile_idc)
             {
                 case 1:
-                    videoStreamInfo.HevcProfile = HevcProfiles.Main;
+                    videoStreamInfo.HevcProfile = HevcProfiles.HevcProfileMain;
                     break;
                 case 2:
-                    videoStreamInfo.HevcProfile = HevcProfiles.Main10;
+                    videoStreamInfo.HevcProfile = HevcProfiles.HevcProfileMain10;
                     break;
                 case 3:
-                    videoStreamInfo.HevcProfile = HevcProfiles.MainSP;
+                    videoStreamInfo.HevcProfile = HevcProfiles.HevcProfileMainSP;
                     break;
                 default:
                     videoStreamInfo.HevcProfile = null;
@@ -425,43 +425,43 @@ public class H265Parser : IVideoParser
             switch (sps.general_level_idc)
             {
                 case 30:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level1;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel1;
                     break;
                 case 60:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level2;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel2;
                     break;
                 case 63:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level21;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel21;
                     break;
                 case 90:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level3;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel3;
                     break;
                 case 93:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level31;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel31;
                     break;
                 case 120:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level4;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel4;
                     break;
                 case 123:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level41;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel41;
                     break;
                 case 150:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level5;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel5;
                     break;
                 case 153:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level51;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel51;
                     break;
                 case 156:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level52;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel52;
                     break;
                 case 180:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level6;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel6;
                     break;
                 case 183:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level61;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel61;
                     break;
                 case 186:
-                    videoStreamInfo.HevcLevel = HevcLevels.Level62;
+                    videoStreamInfo.HevcLevel = HevcLevels.HevcLevel62;
                     break;
                 default:
                     videoStreamInfo.HevcLevel = null;
@@ -479,16 +479,16 @@ public class H265Parser : IVideoParser
                     switch (sps.chromaFormat)
                     {
                         case HevcChromaFormat.C444:
-                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.YUV444P);
+                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified);
                             break;
                         case HevcChromaFormat.C422:
-                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.YUV422P);
+                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified);
                             break;
                         case HevcChromaFormat.C420:
-                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.YUV420P);
+                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified);
                             break;
                         default:
-                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.NONE);
+                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.Unknown, Endian.Unspecified);
                             break;
                     }
 
@@ -497,16 +497,16 @@ public class H265Parser : IVideoParser
                     switch (sps.chromaFormat)
                     {
                         case HevcChromaFormat.C444:
-                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.YUV444P9LE);
+                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.yuv444p9, Endian.LittleEndian);
                             break;
                         case HevcChromaFormat.C422:
-                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.YUV422P9LE);
+                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.yuv422p9, Endian.LittleEndian);
                             break;
                         case HevcChromaFormat.C420:
-                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.YUV420P9LE);
+                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.yuv420p9, Endian.LittleEndian);
                             break;
                         default:
-                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.NONE);
+                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.Unknown, Endian.Unspecified);
                             break;
                     }
 
@@ -515,16 +515,16 @@ public class H265Parser : IVideoParser
                     switch (sps.chromaFormat)
                     {
                         case HevcChromaFormat.C444:
-                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.YUV444P10LE);
+                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.yuv444p10, Endian.LittleEndian);
                             break;
                         case HevcChromaFormat.C422:
-                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.YUV422P10LE);
+                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.yuv422p10, Endian.LittleEndian);
                             break;
                         case HevcChromaFormat.C420:
-                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.YUV420P10LE);
+                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.yuv420p10, Endian.LittleEndian);
                             break;
                         default:
-                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.NONE);
+                            videoStreamInfo.PixelFormat = new PixelFormat(ColorFormats.Unknown, Endian.Unspecified);
                             break;
                     }
 

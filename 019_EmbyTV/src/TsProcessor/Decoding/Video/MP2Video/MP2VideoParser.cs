@@ -310,20 +310,20 @@ namespace Emby.TV.TsProcessor.Decoding.Video.MP2Video
                         // - Only ISO 11172-2 profile and levels can appear after a sequence header start code
                         switch (profile)
                         {
-                            case 0: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.MP2_422_HL; break;
-                            case 1: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.MP2_422_H14; break;
-                            case 2: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.MP2_422_ML; break;
-                            case 3: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.MP2_SNR_H14; break;
-                            case 4: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.MP2_MAIN_HL; break;
-                            case 5: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.MP2_MAIN_H14; break;
+                            case 0: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2Profile422; break;
+                            case 1: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2Profile422; break;
+                            case 2: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2Profile422; break;
+                            case 3: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileSnr; break;
+                            case 4: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileMain; break;
+                            case 5: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileMain; break;
                         }
 
                         switch (level)
                         {
-                            case 10: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.MP2_HL; break;
-                            case 8: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.MP2_H14; break;
-                            case 6: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.MP2_ML; break;
-                            case 4: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.MP2_LL; break;
+                            case 10: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelHL; break;
+                            case 8: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelH14; break;
+                            case 6: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelML; break;
+                            case 4: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelLL; break;
                         }
                     }
                     else
@@ -331,28 +331,28 @@ namespace Emby.TV.TsProcessor.Decoding.Video.MP2Video
                         switch (level)
                         {
                             case 14:
-                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.MP2_HP;
-                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.MP2_HL;
+                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileHigh;
+                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelHL;
                                 break;
                             case 13:
-                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.MP2_HP;
-                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.MP2_H14;
+                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileHigh;
+                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelH14;
                                 break;
                             case 11:
-                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.MP2_HP;
-                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.MP2_ML;
+                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileHigh;
+                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelML;
                                 break;
                             case 10:
-                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.MP2_HP;
-                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.MP2_LL;
+                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileHigh;
+                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelLL;
                                 break;
                             case 5:
-                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.MP2_SPATIAL;
-                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.MP2_H14;
+                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileSpatial;
+                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelH14;
                                 break;
                             case 2:
-                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.MP2_SPATIAL;
-                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.MP2_LL;
+                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileSpatial;
+                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelLL;
                                 break;
                             case 12:
                                 // HP @ H14 [9 (0x0F)] is undefined for Mpeg2
@@ -363,11 +363,11 @@ namespace Emby.TV.TsProcessor.Decoding.Video.MP2Video
                     switch (chroma_format)
                     {
                         case 1: this.videoStreamInfo.PixelFormat =
-                                       new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.YUV_420, Media.Model.Enums.Endian.Unspecified); break;
+                                       new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.yuv420p, Media.Model.Enums.Endian.Unspecified); break;
                         case 2: this.videoStreamInfo.PixelFormat =
-                                       new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.YUV_422, Media.Model.Enums.Endian.Unspecified); break;
+                                       new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.yuv422p, Media.Model.Enums.Endian.Unspecified); break;
                         case 3: this.videoStreamInfo.PixelFormat =
-                                       new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.YUV_444, Media.Model.Enums.Endian.Unspecified); break;
+                                       new Media.Model.Types.PixelFormat(Media.Model.Enums.ColorFormats.yuv444p, Media.Model.Enums.Endian.Unspecified); break;
                     }
 
                     //---------------

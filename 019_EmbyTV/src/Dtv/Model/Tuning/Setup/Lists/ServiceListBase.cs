@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
-using Emby.TV.Dtv.Common.Model.Setup.Lists;
 using Emby.TV.Dtv.Model.Tuning.Setup.Lists;
 using MediaBrowser.Model.Logging;
 

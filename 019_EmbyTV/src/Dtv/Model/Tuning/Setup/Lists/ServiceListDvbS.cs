@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Emby.TV.Dtv.Common.Model;
 using Emby.TV.Dtv.Model.Tuning;
 
 namespace Emby.TV.Dtv.Model.Tuning.Setup.Lists

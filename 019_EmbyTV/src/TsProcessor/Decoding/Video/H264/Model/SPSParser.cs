@@ -59,32 +59,32 @@ namespace Emby.TV.TsProcessor.Decoding.Video.H264.Model
             switch (profileIdc)
             {
                 case ProfileIdc.FREXT_CAVLC444:
-                    vsi.H264Profile = AvcProfiles.Hi444Predictive;
+                    vsi.H264Profile = AvcProfiles.AvcProfileHigh444;
                     break;
                 case ProfileIdc.BASELINE:
-                    vsi.H264Profile = AvcProfiles.Baseline;
+                    vsi.H264Profile = AvcProfiles.AvcProfileBaseline;
                     break;
                 case ProfileIdc.MAIN:
-                    vsi.H264Profile = AvcProfiles.Main;
+                    vsi.H264Profile = AvcProfiles.AvcProfileMain;
                     break;
                 case ProfileIdc.EXTENDED:
-                    vsi.H264Profile = AvcProfiles.Extended;
+                    vsi.H264Profile = AvcProfiles.AvcProfileExtended;
                     break;
                 case ProfileIdc.FREXT_HP:
                 case ProfileIdc.MVC_HIGH:
                 case ProfileIdc.STEREO_HIGH:
                 case ProfileIdc.SVC_HIGH:
                 case ProfileIdc.SVC_HIGH_INTRA:
-                    vsi.H264Profile = AvcProfiles.High;
+                    vsi.H264Profile = AvcProfiles.AvcProfileHigh;
                     break;
                 case ProfileIdc.FREXT_Hi10P:
-                    vsi.H264Profile = AvcProfiles.High10Intra;
+                    vsi.H264Profile = AvcProfiles.AvcProfileHigh10Intra;
                     break;
                 case ProfileIdc.FREXT_Hi422:
-                    vsi.H264Profile = AvcProfiles.High422Predictive;
+                    vsi.H264Profile = AvcProfiles.AvcProfileHigh422;
                     break;
                 case ProfileIdc.FREXT_Hi444:
-                    vsi.H264Profile = AvcProfiles.Hi444Predictive;
+                    vsi.H264Profile = AvcProfiles.AvcProfileHigh444;
                     break;
                 default:
                     return false;
@@ -98,64 +98,64 @@ namespace Emby.TV.TsProcessor.Decoding.Video.H264.Model
             switch (levelIdc)
             {
                 case 9:
-                    vsi.H264Level = AvcLevels.Level1_b;
+                    vsi.H264Level = AvcLevels.AvcLevel1b;
                     break;
                 case 10:
-                    vsi.H264Level = AvcLevels.Level1;
+                    vsi.H264Level = AvcLevels.AvcLevel1;
                     break;
                 case 11:
-                    vsi.H264Level = AvcLevels.Level1_1;
+                    vsi.H264Level = AvcLevels.AvcLevel11;
                     break;
                 case 12:
-                    vsi.H264Level = AvcLevels.Level1_2;
+                    vsi.H264Level = AvcLevels.AvcLevel12;
                     break;
                 case 13:
-                    vsi.H264Level = AvcLevels.Level1_3;
+                    vsi.H264Level = AvcLevels.AvcLevel13;
                     break;
                 case 20:
-                    vsi.H264Level = AvcLevels.Level2;
+                    vsi.H264Level = AvcLevels.AvcLevel2;
                     break;
                 case 21:
-                    vsi.H264Level = AvcLevels.Level2_1;
+                    vsi.H264Level = AvcLevels.AvcLevel21;
                     break;
                 case 22:
-                    vsi.H264Level = AvcLevels.Level2_2;
+                    vsi.H264Level = AvcLevels.AvcLevel22;
                     break;
                 case 30:
-                    vsi.H264Level = AvcLevels.Level3;
+                    vsi.H264Level = AvcLevels.AvcLevel3;
                     break;
                 case 31:
-                    vsi.H264Level = AvcLevels.Level3_1;
+                    vsi.H264Level = AvcLevels.AvcLevel31;
                     break;
                 case 32:
-                    vsi.H264Level = AvcLevels.Level3_2;
+                    vsi.H264Level = AvcLevels.AvcLevel32;
                     break;
                 case 40:
-                    vsi.H264Level = AvcLevels.Level4;
+                    vsi.H264Level = AvcLevels.AvcLevel4;
                     break;
                 case 41:
-                    vsi.H264Level = AvcLevels.Level4_1;
+                    vsi.H264Level = AvcLevels.AvcLevel41;
                     break;
                 case 42:
-                    vsi.H264Level = AvcLevels.Level4_2;
+                    vsi.H264Level = AvcLevels.AvcLevel42;
                     break;
                 case 50:
-                    vsi.H264Level = AvcLevels.Level5;
+                    vsi.H264Level = AvcLevels.AvcLevel5;
                     break;
                 case 51:
-                    vsi.H264Level = AvcLevels.Level5_1;
+                    vsi.H264Level = AvcLevels.AvcLevel51;
                     break;
                 case 52:
-                    vsi.H264Level = AvcLevels.Level5_2;
+                    vsi.H264Level = AvcLevels.AvcLevel52;
                     break;
                 case 60:
-                    vsi.H264Level = AvcLevels.Level6;
+                    vsi.H264Level = AvcLevels.AvcLevel6;
                     break;
                 case 61:
-                    vsi.H264Level = AvcLevels.Level6_1;
+                    vsi.H264Level = AvcLevels.AvcLevel61;
                     break;
                 case 62:
-                    vsi.H264Level = AvcLevels.Level6_2;
+                    vsi.H264Level = AvcLevels.AvcLevel62;
                     break;
                 default:
                     return false;
@@ -192,18 +192,18 @@ namespace Emby.TV.TsProcessor.Decoding.Video.H264.Model
                             switch (chromaFormat)
                             {
                                 case ChromaFormat.YUV444:
-                                    vsi.PixelFormat = new PixelFormat(ColorFormats.Yuv444P);
+                                    vsi.PixelFormat = new Media.Model.Types.PixelFormat(ColorFormats.yuv444p, Endian.Unspecified);
                                     break;
                                 case ChromaFormat.YUV422:
-                                    vsi.PixelFormat = new PixelFormat(ColorFormats.Yuv422P);
+                                    vsi.PixelFormat = new Media.Model.Types.PixelFormat(ColorFormats.yuv422p, Endian.Unspecified);
                                     break;
 
                                 case ChromaFormat.YUV420:
-                                    vsi.PixelFormat = new PixelFormat(ColorFormats.Yuv420P);
+                                    vsi.PixelFormat = new Media.Model.Types.PixelFormat(ColorFormats.yuv420p, Endian.Unspecified);
                                     break;
 
                                 default:
-                                    vsi.PixelFormat = new PixelFormat(ColorFormats.None);
+                                    vsi.PixelFormat = new Media.Model.Types.PixelFormat(ColorFormats.Unknown, Endian.Unspecified);
                                     break;
                             }
 
@@ -212,16 +212,16 @@ namespace Emby.TV.TsProcessor.Decoding.Video.H264.Model
                             switch (chromaFormat)
                             {
                                 case ChromaFormat.YUV444:
-                                    vsi.PixelFormat = new PixelFormat(ColorFormats.Yuv444P9Le);
+                                    vsi.PixelFormat = new Media.Model.Types.PixelFormat(ColorFormats.yuv444p9, Endian.LittleEndian);
                                     break;
                                 case ChromaFormat.YUV422:
-                                    vsi.PixelFormat = new PixelFormat(ColorFormats.Yuv422P9Le);
+                                    vsi.PixelFormat = new Media.Model.Types.PixelFormat(ColorFormats.yuv422p9, Endian.LittleEndian);
                                     break;
                                 case ChromaFormat.YUV420:
-                                    vsi.PixelFormat = new PixelFormat(ColorFormats.Yuv420P9Le);
+                                    vsi.PixelFormat = new Media.Model.Types.PixelFormat(ColorFormats.yuv420p9, Endian.LittleEndian);
                                     break;
                                 default:
-                                    vsi.PixelFormat = new PixelFormat(ColorFormats.None);
+                                    vsi.PixelFormat = new Media.Model.Types.PixelFormat(ColorFormats.Unknown, Endian.Unspecified);
                                     break;
                             }
 
@@ -230,16 +230,16 @@ namespace Emby.TV.TsProcessor.Decoding.Video.H264.Model
                             switch (chromaFormat)
                             {
                                 case ChromaFormat.YUV444:
-                                    vsi.PixelFormat = new PixelFormat(ColorFormats.Yuv444P10Le);
+                                    vsi.PixelFormat = new Media.Model.Types.PixelFormat(ColorFormats.yuv444p10, Endian.LittleEndian);
                                     break;
                                 case ChromaFormat.YUV422:
-                                    vsi.PixelFormat = new PixelFormat(ColorFormats.Yuv422P10Le);
+                                    vsi.PixelFormat = new Media.Model.Types.PixelFormat(ColorFormats.yuv422p10, Endian.LittleEndian);
                                     break;
                                 case ChromaFormat.YUV420:
-                                    vsi.PixelFormat = new PixelFormat(ColorFormats.Yuv420P10Le);
+                                    vsi.PixelFormat = new Media.Model.Types.PixelFormat(ColorFormats.yuv420p10, Endian.LittleEndian);
                                     break;
                                 default:
-                                    vsi.PixelFormat = new PixelFormat(ColorFormats.None);
+                                    vsi.PixelFormat = new Media.Model.Types.PixelFormat(ColorFormats.Unknown, Endian.Unspecified);
                                     break;
                             }
 

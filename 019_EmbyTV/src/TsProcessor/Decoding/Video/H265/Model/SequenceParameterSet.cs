@@ -207,8 +207,8 @@ public readonly struct SequenceParameterSet
         {
             if (reader.ReadGolomb() > 0) //num_long_term_ref_pics_sps
             {
-                _ = reader.SkipBits(log2_max_pic_order_cnt_lsb); //lt_ref_pic_poc_lsb_sps[i]
-                _ = reader.SkipBits(1); //used_by_curr_pic_lt_sps_flag[i]
+                reader.SkipBits(log2_max_pic_order_cnt_lsb); //lt_ref_pic_poc_lsb_sps[i]
+                reader.SkipBits(1); //used_by_curr_pic_lt_sps_flag[i]
             }
         }
         sps_temporal_mvp_enabled_flag = reader.ReadBitBool();

@@ -24,13 +24,13 @@ public struct VpsExtension
         {
             if (vpsNuhLayerIdPresentFlag)
             {
-                _ = reader.SkipBits(6); //layerIdInNuh[i]
+                reader.SkipBits(6); //layerIdInNuh[i]
             }
             if (!splittingFlag)
             {
                 for (var j = 0; j < numScalabilityTypes; j++) //dimension_id[i][j]
                 {
-                    _ = reader.SkipBits(dimensionIdLenMinus1[j]);
+                    reader.SkipBits(dimensionIdLenMinus1[j]);
                 }
             }
         }

@@ -1,0 +1,6 @@
+namespace Emby.TV.Dtv.Model.Tables.VirtualChannel
+{
+    public class CableVirtualChannelTable : VirtualChannelTable
+    {
+    }
+}
