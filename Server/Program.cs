@@ -72,7 +72,14 @@ namespace MediaServer
                 typeof(Emby.Web.GenericUI.Api.GenericUIApiService).Assembly,
                 typeof(Emby.Notifications.NotificationManager).Assembly,
                 typeof(Emby.LiveTV.LiveStream).Assembly,
+                typeof(Emby.Server.MediaEncoding.Encoder.MediaEncoder).Assembly,
             });
+
+            // The transcoding engine runs Debian's ffmpeg and ffprobe.
+            host.Register(new Emby.Server.MediaEncoding.Unified.Ffmpeg.FfmpegConfigurationDefaults("/usr/bin/ffmpeg", "/usr/bin/ffprobe", null));
+            host.Register(new Emby.Server.MediaEncoding.Encoder.EncodingManager(host.LogManager));
+            host.Register((Emby.Server.MediaEncoding.Encoder.AudioEncoder)host.CreateInstance(typeof(Emby.Server.MediaEncoding.Encoder.AudioEncoder)));
+            host.Register((Emby.Server.MediaEncoding.Encoder.VideoEncoder)host.CreateInstance(typeof(Emby.Server.MediaEncoding.Encoder.VideoEncoder)));
 
             // The image processor gets its encoder, which needs the processor in turn.
             var imageProcessor = host.Register(new ImageProcessor());

@@ -1,5 +1,5 @@
 using System.Collections.Concurrent;
-using CommonBase;
+using Emby.Server.MediaEncoding.Encoder;
 using MediaBrowser.Controller;
 using MediaBrowser.Controller.Api;
 using MediaBrowser.Controller.Base;

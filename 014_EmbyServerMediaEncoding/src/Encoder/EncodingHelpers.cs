@@ -167,7 +167,7 @@ public static class EncodingHelpers
             case MediaContainers.Mpeg:
                 return new Demuxers.mpegts();
             case MediaContainers.QuickTime:
-                return new Demuxers.mov_mp4_m4a_3gp_3g2_mj2();
+                return new Demuxers.QuickTimeDemuxer();
             case MediaContainers.M4b:
             case MediaContainers.M4ab:
             case MediaContainers.Ast:
@@ -211,34 +211,34 @@ public static class EncodingHelpers
         var selector = new DefaultMuxerSelector();
         var muxer = selector.SelectMuxer(null, extension);
 
-        return muxer?.DefaultSubtitleCodec;
+        return muxer?.SubtitleCodec;
     }
 
     public static SubtitleEncoderBase? CreateSubtitleEncoder(SubtitleMediaTypes subtitleType)
     {
         switch (subtitleType)
         {
-            case SubtitleMediaTypes.Ass:
+            case SubtitleMediaTypes.ass:
                 return FeatureFactory.CreateSubtitleEncoder(RegisteredSubtitleEncoders.ass);
-            case SubtitleMediaTypes.DvbSub:
+            case SubtitleMediaTypes.dvb_subtitle:
                 return FeatureFactory.CreateSubtitleEncoder(RegisteredSubtitleEncoders.dvbsub);
-            case SubtitleMediaTypes.DvdSub:
+            case SubtitleMediaTypes.dvd_subtitle:
                 return FeatureFactory.CreateSubtitleEncoder(RegisteredSubtitleEncoders.dvdsub);
-            case SubtitleMediaTypes.MovText:
+            case SubtitleMediaTypes.mov_text:
                 return FeatureFactory.CreateSubtitleEncoder(RegisteredSubtitleEncoders.mov_text);
-            case SubtitleMediaTypes.Srt:
+            case SubtitleMediaTypes.srt:
                 return FeatureFactory.CreateSubtitleEncoder(RegisteredSubtitleEncoders.srt);
-            case SubtitleMediaTypes.Ssa:
+            case SubtitleMediaTypes.ssa:
                 return FeatureFactory.CreateSubtitleEncoder(RegisteredSubtitleEncoders.ssa);
-            case SubtitleMediaTypes.SubRip:
+            case SubtitleMediaTypes.subrip:
                 return FeatureFactory.CreateSubtitleEncoder(RegisteredSubtitleEncoders.subrip);
-            case SubtitleMediaTypes.Text:
+            case SubtitleMediaTypes.text:
                 return FeatureFactory.CreateSubtitleEncoder(RegisteredSubtitleEncoders.text);
-            case SubtitleMediaTypes.Ttml:
+            case SubtitleMediaTypes.ttml:
                 return FeatureFactory.CreateSubtitleEncoder(RegisteredSubtitleEncoders.ttml);
-            case SubtitleMediaTypes.WebVtt:
+            case SubtitleMediaTypes.webvtt:
                 return FeatureFactory.CreateSubtitleEncoder(RegisteredSubtitleEncoders.webvtt);
-            case SubtitleMediaTypes.XSub:
+            case SubtitleMediaTypes.xsub:
                 return FeatureFactory.CreateSubtitleEncoder(RegisteredSubtitleEncoders.xsub);
             default:
                 return null;
@@ -1445,7 +1445,7 @@ public static class EncodingHelpers
                     return false;
                 }
             }
-            else if (!string.Equals(audioStream.Codec, AudioMediaTypes.Flac.ToString(), StringComparison.OrdinalIgnoreCase))
+            else if (!string.Equals(audioStream.Codec, AudioMediaTypes.flac.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 // we don't know the bitrate for flac.
                 return false;

@@ -62,7 +62,7 @@ namespace Emby.Server.MediaEncoding.Encoder
         IFfmpegConfiguration IMediaEncoder.FfmpegConfig => throw new NotSupportedException("Use IFfmpegManager.IFfmpegConfiguration instead.");
 
         [Obsolete("Use IFfmpegManager.FfmpegCapabilities instead.", true)]
-        Emby.Media.Model.DiagnosticsModel.FfmpegCapabilities IMediaEncoder.FfmpegCapabilities => throw new NotSupportedException("Use IFfmpegManager.FfmpegCapabilities instead.");
+        public Emby.Media.Model.DiagnosticsModel.FfmpegCapabilities FfmpegCapabilities => throw new NotSupportedException("Use IFfmpegManager.FfmpegCapabilities instead.");
 
         [Obsolete("Use ICodecManager.AllowHardwareAcceleration() instead.", true)]
         Task<bool> IMediaEncoder.AllowHardwareAcceleration(CancellationToken cancellationToken) => throw new NotSupportedException("Use ICodecManager.AllowHardwareAcceleration() instead.");
@@ -83,6 +83,11 @@ namespace Emby.Server.MediaEncoding.Encoder
         /// </summary>
         string IMediaEncoder.GetInputArgument(System.ReadOnlySpan<char> input, MediaProtocol protocol)
             => EncodingHelpers.GetInputArgument(input.ToString(), protocol, _environmentInfo, _appHost.HttpPort);
+
+        /// <summary>
+        /// Reads the ffmpeg configuration (paths, environment) before the server starts.
+        /// </summary>
+        public void Init() => _ffmpegManager.SetInitialConfiguration();
 
         string IMediaEncoder.GetTimeParameter(long ticks)
             => EncodingHelpers.GetTimeParameter(ticks);

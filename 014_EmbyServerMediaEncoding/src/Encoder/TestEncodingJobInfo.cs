@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Emby.Media.Common.Extensions;
 using Emby.Media.Model.Enums;
 using MediaBrowser.Controller.Library;
+using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Controller.MediaEncoding.Tests;
 using MediaBrowser.Controller.Session;
 using MediaBrowser.Model.Dlna;

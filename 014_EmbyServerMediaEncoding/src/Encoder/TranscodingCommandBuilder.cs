@@ -61,7 +61,7 @@ using MediaBrowser.Model.System;
 using ClosedCaptionSource = Emby.Server.MediaEncoding.Encoder.Pipelines.FilterBuilder.ClosedCaptionSource;
 using HlsDemuxer = Emby.Ffmpeg.Lib.Demuxers.hls;
 using HttpInputProtocol = Emby.Ffmpeg.Lib.InputProtocols.http;
-using Mp4Demuxer = Emby.Ffmpeg.Lib.Demuxers.mov_mp4_m4a_3gp_3g2_mj2;
+using Mp4Demuxer = Emby.Ffmpeg.Lib.Demuxers.QuickTimeDemuxer;
 using RtspDemuxer = Emby.Ffmpeg.Lib.Demuxers.rtsp;
 
 namespace Emby.Server.MediaEncoding.Encoder
@@ -306,7 +306,7 @@ namespace Emby.Server.MediaEncoding.Encoder
                 // as needed.
                 var hlsFlags = hls.hls_flagsEnum.temp_file;
 
-                if (state.EnableBreakOnNonKeyFrames(videoEncoder.Codec is VideoEncoderStreamCopy))
+                if (state.EnableBreakOnNonKeyFrames(videoEncoder?.Codec is VideoEncoderStreamCopy))
                 {
                     hlsFlags |= hls.hls_flagsEnum.split_by_time;
 
@@ -399,7 +399,7 @@ namespace Emby.Server.MediaEncoding.Encoder
             {
                 audioStream.Encoder = FeatureFactory.CreateAudioEncoder(audioEncoderName);
 
-                audioStream.Options.ab = requestedAudioStreamInfo.RequestedBitrate;
+                audioStream.Options.AudioBitrate = requestedAudioStreamInfo.RequestedBitrate;
                 audioStream.Options.ac = EncodingHelpers.GetNumAudioChannelsParam(state, requestedAudioStreamInfo, audioEncoderName);
 
                 // libopus accepts only a fixed set of sample rates, so no rate is forced on it.
@@ -500,7 +500,7 @@ namespace Emby.Server.MediaEncoding.Encoder
                 var encodedSubtitleOutput = command.Outputs.SelectMany(e => e.SubtitleStreams).FirstOrDefault(
                     static e => e.InputStream is InputStreamSubtitle inputStreamSubtitle
                                 && inputStreamSubtitle.Stream is SubtitleStream subtitleStream
-                                && subtitleStream.SubtitleCodec == SubtitleMediaTypes.Teletext);
+                                && subtitleStream.SubtitleCodec == SubtitleMediaTypes.dvb_teletext);
 
                 if (encodedSubtitleOutput is not null)
                 {
@@ -514,8 +514,8 @@ namespace Emby.Server.MediaEncoding.Encoder
             // After we know that everything has been configured correctly, we can make Mpeg4 specific
             // reconfigurations.
             if (string.Equals(Path.GetExtension(outputPath), ".mkv", StringComparison.OrdinalIgnoreCase)
-                    && videoEncoder.Codec.VideoMediaType == VideoMediaTypes.Mpeg4
-                    && videoEncoder.Codec.SecondaryFramework == SecondaryFrameworks.VideoCodecLibrary)
+                    && videoEncoder.Codec.VideoMediaType == VideoMediaTypes.mpeg4
+                    && videoEncoder.Codec.SecondaryFramework == SecondaryFrameworks.None)
             {
                 command.Output0.Video0.Options.profile = "main";
                 command.Output0.Video0.Options.level = null;
@@ -604,6 +604,17 @@ namespace Emby.Server.MediaEncoding.Encoder
         /// <param name="state">The encoding state.</param>
         /// <param name="videoEncoder">The video encoder.</param>
         /// <returns>The video decoder found.</returns>
+        /// <summary>
+        /// Hardware decoding needs the licence, and a container that ffmpeg reads with a demuxer of
+        /// its own (not the image and raw-stream containers that EncodingHelpers.GetInputFormat
+        /// leaves without an input format).
+        /// </summary>
+        private bool AllowHardwareAcceleration(MediaContainers? container)
+        {
+            return EncodingHelpers.GetInputFormat(container) is not null
+                && codecManager.AllowHardwareAcceleration(CancellationToken.None).GetAwaiter().GetResult();
+        }
+
         private ConfiguredVideoDecoder? FindVideoDecoder(EncodingJobInfo state, ConfiguredVideoEncoder? videoEncoder)
         {
             // For stream copy, no real decoder is chosen; the configuration is a placeholder.
@@ -651,7 +662,7 @@ namespace Emby.Server.MediaEncoding.Encoder
                     }
 
                     // DIV3-tagged MPEG streams always skip hardware decoders.
-                    if (mediaType == VideoMediaTypes.MPEG
+                    if (mediaType == VideoMediaTypes.mpeg4
                         && videoStream.CodecTag.EqualsIgnoreCase("DIV3")
                         && decoder.IsHardwareCodec)
                     {
@@ -806,7 +817,7 @@ namespace Emby.Server.MediaEncoding.Encoder
 
                 audioStream.Encoder = FeatureFactory.CreateAudioEncoder(codec);
 
-                audioStream.Options.ab = audioStreamInfo.RequestedBitrate;
+                audioStream.Options.AudioBitrate = audioStreamInfo.RequestedBitrate;
                 audioStream.Options.ac = EncodingHelpers.GetNumAudioChannelsParam(state, audioStreamInfo, codec);
                 audioStream.Options.ar = state.GetOutputAudioSampleRate(audioStreamInfo);
             }
@@ -873,7 +884,7 @@ namespace Emby.Server.MediaEncoding.Encoder
 
                         if (actualBitRate.HasValue)
                         {
-                            audioStream.Options.ab = actualBitRate.Value;
+                            audioStream.Options.AudioBitrate = actualBitRate.Value;
                         }
 
                         audioStream.Options.ar = state.GetOutputAudioSampleRate(audioStreamInfo);
@@ -1093,7 +1104,7 @@ namespace Emby.Server.MediaEncoding.Encoder
                 // Equal GOP size and minimum keyframe interval give keyframes at a fixed spacing,
                 // for example 72 frames at 24 fps is every 3 seconds. For x264, a scene-cut
                 // threshold of 0 stops extra keyframes at scene changes.
-                video.Options.g = encodingDemand.GopInterval.Value;
+                video.Options.GopSize = encodingDemand.GopInterval.Value;
                 video.Options.keyint_min = encodingDemand.GopInterval.Value;
 
                 if (videoEncoder!.Codec is VideoEncoderH264LibX)
@@ -1111,10 +1122,10 @@ namespace Emby.Server.MediaEncoding.Encoder
             // This also applies when copying an HEVC source.
             if (command.Output0.Muxer is mp4 or hls)
             {
-                if (encodingDemand.VideoMediaType == VideoMediaTypes.HEVC
+                if (encodingDemand.VideoMediaType == VideoMediaTypes.hevc
                     || (encodingDemand.IsStreamCopy
                         && decodingDemand is not null
-                        && decodingDemand.VideoMediaType == VideoMediaTypes.HEVC))
+                        && decodingDemand.VideoMediaType == VideoMediaTypes.hevc))
                 {
                     command.Output0.Options.vtag = "hvc1";
                 }
@@ -1159,7 +1170,7 @@ namespace Emby.Server.MediaEncoding.Encoder
         {
             // Only DVB subtitles get an explicit decoder with compute_edt. Other codecs return
             // null, so no decoder is set.
-            if (mediaStream?.SubtitleCodec == SubtitleMediaTypes.DVBSub)
+            if (mediaStream?.SubtitleCodec == SubtitleMediaTypes.dvb_subtitle)
             {
                 return new dvbsub {compute_edt = true};
             }

@@ -7,8 +7,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Emby.Media.Common.Extensions;
-using Emby.Media.Model.Globalization;
-using Emby.Media.Model.Probing;
 using Emby.Media.Model.ProbeModel;
 using Emby.Media.Model.ProbeModel.SideData;
 using Emby.Media.Model.Streams;
@@ -16,9 +14,8 @@ using Emby.Model.ProcessRun;
 using Emby.ProcessRun;
 using Emby.ProcessRun.Common;
 using Emby.ProcessRun.Extensions;
-using Emby.ProcessRun.Models;
+using Emby.ProcessRun.Manager;
 using Emby.ProcessRun.Runners;
-using Emby.Server.MediaEncoding.Extensions;
 using Emby.Server.MediaEncoding.Unified;
 using Emby.Server.MediaEncoding.Unified.Ffmpeg;
 using MediaBrowser.Controller;
@@ -251,7 +248,7 @@ namespace Emby.Server.MediaEncoding.Probing
             // Other sources skip the second ffprobe run.
             if (protocol == MediaProtocol.File)
             {
-                var hasDoviVideo = mediaInfo.MediaStreams.VideoStreams().Any(e => e.ExtendedVideoType == ExtendedVideoTypes.DolbyVision);
+                var hasDoviVideo = mediaInfo.MediaStreams.VideoStreams().Any(e => e.ExtendedVideoType == Emby.Media.Model.Enums.ExtendedVideoTypes.DolbyVision);
 
                 if (hasDoviVideo)
                 {

@@ -91,7 +91,6 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
                         // ReSharper disable once StringLiteralTypo
                         "set frame rate",
                         null,
-                        VideoArgumentDefaults.FrameRate,
                         ConstFlags1),
 
                 new OptionDefVideoRate
@@ -100,7 +99,6 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
                         // ReSharper disable once StringLiteralTypo
                         "set frame rate",
                         null,
-                        VideoArgumentDefaults.FrameRate,
                         ConstFlags1),
 
                 new OptionDefImageSize
@@ -190,8 +188,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
                         "render_latest_only",
                         // ReSharper disable once StringLiteralTypo
                         "render only the most recent sub event for each timeS",
-                        defaultValue: false,
-                        ArgumentDefaultDefinitions.False,
+                        false,
                         ConstFlags1)
             };
 

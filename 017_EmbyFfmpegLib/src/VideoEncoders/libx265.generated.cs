@@ -71,7 +71,6 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                 key: "forced-idr",
                 description: "if forcing keyframes, force them as IDR frames",
                 defaultValue: false,
-                range : "False",
                 flags: ConstFlags1),
             new OptionDefString(
                 key: "preset",
@@ -92,7 +91,6 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                 key: "udu_sei",
                 description: "Use user data unregistered SEI if available",
                 defaultValue: false,
-                range : "False",
                 flags: ConstFlags1),
             new OptionDefString(
                 key: "x265-params",

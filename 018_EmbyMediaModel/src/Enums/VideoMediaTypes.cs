@@ -348,4 +348,8 @@ public enum VideoMediaTypes
 
     [Description("LOCO")]
     loco = 112,
+
+    Copy = 1000,
+
+    Stream = 1001,
 }

@@ -14,6 +14,7 @@ using MediaBrowser.Controller;
 using MediaBrowser.Controller.Plugins;
 using MediaBrowser.Model.Logging;
 using MediaBrowser.Model.Serialization;
+using MediaBrowser.Model.Tasks;
 
 namespace MediaBrowser.ServerCore
 {
@@ -219,6 +220,19 @@ namespace MediaBrowser.ServerCore
                 catch (Exception ex)
                 {
                     Logger.ErrorException("Error in entry point {0}", ex, entryPoint.GetType().Name);
+                }
+            }
+
+            // Scheduled tasks with a start-up trigger run once now, one after the other.
+            foreach (var task in GetExports<IScheduledTask>().Where(t => t.GetDefaultTriggers().Any(r => r.Type == "StartupTrigger")))
+            {
+                try
+                {
+                    task.Execute(CancellationToken.None, new Progress<double>()).GetAwaiter().GetResult();
+                }
+                catch (Exception ex)
+                {
+                    Logger.ErrorException("Error in scheduled task {0}", ex, task.Name);
                 }
             }
 

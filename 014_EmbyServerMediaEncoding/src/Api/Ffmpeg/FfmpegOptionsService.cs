@@ -68,6 +68,7 @@ namespace Emby.Server.MediaEncoding.Api.Ffmpeg
             // The whole body is buffered in memory before deserialization.
             using var ms = new MemoryStream();
             await request.RequestStream.CopyToAsync(ms).ConfigureAwait(false);
+            ms.Position = 0;
             var defaultCfg = configurationManager.GetFfmpegOptions();
 
             // The current options act as the template for the posted JSON. Defaults are then
@@ -75,8 +76,8 @@ namespace Emby.Server.MediaEncoding.Api.Ffmpeg
             var ffmpegConfig = (FfmpegConfiguration)defaultCfg.DeserializeFromJsonStream(ms, serializer);
             ffmpegConfig.SetDefaults(
                 defaultCfg.GetDefaults(),
-                environmentInfo.OperatingSystem == MediaBrowser.Model.System.OperatingSystem.Windows,
-                environmentInfo.OperatingSystem == MediaBrowser.Model.System.OperatingSystem.Linux);
+                environmentInfo.OperatingSystem == MediaBrowser.Model.System.OperatingSystem.Linux,
+                environmentInfo.OperatingSystem == MediaBrowser.Model.System.OperatingSystem.Windows);
 
             // The options are saved before they go live, so a failed save leaves the running
             // configuration unchanged.

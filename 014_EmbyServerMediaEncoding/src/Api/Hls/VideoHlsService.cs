@@ -118,7 +118,7 @@ namespace Emby.Server.MediaEncoding.Api.Hls
             var segmentFormat = string.Format(CultureInfo.InvariantCulture, "hls/{0}/", Path.GetFileNameWithoutExtension(outputPath));
 
             // Always an EVENT playlist, so segments are only appended while encoding runs.
-            hls.hls_playlist_typeEnum hls_playlist_type = hls.hls_playlist_typeEnum.EVENT;
+            hls.hls_playlist_typeEnum hls_playlist_type = hls.hls_playlist_typeEnum.@event;
             return commandBuilder.HlsGetCommandLineArguments(
                 outputPath,
                 state,

@@ -7,7 +7,6 @@ using Emby.Web.GenericEdit.Common;
 using Emby.Web.GenericEdit.Elements;
 using Emby.Web.GenericEdit.Validation;
 using MediaBrowser.Model.Attributes;
-using MediaBrowser.Model.Common;
 using MediaBrowser.Model.LocalizationAttributes;
 
 namespace Emby.Server.MediaEncoding.Configuration.Subtitles;

@@ -17,12 +17,12 @@ public static class SubtitleOptionsExtensions
     {
         return textModMode switch
         {
-            SubtitleTextModModes.ToUpper => textmod.modeEnum.UPPERCASE,
-            SubtitleTextModModes.ToLower => textmod.modeEnum.LOWERCASE,
-            SubtitleTextModModes.ReplaceChars => textmod.modeEnum.REPLACE_CHARS,
-            SubtitleTextModModes.RemoveChars => textmod.modeEnum.REMOVE_CHARS,
-            SubtitleTextModModes.ReplaceWords => textmod.modeEnum.REPLACE_WORDS,
-            SubtitleTextModModes.RemoveWords => textmod.modeEnum.REMOVE_WORDS,
+            SubtitleTextModModes.ToUpper => textmod.modeEnum.to_upper,
+            SubtitleTextModModes.ToLower => textmod.modeEnum.to_lower,
+            SubtitleTextModModes.ReplaceChars => textmod.modeEnum.replace_chars,
+            SubtitleTextModModes.RemoveChars => textmod.modeEnum.remove_chars,
+            SubtitleTextModModes.ReplaceWords => textmod.modeEnum.replace_words,
+            SubtitleTextModModes.RemoveWords => textmod.modeEnum.remove_words,
             _ => throw new ArgumentOutOfRangeException(nameof(textModMode), textModMode, null)
         };
     }
@@ -34,9 +34,9 @@ public static class SubtitleOptionsExtensions
     {
         return censorModes switch
         {
-            SubtitleCensorModes.KeepFirstLast => censor.modeEnum.KEEP_FIRST_LAST,
-            SubtitleCensorModes.KeepFirst => censor.modeEnum.KEEP_FIRST,
-            SubtitleCensorModes.All => censor.modeEnum.CENSOR_ALL,
+            SubtitleCensorModes.KeepFirstLast => censor.modeEnum.keep_first_last,
+            SubtitleCensorModes.KeepFirst => censor.modeEnum.keep_first,
+            SubtitleCensorModes.All => censor.modeEnum.all,
             _ => throw new ArgumentOutOfRangeException(nameof(censorModes), censorModes, null)
         };
     }
@@ -48,10 +48,10 @@ public static class SubtitleOptionsExtensions
     {
         return prefixMode switch
         {
-            SubtitleSpeakerPrefixMode.SquareBrackets => showspeaker.formatEnum.SQUARED,
-            SubtitleSpeakerPrefixMode.RoundBrackets => showspeaker.formatEnum.ROUNDED,
-            SubtitleSpeakerPrefixMode.Colon => showspeaker.formatEnum.COLON,
-            SubtitleSpeakerPrefixMode.Plain => showspeaker.formatEnum.PLAIN,
+            SubtitleSpeakerPrefixMode.SquareBrackets => showspeaker.formatEnum.square_brackets,
+            SubtitleSpeakerPrefixMode.RoundBrackets => showspeaker.formatEnum.round_brackets,
+            SubtitleSpeakerPrefixMode.Colon => showspeaker.formatEnum.colon,
+            SubtitleSpeakerPrefixMode.Plain => showspeaker.formatEnum.plain,
             _ => throw new ArgumentOutOfRangeException(nameof(prefixMode), prefixMode, null)
         };
     }

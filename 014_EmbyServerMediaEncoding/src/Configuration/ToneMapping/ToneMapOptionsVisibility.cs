@@ -26,7 +26,7 @@ public sealed class ToneMapOptionsVisibility
         IsSoftwareToneMappingAvailable = videoFilters.ContainsKey("supertonemap");
         ShowQuickSyncOptions = videoCodecs.Any(e => e.SecondaryFramework == SecondaryFrameworks.QuickSync)
                                && videoFilters.ContainsKey("tonemap_opencl");
-        ShowNvidiaOptions = videoCodecs.Any(e => e.SecondaryFramework == SecondaryFrameworks.Nvenc)
+        ShowNvidiaOptions = videoCodecs.Any(e => e.SecondaryFramework == SecondaryFrameworks.NvEncDec)
                             && videoFilters.ContainsKey("tonemap_cuda");
         // Only Linux gets the OpenCL SuperT path; on any other system this stays false even if
         // supertonemap_opencl is present.
@@ -35,7 +35,7 @@ public sealed class ToneMapOptionsVisibility
         // Native VAAPI needs both a VAAPI codec whose device reports native tone mapping and the
         // tonemap_vaapi filter.
         IsVaapiNativeAvailable = videoCodecs
-            .Where(e => e.SecondaryFramework == SecondaryFrameworks.Vaapi)
+            .Where(e => e.SecondaryFramework == SecondaryFrameworks.VaApi)
             .Any(e => e.CodecDeviceInfo.Capabilities.SupportsNativeToneMapping)
                                  && videoFilters.ContainsKey("tonemap_vaapi");
         IsOpenClAvailable = videoFilters.ContainsKey("tonemap_opencl");
@@ -47,7 +47,7 @@ public sealed class ToneMapOptionsVisibility
 
         // VAAPI options appear if either native VAAPI or OpenCL tone mapping can serve a VAAPI
         // codec.
-        ShowVaapiOptions = videoCodecs.Any(e => e.SecondaryFramework == SecondaryFrameworks.Vaapi)
+        ShowVaapiOptions = videoCodecs.Any(e => e.SecondaryFramework == SecondaryFrameworks.VaApi)
                            && (IsVaapiNativeAvailable || IsOpenClAvailable);
 
         IsQuickSyncNativeAvailable = false;

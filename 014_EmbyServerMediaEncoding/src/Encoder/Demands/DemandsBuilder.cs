@@ -157,7 +157,7 @@ public sealed class DemandsBuilder
 
     /// <summary>
     /// Returns null for non-video requests or when there is no video stream. Hardware acceleration
-    /// is allowed unless DisableHardwareEncoding is set.
+    /// is allowed unless DisableHardwareDecoding is set.
     /// </summary>
     private VideoInputDemand? BuildVideoInputDemand(EncodingJobInfo state)
     {
@@ -167,7 +167,7 @@ public sealed class DemandsBuilder
         }
 
         var inputVideoDemand = DemandsBuilder.BuildVideoInputDemand(state.VideoStream);
-        inputVideoDemand.AllowHardwareAcceleration = !state.DisableHardwareEncoding;
+        inputVideoDemand.AllowHardwareAcceleration = !state.DisableHardwareDecoding;
 
         return inputVideoDemand;
     }
@@ -194,7 +194,7 @@ public sealed class DemandsBuilder
             return inputVideoDemand;
         }
 
-        if (videoStream.VideoCodec == VideoMediaTypes.None)
+        if (videoStream.VideoCodec == VideoMediaTypes.Unknown)
         {
             inputVideoDemand.IsStreamCopy = true;
             return inputVideoDemand;
@@ -228,22 +228,22 @@ public sealed class DemandsBuilder
 
         switch (videoStream.PixelFormat?.ColorFormat)
         {
-            case ColorFormats.Yuv420:
-            case ColorFormats.Yuvj420:
-            case ColorFormats.Gray:
-                colorFormatRequirements.Add(ColorFormats.Yuv420);
-                colorFormatRequirements.Add(ColorFormats.Gray);
-                colorFormatRequirements.Add(ColorFormats.Nv12);
+            case ColorFormats.yuv420p:
+            case ColorFormats.yuvj420p:
+            case ColorFormats.gray:
+                colorFormatRequirements.Add(ColorFormats.yuv420p);
+                colorFormatRequirements.Add(ColorFormats.gray);
+                colorFormatRequirements.Add(ColorFormats.nv12);
                 break;
-            case ColorFormats.Yuv444:
-            case ColorFormats.Yuv444Jpeg:
-                colorFormatRequirements.Add(ColorFormats.Yuv444);
-                colorFormatRequirements.Add(ColorFormats.Yuv444Jpeg);
+            case ColorFormats.yuv444p:
+            case ColorFormats.yuvj444p:
+                colorFormatRequirements.Add(ColorFormats.yuv444p);
+                colorFormatRequirements.Add(ColorFormats.yuvj444p);
                 break;
-            case ColorFormats.Yuv422:
-            case ColorFormats.Yuvj422:
-                colorFormatRequirements.Add(ColorFormats.Yuv422);
-                colorFormatRequirements.Add(ColorFormats.Yuvj422);
+            case ColorFormats.yuv422p:
+            case ColorFormats.yuvj422p:
+                colorFormatRequirements.Add(ColorFormats.yuv422p);
+                colorFormatRequirements.Add(ColorFormats.yuvj422p);
                 break;
             case null:
                 break;
@@ -320,7 +320,7 @@ public sealed class DemandsBuilder
         var requestedVideoMediaType = CodecHelper.ParseVideoMediaType(outputCodecName);
 
         // An unparseable output codec is a hard failure, not a fallback.
-        if (requestedVideoMediaType == VideoMediaTypes.None)
+        if (requestedVideoMediaType == VideoMediaTypes.Unknown)
         {
             throw new Exception(string.Format(
                 CultureInfo.InvariantCulture,
@@ -417,7 +417,7 @@ public sealed class DemandsBuilder
                                                                     minKeyFrameSec);
         }
 
-        if (outputVideoDemandWarm.VideoMediaType == VideoMediaTypes.Avc)
+        if (outputVideoDemandWarm.VideoMediaType == VideoMediaTypes.h264)
         {
             LevelInformation? clientMasLevel = null;
             // The client's maximum H.264 level, when it parses, removes the bitrate margin at that
@@ -436,7 +436,7 @@ public sealed class DemandsBuilder
 
             outputVideoDemandWarm.RequiredAvcLevel = CalculateRequiredLevel<AvcLevels>(outputVideoDemandWarm, clientMasLevel);
         }
-        else if (outputVideoDemandWarm.VideoMediaType == VideoMediaTypes.Hevc)
+        else if (outputVideoDemandWarm.VideoMediaType == VideoMediaTypes.hevc)
         {
             var maxClientLevelValue = state.GetRequestedLevel("hevc");
             if (!string.IsNullOrEmpty(maxClientLevelValue))

@@ -140,7 +140,7 @@ public sealed class VideoProcessingDemandsBuilder
     private void CheckForToneMapping(ColorConversionDemand colorConversionDemand, EncodingJobInfo state)
     {
         var videoStream = state.VideoStream.AsVideoStream();
-        if (videoStream.PixelFormat.ColorFormat is not (ColorFormats.P010LE or ColorFormats.YUV420P10LE))
+        if (videoStream.PixelFormat.ColorFormat is not (ColorFormats.p010 or ColorFormats.yuv420p10))
         {
             return;
         }
@@ -166,7 +166,7 @@ public sealed class VideoProcessingDemandsBuilder
 
         var demand = new ColorConversionDemand();
 
-        demand.OutputColorFormat = ColorFormats.NV12;
+        demand.OutputColorFormat = ColorFormats.nv12;
         demand.BitDepth = 8;
 
         if (demands.ContainsKey(typeof(SubtitleBurnInDemand))
@@ -195,10 +195,10 @@ public sealed class VideoProcessingDemandsBuilder
             case 0: // not requested so not relevant
                 break;
             case 8:
-                demand.OutputColorFormat = ColorFormats.NV12;
+                demand.OutputColorFormat = ColorFormats.nv12;
                 break;
             case 10:
-                demand.OutputColorFormat = ColorFormats.P010LE;
+                demand.OutputColorFormat = ColorFormats.p010;
                 break;
             // Depths such as 12 only log a warning. The format stays NV12 from the default, while
             // BitDepth keeps the unsupported value.
@@ -431,17 +431,17 @@ public sealed class VideoProcessingDemandsBuilder
                 demand.InputStreamCanvasSize = new Resolution(size.Width, Convert.ToInt32(height));
             }
         }
-        else if (subtitleStreamSource.SubtitleCodec == SubtitleMediaTypes.EIA608)
+        else if (subtitleStreamSource.SubtitleCodec == SubtitleMediaTypes.eia_608)
         {
             // closed captions "subtitle" track
             // force CaptionSubtitleIndex to maintain consistent indices for burn-in
             switch (subtitleStreamSource.Index)
             {
                 case 100:
-                    demand.ClosedCaptionType = ClosedCaptionType.CC1;
+                    demand.ClosedCaptionType = ClosedCaptionType.CCA;
                     break;
                 case 101:
-                    demand.ClosedCaptionType = ClosedCaptionType.CC3;
+                    demand.ClosedCaptionType = ClosedCaptionType.CCB;
                     break;
                 default:
                     log.AddWarning("BuildSubtitleBurnInDemand: Invalid stream index for closed captions stream");
@@ -450,7 +450,7 @@ public sealed class VideoProcessingDemandsBuilder
 
             demand.InternalIndexInSubtitleStreams = state.InternalSubtitleStreamOffset;
 
-            if (demand.ClosedCaptionType != ClosedCaptionType.Unknown)
+            if (demand.ClosedCaptionType != ClosedCaptionType.None)
             {
                 demand.ClosedCaptionDisableRealtimeMode = subtitleOptions.SubtitleOptionsClosedCaptions.DisableRealtimeMode;
                 demand.ClosedCaptionUseClassicDisplayStyle = subtitleOptions.SubtitleOptionsClosedCaptions.UseClassicDisplayStyle;
@@ -495,7 +495,7 @@ public sealed class VideoProcessingDemandsBuilder
         demand.DefaultFontPath = fallbackFontPath;
         demand.DefaultFontFolder = fileSystem.GetDirectoryName(fallbackFontPath);
 
-        if (subtitleStreamSource.SubtitleCodec == SubtitleMediaTypes.ASS || subtitleStreamSource.SubtitleCodec == SubtitleMediaTypes.SSA)
+        if (subtitleStreamSource.SubtitleCodec == SubtitleMediaTypes.ass || subtitleStreamSource.SubtitleCodec == SubtitleMediaTypes.ssa)
         {
             if (subtitleOptions.HighFramerateSubtitleBurnIn)
             {
@@ -506,7 +506,7 @@ public sealed class VideoProcessingDemandsBuilder
 
         // Captions on video above 30 fps are rendered at 60 unless a rate was already set.
         // Otherwise the rate stays null.
-        if (subtitleStreamSource.SubtitleCodec == SubtitleMediaTypes.EIA608 && demand.SubtitleRenderingRate is null)
+        if (subtitleStreamSource.SubtitleCodec == SubtitleMediaTypes.eia_608 && demand.SubtitleRenderingRate is null)
         {
             if (state.VideoStream.AverageFrameRate > 30 || state.VideoStream.RealFrameRate > 30)
             {

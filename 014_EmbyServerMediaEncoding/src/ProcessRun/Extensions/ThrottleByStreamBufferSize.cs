@@ -1,3 +1,6 @@
+using Emby.ProcessRun.Runners;
+using Emby.Server.MediaEncoding.Encoder;
+using Emby.Server.MediaEncoding.Unified.Ffmpeg.ProcessRunExtensions;
 using MediaBrowser.Model.Logging;
 
 namespace Emby.Server.MediaEncoding.ProcessRun.Extensions
@@ -30,7 +33,7 @@ namespace Emby.Server.MediaEncoding.ProcessRun.Extensions
             this.hysteresisSeconds = hysteresisSeconds;
         }
 
-        public override void Init(ProcessRunnerExtensible processRunner)
+        public override void Init(ProcessRunnerCommon processRunner)
         {
             Logger.Debug("ThrottleByStreamBufferSize: Initialize - TargetBufferSize: {0}s - Hysteresis: {1}s",
                 targetBufferSeconds, hysteresisSeconds);

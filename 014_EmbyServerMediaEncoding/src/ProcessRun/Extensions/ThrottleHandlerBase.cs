@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Emby.ProcessRun.CoreProcess;
+using Emby.ProcessRun.Extensions;
 using Emby.Server.MediaEncoding.Encoder;
-using Emby.Server.MediaEncoding.ProcessRun.Extensions.Interfaces;
+using Emby.Server.MediaEncoding.Unified.Ffmpeg.ProcessRunExtensions;
 using MediaBrowser.Model.Logging;
 
 namespace Emby.Server.MediaEncoding.ProcessRun.Extensions
@@ -51,7 +52,7 @@ namespace Emby.Server.MediaEncoding.ProcessRun.Extensions
         protected ILogger Logger { get; }
 
 
-        public override void OnProcessStarted(Process process)
+        public override void OnProcessStarted(ICoreProcess process)
         {
             base.OnProcessStarted(process);
 
@@ -140,7 +141,7 @@ namespace Emby.Server.MediaEncoding.ProcessRun.Extensions
             }
         }
 
-        private async Task TrySetThrottle(int throttleMs, Process proc, CancellationToken token)
+        private async Task TrySetThrottle(int throttleMs, ICoreProcess proc, CancellationToken token)
         {
             if (await commandHandler.SendThrottleCommand(throttleMs, token).ConfigureAwait(false))
             {

@@ -12,11 +12,11 @@ using Emby.Media.Model.Enums;
 using Emby.Media.Model.Streams;
 using Emby.Model.ProcessRun;
 using Emby.ProcessRun.Common;
+using Emby.ProcessRun.Manager;
 using Emby.Server.MediaEncoding.Unified.Ffmpeg;
 using MediaBrowser.Common;
 using MediaBrowser.Controller.Configuration;
 using MediaBrowser.Controller.MediaEncoding;
-using MediaBrowser.Controller.Subtitles;
 using MediaBrowser.Model.Dto;
 using MediaBrowser.Model.Entities;
 using MediaBrowser.Model.IO;
@@ -121,7 +121,7 @@ public sealed class SubtitleFontsManager : ISubtitleFontsManager
         {
             var attachmentStream = mediaAttachment.AsAttachmentStream();
             var attType = attachmentStream.AttachmentType;
-            if (attType is AttachmentTypes.Ttf or AttachmentTypes.Otf
+            if (attType is AttachmentTypes.ttf or AttachmentTypes.otf
                 && attachmentStream.AttachmentSize is > 0
                 && this.fontStore.TryGetFont(attachmentStream.FileName, attachmentStream.AttachmentSize.Value, out var subtitleFont))
             {
@@ -166,7 +166,7 @@ public sealed class SubtitleFontsManager : ISubtitleFontsManager
         {
             var attachmentStream = mediaAttachment.AsAttachmentStream();
             var attType = attachmentStream.AttachmentType;
-            if (attType is AttachmentTypes.Ttf or AttachmentTypes.Otf)
+            if (attType is AttachmentTypes.ttf or AttachmentTypes.otf)
             {
                 if (attachmentStream.AttachmentSize is > 0)
                 {

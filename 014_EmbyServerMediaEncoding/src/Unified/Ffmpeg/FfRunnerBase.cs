@@ -23,7 +23,7 @@ namespace Emby.Server.MediaEncoding.Unified.Ffmpeg
     /// Base runner for the external tools. It picks the executable by run type, applies configured
     /// environment variables, and masks secrets in recorded output and in the logged command line.
     /// </summary>
-    public class FfRunnerBase : ProcessRunnerCommon, IFfmpegRunner
+    public class FfRunnerBase : ProcessRunnerCommon, IFfmpegRunner, IProcessRunnerWithOutput
     {
         private readonly IFfmpegConfiguration ffmpegConfig;
         private readonly FfmpegCapabilities ffmpegCapabilities;

@@ -1,9 +1,7 @@
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;
-using Emby.Media.Model.Common;
 using Emby.Web.GenericEdit;
-using Emby.Web.GenericEdit.Attributes.Display;
 using Emby.Web.GenericEdit.Elements;
 using Emby.Web.GenericEdit.Factory;
 using MediaBrowser.Controller.MediaEncoding;

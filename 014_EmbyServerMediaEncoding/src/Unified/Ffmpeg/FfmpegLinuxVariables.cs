@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
 using Emby.Web.GenericEdit;
-using Emby.Web.GenericEdit.Attributes.Display;
 using Emby.Web.GenericEdit.Elements;
 using Emby.Web.GenericEdit.Factory;
 using MediaBrowser.Controller.MediaEncoding;

@@ -1,16 +1,12 @@
 using Emby.Media.Common.Extensions;
 using Emby.Media.Model;
-using Emby.Media.Model.Common;
 using Emby.Media.Model.DiagnosticsModel;
 using Emby.Media.Model.Enums;
-using Emby.Media.Model.Interfaces;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
 using Emby.Server.MediaEncoding.Configuration;
 using Emby.Server.MediaEncoding.Configuration.Subtitles;
-using Emby.Server.MediaEncoding.Extensions;
 using Emby.Server.MediaEncoding.Subtitles.Ocr;
 using Emby.Server.MediaEncoding.Unified.Ffmpeg.Capabilities;
-using Emby.Server.MediaEncoding.Unified.Ffmpeg.Runners;
 using MediaBrowser.Common;
 using MediaBrowser.Common.Configuration;
 using MediaBrowser.Controller.Configuration;
@@ -151,7 +147,7 @@ public sealed class FfmpegManager : IFfmpegManager, ITranscoderSupport
         // PGS is always refused. Other codecs are always allowed in the Static context, and
         // otherwise depend on the extraction setting.
         var subType = codec.EnumFromStringOrAlias<SubtitleMediaTypes>();
-        if (subType.HasValue && subType.GetValueOrDefault() == SubtitleMediaTypes.Pgs) // can't extract PGS
+        if (subType.HasValue && subType.GetValueOrDefault() == SubtitleMediaTypes.hdmv_pgs_subtitle) // can't extract PGS
         {
             return false;
         }

@@ -12,7 +12,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Emby.Ffmpeg.Model;
-using Emby.Ffmpeg.Operations.Serialization;
 using Emby.Media.Common.Extensions;
 using Emby.Media.Model.GraphModel;
 using Emby.Model.Sanitation;
@@ -22,11 +21,11 @@ using Emby.ProcessRun.Runners;
 using Emby.Server.MediaEncoding.Api;
 using Emby.Server.MediaEncoding.Configuration;
 using Emby.Server.MediaEncoding.Encoder;
+using Emby.Server.MediaEncoding.ProcessRun.Extensions;
 using Emby.Server.MediaEncoding.Unified.Ffmpeg.Model;
 using Emby.Server.MediaEncoding.Unified.Ffmpeg.ProcessRunExtensions;
 using MediaBrowser.Common;
 using MediaBrowser.Controller.Configuration;
-using MediaBrowser.Controller.Extensions;
 using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Model.Configuration;
 using MediaBrowser.Model.Events;
@@ -34,6 +33,7 @@ using MediaBrowser.Model.Extensions;
 using MediaBrowser.Model.IO;
 using MediaBrowser.Model.Logging;
 using MediaBrowser.Model.Serialization;
+using FfmpegCommand = Emby.Ffmpeg.Model.FfmpegCommand;
 using StringHelper = MediaBrowser.Model.Extensions.StringHelper;
 
 namespace Emby.Server.MediaEncoding.Unified.Ffmpeg
@@ -48,6 +48,12 @@ namespace Emby.Server.MediaEncoding.Unified.Ffmpeg
         /// Maximum number of stderr lines recorded per process start.
         /// </summary>
         private const int LogLimit = 300;
+
+        /// <summary>
+        /// The throttle buffer and hysteresis that the diagnostic options can override.
+        /// </summary>
+        private const int ThrottleBufferSeconds = 200;
+        private const int ThrottleHysteresisSeconds = 7;
         private readonly EncodingJobInfo jobState;
         private readonly MediaBrowser.Model.System.IEnvironmentInfo environmentInfo;
 
@@ -183,7 +189,7 @@ namespace Emby.Server.MediaEncoding.Unified.Ffmpeg
                 modifiedCommandLine = null;
             }
 
-            if (diagnosticOptions1.TranscodingLogLevel != DebugLogLevels.None)
+            if (diagnosticOptions1.TranscodingLogLevel != FfmpegLogLevel.None)
             {
                 // The enum name is lowercased for ffmpeg, e.g. Debug becomes "debug".
                 logLevelValue = diagnosticOptions1.TranscodingLogLevel.ToString().ToLowerInvariant();
@@ -278,11 +284,11 @@ namespace Emby.Server.MediaEncoding.Unified.Ffmpeg
                 switch (throttling)
                 {
                     case ThrottlingMethod.BySegmentRequest:
-                        throttle = new ThrottleBySegmentRequest(encodingOptions, diagnosticOptions, streamState, CommandHandler, Logger, processLogger);
+                        throttle = new ThrottleBySegmentRequest(diagnosticOptions.ThrottleOptions.OverrideThrottleBufferSize ?? ThrottleBufferSeconds, diagnosticOptions.ThrottleOptions.OverrideThrottleHysteresis ?? ThrottleHysteresisSeconds, streamState, CommandHandler, Logger);
                         break;
 
                     case ThrottlingMethod.ByStreamBufferSize:
-                        throttle = new ThrottleByStreamBufferSize(encodingOptions, diagnosticOptions, streamState, CommandHandler, Logger, processLogger);
+                        throttle = new ThrottleByStreamBufferSize(diagnosticOptions.ThrottleOptions.OverrideThrottleBufferSize ?? ThrottleBufferSeconds, diagnosticOptions.ThrottleOptions.OverrideThrottleHysteresis ?? ThrottleHysteresisSeconds, streamState, CommandHandler, Logger);
                         break;
 
                     default:
@@ -300,7 +306,7 @@ namespace Emby.Server.MediaEncoding.Unified.Ffmpeg
             {
                 // Created after the throttle so it receives ThrottleHandler. ThrottleHandler is
                 // null when throttling was not set up.
-                EncodingStateReader = new TranscodingStateReader(jobState, FfmpegCapabilities, GetExtension<ProcessMonitor>(), ThrottleHandler);
+                EncodingStateReader = new TranscodingStateReader(jobState, FfmpegCapabilities, GetExtension<ProcessCpuMonitor>(), ThrottleHandler);
                 AddExtension(EncodingStateReader);
                 EncodingStateReader.Init(this);
             }
@@ -431,7 +437,7 @@ namespace Emby.Server.MediaEncoding.Unified.Ffmpeg
                     }
 
                     // Store CPU history
-                    var processMonitor = GetExtension<ProcessMonitor>();
+                    var processMonitor = GetExtension<ProcessCpuMonitor>();
                     if (processMonitor is not null)
                     {
                         extraLogData.CpuHistory = processMonitor.CpuHistory;

@@ -8,6 +8,7 @@ using Emby.ProcessRun.Extensions;
 using Emby.ProcessRun.Runners;
 using Emby.Server.MediaEncoding.Unified.Ffmpeg.ProcessRunExtensions;
 using MediaBrowser.Common;
+using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Model.Events;
 using MediaBrowser.Model.Logging;
 

@@ -19,6 +19,8 @@ namespace Emby.Ffmpeg.Model.Input
 
         public OptionsSubtitleInput Options { get; } = new OptionsSubtitleInput();
 
+        public new Emby.Media.Model.Streams.SubtitleStream Stream => (Emby.Media.Model.Streams.SubtitleStream)base.Stream;
+
         public SubtitleDecoderBase Decoder { get; set; }
 
         public override char TypeLetter => 's';

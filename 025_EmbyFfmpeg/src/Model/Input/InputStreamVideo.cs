@@ -19,6 +19,8 @@ namespace Emby.Ffmpeg.Model.Input
 
         public OptionsVideoInput Options { get; } = new OptionsVideoInput();
 
+        public new Emby.Media.Model.Streams.VideoStream Stream => (Emby.Media.Model.Streams.VideoStream)base.Stream;
+
         public VideoDecoderBase Decoder { get; set; }
 
         public override char TypeLetter => 'v';

@@ -1,3 +1,6 @@
+using Emby.Ffmpeg.Model.Features;
+using Emby.Ffmpeg.Model.Features.Filters.Pins;
+
 namespace Emby.Ffmpeg.Model.Interfaces
 {
     /// <summary>
@@ -5,5 +8,14 @@ namespace Emby.Ffmpeg.Model.Interfaces
     /// </summary>
     public interface IVideoStreamSource : IStreamSource
     {
+        /// <summary>
+        /// The feature that gives the stream: the filter of an output pin.
+        /// </summary>
+        FeatureBase Feature => (this as PinBase)?.Filter;
+
+        /// <summary>
+        /// The stream in ffmpeg's stream-specifier syntax; an input stream gives its own, a pin its link label.
+        /// </summary>
+        string GetStreamSpecifier() => SourceLabel;
     }
 }

@@ -7,7 +7,6 @@ using Emby.Media.Common.Extensions;
 using Emby.Media.Model.DiagnosticsModel;
 using Emby.ProcessRun.Common;
 using Emby.Server.MediaEncoding.Configuration;
-using Emby.Server.MediaEncoding.Helpers;
 using MediaBrowser.Common.Configuration;
 using MediaBrowser.Model.Extensions;
 using MediaBrowser.Model.System;

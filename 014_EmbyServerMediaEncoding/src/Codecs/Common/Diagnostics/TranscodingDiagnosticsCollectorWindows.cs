@@ -6,7 +6,6 @@ using Emby.Media.Common;
 using Emby.Media.Common.Extensions;
 using Emby.ProcessRun.Common;
 using Emby.Server.MediaEncoding.Configuration;
-using Emby.Server.MediaEncoding.Helpers;
 using MediaBrowser.Common.Configuration;
 using MediaBrowser.Model.Extensions;
 using MediaBrowser.Model.System;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using Emby.Ffmpeg.Utilities;
 using Emby.Media.Common.Extensions;
 using Emby.Media.Model.Enums;
-using Emby.Server.MediaEncoding.Codecs.Interfaces;
 using MediaBrowser.Model.Entities;
 
 namespace Emby.Server.MediaEncoding.Codecs.Common.Helpers
@@ -92,7 +90,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Common.Helpers
         {
             if (string.IsNullOrWhiteSpace(colorString))
             {
-                return ColorFormats.none;
+                return ColorFormats.Unknown;
             }
 
             // An exact, case-insensitive enum name is tried first; Enum.TryParse also accepts
@@ -120,7 +118,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Common.Helpers
                 }
             }
 
-            return ColorFormats.none;
+            return ColorFormats.Unknown;
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using Emby.Media.Model.DiagnosticsModel;
 using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;

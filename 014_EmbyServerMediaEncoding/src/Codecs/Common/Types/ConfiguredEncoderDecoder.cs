@@ -5,6 +5,8 @@ using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
 using MediaBrowser.Model.Configuration;
+using VideoDecoderBase = Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders.VideoDecoderBase;
+using VideoEncoderBase = Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders.VideoEncoderBase;
 
 namespace Emby.Server.MediaEncoding.Codecs.Common.Types
 {

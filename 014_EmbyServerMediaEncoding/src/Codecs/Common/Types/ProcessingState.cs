@@ -80,9 +80,9 @@ namespace Emby.Server.MediaEncoding.Codecs.Common.Types
 
             // A missing type is filled in from the format's graphic flag, but only when copying;
             // the parameterless constructor leaves it as none.
-            if (SubtitleType == SubtitleFormats.none)
+            if (SubtitleType == SubtitleFormats.Unknown)
             {
-                SubtitleType = SubtitleFormat.GetIsGraphic() ? SubtitleFormats.Graphic : SubtitleFormats.Text;
+                SubtitleType = SubtitleFormat.GetIsGraphic() ? SubtitleFormats.Bitmap : SubtitleFormats.Text;
             }
         }
 
@@ -155,7 +155,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Common.Types
         {
             // In the sw context the software format is the pixel format itself; the stored value
             // is still kept and is returned again once the context changes.
-            get => HardwareContext == HardwareContexts.sw ? PixelFormat : swPixelFormat;
+            get => HardwareContext == HardwareContexts.None ? PixelFormat : swPixelFormat;
             set => swPixelFormat = value;
         }
 

@@ -6,7 +6,6 @@ using System.Text;
 using Emby.Media.Model.Enums;
 using Emby.Server.MediaEncoding.Codecs.Common.Helpers;
 using Emby.Server.MediaEncoding.Codecs.Common.Types;
-using Emby.Server.MediaEncoding.Codecs.Interfaces;
 using MediaBrowser.Model.Configuration;
 using MediaBrowser.Model.Logging;
 using MediaBrowser.Model.Session.Transcoding;

@@ -25,7 +25,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.OpenMax
         /// Supplies the library's software H.264 decoder instance alongside the hardware codec
         /// names.
         /// </summary>
-        public override VideoDecoderBase CreateFfmpegDecoder()
+        public override Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
         {
             return new h264();
         }

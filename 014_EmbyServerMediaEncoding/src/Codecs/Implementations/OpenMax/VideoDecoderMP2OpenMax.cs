@@ -20,7 +20,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.OpenMax
         /// <summary>
         /// Always returns null, so callers must handle having no software decoder for this codec.
         /// </summary>
-        public override VideoDecoderBase CreateFfmpegDecoder()
+        public override Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
         {
             return null;
         }

@@ -8,16 +8,12 @@ using Emby.Server.MediaEncoding.Codecs.Common;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
 using Emby.Server.MediaEncoding.Codecs.Devices;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
-using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders.Av1;
 using Emby.Server.MediaEncoding.Encoder.Demands;
 using Emby.Server.MediaEncoding.Encoder.Demands.Output;
 using AvcProfileWithLevel = Emby.Media.Model.Types.AvcProfileWithLevel;
 using AvcProfileWithLevelList = Emby.Media.Model.Types.AvcProfileWithLevelList;
 using Av1ProfileWithLevelList = Emby.Media.Model.Types.Av1ProfileWithLevelList;
-using BitDepths = Emby.Media.Model.Enums.BitDepths;
 using ColorFormats = Emby.Media.Model.Enums.ColorFormats;
-using CoderTypes = Emby.Media.Model.Enums.CoderTypes;
-using CodecMediaTypes = Emby.Media.Model.Enums.CodecMediaTypes;
 using VideoDecoderBase = Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders.VideoDecoderBase;
 
 namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
@@ -30,7 +26,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
         : VideoDecoderBase
     {
         public VideoDecoderFfmpegAuto()
-            : base(new VideoCommandsAuto())
+            : base(new VideoCommandsAuto(), null, SoftwareCodecDeviceInfo.Default)
         {
             Name = "Automatic software decoder";
         }
@@ -38,7 +34,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
         public override string FrameworkCodec => string.Empty;
         public override bool IsHardwareCodec => false;
         public override Ffmpeg.Model.Features.Decoders.VideoDecoderBase? CreateFfmpegDecoder() => null;
-        public override VideoMediaTypes VideoMediaType => VideoMediaTypes.None;
+        public override VideoMediaTypes VideoMediaType => VideoMediaTypes.Unknown;
 
         /// <summary>
         /// True means a validation error, as in the base check; this class adds no checks, so the
@@ -68,7 +64,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
 
                 // A null decoder makes the comparison false and leaves the stream as is; only a
                 // decoder whose key equals the MJPEG type name is cleared.
-                if (inputStream.Decoder?.Key == VideoMediaTypes.Mjpeg.ToString())
+                if (inputStream.Decoder?.Key == VideoMediaTypes.mjpeg.ToString())
                 {
                     inputStream.Decoder = null;
                 }

@@ -6,20 +6,15 @@ using Emby.Media.Model.Types;
 using Emby.Server.MediaEncoding.Codecs.Common;
 using Emby.Server.MediaEncoding.Codecs.Devices;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
-using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders.Av1;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
 using Emby.Server.MediaEncoding.Encoder.Demands;
 using Emby.Server.MediaEncoding.Encoder.Demands.Output;
-using RangeExtensions;
 using System.Collections.Generic;
 using System.Linq;
 using AvcProfileWithLevel = Emby.Media.Model.Types.AvcProfileWithLevel;
 using AvcProfileWithLevelList = Emby.Media.Model.Types.AvcProfileWithLevelList;
 using Av1ProfileWithLevelList = Emby.Media.Model.Types.Av1ProfileWithLevelList;
-using BitDepths = Emby.Media.Model.Enums.BitDepths;
 using ColorFormats = Emby.Media.Model.Enums.ColorFormats;
-using CoderTypes = Emby.Media.Model.Enums.CoderTypes;
-using CodecMediaTypes = Emby.Media.Model.Enums.CodecMediaTypes;
 using VideoEncoderBase = Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders.VideoEncoderBase;
 
 namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
@@ -32,9 +27,9 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
     {
         private static readonly ColorFormats[] ColorFormatList = new[]
         {
-            ColorFormats.Yuv420pMajor8Bits, ColorFormats.Yuv420pMajor10Bits,
-            ColorFormats.Yuv422pMajor8Bits, ColorFormats.Yuv422pMajor10Bits,
-            ColorFormats.Yuv444pMajor8Bits, ColorFormats.Yuv444pMajor10Bits
+            ColorFormats.yuv420p, ColorFormats.yuv420p10,
+            ColorFormats.yuv422p, ColorFormats.yuv422p10,
+            ColorFormats.yuv444p, ColorFormats.yuv444p10
         };
 
         /// <summary>

@@ -7,20 +7,15 @@ using Emby.Media.Model.Types;
 using Emby.Server.MediaEncoding.Codecs.Common;
 using Emby.Server.MediaEncoding.Codecs.Devices;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
-using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders.H264;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
 using Emby.Server.MediaEncoding.Encoder.Demands;
 using Emby.Server.MediaEncoding.Encoder.Demands.Output;
-using RangeExtensions;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using AvcProfileWithLevel = Emby.Media.Model.Types.AvcProfileWithLevel;
 using AvcProfileWithLevelList = Emby.Media.Model.Types.AvcProfileWithLevelList;
-using BitDepths = Emby.Media.Model.Enums.BitDepths;
 using ColorFormats = Emby.Media.Model.Enums.ColorFormats;
-using CoderTypes = Emby.Media.Model.Enums.CoderTypes;
-using CodecMediaTypes = Emby.Media.Model.Enums.CodecMediaTypes;
 using VideoEncoderBase = Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders.VideoEncoderBase;
 
 namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
@@ -33,9 +28,9 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
     {
         private static readonly ColorFormats[] ColorFormatList = new[]
         {
-            ColorFormats.Yuv420pMajor8Bits,
-            ColorFormats.Yuv422pMajor8Bits,
-            ColorFormats.Yuv444pMajor8Bits
+            ColorFormats.yuv420p,
+            ColorFormats.yuv422p,
+            ColorFormats.yuv444p
         };
 
 
@@ -97,12 +92,12 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
             {
                 var list = new AvcProfileWithLevelList();
 
-                list.Add(AvcProfiles.Baseline, AvcLevels.Level42);
-                list.Add(AvcProfiles.ConstrainedBaseline, AvcLevels.Level42);
-                list.Add(AvcProfiles.Main, AvcLevels.Level42);
-                list.Add(AvcProfiles.Extended, AvcLevels.Level42);
-                list.Add(AvcProfiles.High, AvcLevels.Level42);
-                list.Add(AvcProfiles.ProgressiveHigh, AvcLevels.Level42);
+                list.Add(AvcProfiles.AvcProfileBaseline, AvcLevels.AvcLevel42);
+                list.Add(AvcProfiles.AvcProfileConstrainedBaseline, AvcLevels.AvcLevel42);
+                list.Add(AvcProfiles.AvcProfileMain, AvcLevels.AvcLevel42);
+                list.Add(AvcProfiles.AvcProfileExtended, AvcLevels.AvcLevel42);
+                list.Add(AvcProfiles.AvcProfileHigh, AvcLevels.AvcLevel42);
+                list.Add(AvcProfiles.AvcProfileProgressiveHigh, AvcLevels.AvcLevel42);
 
                 return list;
             }
@@ -161,7 +156,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
                 if (parameters.UseAbrMode && demand.RequestedBitRate.HasValue)
                 {
                     // ABR mode
-                    ffVideo.Options.b = demand.RequestedBitRate.Value.bps;
+                    ffVideo.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                 }
                 else
                 {
@@ -181,7 +176,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
                 }
 
 
-                ffVideo.Options.pix_fmt = ColorFormats.Yuv420pMajor8Bits.ToString();
+                ffVideo.Options.pix_fmt = ColorFormats.yuv420p.ToString();
 
                 return true;
             }

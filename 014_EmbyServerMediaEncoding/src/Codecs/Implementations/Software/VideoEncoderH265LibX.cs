@@ -6,11 +6,9 @@ using Emby.Media.Model.Types;
 using Emby.Server.MediaEncoding.Codecs.Common;
 using Emby.Server.MediaEncoding.Codecs.Devices;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
-using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders.Hevc;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
 using Emby.Server.MediaEncoding.Encoder.Demands;
 using Emby.Server.MediaEncoding.Encoder.Demands.Output;
-using RangeExtensions;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -26,9 +24,9 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
     {
         private static readonly ColorFormats[] ColorFormatList = new[]
         {
-            ColorFormats.Yuv420pMajor8Bits, ColorFormats.Yuv420pMajor10Bits,
-            ColorFormats.Yuv422pMajor8Bits, ColorFormats.Yuv422pMajor10Bits,
-            ColorFormats.Yuv444pMajor8Bits, ColorFormats.Yuv444pMajor10Bits
+            ColorFormats.yuv420p, ColorFormats.yuv420p10,
+            ColorFormats.yuv422p, ColorFormats.yuv422p10,
+            ColorFormats.yuv444p, ColorFormats.yuv444p10
         };
 
         public VideoEncoderH265LibX()
@@ -84,8 +82,8 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
             {
                 var list = new HevcProfileWithLevelList();
 
-                list.Add(HevcProfiles.Main, HevcLevels.Level6);
-                list.Add(HevcProfiles.Main10, HevcLevels.Level6);
+                list.Add(HevcProfiles.HevcProfileMain, HevcLevels.HevcLevel6);
+                list.Add(HevcProfiles.HevcProfileMain10, HevcLevels.HevcLevel6);
 
                 return list;
             }
@@ -127,7 +125,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
                     // 8,000,000 bps gives bufsize 16,000,000, and the int result fits only up to
                     // 1,073,741,823 bps. No CRF is set in this path, so without a requested bit
                     // rate the rate control is left to x265.
-                    ffVideo.Options.b = demand.RequestedBitRate.Value.bps;
+                    ffVideo.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                     ffVideo.Options.maxrate = demand.RequestedBitRate.Value.bps;
                     ffVideo.Options.bufsize = (int)(demand.RequestedBitRate.Value.bps * 2);
                 }

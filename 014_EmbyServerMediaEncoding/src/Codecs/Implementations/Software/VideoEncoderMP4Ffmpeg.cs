@@ -6,7 +6,6 @@ using Emby.Media.Model.Types;
 using Emby.Server.MediaEncoding.Codecs.Common;
 using Emby.Server.MediaEncoding.Codecs.Devices;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
-using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders.Mpeg4;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
 using Emby.Server.MediaEncoding.Encoder.Demands;
 using Emby.Server.MediaEncoding.Encoder.Demands.Output;
@@ -68,7 +67,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
                 ffVideo.Options.trellis = 2;
                 ffVideo.Options.cmp = OptionsVideoOutput.cmpEnum.chroma;
                 ffVideo.Options.subcmp = OptionsVideoOutput.subcmpEnum.chroma;
-                ffVideo.Options.bf = 2;
+                ffVideo.Options.BFrameCount = 2;
 
 
                 // Target and maximum rate are equal with a two-second buffer, e.g. 2,000,000 bps
@@ -77,7 +76,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
                 {
                     ffVideo.Options.maxrate = demand.RequestedBitRate.Value.bps;
                     ffVideo.Options.bufsize = (int)(demand.RequestedBitRate.Value.bps * 2);
-                    ffVideo.Options.b = demand.RequestedBitRate.Value.bps;
+                    ffVideo.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                 }
 
                 if (demand.RequestedFrameRate.HasValue)

@@ -32,7 +32,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
             return new Ffmpeg.Lib.VideoEncoders.msmpeg4();
         }
 
-        public override VideoMediaTypes VideoMediaType => VideoMediaTypes.Msmpeg4Video;
+        public override VideoMediaTypes VideoMediaType => VideoMediaTypes.msmpeg4v3;
 
         public override string FrameworkCodec => "msmpeg4";
 
@@ -68,7 +68,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Implementations.Software
                 // peaks above it.
                 if (demand.RequestedBitRate.HasValue)
                 {
-                    ffVideo.Options.b = demand.RequestedBitRate.Value.bps;
+                    ffVideo.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                 }
 
                 if (demand.RequestedFrameRate.HasValue)

@@ -28,9 +28,9 @@ public sealed class VideoEncoderH264VideoToolbox : VideoEncoderH264Base
         {
             AvcProfileWithLevelList map = new();
 
-            map.Add(AvcProfiles.ConstrainedBaselineProfile, AvcLevels.Level5_2);
-            map.Add(AvcProfiles.MainProfile, AvcLevels.Level5_2);
-            map.Add(AvcProfiles.HighProfile, AvcLevels.Level5_2);
+            map.Add(AvcProfiles.AvcProfileConstrainedBaseline, AvcLevels.AvcLevel52);
+            map.Add(AvcProfiles.AvcProfileMain, AvcLevels.AvcLevel52);
+            map.Add(AvcProfiles.AvcProfileHigh, AvcLevels.AvcLevel52);
 
             return map;
         }
@@ -89,13 +89,13 @@ public sealed class VideoEncoderH264VideoToolbox : VideoEncoderH264Base
             {
                 switch (profile.Value)
                 {
-                    case AvcProfiles.ConstrainedBaselineProfile:
+                    case AvcProfiles.AvcProfileConstrainedBaseline:
                         video.Options.profile = "66";
                         break;
-                    case AvcProfiles.MainProfile:
+                    case AvcProfiles.AvcProfileMain:
                         video.Options.profile = "77";
                         break;
-                    case AvcProfiles.HighProfile:
+                    case AvcProfiles.AvcProfileHigh:
                         video.Options.profile = "100";
                         break;
                     // Only the three profiles in ProfileLevelMap have a value here; any other
@@ -111,7 +111,7 @@ public sealed class VideoEncoderH264VideoToolbox : VideoEncoderH264Base
                 // bps gives bufsize 8,000,000.
                 video.Options.maxrate = demand.RequestedBitRate.Value.bps;
                 video.Options.bufsize = (int)(demand.RequestedBitRate.Value.bps * 2);
-                video.Options.b = demand.RequestedBitRate.Value.bps;
+                video.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
             }
 
             if (demand.RequestedFrameRate != null)

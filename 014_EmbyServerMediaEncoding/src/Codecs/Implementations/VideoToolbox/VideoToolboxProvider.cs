@@ -10,6 +10,7 @@ using MediaBrowser.Controller.Codecs;
 using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Model.Logging;
 using MediaBrowser.Model.System;
+using OperatingSystem = MediaBrowser.Model.System.OperatingSystem;
 
 namespace Emby.Server.MediaEncoding.Codecs.Implementations.VideoToolbox;
 

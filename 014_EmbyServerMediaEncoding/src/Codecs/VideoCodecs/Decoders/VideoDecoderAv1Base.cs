@@ -34,7 +34,7 @@ public abstract class VideoDecoderAv1Base : VideoDecoderBase
     }
 
     /// <inheritdoc/>
-    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.Av1;
+    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.av1;
 
     /// <summary>
     /// Gets the supported <see cref="Av1ProfileWithLevel" />s.

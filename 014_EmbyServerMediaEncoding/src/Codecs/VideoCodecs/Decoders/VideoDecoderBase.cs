@@ -14,7 +14,6 @@ using Emby.Server.MediaEncoding.Codecs.Common.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
 using Emby.Server.MediaEncoding.Encoder.Demands;
 using Emby.Server.MediaEncoding.Encoder.Demands.Output;
-using Emby.Server.MediaEncoding.Helpers;
 using MediaBrowser.Model.Entities;
 
 namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders

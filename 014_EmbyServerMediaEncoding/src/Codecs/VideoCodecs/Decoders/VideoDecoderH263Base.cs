@@ -25,7 +25,7 @@ namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders
             SupportedLevels = ProfilesWithLevel.GetMaxAndLowerLevels();
         }
 
-        public override VideoMediaTypes VideoMediaType => VideoMediaTypes.H263;
+        public override VideoMediaTypes VideoMediaType => VideoMediaTypes.h263;
 
         [IgnoreDataMember]
         public H263ProfileWithLevelList ProfilesWithLevel { get; }

@@ -31,7 +31,7 @@ namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders
             SupportedLevels = ProfilesWithLevel.GetMaxAndLowerLevels();
         }
 
-        public override VideoMediaTypes VideoMediaType => VideoMediaTypes.H264;
+        public override VideoMediaTypes VideoMediaType => VideoMediaTypes.h264;
 
         [IgnoreDataMember]
         public AvcProfileWithLevelList ProfilesWithLevel { get; }

@@ -53,7 +53,7 @@ namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders
             SupportHighTier = true;
         }
 
-        public override VideoMediaTypes VideoMediaType => VideoMediaTypes.Hevc;
+        public override VideoMediaTypes VideoMediaType => VideoMediaTypes.hevc;
 
         [IgnoreDataMember]
         public HevcProfileWithLevelList ProfilesWithLevel { get; }
@@ -92,14 +92,14 @@ namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders
                         var level = inputDemand.Level.EnumFromAlias<HevcLevels>();
 
                         // adjust level by video size
-                        if (inputDemand.VideoSize?.Height <= 2160 && level > HevcLevels.Level51)
+                        if (inputDemand.VideoSize?.Height <= 2160 && level > HevcLevels.HevcLevel51)
                         {
-                            level = HevcLevels.Level51;
+                            level = HevcLevels.HevcLevel51;
                         }
 
-                        if (inputDemand.VideoSize?.Height <= 1080 && level > HevcLevels.Level41)
+                        if (inputDemand.VideoSize?.Height <= 1080 && level > HevcLevels.HevcLevel41)
                         {
-                            level = HevcLevels.Level41;
+                            level = HevcLevels.HevcLevel41;
                         }
                         // A level that matches no alias is not rejected.
                         if (level.HasValue && !SupportedLevels.Contains(level.Value))

@@ -32,7 +32,7 @@ public abstract class VideoDecoderMP2Base : VideoDecoderBase
     }
 
     [SuppressMessage("ReSharper", "StringLiteralTypo")]
-    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.MP2;
+    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.mpeg2video;
 
     [IgnoreDataMember]
     public Mpeg2ProfileWithLevelList ProfilesWithLevel { get; }

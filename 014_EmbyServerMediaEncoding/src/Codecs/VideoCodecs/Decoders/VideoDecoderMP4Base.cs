@@ -26,7 +26,7 @@ public abstract class VideoDecoderMP4Base : VideoDecoderBase
     }
 
     [SuppressMessage("ReSharper", "StringLiteralTypo")]
-    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.MP4;
+    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.mpeg4;
 
     [IgnoreDataMember]
     public Mpeg4ProfileWithLevelList ProfilesWithLevel { get; }

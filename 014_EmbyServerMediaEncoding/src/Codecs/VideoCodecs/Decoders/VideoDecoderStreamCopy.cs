@@ -1,7 +1,6 @@
 using Emby.Ffmpeg.Model;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Input;
-using Emby.Ffmpeg.Model.Map;
 using Emby.Media.Model.DiagnosticsModel;
 using Emby.Media.Model.Enums;
 using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;

@@ -29,7 +29,7 @@ public abstract class VideoDecoderVC1Base : VideoDecoderBase
     }
 
     [SuppressMessage("ReSharper", "StringLiteralTypo")]
-    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.VC1;
+    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.vc1;
 
     [IgnoreDataMember]
     public Vc1ProfileWithLevelList ProfilesWithLevel { get; }

@@ -25,7 +25,7 @@ public abstract class VideoDecoderVP8Base : VideoDecoderBase
     }
 
     [SuppressMessage("ReSharper", "StringLiteralTypo")]
-    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.VP8;
+    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.vp8;
 
     [IgnoreDataMember]
     public Vp8ProfileWithLevelList ProfilesWithLevel { get; }

@@ -25,7 +25,7 @@ public abstract class VideoDecoderVP9Base : VideoDecoderBase
     }
 
     [SuppressMessage("ReSharper", "StringLiteralTypo")]
-    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.VP9;
+    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.vp9;
 
     [IgnoreDataMember]
     public Vp9ProfileWithLevelList ProfilesWithLevel { get; }

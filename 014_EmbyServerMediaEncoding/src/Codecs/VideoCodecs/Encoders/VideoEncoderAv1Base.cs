@@ -16,7 +16,7 @@ public abstract class VideoEncoderAv1Base : VideoEncoderBase
     {
     }
 
-    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.Av1;
+    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.av1;
 
     /// <summary>
     /// No AV1-specific demands are checked yet, so the result always equals the base check.

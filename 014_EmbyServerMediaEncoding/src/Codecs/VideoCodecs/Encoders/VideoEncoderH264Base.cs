@@ -45,7 +45,7 @@ public abstract class VideoEncoderH264Base : VideoEncoderBase
     }
 
     /// <inheritdoc/>
-    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.H264;
+    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.h264;
 
     /// <summary>
     /// Gets the supported <see cref="AvcProfileLevelRange"/> for the codec.

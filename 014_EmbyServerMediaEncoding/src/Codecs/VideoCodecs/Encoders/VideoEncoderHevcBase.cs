@@ -77,10 +77,10 @@ public abstract class VideoEncoderHevcBase : VideoEncoderBase
     /// <summary>
     /// Gets the default codec <see cref="HevcLevels"/>.
     /// </summary>
-    protected virtual HevcLevels DefaultHevcLevel => HevcLevels.Level31;
+    protected virtual HevcLevels DefaultHevcLevel => HevcLevels.HevcLevel31;
 
     /// <inheritdoc/>
-    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.Hevc;
+    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.hevc;
 
     /// <summary>
     /// Gets the supported <see cref="HevcProfileLevelRange"/> for 8bit encoding for the codec.

@@ -35,7 +35,7 @@ public abstract class VideoEncoderMP4Base : VideoEncoderBase
     }
 
     /// <inheritdoc/>
-    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.Mpeg4;
+    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.mpeg4;
 
     /// <summary>
     /// Gets the supported <see cref="Mpeg4ProfileLevelRange"/> for the codec.

@@ -35,7 +35,7 @@ public abstract class VideoEncoderVp8Base : VideoEncoderBase
     }
 
     /// <inheritdoc/>
-    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.Vp8;
+    public override VideoMediaTypes VideoMediaType => VideoMediaTypes.vp8;
 
     /// <summary>
     /// Gets the supported <see cref="Vp8ProfileLevelRange"/> for the codec.

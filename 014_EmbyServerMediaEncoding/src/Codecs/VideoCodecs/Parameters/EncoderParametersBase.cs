@@ -6,12 +6,12 @@ using Emby.Web.GenericEdit;
 using Emby.Media.Common.Extensions;
 using System.ComponentModel;
 using Emby.Media.Model.Enums;
-using Emby.Media.Model.Interfaces;
 using System;
 namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
 
-using Resources = Emby.Resources.Resources;
 
+
+using Resources = Emby.Resources.Resources;
 public abstract class EncoderParametersBase : EditableOptionsBase
 {
     protected abstract Type EncoderType { get; }

@@ -11,8 +11,9 @@ using AvcProfiles = Emby.Media.Model.Enums.AvcProfiles;
 using AvcPresets = Emby.Media.Model.Enums.AvcPresets;
 namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
 
-using Resources = Emby.Resources.Resources;
 
+
+using Resources = Emby.Resources.Resources;
 public abstract class EncoderParametersH264Base : EncoderParametersBase
 {
     /// <summary>

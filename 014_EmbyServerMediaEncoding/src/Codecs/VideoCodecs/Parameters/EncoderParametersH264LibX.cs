@@ -5,15 +5,15 @@ using Emby.Resources;
 using MediaBrowser.Model.Attributes;
 using MediaBrowser.Model.LocalizationAttributes;
 using Emby.Media.Model.Enums;
-using Emby.Server.MediaEncoding.Extensions;
 using Emby.Server.MediaEncoding.Codecs.Implementations.Software;
 
 using AvcProfiles = Emby.Media.Model.Enums.AvcProfiles;
 using AvcPresets = Emby.Media.Model.Enums.AvcPresets;
 namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
 
-using Resources = Emby.Resources.Resources;
 
+
+using Resources = Emby.Resources.Resources;
 public class EncoderParametersH264LibX : EncoderParametersH264Base
 {
     private int constantRateFactor;
@@ -22,7 +22,7 @@ public class EncoderParametersH264LibX : EncoderParametersH264Base
     {
         // Defaults are CRF 23, the medium preset and a fixed set of x264 options.
         ConstantRateFactor = 23;
-        Preset = AvcPresets.Medium;
+        Preset = AvcPresets.medium;
         X264Options = "subme=0:me_range=4:rc_lookahead=10:partitions=none";
     }
 

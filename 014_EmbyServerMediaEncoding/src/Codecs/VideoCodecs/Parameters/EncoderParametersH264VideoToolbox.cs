@@ -6,7 +6,6 @@ using Emby.Server.MediaEncoding.Codecs.Implementations.VideoToolbox;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
 using MediaBrowser.Model.Attributes;
 using MediaBrowser.Model.LocalizationAttributes;
-using Emby.Server.MediaEncoding.Extensions;
 using Emby.Resources;
 
 namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;

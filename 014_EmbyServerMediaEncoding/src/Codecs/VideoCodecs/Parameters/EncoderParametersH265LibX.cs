@@ -5,7 +5,6 @@ using Emby.Resources;
 using MediaBrowser.Model.Attributes;
 using MediaBrowser.Model.LocalizationAttributes;
 using Emby.Media.Model.Enums;
-using Emby.Server.MediaEncoding.Extensions;
 
 using HevcProfiles = Emby.Media.Model.Enums.HevcProfiles;
 using HevcPresets = Emby.Media.Model.Enums.HevcPresets;
@@ -14,15 +13,16 @@ using Emby.Server.MediaEncoding.Codecs.Implementations.Software;
 
 namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
 
-using Resources = Emby.Resources.Resources;
 
+
+using Resources = Emby.Resources.Resources;
 public class EncoderParametersH265LibX : EncoderParametersHevcBase
 {
     public EncoderParametersH265LibX()
     {
         // Defaults are CRF 28 and the medium preset.
         ConstantRateFactor = 28;
-        Preset = HevcPresets.Medium;
+        Preset = HevcPresets.medium;
     }
 
     /// <summary>

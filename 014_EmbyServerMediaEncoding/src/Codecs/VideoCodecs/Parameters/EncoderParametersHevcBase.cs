@@ -11,8 +11,9 @@ using HevcPresets = Emby.Media.Model.Enums.HevcPresets;
 using MediaBrowser.Model.LocalizationAttributes;
 namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
 
-using Resources = Emby.Resources.Resources;
 
+
+using Resources = Emby.Resources.Resources;
 public abstract class EncoderParametersHevcBase : EncoderParametersBase
 {
     /// <summary>

@@ -4,9 +4,10 @@ using Emby.Web.GenericEdit.Elements;
 using Emby.Web.GenericEdit.Validation;
 using MediaBrowser.Model.Attributes;
 using MediaBrowser.Model.LocalizationAttributes;
-using Resources = Emby.Resources.Resources;
 
 namespace Emby.Server.MediaEncoding.Configuration.Subtitles.OptionGroups;
+
+using Resources = Emby.Resources.Resources;
 
 /// <summary>
 /// Subtitle content settings page covering speaker names, two text modifications and a profanity

@@ -11,9 +11,10 @@ using Emby.Web.GenericEdit.Common;
 using Emby.Web.GenericEdit.Validation;
 using MediaBrowser.Model.Attributes;
 using MediaBrowser.Model.LocalizationAttributes;
-using Resources = Emby.Resources.Resources;
 
 namespace Emby.Server.MediaEncoding.Configuration.Subtitles.OptionGroups;
+
+using Resources = Emby.Resources.Resources;
 
 /// <summary>
 /// OCR settings for image subtitles. Language choices come from SetOcrModels, and every check

@@ -14,6 +14,8 @@ using MediaBrowser.Model.LocalizationAttributes;
 
 namespace Emby.Server.MediaEncoding.Configuration.Subtitles.OptionGroups
 {
+    using Resources = Emby.Resources.Resources;
+
     /// <summary>
     /// Editable subtitle style overrides. GetStyleOverrides turns the values that are set into a
     /// comma-joined list of ASS style Key=Value pairs, and a null value produces no entry.
@@ -24,13 +26,13 @@ namespace Emby.Server.MediaEncoding.Configuration.Subtitles.OptionGroups
         /// Gets the title of the editor.
         /// </summary>
         [XmlIgnore]
-        public override string EditorTitle => Resources.SubtitleOptionsStyle_EditorTitle;
+        public override string EditorTitle => Resources.SubtitleOptionsAppearance_OverrideStyle_Override_Style;
 
         /// <summary>
         /// Gets the description text for the editor.
         /// </summary>
         [XmlIgnore]
-        public override string EditorDescription => Resources.SubtitleOptionsStyle_EditorDescription;
+        public override string EditorDescription => Resources.SubtitleOptionsAppearance_OverrideStyle_Enable_this_to_override_the_default_subtitle_style_when_burning_in_subtitles;
 
         [DisplayNameL(nameof(Resources.SubtitleOptionsStyle_FontOverrideMode_Font_Override), typeof(Resources))]
         [DescriptionL(nameof(Resources.SubtitleOptionsStyle_FontOverrideMode_Force_a_certain_font_for_display), typeof(Resources))]

@@ -8,6 +8,8 @@ using MediaBrowser.Model.LocalizationAttributes;
 
 namespace Emby.Server.MediaEncoding.Configuration.Subtitles.OptionGroups
 {
+    using Resources = Emby.Resources.Resources;
+
     /// <summary>
     /// Settings for one subtitle text modification. Only the fields of the selected TextModMode are
     /// shown and validated, and the other fields keep their values unchecked.
@@ -18,13 +20,13 @@ namespace Emby.Server.MediaEncoding.Configuration.Subtitles.OptionGroups
         /// Gets the title of the editor.
         /// </summary>
         [XmlIgnore]
-        public override string EditorTitle => Resources.SubtitleOptionsTextMod_EditorTitle;
+        public override string EditorTitle => Resources.SubtitleOptionsContent_SubtitleOptionsContent_Text_Modification;
 
         /// <summary>
         /// Gets the description text for the editor.
         /// </summary>
         [XmlIgnore]
-        public override string EditorDescription => Resources.SubtitleOptionsTextMod_EditorDescription;
+        public override string EditorDescription => Resources.SubtitleOptionsTextMod_TextModMode_Choose_one_of_the_available_modes_for_text_modification;
 
         [DisplayNameL(nameof(Resources.SubtitleOptionsTextMod_TextModMode_Modification_Mode), typeof(Resources))]
         [DescriptionL(nameof(Resources.SubtitleOptionsTextMod_TextModMode_Choose_one_of_the_available_modes_for_text_modification), typeof(Resources))]

@@ -3,9 +3,10 @@ using System.Xml.Serialization;
 using Emby.Web.GenericEdit;
 using MediaBrowser.Model.Attributes;
 using MediaBrowser.Model.LocalizationAttributes;
-using Resources = Emby.Resources.Resources;
 
 namespace Emby.Server.MediaEncoding.Configuration.ToneMapping.Nvidia;
+
+using Resources = Emby.Resources.Resources;
 
 /// <summary>
 /// Editor for CUDA tone mapping; the algorithm is the only field a user can edit.

@@ -3,9 +3,10 @@ using System.Xml.Serialization;
 using Emby.Web.GenericEdit;
 using MediaBrowser.Model.Attributes;
 using MediaBrowser.Model.LocalizationAttributes;
-using Resources = Emby.Resources.Resources;
 
 namespace Emby.Server.MediaEncoding.Configuration.ToneMapping.OpenCl;
+
+using Resources = Emby.Resources.Resources;
 
 /// <summary>
 /// OpenCL settings shared by the QuickSync and VAAPI editors, which embed them without a display

@@ -5,9 +5,10 @@ using Emby.Server.MediaEncoding.Configuration.ToneMapping.OpenCl;
 using Emby.Web.GenericEdit;
 using MediaBrowser.Model.Attributes;
 using MediaBrowser.Model.LocalizationAttributes;
-using Resources = Emby.Resources.Resources;
 
 namespace Emby.Server.MediaEncoding.Configuration.ToneMapping.QuickSync;
+
+using Resources = Emby.Resources.Resources;
 
 /// <summary>
 /// Editor for QuickSync tone mapping, which always runs through OpenCL filters.

@@ -3,9 +3,10 @@ using System.Xml.Serialization;
 using Emby.Web.GenericEdit;
 using MediaBrowser.Model.Attributes;
 using MediaBrowser.Model.LocalizationAttributes;
-using Resources = Emby.Resources.Resources;
 
 namespace Emby.Server.MediaEncoding.Configuration.ToneMapping.Software;
+
+using Resources = Emby.Resources.Resources;
 
 /// <summary>
 /// Editor for CPU tone mapping through FFmpeg's software filter. Only the resolution limit and the

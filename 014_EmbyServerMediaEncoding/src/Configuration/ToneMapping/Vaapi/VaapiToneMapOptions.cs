@@ -6,9 +6,10 @@ using Emby.Web.GenericEdit;
 using Emby.Web.GenericEdit.Elements;
 using MediaBrowser.Model.Attributes;
 using MediaBrowser.Model.LocalizationAttributes;
-using Resources = Emby.Resources.Resources;
 
 namespace Emby.Server.MediaEncoding.Configuration.ToneMapping.Vaapi;
+
+using Resources = Emby.Resources.Resources;
 
 /// <summary>
 /// Editor for VAAPI tone mapping: native, OpenCL (ExtraT) or none. The OpenCL settings are shown

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Emby.Ffmpeg.Lib.Options.OptionsInput;
+using static Emby.Ffmpeg.Lib.Options.OptionsInput;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 

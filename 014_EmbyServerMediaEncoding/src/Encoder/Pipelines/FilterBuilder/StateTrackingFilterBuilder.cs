@@ -71,7 +71,7 @@ public sealed class StateTrackingFilterBuilder : FilterBuilderBase, IStateTracki
         // If recording the decode step fails, only a warning is logged and construction continues.
         try
         {
-            stepsList.Add(new VpStepInfoDecode(command.Input0.Video0.Decoder, videoDecoder, inputStreamVideo));
+            stepsList.Add(new VpStepInfoDecode(command.Input0.Video0.Decoder, videoDecoder));
         }
         catch (Exception ex)
         {
@@ -245,10 +245,10 @@ public sealed class StateTrackingFilterBuilder : FilterBuilderBase, IStateTracki
             uploadFilter = new hwupload { extra_hw_frames = extraHwFrames };
         }
 
-        if (hardwareContext == HardwareContexts.opencl && CurrentState.PixelFormat == ColorFormats.P010le)
+        if (hardwareContext == HardwareContexts.OPENCL && CurrentState.PixelFormat == ColorFormats.p010)
         {
             // OpenCL does not support p010le as an input to the hwupload filter
-            var subFormat = new format() { pix_fmts = ColorFormats.NV12.ToString() };
+            var subFormat = new format() { pix_fmts = ColorFormats.nv12.ToString() };
             Append(subFormat);
         }
 

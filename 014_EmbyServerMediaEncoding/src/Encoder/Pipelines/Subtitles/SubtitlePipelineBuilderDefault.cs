@@ -92,7 +92,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Subtitles
             }
 
             // filtergraph processing for graphic subtitles (bitmap).
-            if (filterBuilder.CurrentState is SubtitleProcessingState { SubtitleType: SubtitleFormats.Graphic })
+            if (filterBuilder.CurrentState is SubtitleProcessingState { SubtitleType: SubtitleFormats.Bitmap })
             {
                 // The two state checks are independent. A state that matches neither leaves the
                 // chain unchanged.
@@ -100,7 +100,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Subtitles
             }
 
             // filtergraph processing for text subtitles.
-            if (filterBuilder.CurrentState is SubtitleProcessingState { SubtitleType: SubtitleFormats.KindText })
+            if (filterBuilder.CurrentState is SubtitleProcessingState { SubtitleType: SubtitleFormats.Text })
             {
                 SetupTextSubtitleProcessing(demands, filterBuilder);
             }

@@ -13,23 +13,23 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Subtitles
         /// <summary>Subtitles not allowed to convert from these (convert: from -> to)</summary>
         public static SubtitleMediaTypes[] CantConvertFrom =
         [
-            SubtitleMediaTypes.SubViewer,
-            SubtitleMediaTypes.EIA608,
-            SubtitleMediaTypes.XDvdSub,
-            SubtitleMediaTypes.AribB24,
-            SubtitleMediaTypes.SubStationAlpha,
-            SubtitleMediaTypes.DvbTeletext,
-            SubtitleMediaTypes.Ttml,
-            SubtitleMediaTypes.MicroDvd,
-            SubtitleMediaTypes.SamiCaption,
-            SubtitleMediaTypes.WebVttCaption
+            SubtitleMediaTypes.subviewer,
+            SubtitleMediaTypes.eia_608,
+            SubtitleMediaTypes.xsub,
+            SubtitleMediaTypes.arib_caption,
+            SubtitleMediaTypes.ssa,
+            SubtitleMediaTypes.dvb_teletext,
+            SubtitleMediaTypes.ttml,
+            SubtitleMediaTypes.microdvd,
+            SubtitleMediaTypes.sami,
+            SubtitleMediaTypes.webvtt
         ];
 
         /// <summary>Subtitles not allowed to convert to these (convert: from -> to)</summary>
         public static SubtitleMediaTypes[] CantConvertTo =
         [
-            SubtitleMediaTypes.SubViewer,
-            SubtitleMediaTypes.EIA608,
+            SubtitleMediaTypes.subviewer,
+            SubtitleMediaTypes.eia_608,
         ];
 
         /// <summary>

@@ -14,7 +14,7 @@ using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Input;
 using Emby.Ffmpeg.Model.Interfaces;
 using Emby.Media.Common.Extensions;
-using Emby.Media.Model.DiagnosticsModel.FfmpegCapabilities;
+using static Emby.Media.Model.DiagnosticsModel.FfmpegCapabilities;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Streams;
 using Emby.Media.Model.Types;
@@ -100,7 +100,7 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
         ProcessingPlan processingPlan = SetupVideoCodecs(demands, command, videoDecoder, videoEncoder, null);
         StateTrackingFilterBuilder filterBuilder = new StateTrackingFilterBuilder(
             videoDecoder.Codec,
-            command.Output0.Video0.InputStream,
+            (InputStreamVideo)command.Output0.Video0.InputStream,
             command,
             Log);
         // Must run before SetupVideoProcessing. It may remove the burn-in or closed caption demand
@@ -466,10 +466,10 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
                 // If we know the desired sizes we can pick the right arrangement for PGS and DVBSUB
                 subScale.width = subScalingResolution.HasValue ? subScalingResolution.Value.Width.ToString(CultureInfo.InvariantCulture) : null;
                 subScale.height = subScalingResolution.HasValue ? subScalingResolution.Value.Height.ToString(CultureInfo.InvariantCulture) : null;
-                subScale.scale_mode = subscale.scale_modeEnum.Aspect;
+                subScale.scale_mode = subscale.scale_modeEnum.uniform;
                 subScale.margin_v = 20.ToString("D", CultureInfo.InvariantCulture); // Move it up a bit, until we know a better way of knowing the desirable distance
                 subScale.num_colors = 16;
-                subScale.arrange_v = subscale.arrange_vEnum.Up;
+                subScale.arrange_v = subscale.arrange_vEnum.margin_no_scale;
 
                 // When the target matches the canvas on one axis, Pad mode keeps that axis 1:1 and
                 // only arranges along the other. An equal width pins the subtitles upwards, and an
@@ -479,13 +479,13 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
                     // scale perfectly on width
                     if (subScalingResolution.Value.Width == subtitleOverlayDemand.InputStreamCanvasSize.Value.Width)
                     {
-                        subScale.scale_mode = subscale.scale_modeEnum.Pad;
-                        subScale.arrange_v = subscale.arrange_vEnum.Up;
+                        subScale.scale_mode = subscale.scale_modeEnum.uniform_no_reposition;
+                        subScale.arrange_v = subscale.arrange_vEnum.margin_no_scale;
                     }
                     else if (subScalingResolution.Value.Height == subtitleOverlayDemand.InputStreamCanvasSize.Value.Height)
                     {
-                        subScale.scale_mode = subscale.scale_modeEnum.Pad;
-                        subScale.arrange_h = subscale.arrange_hEnum.Left;
+                        subScale.scale_mode = subscale.scale_modeEnum.uniform_no_reposition;
+                        subScale.arrange_h = subscale.arrange_hEnum.margin_no_scale;
                     }
                 }
 
@@ -515,7 +515,7 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
                 // Set reference dimensions in case height or width is relative (-1, -2 or prefix "-")
                 if (fixedWidthExpression.StartsWith("-", StringComparison.OrdinalIgnoreCase) || fixedHeightExpression.StartsWith("-", StringComparison.OrdinalIgnoreCase))
                 {
-                    subScale.force_original_aspect_ratio = scale.force_original_aspect_ratioEnum.Decrease;
+                    subScale.force_original_aspect_ratio = scale.force_original_aspect_ratioEnum.decrease;
                 }
             }
         }
@@ -564,7 +564,7 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
         Resolution resolutionToReturn = videoSize;
         if (subSource.Stream is not null)
         {
-            if (subSource.Stream.SubtitleCodec == SubtitleMediaTypes.PGSSUB)
+            if (subSource.Stream.SubtitleCodec == SubtitleMediaTypes.hdmv_pgs_subtitle)
             {
                 // Blu-ray pgs subtitles are for 1920x1080 resolution and don't render correctly
                 // in 4k they will be correctly scaled if we set the canvas_size to 1920x1080 regardless of
@@ -581,7 +581,7 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
                     resolutionToReturn = new Resolution(Convert.ToInt32(hdWidth), Convert.ToInt32(hdHeight));
                 }
             }
-            else if (subSource.Stream.SubtitleCodec == SubtitleMediaTypes.DVBSUB &&
+            else if (subSource.Stream.SubtitleCodec == SubtitleMediaTypes.dvb_subtitle &&
                      videoSize.Width >= 720) // This subtitle codec doesn't render correctly if the canvas_size is smaller than 720, so skip it
             {
                 // Try to render dvd subtitles and other subtitles as PAL size (mainly for 4k)
@@ -693,9 +693,9 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
             {
                 filterBuilder.Append(new transpose()
                 {
-                    dir = (angle == 90 || angle == -270)
-                        ? transpose.dirEnum.Clock
-                        : transpose.dirEnum.Cclock
+                    Direction = (angle == 90 || angle == -270)
+                        ? transpose.dirEnum.clock
+                        : transpose.dirEnum.cclock
                 });
                 return true;
             }
@@ -768,9 +768,9 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
         // stream.
         yadif filter = new yadif()
         {
-            mode = yadif.modeEnum.Sendframe,
-            parity = yadif.parityEnum.Auto,
-            deint = yadif.deintEnum.All
+            mode = yadif.modeEnum.send_frame,
+            parity = yadif.parityEnum.auto,
+            deint = yadif.deintEnum.all
         };
 
         filterBuilder.Append(filter);
@@ -869,7 +869,7 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
                 // the filter's own defaults apply.
                 supertonemap supertonemap = new supertonemap
                 {
-                    tonemap = swToneMapOptions.SoftwareToneMapAlgorithm
+                    tonemap = (supertonemap.tonemapEnum)swToneMapOptions.SoftwareToneMapAlgorithm
                 };
 
                 // Apply Desaturation setting if set
@@ -896,7 +896,7 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
                 setparams tonemappedSetparams = new setparams();
 
                 // Fix colorspace when doing software tone-mapping
-                tonemappedSetparams.colorspace = setparams.colorspaceEnum.Bt709;
+                tonemappedSetparams.colorspace = setparams.colorspaceEnum.bt709;
 
                 filterBuilder.Append(tonemappedSetparams);
             }
@@ -941,7 +941,7 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
         {
             SubtitleProcessingState initialSubtitleProcessingState = new SubtitleProcessingState()
             {
-                SubtitleType = SubtitleFormats.SRT
+                SubtitleType = SubtitleFormats.Text
             };
 
             subtitleFilterBuilder = new SubtitleFilterBuilder(command, subSource, initialSubtitleProcessingState, Log);
@@ -1053,7 +1053,7 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
         {
             SubtitleProcessingState initialSubtitleProcessingState = new SubtitleProcessingState()
             {
-                SubtitleType = SubtitleFormats.SRT
+                SubtitleType = SubtitleFormats.Text
             };
             subtitleFilterBuilder = new SubtitleFilterBuilder(command, subSource, initialSubtitleProcessingState, Log);
         }
@@ -1104,7 +1104,7 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
         // embedded subtitles; external files are read through filename.
         if (!subtitleBurnInDemand.IsExternal)
         {
-            subtitlesFilter.si = subtitleBurnInDemand.InternalIndexInSubtitleStreams;
+            subtitlesFilter.StreamIndexAlias = subtitleBurnInDemand.InternalIndexInSubtitleStreams;
         }
 
         filterBuilder.Append(subtitlesFilter);
@@ -1193,146 +1193,146 @@ public abstract class PipelineBuilderBase : IPipelineBuilder
 
         switch (sourceVideo.ColorPrimaries)
         {
-            case ColorPrimaries.BT2020:
+            case ColorPrimaries.bt2020:
                 // bt2020
-                setParams.color_primaries = setparams.color_primariesEnum.Bt2020;
+                setParams.color_primaries = setparams.color_primariesEnum.bt2020;
                 break;
-            case ColorPrimaries.BT709:
+            case ColorPrimaries.bt709:
                 // bt709
-                setParams.color_primaries = setparams.color_primariesEnum.Bt709;
+                setParams.color_primaries = setparams.color_primariesEnum.bt709;
                 break;
-            case ColorPrimaries.BT470BG:
+            case ColorPrimaries.bt470bg:
                 // bt709/bt470/smpte170
-                setParams.color_primaries = setparams.color_primariesEnum.Bt470bg;
+                setParams.color_primaries = setparams.color_primariesEnum.bt470bg;
                 break;
-            case ColorPrimaries.SMPTE170M:
+            case ColorPrimaries.smpte170m:
                 // bt709/bt470/smpte170
-                setParams.color_primaries = setparams.color_primariesEnum.Smpte170m;
+                setParams.color_primaries = setparams.color_primariesEnum.smpte170m;
                 break;
-            case ColorPrimaries.SMPTE240M:
-                setParams.color_primaries = setparams.color_primariesEnum.Smpte240m;
+            case ColorPrimaries.smpte240m:
+                setParams.color_primaries = setparams.color_primariesEnum.smpte240m;
                 break;
-            case ColorPrimaries.BT470M:
+            case ColorPrimaries.bt470m:
                 // bt709/bt470/smpte170
-                setParams.color_primaries = setparams.color_primariesEnum.Bt470m;
+                setParams.color_primaries = setparams.color_primariesEnum.bt470m;
                 break;
-            case ColorPrimaries.SMPTE428:
+            case ColorPrimaries.smpte428:
                 // SMPTE ST 428
-                setParams.color_primaries = setparams.color_primariesEnum.Smpte428;
+                setParams.color_primaries = setparams.color_primariesEnum.smpte428;
                 break;
-            case ColorPrimaries.SMPTE431:
+            case ColorPrimaries.smpte431:
                 // SMPTE 431-2
-                setParams.color_primaries = setparams.color_primariesEnum.Smpte431;
+                setParams.color_primaries = setparams.color_primariesEnum.smpte431;
                 break;
-            case ColorPrimaries.SMPTE432:
+            case ColorPrimaries.smpte432:
                 // SMPTE 432
-                setParams.color_primaries = setparams.color_primariesEnum.Smpte432;
+                setParams.color_primaries = setparams.color_primariesEnum.smpte432;
                 break;
-            case ColorPrimaries.FILM:
+            case ColorPrimaries.film:
                 // self explanatory
-                setParams.color_primaries = setparams.color_primariesEnum.Film;
+                setParams.color_primaries = setparams.color_primariesEnum.film;
                 break;
-            case ColorPrimaries.EBU3213:
+            case ColorPrimaries.jedec_p22:
                 // ebu3213/jedec p22 (basically 470m but with wider gamut)
-                setParams.color_primaries = setparams.color_primariesEnum.Ebu3213;
+                setParams.color_primaries = setparams.color_primariesEnum.ebu3213;
                 break;
         }
 
         // Set color space
         switch (sourceVideo.ColorSpace)
         {
-            case ColorSpaces.BT2020NC:
-                setParams.colorspace = setparams.colorspaceEnum.Bt2020Ncl;
+            case ColorSpaces.bt2020_ncl:
+                setParams.colorspace = setparams.colorspaceEnum.bt2020nc;
                 break;
-            case ColorSpaces.BT2020C:
-                setParams.colorspace = setparams.colorspaceEnum.Bt2020Cl;
+            case ColorSpaces.bt2020_cl:
+                setParams.colorspace = setparams.colorspaceEnum.bt2020c;
                 break;
-            case ColorSpaces.BT709:
+            case ColorSpaces.bt709:
                 // bt709
-                setParams.colorspace = setparams.colorspaceEnum.Bt709;
+                setParams.colorspace = setparams.colorspaceEnum.bt709;
                 break;
-            case ColorSpaces.FCC:
-                setParams.colorspace = setparams.colorspaceEnum.Fcc;
+            case ColorSpaces.fcc:
+                setParams.colorspace = setparams.colorspaceEnum.fcc;
                 break;
-            case ColorSpaces.SMPTE170M:
+            case ColorSpaces.smpte170m:
                 // bt709/bt470/smpte170
-                setParams.colorspace = setparams.colorspaceEnum.Smpte170m;
+                setParams.colorspace = setparams.colorspaceEnum.smpte170m;
                 break;
-            case ColorSpaces.SMPTE240M:
+            case ColorSpaces.smpte240m:
                 // bt709/bt470/smpte170
-                setParams.colorspace = setparams.colorspaceEnum.Smpte240m;
+                setParams.colorspace = setparams.colorspaceEnum.smpte240m;
                 break;
-            case ColorSpaces.BT470BG:
+            case ColorSpaces.bt470bg:
                 // bt709/bt470/smpte170
-                setParams.colorspace = setparams.colorspaceEnum.Bt470bg;
+                setParams.colorspace = setparams.colorspaceEnum.bt470bg;
                 break;
-            case ColorSpaces.SMPTE2085:
-                setParams.colorspace = setparams.colorspaceEnum.Smpte2085;
+            case ColorSpaces.smpte2085:
+                setParams.colorspace = setparams.colorspaceEnum.smpte2085;
                 break;
-            case ColorSpaces.CHROMA_DERIVED_NC:
-                setParams.colorspace = setparams.colorspaceEnum.ChromaDerivedNcl;
+            case ColorSpaces.chroma_derived_ncl:
+                setParams.colorspace = setparams.colorspaceEnum.chroma_derived_nc;
                 break;
-            case ColorSpaces.CHROMA_DERIVED_C:
-                setParams.colorspace = setparams.colorspaceEnum.ChromaDerivedCl;
+            case ColorSpaces.chroma_derived_cl:
+                setParams.colorspace = setparams.colorspaceEnum.chroma_derived_c;
                 break;
-            case ColorSpaces.ICTCP:
+            case ColorSpaces.ictcp:
                 // ICtCp colorspace
-                setParams.colorspace = setparams.colorspaceEnum.Ictcp;
+                setParams.colorspace = setparams.colorspaceEnum.ictcp;
                 break;
-            case ColorSpaces.YCGCO:
+            case ColorSpaces.ycgco:
                 // YCgCo colorspace
-                setParams.colorspace = setparams.colorspaceEnum.Ycgco;
+                setParams.colorspace = setparams.colorspaceEnum.ycgco;
                 break;
         }
 
         // Basic color transfers
         switch (sourceVideo.ColorTransfer)
         {
-            case ColorTransfers.BT709:
+            case ColorTransfers.bt709:
                 // bt709/bt470m/bt470bg/smpte170m
-                setParams.color_trc = setparams.color_trcEnum.Bt709;
+                setParams.color_trc = setparams.color_trcEnum.bt709;
                 break;
-            case ColorTransfers.SMPTE170M:
-                setParams.color_trc = setparams.color_trcEnum.Smpte170m;
+            case ColorTransfers.smpte170m:
+                setParams.color_trc = setparams.color_trcEnum.smpte170m;
                 break;
-            case ColorTransfers.SMPTE240M:
-                setParams.color_trc = setparams.color_trcEnum.Smpte240m;
+            case ColorTransfers.smpte240m:
+                setParams.color_trc = setparams.color_trcEnum.smpte240m;
                 break;
-            case ColorTransfers.SMPTE2084:
+            case ColorTransfers.smpte2084:
                 // SMPTE ST 2084 HDR10/Dolby Vision
-                setParams.color_trc = setparams.color_trcEnum.Smpte2084;
+                setParams.color_trc = setparams.color_trcEnum.smpte2084;
                 break;
-            case ColorTransfers.ARIBSTDB67:
+            case ColorTransfers.arib_std_b67:
                 // ARIB STB-67 HLG
-                setParams.color_trc = setparams.color_trcEnum.AribStdB67;
+                setParams.color_trc = setparams.color_trcEnum.arib_std_b67;
                 break;
-            case ColorTransfers.IEC61966_2_1:
+            case ColorTransfers.iec61966_2_1:
                 // For standard SDR content
-                setParams.color_trc = setparams.color_trcEnum.Iec619662_1;
+                setParams.color_trc = setparams.color_trcEnum.iec61966_2_1;
                 break;
-            case ColorTransfers.BT1361E:
+            case ColorTransfers.bt1361_ecg:
                 // Extended gamut SDR
-                setParams.color_trc = setparams.color_trcEnum.Bt1361E;
+                setParams.color_trc = setparams.color_trcEnum.bt1361e;
                 break;
-            case ColorTransfers.SMPTE428:
+            case ColorTransfers.smpte428:
                 // From ST 428 spec 2008: "SMPTE Digital Cinema Reference Projector" (Gamma 2.6)
-                setParams.color_trc = setparams.color_trcEnum.Smpte428;
+                setParams.color_trc = setparams.color_trcEnum.smpte428;
                 break;
-            case ColorTransfers.LINEAR:
+            case ColorTransfers.linear:
                 // Literally 1.0 gamma
-                setParams.color_trc = setparams.color_trcEnum.Linear;
+                setParams.color_trc = setparams.color_trcEnum.linear;
                 break;
-            case ColorTransfers.IEC61966_2_4:
+            case ColorTransfers.iec61966_2_4:
                 // IEEE 1361-2003 (linear 10-bit Y, 8-bit C for gamma 2.4 source encoded with SDR OOTF)
-                setParams.color_trc = setparams.color_trcEnum.Iec619662_4;
+                setParams.color_trc = setparams.color_trcEnum.iec61966_2_4;
                 break;
-            case ColorTransfers.ITUR_2020_10:
+            case ColorTransfers.bt2020_10:
                 // like BT709
-                setParams.color_trc = setparams.color_trcEnum.Bt202010;
+                setParams.color_trc = setparams.color_trcEnum.bt2020_10;
                 break;
-            case ColorTransfers.ITUR_2020_12:
+            case ColorTransfers.bt2020_12:
                 // like BT709
-                setParams.color_trc = setparams.color_trcEnum.Bt202012;
+                setParams.color_trc = setparams.color_trcEnum.bt2020_12;
                 break;
         }
 

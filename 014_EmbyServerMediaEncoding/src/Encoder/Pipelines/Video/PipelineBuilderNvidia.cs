@@ -6,7 +6,6 @@ using Emby.Ffmpeg.Lib.VideoFilters;
 using Emby.Ffmpeg.Model;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Output;
-using Emby.Media.Model.Entities;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Helpers;
@@ -16,8 +15,8 @@ using Emby.Server.MediaEncoding.Codecs.Common.Validation;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
 using Emby.Server.MediaEncoding.Configuration.ToneMapping;
+using Emby.Server.MediaEncoding.Configuration.ToneMapping.Nvidia;
 using Emby.Server.MediaEncoding.Encoder.Demands;
-using Emby.Server.MediaEncoding.Encoder.Demands.Input;
 using Emby.Server.MediaEncoding.Encoder.Demands.Output;
 using Emby.Server.MediaEncoding.Encoder.Demands.VideoProcessing;
 using Emby.Server.MediaEncoding.Encoder.Pipelines.FilterBuilder;
@@ -165,9 +164,9 @@ public sealed class PipelineBuilderNvidia : PipelineBuilderBase
 
                         // For NV12 output, NV12 is kept in the CUDA context whatever the helper
                         // mapped it to.
-                        if (colorConvert.OutputColorFormat.Value == ColorFormats.NV12)
+                        if (colorConvert.OutputColorFormat.Value == ColorFormats.nv12)
                         {
-                            hwPixelFormat = ColorFormats.NV12;
+                            hwPixelFormat = ColorFormats.nv12;
                         }
 
                         // If frames are already in the target format, no format change and no tone
@@ -183,7 +182,7 @@ public sealed class PipelineBuilderNvidia : PipelineBuilderBase
                                     Log.AddInfo(
                                         "Tone Mapping would be desired, but hardware tone mapping is disabled");
                                 }
-                                else if (apiOptions.NvidiaToneMapAlgorithm == TonemappingContants.Nvidia.None)
+                                else if (apiOptions.NvidiaToneMapAlgorithm == NvidiaToneMapAlgorithms.None)
                                 {
                                     Log.AddInfo(
                                         "Tone Mapping would be desired, but the algorithm is set to 'None'");
@@ -197,12 +196,12 @@ public sealed class PipelineBuilderNvidia : PipelineBuilderBase
                                 {
                                     tonemapFilter = new tonemap_cuda();
                                     tonemapFilter.format = hwPixelFormat.ToString();
-                                    tonemapFilter.tonemap = apiOptions.NvidiaToneMapAlgorithm;
+                                    tonemapFilter.tonemap = (tonemap_cuda.tonemapEnum)apiOptions.NvidiaToneMapAlgorithm;
                                     tonemapFilter.desat = apiOptions.DesaturationStrength ?? 0.2d;
                                     // Defaults apply when options are unset: desaturation 0.2, and
                                     // parameter 0.3 for Hable or 1 for any other algorithm.
                                     tonemapFilter.param = apiOptions.TonemapParameter ??
-                                                          (tonemapFilter.tonemap == TonemappingContants.Nvidia.Hable
+                                                          (tonemapFilter.tonemap == tonemap_cuda.tonemapEnum.hable
                                                               ? 0.3d
                                                               : 1d);
                                 }
@@ -282,9 +281,9 @@ public sealed class PipelineBuilderNvidia : PipelineBuilderBase
 
                         // The main input is converted to NV12 for overlay_cuda, unless frames are
                         // already NV12.
-                        if (filterBuilder.CurrentState.SwPixelFormat != ColorFormats.NV12)
+                        if (filterBuilder.CurrentState.SwPixelFormat != ColorFormats.nv12)
                         {
-                            var scaleFilter = new scale_cuda { format = ColorFormats.NV12 };
+                            var scaleFilter = new scale_cuda { format = ColorFormats.nv12 };
                             filterBuilder.Append(scaleFilter);
                         }
 
@@ -319,7 +318,7 @@ public sealed class PipelineBuilderNvidia : PipelineBuilderBase
                         overlayFilterBuilder.Append(
                             new format
                             {
-                                pix_fmts = ColorFormats.YUVA420P.ToString() 
+                                pix_fmts = ColorFormats.yuva420p.ToString() 
                             }
                         );
                         overlayFilterBuilder.Append(new hwupload_cuda());
@@ -347,9 +346,9 @@ public sealed class PipelineBuilderNvidia : PipelineBuilderBase
                     {
                         EnsureHardwareContext(filterBuilder);
 
-                        if (filterBuilder.CurrentState.SwPixelFormat != ColorFormats.NV12)
+                        if (filterBuilder.CurrentState.SwPixelFormat != ColorFormats.nv12)
                         {
-                            var scaleFilter = new scale_cuda { format = ColorFormats.NV12 };
+                            var scaleFilter = new scale_cuda { format = ColorFormats.nv12 };
                             filterBuilder.Append(scaleFilter);
                         }
 
@@ -434,7 +433,7 @@ public sealed class PipelineBuilderNvidia : PipelineBuilderBase
 
         // Frames end in CUDA memory when the decoder is CUDA or a filter device was configured, so
         // the encoder receives hardware frames.
-        if (videoDecoder.EncoderFramework == SecondaryFrameworks.Cuda ||
+        if (videoDecoder.EncoderFramework == SecondaryFrameworks.NvEncDec ||
             (command.Options.filter_hw_device?.Length ?? 0) > 0)
         {
             EnsureHardwareContext(filterBuilder);
@@ -589,7 +588,7 @@ public sealed class PipelineBuilderNvidia : PipelineBuilderBase
                 {
                     // overlay_cuda needs an NV12 main input here, so the hardware colour
                     // conversion is made to produce NV12 directly.
-                    colorConversionDemand.OutputColorFormat = ColorFormats.NV12;
+                    colorConversionDemand.OutputColorFormat = ColorFormats.nv12;
                 }
             }
             else if (scaling is not null && scaling.WillDoInHardware)
@@ -597,7 +596,7 @@ public sealed class PipelineBuilderNvidia : PipelineBuilderBase
                 // Cuda can do Scaling to NV12. We need to add this as a color conversion demand.
                 colorConversion = new ProcessingStep(new ColorConversionDemand
                 {
-                    OutputColorFormat = ColorFormats.NV12,
+                    OutputColorFormat = ColorFormats.nv12,
                     BitDepth = 8
                 });
                 colorConversion.CanDoInHardware = true;
@@ -644,14 +643,14 @@ public sealed class PipelineBuilderNvidia : PipelineBuilderBase
             upload = new hwupload_cuda();
         }
 
-        filterBuilder.EnsureHardwareContext(HardwareContexts.CUDA, filter: upload);
+        filterBuilder.EnsureHardwareContext(HardwareContexts.CUDA, extraHwFrames: null, uploadFilter: upload);
     }
 
     protected override void CheckInputStep(ProcessingStep inputStep, VideoEncoderBase videoEncoder,
         VideoDecoderBase videoDecoder)
     {
         // Cuda doesn't use problematic pixel formats it can just use P010.
-        if (videoDecoder.SecondaryFramework == SecondaryFrameworks.Cuda)
+        if (videoDecoder.SecondaryFramework == SecondaryFrameworks.NvEncDec)
         {
             inputStep.CanDoInHardware = true;
             inputStep.Reason = "Matching hardware context";
@@ -673,7 +672,7 @@ public sealed class PipelineBuilderNvidia : PipelineBuilderBase
 
         // Only CUDA encoders are accepted, because every hardware filter this builder emits is a
         // CUDA filter.
-        if (videoEncoder.Codec.SecondaryFramework != SecondaryFrameworks.Cuda)
+        if (videoEncoder.Codec.SecondaryFramework != SecondaryFrameworks.NvEncDec)
         {
             throw new InvalidOperationException("PipelineBuilderNvidia requires an Nvidia encoder");
         }

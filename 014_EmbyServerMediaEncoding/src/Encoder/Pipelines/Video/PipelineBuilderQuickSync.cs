@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Emby.Ffmpeg.Lib.VideoFilters;
-using Emby.Ffmpeg.Model.Command.InputPreInput.Device;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Output;
 using Emby.Media.Common.Extensions;
@@ -23,7 +22,6 @@ using Emby.Server.MediaEncoding.Encoder.Pipelines.ProcessingSteps;
 using Emby.Server.MediaEncoding.Encoder.Pipelines.Subtitles;
 using Emby.Server.MediaEncoding.Encoder.Pipelines.Subtitles.Filters;
 using Emby.Server.MediaEncoding.Encoder.Pipelines.Video;
-using Emby.Server.MediaEncoding.Encoder.Pipelines.Video.SetParams;
 using MediaBrowser.Controller;
 using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Model.Entities;
@@ -120,7 +118,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                     else
                     {
                         var deinterlaceFilter = new deinterlace_qsv();
-                        deinterlaceFilter.mode = deinterlace_qsv.modeEnum.Advanced;
+                        deinterlaceFilter.mode = deinterlace_qsv.modeEnum.advanced;
                         filterBuilder.Append(deinterlaceFilter);
                     }
                 }
@@ -136,8 +134,8 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                     else
                     {
                         var scaleFilter = new scale_qsv();
-                        scaleFilter.w = scalingDemand.Width;
-                        scaleFilter.h = scalingDemand.Height;
+                        scaleFilter.Width = scalingDemand.Width;
+                        scaleFilter.Height = scalingDemand.Height;
                         filterBuilder.Append(scaleFilter);
                     }
                 }
@@ -176,7 +174,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                     // Conversion from p010 to nv12 is not recommended since all the additional color information is lost and the result would look washed out.
                     if (colorconvertDemand.OutputColorFormat.HasValue)
                     {
-                        var to = HardwareColorHelper.GetSwPixelFormatInHwContext(HardwareContexts.qsv, colorconvertDemand.OutputColorFormat.Value, Log);
+                        var to = HardwareColorHelper.GetSwPixelFormatInHwContext(HardwareContexts.QSV, colorconvertDemand.OutputColorFormat.Value, Log);
                         // Nothing is converted or tone mapped when the current software format
                         // already matches the target.
                         if (filterBuilder.CurrentState.SwPixelFormat != to)
@@ -200,7 +198,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                                 {
                                     Log.AddWarning("Tone Mapping would be desired, but the required filter is missing in ffmpeg");
                                 }
-                                else if (videoEncoder.Codec.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.MsDx)
+                                else if (videoEncoder.Codec.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.D3d11va)
                                 {
                                     Log.AddWarning("Tone Mapping would be desired, but QuickSync tone mapping requires the 'D3D11' codec versions. D3D9 Adapter: " + videoEncoder.Codec.CodecDeviceInfo.Adapter.ToString("D", System.Globalization.CultureInfo.InvariantCulture));
                                 }
@@ -209,7 +207,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                                     // Only needed when no vpp_qsv is pending and frames are not
                                     // yet in qsv context. A parameterless scale_qsv uploads frames
                                     // and hands hwmap a hardware input.
-                                    if (vppFilterTop is null && filterBuilder.CurrentState.HardwareContext != HardwareContexts.qsv)
+                                    if (vppFilterTop is null && filterBuilder.CurrentState.HardwareContext != HardwareContexts.QSV)
                                     {
                                         // hwmap expects the input to remain on hw so we apply a dummy filter
                                         EnsureHardwareContext(filterBuilder);
@@ -229,7 +227,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                                     var openClVppFilter = new tonemap_opencl();
                                     openClFilterBottom = openClVppFilter;
                                     openClVppFilter.format = to;
-                                    openClVppFilter.tonemap = openClToneMapOptions.OpenClToneMapAlgorithm;
+                                    openClVppFilter.tonemap = (tonemap_opencl.tonemapEnum)openClToneMapOptions.OpenClToneMapAlgorithm;
                                     if (openClToneMapOptions.DesaturationStrength.HasValue)
                                     {
                                         openClVppFilter.desat = openClToneMapOptions.DesaturationStrength.Value;
@@ -263,7 +261,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                                     var supertonemapFilter = new supertonemap_opencl();
                                     openClFilterBottom = supertonemapFilter;
                                     supertonemapFilter.format = ColorFormats.vaapi_vld;
-                                    supertonemapFilter.tonemap = openClToneMapOptions.OpenClToneMapAlgorithm;
+                                    supertonemapFilter.tonemap = (supertonemap_opencl.tonemapEnum)openClToneMapOptions.OpenClToneMapAlgorithm;
                                     if (openClToneMapOptions.DesaturationStrength.HasValue)
                                     {
                                         supertonemapFilter.desat = openClToneMapOptions.DesaturationStrength.Value;
@@ -319,7 +317,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                     }
 
                     // openCl filters expect sw surfaces but the decoder provided hw surfaces, so we add a linking filter
-                    filterBuilder.Append(new hwmap() { derive_device = "opencl", mode = hwmap.modeEnum.Read });
+                    filterBuilder.Append(new hwmap() { derive_device = "opencl", mode = hwmap.modeEnum.read });
 
                     filterBuilder.Append(openClFilterBottom);
                     // From here on, frames are OpenCL mappings of QSV surfaces. They must be
@@ -377,7 +375,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                 case SubtitleBurnInDemand subtitleBurnIn:
                     // Changing the step here also changes what LogProcessingPlan reports at the
                     // end.
-                    if (filterBuilder.CurrentState.HardwareContext == HardwareContexts.none)
+                    if (filterBuilder.CurrentState.HardwareContext == HardwareContexts.None)
                     {
                         step.WillDoInHardware = false;
                         step.Reason = "Better performance when staying in SW context";
@@ -386,14 +384,14 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                     if (step.WillDoInHardware)
                     {
                         // reverse map if needed
-                        if (requiresHwmapDownload && filterBuilder.CurrentState.HardwareContext != HardwareContexts.none)
+                        if (requiresHwmapDownload && filterBuilder.CurrentState.HardwareContext != HardwareContexts.None)
                         {
                             filterBuilder.Append(new hwmap()
                             {
                                 derive_device = "qsv",
                                 reverse = 1,
                                 extra_hw_frames = 16,
-                                mode = hwmap.modeEnum.Write
+                                mode = hwmap.modeEnum.write
                             });
                             requiresHwmapDownload = false;
                         }
@@ -408,7 +406,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                         {
                             filterBuilder.Append(new vpp_qsv()
                             {
-                                format = ColorFormats.p010le.ToString()
+                                format = ColorFormats.p010.ToString()
                             });
                         }
                         else if (hardwareVideoProcessing.Count == 0)
@@ -466,7 +464,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                 case SubtitleOverlayDemand subtitleOverlay:
                     // Changing the step here also changes what LogProcessingPlan reports at the
                     // end.
-                    if (filterBuilder.CurrentState.HardwareContext == HardwareContexts.none)
+                    if (filterBuilder.CurrentState.HardwareContext == HardwareContexts.None)
                     {
                         step.WillDoInHardware = false;
                         step.Reason = "Better performance when staying in SW context";
@@ -475,14 +473,14 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                     if (step.WillDoInHardware)
                     {
                         // reverse map if needed
-                        if (requiresHwmapDownload && filterBuilder.CurrentState.HardwareContext != HardwareContexts.none)
+                        if (requiresHwmapDownload && filterBuilder.CurrentState.HardwareContext != HardwareContexts.None)
                         {
                             filterBuilder.Append(new hwmap()
                             {
                                 derive_device = "qsv",
                                 reverse = 1,
                                 extra_hw_frames = 16,
-                                mode = hwmap.modeEnum.Write
+                                mode = hwmap.modeEnum.write
                             });
                             requiresHwmapDownload = false;
                         }
@@ -497,7 +495,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                         {
                             filterBuilder.Append(new vpp_qsv()
                             {
-                                format = ColorFormats.p010le.ToString()
+                                format = ColorFormats.p010.ToString()
                             });
                         }
                         else if (hardwareVideoProcessing.Count == 0)
@@ -577,30 +575,30 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
         }
 
         // resulting stream is hwmapped qsv, but last filter is vpp so we hwmap back first
-        if (requiresHwmapDownload && filterBuilder.CurrentState.HardwareContext != HardwareContexts.none)
+        if (requiresHwmapDownload && filterBuilder.CurrentState.HardwareContext != HardwareContexts.None)
         {
             filterBuilder.Append(new hwmap()
             {
                 derive_device = "qsv",
                 reverse = 1,
                 extra_hw_frames = 16,
-                mode = hwmap.modeEnum.Write
+                mode = hwmap.modeEnum.write
             });
         }
 
         // The encoder always receives qsv frames. This final upload uses 32 extra frames, not
         // ExtraHardwareFramesCount.
-        if (filterBuilder.CurrentState.HardwareContext != HardwareContexts.qsv)
+        if (filterBuilder.CurrentState.HardwareContext != HardwareContexts.QSV)
         {
-            filterBuilder.EnsureHardwareContext(HardwareContexts.qsv, 32);
+            filterBuilder.EnsureHardwareContext(HardwareContexts.QSV, 32);
         }
 
         // The encoder gets p010le instead of the vaapi_vld format left by the SuperT path.
-        if (filterBuilder.CurrentState.SwPixelFormat == ColorFormats.vaapi_vld && filterBuilder.CurrentState.HardwareContext != HardwareContexts.none)
+        if (filterBuilder.CurrentState.SwPixelFormat == ColorFormats.vaapi_vld && filterBuilder.CurrentState.HardwareContext != HardwareContexts.None)
         {
             filterBuilder.Append(new vpp_qsv()
             {
-                format = ColorFormats.p010le.ToString()
+                format = ColorFormats.p010.ToString()
             });
         }
 
@@ -757,7 +755,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
 
     protected override void EnsureHardwareContext(StateTrackingFilterBuilder filterBuilder)
     {
-        filterBuilder.EnsureHardwareContext(HardwareContexts.qsv, ExtraHardwareFramesCount);
+        filterBuilder.EnsureHardwareContext(HardwareContexts.QSV, ExtraHardwareFramesCount);
     }
 
     /// <summary>
@@ -766,8 +764,8 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
     /// </summary>
     protected override void CheckInputStep(ProcessingStep inputStep, Codecs.VideoCodecs.Encoders.VideoEncoderBase videoEncoder, Codecs.VideoCodecs.Decoders.VideoDecoderBase videoDecoder)
     {
-        if (videoEncoder.CodecDeviceInfo is not null && videoEncoder.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.MsDx &&
-            videoDecoder.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.MsDx)
+        if (videoEncoder.CodecDeviceInfo is not null && videoEncoder.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.D3d11va &&
+            videoDecoder.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.D3d11va)
         {
             // DX9 decoders need to be on the same adapter as the encoder
             if (videoEncoder.CodecDeviceInfo?.Adapter == videoDecoder.CodecDeviceInfo?.Adapter)
@@ -778,8 +776,8 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
             }
         }
 
-        if (videoEncoder.CodecDeviceInfo is not null && videoEncoder.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.MsDxVa &&
-            videoDecoder.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.MsDxVa)
+        if (videoEncoder.CodecDeviceInfo is not null && videoEncoder.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.DxVa &&
+            videoDecoder.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.DxVa)
         {
             // DX11 decoders need to be on the same adapter as the encoder
             if (videoEncoder.CodecDeviceInfo?.Adapter == videoDecoder.CodecDeviceInfo?.Adapter)

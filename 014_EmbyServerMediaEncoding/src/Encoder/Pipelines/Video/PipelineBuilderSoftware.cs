@@ -146,7 +146,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
 
                                 supertonemap tonemap = new supertonemap
                                 {
-                                    tonemap = ffmpegToneMap.SoftwareToneMapAlgorithm
+                                    tonemap = (supertonemap.tonemapEnum)ffmpegToneMap.SoftwareToneMapAlgorithm
                                 };
                                 // A null value leaves the filter's own default in place. The same
                                 // applies to TonemapParameter.

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using Emby.Ffmpeg.Lib.VideoFilters;
 using Emby.Ffmpeg.Model;
-using Emby.Media.Model.DiagnosticsModel.FfmpegCapabilities;
+using static Emby.Media.Model.DiagnosticsModel.FfmpegCapabilities;
 using Emby.Media.Model.Enums;
 using Emby.Server.MediaEncoding.Codecs.Common.Helpers;
 using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
@@ -150,13 +150,13 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                         switch (rotationDemand.RotationAngle % 360)
                         {
                             case 270 or -90:
-                                transposeFilter.dir = transpose_vaapi.dirEnum.CounterClock;
+                                transposeFilter.dir = transpose_vaapi.dirEnum.cclock;
                                 break;
                             case 90 or -270:
-                                transposeFilter.dir = transpose_vaapi.dirEnum.Clock;
+                                transposeFilter.dir = transpose_vaapi.dirEnum.clock;
                                 break;
                             case 180 or -180:
-                                transposeFilter.dir = transpose_vaapi.dirEnum.Reverse;
+                                transposeFilter.dir = transpose_vaapi.dirEnum.reversal;
                                 break;
                         }
                     }
@@ -173,7 +173,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                 {
                     if (colorConversionDemand.OutputColorFormat.HasValue)
                     {
-                        ColorFormats outputPixelFormat = HardwareColorHelper.GetSwPixelFormatInHwContext(HardwareContexts.VaapiVaapi, colorConversionDemand.OutputColorFormat.Value, Log);
+                        ColorFormats outputPixelFormat = HardwareColorHelper.GetSwPixelFormatInHwContext(HardwareContexts.VAAPI, colorConversionDemand.OutputColorFormat.Value, Log);
                         // A conversion is added only when the current format differs from the
                         // target format as held in the VAAPI context.
                         if (filterBuilder.CurrentState.SwPixelFormat != outputPixelFormat)
@@ -206,7 +206,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                                     // mapped out of VAAPI.
                                     tonemapFilter = new tonemap_opencl();
                                     tonemapFilter.format = outputPixelFormat;
-                                    tonemapFilter.tonemap = tonemapping.OpenClToneMapAlgorithm;
+                                    tonemapFilter.tonemap = (tonemap_opencl.tonemapEnum)tonemapping.OpenClToneMapAlgorithm;
                                     if (tonemapping.DesaturationStrength.HasValue)
                                     {
                                         tonemapFilter.desat = tonemapping.DesaturationStrength.Value;
@@ -261,7 +261,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                     // not cut before the HDR conversion.
                     if (scaleVaapiFilter != null)
                     {
-                        scaleVaapiFilter.format = ColorFormats.P010.ToString();
+                        scaleVaapiFilter.format = ColorFormats.p010.ToString();
                     }
 
                     // Read mode maps the VAAPI surfaces into a derived OpenCL device for
@@ -269,7 +269,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                     filterBuilder.Append(new hwmap
                     {
                         derive_device = "opencl",
-                        mode = hwmap.modeEnum.Read
+                        mode = hwmap.modeEnum.read
                     });
                     filterBuilder.Append(tonemapFilter);
 
@@ -334,7 +334,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                                     derive_device = "vaapi",
                                     reverse = 1,
                                     extra_hw_frames = 16,
-                                    mode = hwmap.modeEnum.Write
+                                    mode = hwmap.modeEnum.write
                                 });
 
                                 hwToneMappingApplied = false;
@@ -345,11 +345,11 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                             }
 
                             // A BGRA main picture is turned into NV12 before overlay_vaapi.
-                            if (filterBuilder.CurrentState.SwPixelFormat == ColorFormats.Bgra)
+                            if (filterBuilder.CurrentState.SwPixelFormat == ColorFormats.bgra)
                             {
                                 filterBuilder.Append(new scale_vaapi
                                 {
-                                    format = ColorFormats.Nv12.ToString()
+                                    format = ColorFormats.nv12.ToString()
                                 });
                             }
 
@@ -361,7 +361,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                             // alpha, then uploaded with 8 extra surfaces.
                             chain.Append(new format
                             {
-                                pix_fmts = ColorFormats.Bgra.ToString()
+                                pix_fmts = ColorFormats.bgra.ToString()
                             });
                             chain.Append(new hwupload
                             {
@@ -411,7 +411,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                                     derive_device = "vaapi",
                                     reverse = 1,
                                     extra_hw_frames = 16,
-                                    mode = hwmap.modeEnum.Write
+                                    mode = hwmap.modeEnum.write
                                 });
 
                                 hwToneMappingApplied = false;
@@ -422,11 +422,11 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                             }
 
                             // The main picture is converted to NV12 unless it is already NV12.
-                            if (filterBuilder.CurrentState.SwPixelFormat != ColorFormats.Nv12)
+                            if (filterBuilder.CurrentState.SwPixelFormat != ColorFormats.nv12)
                             {
                                 filterBuilder.Append(new scale_vaapi
                                 {
-                                    format = ColorFormats.Nv12.ToString()
+                                    format = ColorFormats.nv12.ToString()
                                 });
                             }
 
@@ -499,12 +499,12 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                 {
                     derive_device = "vaapi",
                     reverse = 1,
-                    mode = hwmap.modeEnum.Write
+                    mode = hwmap.modeEnum.write
                 });
             }
 
             // The encoder is always VAAPI, so the chain must end in the VAAPI context.
-            if (filterBuilder.CurrentState.HardwareContext != HardwareContexts.VaapiVaapi)
+            if (filterBuilder.CurrentState.HardwareContext != HardwareContexts.VAAPI)
             {
                 EnsureHardwareContext(filterBuilder);
             }
@@ -629,7 +629,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
             {
                 // this is a workaround
                 // every so often VAAPI will error when transitioning directly from SW to HW encoding
-                ColorFormats softwarePixelFormat = HardwareColorHelper.GetSwPixelFormatInHwContext(HardwareContexts.VaapiVaapi, filterBuilder.CurrentState.SwPixelFormat, Log);
+                ColorFormats softwarePixelFormat = HardwareColorHelper.GetSwPixelFormatInHwContext(HardwareContexts.VAAPI, filterBuilder.CurrentState.SwPixelFormat, Log);
                 var workaroundFormatFilter = new format
                 {
                     pix_fmts = string.Format(CultureInfo.InvariantCulture, "{0}", softwarePixelFormat)
@@ -638,16 +638,16 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                 filterBuilder.Append(workaroundFormatFilter);
             }
 
-            filterBuilder.EnsureHardwareContext(HardwareContexts.VaapiVaapi, null, null);
+            filterBuilder.EnsureHardwareContext(HardwareContexts.VAAPI, null, null);
         }
 
         protected override void CheckInputStep(ProcessingStep inputStep, VideoEncoderBase videoEncoder, VideoDecoderBase videoDecoder)
         {
             // The input can stay in hardware only if the decoder, the encoder and both device
             // infos are all VAAPI.
-            if (videoDecoder.SecondaryFramework == SecondaryFrameworks.Vaapi &&
-                videoEncoder.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.Vaapi &&
-                videoDecoder.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.Vaapi)
+            if (videoDecoder.SecondaryFramework == SecondaryFrameworks.VaApi &&
+                videoEncoder.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.VaApi &&
+                videoDecoder.CodecDeviceInfo?.HardwareContextFramework == SecondaryFrameworks.VaApi)
             {
                 // Both DRM nodes must be non-empty and equal, ignoring case. An empty node on
                 // either side is reported as different adapters.
@@ -678,7 +678,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
             ArgumentNullException.ThrowIfNull(videoEncoder);
 
             // this requires vaapi capable encoders
-            if (videoEncoder.Codec.SecondaryFramework != SecondaryFrameworks.Vaapi)
+            if (videoEncoder.Codec.SecondaryFramework != SecondaryFrameworks.VaApi)
             {
                 throw new InvalidOperationException("PipelineBuilderVaapi requires a VAAPI encoder");
             }

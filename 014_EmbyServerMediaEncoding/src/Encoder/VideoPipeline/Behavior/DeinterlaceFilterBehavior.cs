@@ -3,22 +3,22 @@ using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Media.Model.Enums;
 using Emby.Server.MediaEncoding.Codecs.Common.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
-using Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo;
+using Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo;
 using MediaBrowser.Model.Session.Transcoding;
 using System.Collections.ObjectModel;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Behavior
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
 {
     /// <summary>
     /// Records a software deinterlace step with the state unchanged.
     /// </summary>
-    public class DeinterlaceFilterBehavior : FilterBehaviorBase
+    public class DeinterlaceFilterBehavior : VideoFilterBehaviorBase
     {
         public override VideoProcessingState CalcProcessingOutputState(
             VideoProcessingState inputState,
-            VideoFilterBase videoFilter,
+            FilterBase videoFilter,
             ValidationLog log,
-            ReadOnlyCollection<VideoProcessingState> processingStates,
+            ReadOnlyCollection<ProcessingStateBase> processingStates,
             VideoPipelineInfo stepsList)
         {
             // The cast requires the filter to be yadif; any other type throws

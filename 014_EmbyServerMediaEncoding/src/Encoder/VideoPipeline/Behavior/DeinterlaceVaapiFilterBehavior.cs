@@ -4,19 +4,19 @@ using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Media.Model.Enums;
 using Emby.Server.MediaEncoding.Codecs.Common.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
-using Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo;
+using Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo;
 using MediaBrowser.Model.Session.Transcoding;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Behavior;
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior;
 
 /// <summary>
 /// Deinterlacing on VAAPI leaves the hardware context, pixel formats and frame size of the input
 /// unchanged; it only records a step.
 /// </summary>
-public class DeinterlaceVaapiFilterBehavior : FilterBehaviorBase
+public class DeinterlaceVaapiFilterBehavior : VideoFilterBehaviorBase
 {
     public override VideoProcessingState CalcProcessingOutputState(VideoProcessingState inputState,
-        VideoFilterBase videoFilter, ValidationLog log, ReadOnlyCollection<VideoProcessingState> processingStates,
+        FilterBase videoFilter, ValidationLog log, ReadOnlyCollection<ProcessingStateBase> processingStates,
         VideoPipelineInfo stepsList)
     {
         var vaapiDeinterlace = (deinterlace_vaapi)videoFilter;
@@ -25,7 +25,7 @@ public class DeinterlaceVaapiFilterBehavior : FilterBehaviorBase
 
         // The step is always tagged with the VAAPI context, whatever context the input state
         // actually carries, because no context check is made here.
-        stepsList.Add(new VpStepInfoDeinterlace(HardwareContexts.vaapi, vaapiDeinterlace));
+        stepsList.Add(new VpStepInfoDeinterlace(HardwareContexts.VAAPI, vaapiDeinterlace));
 
         return outputState;
     }

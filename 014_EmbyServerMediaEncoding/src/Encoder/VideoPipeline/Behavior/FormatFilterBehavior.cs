@@ -9,16 +9,16 @@ using Emby.Server.MediaEncoding.Codecs.Common.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
 using MediaBrowser.Model.Session.Transcoding;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Behavior;
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior;
 
 /// <summary>
 /// Sets the software-side pixel format from the format filter, and only when the stream is not in a
 /// hardware context.
 /// </summary>
-public class FormatFilterBehavior : FilterBehaviorBase
+public class FormatFilterBehavior : VideoFilterBehaviorBase
 {
     public override VideoProcessingState CalcProcessingOutputState(VideoProcessingState inputState,
-        VideoFilterBase videoFilter, ValidationLog log, ReadOnlyCollection<VideoProcessingState> processingStates,
+        FilterBase videoFilter, ValidationLog log, ReadOnlyCollection<ProcessingStateBase> processingStates,
         VideoPipelineInfo stepsList)
     {
         var format = (format)videoFilter;
@@ -26,7 +26,7 @@ public class FormatFilterBehavior : FilterBehaviorBase
 
         // Under a hardware context the filter is ignored apart from the warning, and the state
         // passes through unchanged.
-        if (inputState.HardwareContext != HardwareContexts.none)
+        if (inputState.HardwareContext != HardwareContexts.None)
         {
             log.AddWarning("{0}: format filter does not work in a hardware context.",
                 nameof(CalcProcessingOutputState));

@@ -7,19 +7,19 @@ using Emby.Media.Common.Extensions;
 using Emby.Media.Model.Enums;
 using Emby.Server.MediaEncoding.Codecs.Common.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
-using Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters;
+using Emby.Server.MediaEncoding.Encoder.Pipelines.FilterBuilder;
 using MediaBrowser.Model.Session.Transcoding;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Behavior;
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior;
 
 /// <summary>
 /// Works out which hardware context the frames are mapped into, and resets both pixel formats
 /// whenever the context changes.
 /// </summary>
-public class HwmapFilterBehavior : FilterBehaviorBase
+public class HwmapFilterBehavior : VideoFilterBehaviorBase
 {
     public override VideoProcessingState CalcProcessingOutputState(VideoProcessingState inputState,
-        VideoFilterBase videoFilter, ValidationLog log, ReadOnlyCollection<VideoProcessingState> processingStates,
+        FilterBase videoFilter, ValidationLog log, ReadOnlyCollection<ProcessingStateBase> processingStates,
         VideoPipelineInfo stepsList)
     {
         var hwMap = (hwmap)videoFilter;
@@ -32,17 +32,17 @@ public class HwmapFilterBehavior : FilterBehaviorBase
             if (Enum.TryParse(hwMap.derive_device, true, out HardwareContexts hwContext))
                 outputState.HardwareContext = hwContext;
             else
-                outputState.HardwareContext = HardwareContexts.none;
+                outputState.HardwareContext = HardwareContexts.None;
         }
         else
         {
-            if (inputState.HardwareContext == HardwareContexts.none)
+            if (inputState.HardwareContext == HardwareContexts.None)
             {
-                outputState.HardwareContext = HardwareContexts.none;
+                outputState.HardwareContext = HardwareContexts.None;
                 // Mapping out of software goes back to the earliest hardware context in the chain,
                 // or stays in software if there was none.
                 foreach (var processState in processingStates)
-                    if (processState.HardwareContext != HardwareContexts.none)
+                    if (processState.HardwareContext != HardwareContexts.None)
                     {
                         outputState.HardwareContext = processState.HardwareContext;
                         break;

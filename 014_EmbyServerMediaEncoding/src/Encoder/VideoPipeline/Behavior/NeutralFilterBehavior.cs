@@ -4,13 +4,13 @@ using Emby.Server.MediaEncoding.Codecs.Common.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
 using MediaBrowser.Model.Session.Transcoding;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Behavior;
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior;
 
 /// <summary>
 /// Class NeutralFilterBehavior.
 /// Has no influence on the processing stream
 /// </summary>
-public class NeutralFilterBehavior : FilterBehaviorBase
+public class NeutralFilterBehavior : VideoFilterBehaviorBase
 {
     /// <summary>
     /// Calculates the output state of the codec based on the media source,
@@ -21,7 +21,7 @@ public class NeutralFilterBehavior : FilterBehaviorBase
     /// <param name="log">The log.</param>
     /// <returns>The output state.</returns>
     public override VideoProcessingState CalcProcessingOutputState(VideoProcessingState inputState,
-        VideoFilterBase videoFilter, ValidationLog log, ReadOnlyCollection<VideoProcessingState> processingStates,
+        FilterBase videoFilter, ValidationLog log, ReadOnlyCollection<ProcessingStateBase> processingStates,
         VideoPipelineInfo stepsList)
     {
         // A fresh copy is returned so callers can still change the output without affecting the

@@ -6,26 +6,26 @@ using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
-using Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo;
+using Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo;
 using MediaBrowser.Model.Session.Transcoding;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Behavior;
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior;
 
 /// <summary>
 /// vpp_qsv can deinterlace, scale and convert format in one filter, so it may add up to three
 /// steps, in that order.
 /// </summary>
-public class QsvVppFilterBehavior : FilterBehaviorBase
+public class QsvVppFilterBehavior : VideoFilterBehaviorBase
 {
     public override VideoProcessingState CalcProcessingOutputState(VideoProcessingState inputState,
-        VideoFilterBase videoFilter, ValidationLog log, ReadOnlyCollection<VideoProcessingState> processingStates,
+        FilterBase videoFilter, ValidationLog log, ReadOnlyCollection<ProcessingStateBase> processingStates,
         VideoPipelineInfo stepsList)
     {
         var vppqsv = (vpp_qsv)videoFilter;
         var outputState = new VideoProcessingState(inputState);
 
         // On a non-QSV input no steps are recorded at all.
-        if (inputState.HardwareContext != HardwareContexts.qsv)
+        if (inputState.HardwareContext != HardwareContexts.QSV)
         {
             log.AddWarning("{0}: vpp_qsv filter requires a qsv hardware context.",
                 nameof(CalcProcessingOutputState));
@@ -33,9 +33,9 @@ public class QsvVppFilterBehavior : FilterBehaviorBase
         }
 
         // Only these two deinterlace modes count as deinterlacing; any other value adds no step.
-        if (vppqsv.deinterlace == vpp_qsv.deinterlaceEnum.Item1 ||
-            vppqsv.deinterlace == vpp_qsv.deinterlaceEnum.Item2)
-            stepsList.Add(new VpStepInfoDeinterlace(HardwareContexts.qsv, vppqsv));
+        if (vppqsv.deinterlace == vpp_qsv.deinterlaceEnum.bob ||
+            vppqsv.deinterlace == vpp_qsv.deinterlaceEnum.advanced)
+            stepsList.Add(new VpStepInfoDeinterlace(HardwareContexts.QSV, vppqsv));
 
         if (vppqsv.height.IsNotEmpty() || vppqsv.width.IsNotEmpty())
         {
@@ -46,7 +46,7 @@ public class QsvVppFilterBehavior : FilterBehaviorBase
             else
                 outputState.VideoSize = null;
 
-            stepsList.Add(new VpStepInfoScale(HardwareContexts.qsv, vppqsv, vppqsv.width, vppqsv.height));
+            stepsList.Add(new VpStepInfoScale(HardwareContexts.QSV, vppqsv, vppqsv.width, vppqsv.height));
         }
 
         if (vppqsv.format.IsNotEmpty())
@@ -61,7 +61,7 @@ public class QsvVppFilterBehavior : FilterBehaviorBase
                 // came in.
                 outputState.SwPixelFormat = maybeColorFormat.Value;
                 stepsList.Add(
-                    new VpStepInfoColorConversion(HardwareContexts.qsv, vppqsv, maybeColorFormat.Value));
+                    new VpStepInfoColorConversion(HardwareContexts.QSV, vppqsv, maybeColorFormat.Value));
             }
         }
 

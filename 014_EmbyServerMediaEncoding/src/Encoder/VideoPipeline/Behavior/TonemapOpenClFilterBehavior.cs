@@ -2,26 +2,24 @@ using System.Collections.ObjectModel;
 using Emby.Media.Common.Extensions;
 using Emby.Media.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
-using Emby.Ffmpeg.Lib.Interfaces;
-using Emby.Ffmpeg.Lib.Methods;
 using Emby.Ffmpeg.Lib.VideoFilters;
 using Emby.Server.MediaEncoding.Codecs.Common.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
 using Emby.Server.MediaEncoding.Configuration;
-using Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo;
+using Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo;
 using MediaBrowser.Model.Session.Transcoding;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Behavior;
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior;
 
 /// <summary>
 /// Works out the frame state after an OpenCL tone-map filter; here the format is already typed, so
 /// no parsing is needed.
 /// </summary>
-public class TonemapOpenClFilterBehavior : FilterBehaviorBase
+public class TonemapOpenClFilterBehavior : VideoFilterBehaviorBase
 {
     #pragma warning disable CS0672, CA1062
     public override VideoProcessingState CalcProcessingOutputState(VideoProcessingState inputState,
-        VideoFilterBase videoFilter, ValidationLog log, ReadOnlyCollection<VideoProcessingState> processingStates,
+        FilterBase videoFilter, ValidationLog log, ReadOnlyCollection<ProcessingStateBase> processingStates,
         VideoPipelineInfo stepsList)
     {
         var openClTonemapFilter = (tonemap_opencl)videoFilter;
@@ -30,7 +28,7 @@ public class TonemapOpenClFilterBehavior : FilterBehaviorBase
 
         // Without an OpenCL context the filter is only warned about, and the state passes through
         // unchanged.
-        if (inputState.HardwareContext != HardwareContexts.OpenCl)
+        if (inputState.HardwareContext != HardwareContexts.OPENCL)
         {
             log.AddWarning("{0}: tonemap_opencl filter requires an OpenCL hardware context.",
                 nameof(CalcProcessingOutputState));
@@ -42,7 +40,7 @@ public class TonemapOpenClFilterBehavior : FilterBehaviorBase
         {
             returnState.SwPixelFormat = openClTonemapFilter.format.Value;
             // The tone-map curve name is capitalised for display; a null curve gives a null label.
-            stepsList.Add(new VpStepInfoToneMap(HardwareContexts.OpenCl, openClTonemapFilter,
+            stepsList.Add(new VpStepInfoToneMap(HardwareContexts.OPENCL, openClTonemapFilter,
                 openClTonemapFilter.tonemap?.ToString().Capitalize()));
         }
 

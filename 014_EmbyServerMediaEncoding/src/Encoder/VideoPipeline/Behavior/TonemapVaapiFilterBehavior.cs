@@ -5,20 +5,20 @@ using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Lib.VideoFilters;
 using Emby.Server.MediaEncoding.Codecs.Common.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
-using Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo;
+using Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo;
 using MediaBrowser.Model.Session.Transcoding;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Behavior;
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior;
 
 /// <summary>
 /// Works out the frame state after a VAAPI tone-map filter; unlike CUDA and OpenCL it records no
 /// curve name.
 /// </summary>
-public class TonemapVaapiFilterBehavior : FilterBehaviorBase
+public class TonemapVaapiFilterBehavior : VideoFilterBehaviorBase
 {
     #pragma warning disable CS0672, CA1062
     public override VideoProcessingState CalcProcessingOutputState(VideoProcessingState inputState,
-        VideoFilterBase videoFilter, ValidationLog log, ReadOnlyCollection<VideoProcessingState> processingStates,
+        FilterBase videoFilter, ValidationLog log, ReadOnlyCollection<ProcessingStateBase> processingStates,
         VideoPipelineInfo stepsList)
     {
         var vaapiTonemapFilter = (tonemap_vaapi)videoFilter;
@@ -27,7 +27,7 @@ public class TonemapVaapiFilterBehavior : FilterBehaviorBase
 
         // Without a VAAPI context the filter is only warned about, and the state passes through
         // unchanged.
-        if (inputState.HardwareContext != HardwareContexts.Vaapi)
+        if (inputState.HardwareContext != HardwareContexts.VAAPI)
         {
             log.AddWarning("{0}: tonemap_vaapi filter requires a VAAPI hardware context.",
                 nameof(CalcProcessingOutputState));
@@ -48,7 +48,7 @@ public class TonemapVaapiFilterBehavior : FilterBehaviorBase
             else
             {
                 returnState.SwPixelFormat = format.Value;
-                stepsList.Add(new VpStepInfoToneMap(HardwareContexts.Vaapi, vaapiTonemapFilter, null));
+                stepsList.Add(new VpStepInfoToneMap(HardwareContexts.VAAPI, vaapiTonemapFilter, null));
             }
         }
 

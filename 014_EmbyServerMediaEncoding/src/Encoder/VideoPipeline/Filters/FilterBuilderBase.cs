@@ -11,13 +11,11 @@ using Emby.Media.Model.Enums;
 using System.Text;
 using Emby.Ffmpeg.Common;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
-using Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo;
-using Emby.Server.MediaEncoding.Encoder.VideoPipeline.Behavior;
-using Emby.Server.MediaEncoding.Codecs.Interfaces;
+using Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo;
+using Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior;
 using Emby.Media.Common.Extensions;
-using Emby.Server.MediaEncoding.Codecs.VideoCodecs.HWaccel;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.FilterBuilder
 {
     /// <summary>
     /// The base class for filter builders

@@ -5,7 +5,7 @@ using System;
 using System.Linq;
 using System.Text;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.FilterBuilder
 {
     /// <summary>
     /// Helper class for managing hardware color formats in filter chains.
@@ -32,9 +32,9 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
             // context as source and target also returns false.
             return target switch
             {
-                HardwareContexts.qsv => source is HardwareContexts.vaapi or HardwareContexts.dxva2 or HardwareContexts.d3d11va,
-                HardwareContexts.opencl => source is HardwareContexts.vaapi or HardwareContexts.dxva2 or HardwareContexts.d3d11va or HardwareContexts.drm,
-                HardwareContexts.vaapi => source is HardwareContexts.drm,
+                HardwareContexts.QSV => source is HardwareContexts.VAAPI or HardwareContexts.DXVA2 or HardwareContexts.D3D11VA,
+                HardwareContexts.OPENCL => source is HardwareContexts.VAAPI or HardwareContexts.DXVA2 or HardwareContexts.D3D11VA or HardwareContexts.DRM,
+                HardwareContexts.VAAPI => source is HardwareContexts.DRM,
                 _ => false,
             };
         }
@@ -56,17 +56,17 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
             // context. Contexts not listed throw, so new contexts must be added here.
             return hardwareContext switch
             {
-                HardwareContexts.None => ColorFormats.None,
-                HardwareContexts.cuda => ColorFormats.cuda,
-                HardwareContexts.d3d11va => ColorFormats.d3d11,
-                HardwareContexts.drm => ColorFormats.drm_prime,
-                HardwareContexts.dxva2 => ColorFormats.dxva2_vld,
-                HardwareContexts.mediacodec => ColorFormats.mediacodec,
-                HardwareContexts.opencl => ColorFormats.opencl,
-                HardwareContexts.qsv => ColorFormats.qsv,
-                HardwareContexts.vaapi => ColorFormats.vaapi,
-                HardwareContexts.vdpau => ColorFormats.vdpau,
-                HardwareContexts.videotoolbox => ColorFormats.videotoolbox_vld,
+                HardwareContexts.None => ColorFormats.Unknown,
+                HardwareContexts.CUDA => ColorFormats.cuda,
+                HardwareContexts.D3D11VA => ColorFormats.d3d11,
+                HardwareContexts.DRM => ColorFormats.drm_prime,
+                HardwareContexts.DXVA2 => ColorFormats.dxva2_vld,
+                HardwareContexts.MEDIACODEC => ColorFormats.mediacodec,
+                HardwareContexts.OPENCL => ColorFormats.opencl,
+                HardwareContexts.QSV => ColorFormats.qsv,
+                HardwareContexts.VAAPI => ColorFormats.vaapi_vld,
+                HardwareContexts.VDPAU => ColorFormats.vdpau,
+                HardwareContexts.VIDEOTOOLBOX => ColorFormats.videotoolbox_vld,
                 _ => throw new ArgumentOutOfRangeException(nameof(hardwareContext), hardwareContext, null)
             } ;
         }
@@ -92,7 +92,7 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
         {
             // Only cuda, vaapi and qsv remap formats; every other context returns the input format
             // unchanged.
-            if (hardwareContext == HardwareContexts.cuda)
+            if (hardwareContext == HardwareContexts.CUDA)
             {
                 switch (pixelFormat)
                 {
@@ -101,13 +101,13 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
                     case ColorFormats.nv12:
                         return ColorFormats.nv12;
 
-                    case ColorFormats.yuv420p10le:
-                    case ColorFormats.p010le:
-                        return ColorFormats.yuv420p10le;
+                    case ColorFormats.yuv420p10:
+                    case ColorFormats.p010:
+                        return ColorFormats.yuv420p10;
 
-                    case ColorFormats.yuv420p16le:
-                    case ColorFormats.p016le:
-                        return ColorFormats.yuv420p16le;
+                    case ColorFormats.yuv420p16:
+                    case ColorFormats.p016:
+                        return ColorFormats.yuv420p16;
 
                     // 4:2:2 input is widened to yuv444p for cuda. 10-bit 4:2:2 input is not listed
                     // here, so it falls to the default case.
@@ -119,7 +119,7 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
 
                     // Unknown or unmapped input is logged and then falls through to the nv12
                     // default after the switch.
-                    case ColorFormats.None:
+                    case ColorFormats.Unknown:
                         log?.AddWarning("{0}: Pixel format of the input stream is unknown, assuming default", nameof(GetSwPixelFormatInHwContext));
                         break;
 
@@ -131,7 +131,7 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
                 return ColorFormats.nv12;
             }
 
-            if (hardwareContext == HardwareContexts.vaapi)
+            if (hardwareContext == HardwareContexts.VAAPI)
             {
                 switch (pixelFormat)
                 {
@@ -140,16 +140,16 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
                     case ColorFormats.nv12:
                         return ColorFormats.nv12;
 
-                    case ColorFormats.yuv420p10le:
-                    case ColorFormats.p010le:
+                    case ColorFormats.yuv420p10:
+                    case ColorFormats.p010:
                         // Unlike qsv, vaapi reports planar yuv420p10le here, not p010le.
-                        return ColorFormats.yuv420p10le;
+                        return ColorFormats.yuv420p10;
 
-                    case ColorFormats.yuv420p16le:
-                    case ColorFormats.p016le:
-                        return ColorFormats.yuv420p16le;
+                    case ColorFormats.yuv420p16:
+                    case ColorFormats.p016:
+                        return ColorFormats.yuv420p16;
 
-                    case ColorFormats.None:
+                    case ColorFormats.Unknown:
                         log?.AddWarning("{0}: Pixel format of the input stream is unknown, assuming default", nameof(GetSwPixelFormatInHwContext));
                         break;
 
@@ -161,7 +161,7 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
                 return ColorFormats.nv12;
             }
 
-            if (hardwareContext == HardwareContexts.qsv)
+            if (hardwareContext == HardwareContexts.QSV)
             {
                 switch (pixelFormat)
                 {
@@ -170,19 +170,19 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
                     case ColorFormats.nv12:
                         return ColorFormats.nv12;
 
-                    case ColorFormats.yuv420p10le:
-                    case ColorFormats.p010le:
+                    case ColorFormats.yuv420p10:
+                    case ColorFormats.p010:
                         // qsv keeps semi-planar p010le and p016le, and it also accepts bgra as is.
-                        return ColorFormats.p010le;
+                        return ColorFormats.p010;
 
-                    case ColorFormats.yuv420p16le:
-                    case ColorFormats.p016le:
-                        return ColorFormats.p016le;
+                    case ColorFormats.yuv420p16:
+                    case ColorFormats.p016:
+                        return ColorFormats.p016;
 
                     case ColorFormats.bgra:
                         return ColorFormats.bgra;
 
-                    case ColorFormats.None:
+                    case ColorFormats.Unknown:
                         log?.AddWarning("{0}: Pixel format of the input stream is unknown, assuming default", nameof(GetSwPixelFormatInHwContext));
                         break;
 

@@ -3,7 +3,7 @@ using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Server.MediaEncoding.Codecs.Common.Types;
 using Emby.Media.Model.Enums;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.FilterBuilder
 {
     /// <summary>
     /// Builds a video filter chain while tracking the processing state after each step.
@@ -17,12 +17,12 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
         /// <summary>
         /// Gets the most recent processing state.
         /// </summary>
-        VideoProcessingState CurrentState { get; }
+        ProcessingStateBase CurrentState { get; }
 
         /// <summary>
         /// Gets the collection of processing states.
         /// </summary>
-        ReadOnlyCollection<VideoProcessingState> ProcessingStates { get; }
+        ReadOnlyCollection<ProcessingStateBase> ProcessingStates { get; }
 
         /// <summary>
         /// Adds the specified filter.

@@ -5,7 +5,7 @@ using Emby.Media.Model.Enums;
 using MediaBrowser.Model.Session.Transcoding;
 using System.Text;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo
 {
     /// <summary>
     /// The base class for video pipeline step infos
@@ -83,7 +83,7 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo
         {
             // Mirrors HardwareContextName: Cpu is shown as "Software", anything else as its
             // details text.
-            return (secondaryFramework == SecondaryFrameworks.Cpu)
+            return (secondaryFramework == SecondaryFrameworks.None)
                     ? "Software"
                     : secondaryFramework.GetDetails();
         }

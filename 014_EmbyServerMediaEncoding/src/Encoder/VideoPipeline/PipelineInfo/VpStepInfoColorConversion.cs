@@ -1,9 +1,10 @@
 using Emby.Ffmpeg.Common;
+using Emby.Media.Common.Extensions;
 using Emby.Ffmpeg.Model.Features;
 using Emby.Media.Model.Enums;
 using MediaBrowser.Model.Session.Transcoding;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo
 {
     /// <summary>
     /// The video pipeline info for color conversion steps

@@ -1,10 +1,11 @@
 using Emby.Ffmpeg.Common;
+using Emby.Media.Common.Extensions;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Media.Model.Enums;
 using MediaBrowser.Model.Session.Transcoding;
 using System;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo
 {
     /// <summary>
     /// The video pipeline info for decoding steps
@@ -32,7 +33,7 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo
             // Decode steps take their context from the decoder's secondary framework rather than a
             // HardwareContexts value, so these properties are overridden below.
             HardwareContextName = GetHwContextName(videoDecoder.SecondaryFramework);
-            IsHardwareContext = videoDecoder.SecondaryFramework != SecondaryFrameworks.Cpu;
+            IsHardwareContext = videoDecoder.SecondaryFramework != SecondaryFrameworks.None;
 
             // Any framework other than Cpu counts as hardware, so the name gets the HW prefix.
             string prefix = IsHardwareContext ? "HW" : "SW";

@@ -1,10 +1,11 @@
 using Emby.Ffmpeg.Common;
+using Emby.Media.Common.Extensions;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Media.Model.Enums;
 using MediaBrowser.Model.Session.Transcoding;
 using System;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo
 {
     /// <summary>
     /// The video pipeline info for encoding steps
@@ -32,7 +33,7 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo
             // Encode steps take their context from the encoder's secondary framework; Cpu is
             // reported as Software.
             HardwareContextName = GetHwContextName(videoEncoder.SecondaryFramework);
-            IsHardwareContext = videoEncoder.SecondaryFramework != SecondaryFrameworks.Cpu;
+            IsHardwareContext = videoEncoder.SecondaryFramework != SecondaryFrameworks.None;
 
             // Any framework other than Cpu is labelled HW, matching IsHardwareContext.
             string prefix = IsHardwareContext ? "HW" : "SW";

@@ -3,7 +3,7 @@ using Emby.Ffmpeg.Model.Features;
 using Emby.Media.Model.Enums;
 using MediaBrowser.Model.Session.Transcoding;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.PipelineInfo
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo
 {
     /// <summary>
     /// The video pipeline info for scaling steps

@@ -1,6 +1,6 @@
 using Emby.Server.MediaEncoding.Encoder.Demands;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.ProcessingSteps
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.ProcessingSteps
 {
     /// <summary>
     /// A plan entry for a single transcoding demand; its name and details come from the demand.

@@ -1,6 +1,6 @@
 using System;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.ProcessingSteps
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.ProcessingSteps
 {
     /// <summary>
     /// Shared hardware/software flags of a plan entry.

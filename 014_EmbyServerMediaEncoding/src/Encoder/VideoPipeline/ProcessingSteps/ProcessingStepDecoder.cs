@@ -1,6 +1,6 @@
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.ProcessingSteps
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.ProcessingSteps
 {
     /// <summary>
     /// A decoder entry whose flags are fixed by whether the decoder is a hardware codec. The

@@ -1,6 +1,6 @@
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
 
-namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.ProcessingSteps
+namespace Emby.Server.MediaEncoding.Encoder.Pipelines.ProcessingSteps
 {
     /// <summary>
     /// An encoder entry whose flags are fixed by whether the encoder is a hardware codec. The

@@ -14,7 +14,7 @@ public sealed class TranscodingStateReader : FfmpegStateReaderBase
 {
     private EncodingJobInfo? state;
     private IProcessThrottle? throttleHandler;
-    private IMonitor? monitor;
+    private IProcessStatistics? monitor;
 
     private readonly char[] SplitChars = [' ', '='];
     private readonly ReadOnlyMemory<char> segmentCompleteStartToken = "SegmentComplete=".AsMemory();
@@ -33,7 +33,7 @@ public sealed class TranscodingStateReader : FfmpegStateReaderBase
     /// <param name="ffmpegCapabilities">Ffmpeg capabilities.</param>
     /// <param name="monitor">Monitoring progress.</param>
     /// <param name="throttleHandler">Process throttle object.</param>
-    public TranscodingStateReader(EncodingJobInfo state, FfmpegCapabilities ffmpegCapabilities, IMonitor monitor, IProcessThrottle throttleHandler)
+    public TranscodingStateReader(EncodingJobInfo state, FfmpegCapabilities ffmpegCapabilities, IProcessStatistics monitor, IProcessThrottle throttleHandler)
         : base(ffmpegCapabilities)
     {
         this.state = state;

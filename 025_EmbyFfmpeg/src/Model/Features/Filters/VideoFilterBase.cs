@@ -18,6 +18,8 @@ namespace Emby.Ffmpeg.Model.Features.Filters
         {
         }
 
+        public int? extra_hw_frames { get => Options.Int["extra_hw_frames"]; set => Options.Int["extra_hw_frames"] = value; }
+
         /// <summary>
         /// Every pixel format, for pads that accept any format.
         /// </summary>

@@ -163,6 +163,8 @@ namespace Emby.Ffmpeg.Model.Options.Collections
             }
         }
 
+        public string BuildParameters() => ToString();
+
         public override string ToString() => string.Join(" ", GetArguments().Select(e => e.Value == null ? "-" + e.Key : "-" + e.Key + " " + e.Value));
     }
 }

@@ -7,7 +7,6 @@ using Emby.Media.Model.Enums;
 using Emby.Server.MediaEncoding.Codecs.Common.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
 using Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo;
-using Emby.Server.MediaEncoding.Helpers;
 using MediaBrowser.Model.Session.Transcoding;
 
 namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
@@ -30,7 +29,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
             if (videoFilter is transpose transposeFilter)
             {
                 // Only dir == clock counts as +90. Every other dir value is recorded as -90.
-                var angle = transposeFilter.dir == transpose.dirEnum.clock ? 90 : -90;
+                var angle = transposeFilter.Direction == transpose.dirEnum.clock ? 90 : -90;
                 stepsList.Add(new VpStepInfoRotate(HardwareContexts.None, transposeFilter, angle));
                 if (ret.VideoSize.HasValue)
                 {

@@ -26,7 +26,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
         {
             var filter = (scale_cuda)videoFilter;
             var ret = new VideoProcessingState(inputState);
-            if (inputState.HardwareContext != HardwareContexts.Cuda)
+            if (inputState.HardwareContext != HardwareContexts.CUDA)
             {
                 log.AddWarning("{0}: scale_cuda filter requires a CUDA hardware context.", nameof(CalcProcessingOutputState));
                 return ret;
@@ -45,7 +45,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
                 {
                     ret.VideoSize = null;
                 }
-                stepsList.Add(new VpStepInfoScale(HardwareContexts.Cuda, filter, filter.w, filter.h));
+                stepsList.Add(new VpStepInfoScale(HardwareContexts.CUDA, filter, filter.w, filter.h));
             }
 
             // format is already a parsed enum, so no parse warning is needed here. When it is
@@ -53,7 +53,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
             if (filter.format is not null)
             {
                 ret.SwPixelFormat = filter.format.Value;
-                stepsList.Add(new VpStepInfoColorConversion(HardwareContexts.Cuda, filter, filter.format.Value));
+                stepsList.Add(new VpStepInfoColorConversion(HardwareContexts.CUDA, filter, filter.format.Value));
             }
 
             return ret;

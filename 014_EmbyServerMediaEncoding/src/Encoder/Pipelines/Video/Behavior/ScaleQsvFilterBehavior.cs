@@ -26,18 +26,18 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
         {
             var filter = (scale_qsv)videoFilter;
             var ret = new VideoProcessingState(inputState);
-            if (inputState.HardwareContext != HardwareContexts.Qsv)
+            if (inputState.HardwareContext != HardwareContexts.QSV)
             {
                 log.AddWarning("{0}: scale_qsv filter requires a QSV hardware context.", nameof(CalcProcessingOutputState));
                 return ret;
             }
 
-            if (filter.h.IsNotEmpty() || filter.w.IsNotEmpty())
+            if (filter.Height.IsNotEmpty() || filter.Width.IsNotEmpty())
             {
                 // Both w and h must be integers for a known size. Otherwise the size becomes null,
                 // so later steps do not rely on a guess.
-                if (int.TryParse(filter.h, NumberStyles.Integer, CultureInfo.InvariantCulture, out int h) &&
-                    int.TryParse(filter.w, NumberStyles.Integer, CultureInfo.InvariantCulture, out int w))
+                if (int.TryParse(filter.Height, NumberStyles.Integer, CultureInfo.InvariantCulture, out int h) &&
+                    int.TryParse(filter.Width, NumberStyles.Integer, CultureInfo.InvariantCulture, out int w))
                 {
                     ret.VideoSize = new(w, h);
                 }
@@ -45,7 +45,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
                 {
                     ret.VideoSize = null;
                 }
-                stepsList.Add(new VpStepInfoScale(HardwareContexts.Vaapi, filter, filter.w, filter.h));
+                stepsList.Add(new VpStepInfoScale(HardwareContexts.VAAPI, filter, filter.Width, filter.Height));
             }
 
             // Size handling above runs first. If the format then fails to parse, the early return
@@ -61,7 +61,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
                     return ret;
                 }
                 ret.SwPixelFormat = format.Value;
-                stepsList.Add(new VpStepInfoColorConversion(HardwareContexts.Qsv, filter, format.Value));
+                stepsList.Add(new VpStepInfoColorConversion(HardwareContexts.QSV, filter, format.Value));
             }
 
             return ret;

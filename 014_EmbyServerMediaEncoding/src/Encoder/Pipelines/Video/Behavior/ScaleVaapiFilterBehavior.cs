@@ -27,7 +27,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
         {
             var filter = (scale_vaapi)videoFilter;
             var ret = new VideoProcessingState(inputState);
-            if (inputState.HardwareContext != HardwareContexts.Vaapi)
+            if (inputState.HardwareContext != HardwareContexts.VAAPI)
             {
                 log.AddWarning("{0}: scale_vaapi filter requires a VAAPI hardware context.", nameof(CalcProcessingOutputState));
                 return ret;
@@ -45,7 +45,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
                 {
                     ret.VideoSize = null;
                 }
-                stepsList.Add(new VpStepInfoScale(HardwareContexts.Vaapi, filter, filter.w, filter.h));
+                stepsList.Add(new VpStepInfoScale(HardwareContexts.VAAPI, filter, filter.w, filter.h));
             }
 
             // Size handling above runs first. If the format then fails to parse, the early return
@@ -61,7 +61,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
                     return ret;
                 }
                 ret.SwPixelFormat = format.Value;
-                stepsList.Add(new VpStepInfoColorConversion(HardwareContexts.Vaapi, filter, format.Value));
+                stepsList.Add(new VpStepInfoColorConversion(HardwareContexts.VAAPI, filter, format.Value));
             }
 
             return ret;

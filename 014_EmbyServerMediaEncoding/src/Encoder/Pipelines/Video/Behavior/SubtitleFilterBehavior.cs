@@ -5,7 +5,6 @@ using Emby.Media.Model.Enums;
 using Emby.Server.MediaEncoding.Codecs.Common.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
 using Emby.Server.MediaEncoding.Encoder.Pipelines.PipelineInfo;
-using Emby.Server.MediaEncoding.Helpers;
 using MediaBrowser.Model.Session.Transcoding;
 
 namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior

@@ -26,17 +26,17 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
         {
             var filter = (superscale_cuda)videoFilter;
             var ret = new VideoProcessingState(inputState);
-            if (inputState.HardwareContext != HardwareContexts.Cuda)
+            if (inputState.HardwareContext != HardwareContexts.CUDA)
             {
                 log.AddWarning("{0}: scale_cuda filter requires a CUDA hardware context.", nameof(CalcProcessingOutputState));
                 return ret;
             }
-            if (filter.h.IsNotEmpty() || filter.w.IsNotEmpty())
+            if (filter.Height.IsNotEmpty() || filter.Width.IsNotEmpty())
             {
                 // Both w and h must be integers for a known size. Otherwise the size becomes null,
                 // so later steps do not rely on a guess.
-                if (int.TryParse(filter.h, NumberStyles.Integer, CultureInfo.InvariantCulture, out int h) &&
-                    int.TryParse(filter.w, NumberStyles.Integer, CultureInfo.InvariantCulture, out int w))
+                if (int.TryParse(filter.Height, NumberStyles.Integer, CultureInfo.InvariantCulture, out int h) &&
+                    int.TryParse(filter.Width, NumberStyles.Integer, CultureInfo.InvariantCulture, out int w))
                 {
                     ret.VideoSize = new(w, h);
                 }
@@ -44,7 +44,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
                 {
                     ret.VideoSize = null;
                 }
-                stepsList.Add(new VpStepInfoScale(HardwareContexts.Cuda, filter, filter.w, filter.h));
+                stepsList.Add(new VpStepInfoScale(HardwareContexts.CUDA, filter, filter.Width, filter.Height));
             }
 
             // If the format fails to parse, the early return keeps the size and scale step already
@@ -60,7 +60,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
                     return ret;
                 }
                 ret.SwPixelFormat = format.Value;
-                stepsList.Add(new VpStepInfoColorConversion(HardwareContexts.Cuda, filter, format.Value));
+                stepsList.Add(new VpStepInfoColorConversion(HardwareContexts.CUDA, filter, format.Value));
             }
 
             return ret;

@@ -33,10 +33,10 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
 
             // The output is always BT.709 in primaries, matrix and transfer, and 8-bit yuv420p,
             // whatever the input was.
-            ret.ColorPrimaries = ColorPrimaries.Bt709;
-            ret.ColorSpace = ColorSpaces.Bt709;
-            ret.ColorTransfer = ColorTransfers.Bt709;
-            ret.SwPixelFormat = ColorFormats.Yuv420P;
+            ret.ColorPrimaries = ColorPrimaries.bt709;
+            ret.ColorSpace = ColorSpaces.bt709;
+            ret.ColorTransfer = ColorTransfers.bt709;
+            ret.SwPixelFormat = ColorFormats.yuv420p;
             // Shows the tone-map mode with a capital first letter, or null when no mode is set.
             stepsList.Add(new VpStepInfoToneMap(HardwareContexts.None, filter, filter.tonemap?.ToString().Capitalize()));
 

@@ -24,7 +24,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
         {
             var filter = (supertonemap_opencl)videoFilter;
             var ret = new VideoProcessingState(inputState);
-            if (inputState.HardwareContext != HardwareContexts.OpenCL)
+            if (inputState.HardwareContext != HardwareContexts.OPENCL)
             {
                 log.AddWarning("{0}: supertonemap_opencl filter requires an OpenCL hardware context.", nameof(CalcProcessingOutputState));
                 return ret;
@@ -34,7 +34,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
             if (filter.format is not null)
             {
                 ret.SwPixelFormat = filter.format.Value;
-                stepsList.Add(new VpStepInfoToneMap(HardwareContexts.OpenCL, filter, filter.tonemap?.ToString().Capitalize()));
+                stepsList.Add(new VpStepInfoToneMap(HardwareContexts.OPENCL, filter, filter.tonemap?.ToString().Capitalize()));
             }
             return ret;
         }

@@ -24,7 +24,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
         {
             var filter = (tonemap_cuda)videoFilter;
             var ret = new VideoProcessingState(inputState);
-            if (inputState.HardwareContext != HardwareContexts.Cuda)
+            if (inputState.HardwareContext != HardwareContexts.CUDA)
             {
                 log.AddWarning("{0}: tonemap_cuda filter requires a CUDA hardware context.", nameof(CalcProcessingOutputState));
                 return ret;
@@ -43,7 +43,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
                     return ret;
                 }
                 ret.SwPixelFormat = format.Value;
-                stepsList.Add(new VpStepInfoToneMap(HardwareContexts.Cuda, filter, filter.tonemap?.ToString().Capitalize()));
+                stepsList.Add(new VpStepInfoToneMap(HardwareContexts.CUDA, filter, filter.tonemap?.ToString().Capitalize()));
             }
 
             return ret;

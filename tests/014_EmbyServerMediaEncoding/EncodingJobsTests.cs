@@ -1,0 +1,104 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Threading.Tasks;
+using Emby.Ffmpeg.Lib.Muxers;
+using Emby.Server.MediaEncoding.Encoder;
+using MediaBrowser.Controller.Entities.Movies;
+using MediaBrowser.Controller.Library;
+using MediaBrowser.Controller.MediaEncoding;
+using MediaBrowser.Model.Dlna;
+using MediaBrowser.Model.Dto;
+using MediaBrowser.Model.Logging;
+using MediaBrowser.Model.MediaInfo;
+using MediaBrowser.Model.Tasks;
+using Tests.Common;
+using Xunit;
+
+namespace Tests.EmbyServerMediaEncoding
+{
+    [Collection("server")]
+    public class EncodingJobsTests
+    {
+        private readonly ServerFixture server;
+
+        public EncodingJobsTests(ServerFixture server)
+        {
+            this.server = server;
+        }
+
+        private async Task<string> AddTestMovie(bool interlaced = false)
+        {
+            var path = MediaEncodingTests.MakeTestVideo(interlaced);
+            var info = await server.Host.Resolve<IMediaProbeManager>().GetMediaInfo(new MediaInfoRequest { MediaType = DlnaProfileType.Video, MediaSource = new MediaSourceInfo { Path = path, Protocol = MediaProtocol.File } }, CancellationToken.None);
+            var movie = new Movie { Name = "Test Pattern", Path = path, Container = "mkv", MediaStreams = info.MediaStreams.ToArray(), RunTimeTicks = info.RunTimeTicks };
+            ((MediaBrowser.ServerCore.LibraryManager)server.Host.Resolve<ILibraryManager>()).CreateItem(movie);
+            var detection = server.Host.GetExports<IScheduledTask>().Single(t => t.Key == "HardwareDetection");
+            await detection.Execute(CancellationToken.None, new Progress<double>());
+            return movie.InternalId.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public async Task AudioIsConvertedToAFile()
+        {
+            var id = await AddTestMovie();
+
+            var output = await server.Host.Resolve<IMediaEncoder>().EncodeAudio(new EncodingJobOptions { Id = id, AudioCodec = "mp3", Container = "mp3" }, new Progress<double>(), CancellationToken.None);
+
+            var info = await server.Host.Resolve<IMediaProbeManager>().GetMediaInfo(new MediaInfoRequest { MediaType = DlnaProfileType.Audio, MediaSource = new MediaSourceInfo { Path = output, Protocol = MediaProtocol.File } }, CancellationToken.None);
+            Assert.Equal("mp3", info.MediaStreams.Single(s => s.Type == MediaBrowser.Model.Entities.MediaStreamType.Audio).Codec);
+        }
+
+        [Fact]
+        public async Task HlsCommandLineScalesAndDeinterlaces()
+        {
+            var id = await AddTestMovie(interlaced: true);
+            var item = server.Host.Resolve<ILibraryManager>().GetItemById(id);
+            var source = new MediaSourceInfo { Id = id, Path = item.Path, Protocol = MediaProtocol.File, Container = "mkv", MediaStreams = item.MediaStreams.ToList(), RunTimeTicks = item.RunTimeTicks };
+            var state = new StreamState(new NullLogger(), null, TranscodingJobType.Hls)
+            {
+                Request = new StreamRequest { Id = id, Container = "ts", VideoCodec = "h264", AudioCodec = "aac", MaxWidth = 160, StreamOptions = { ["deinterlace"] = "true" } },
+                IsVideoRequest = true,
+                OutputVideoCodec = "h264",
+                SegmentMuxer = "segment",
+            };
+            EncodingHelpers.AttachMediaSourceInfo(state, source, null, server.Host.Resolve<IFfmpegManager>());
+            EncodingHelpers.SetSegmentContainer(state);
+
+            var line = new TranscodingCommandBuilder(server.Host)
+                .HlsGetCommandLineArguments("/tmp/hls/live.m3u8", state, 0, hls.hls_playlist_typeEnum.@event, "hls/live/", ".ts")
+                .BuildCommandLine();
+
+            Assert.Contains("-i " + item.Path, line);
+            Assert.Contains("yadif", line);
+            Assert.Contains("scale=width=160:height=120", line);
+            Assert.Contains("-c:v:0 libx264", line);
+            Assert.Contains("-f segment /tmp/hls/live_%d.ts", line);
+        }
+
+        [Fact]
+        public async Task LivePlaylistAndSegmentsAreServed()
+        {
+            var id = await AddTestMovie();
+            using var client = server.Client(ServerFixture.AdminToken);
+            using var response = await client.GetAsync("/Videos/" + id + "/live.m3u8?Container=ts&VideoCodec=h264&AudioCodec=aac&DeviceId=dev1&PlaySessionId=play1&MaxWidth=160");
+            var playlist = await response.Content.ReadAsStringAsync();
+            Assert.True(response.IsSuccessStatusCode, playlist);
+            Assert.Contains("#EXTINF", playlist);
+
+            // The segments listed are served, as MPEG-TS (sync byte 0x47).
+            var segment = playlist.Split('\n').First(l => l.EndsWith(".ts", StringComparison.Ordinal));
+            var bytes = await client.GetByteArrayAsync("/Videos/" + id + "/" + segment);
+            Assert.True(bytes.Length > 188 && bytes[0] == 0x47 && bytes[188] == 0x47);
+
+            // Stopping the play session's encoding ends its job.
+            var encodings = server.Host.Resolve<Emby.Server.MediaEncoding.Encoder.EncodingManager>();
+            var job = encodings.GetTranscodingJob("play1");
+            using var stop = await client.DeleteAsync("/Videos/ActiveEncodings?DeviceId=dev1&PlaySessionId=play1");
+            Assert.True(stop.IsSuccessStatusCode);
+            Assert.Null(encodings.GetTranscodingJob("play1"));
+            Assert.False(job.Runner.IsRunning);
+        }
+    }
+}

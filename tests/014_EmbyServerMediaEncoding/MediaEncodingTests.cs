@@ -1,0 +1,81 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using MediaBrowser.Controller.MediaEncoding;
+using MediaBrowser.Model.Dlna;
+using MediaBrowser.Model.Dto;
+using MediaBrowser.Model.Entities;
+using MediaBrowser.Model.MediaInfo;
+using Tests.Common;
+using Xunit;
+
+namespace Tests.EmbyServerMediaEncoding
+{
+    [Collection("server")]
+    public class MediaEncodingTests
+    {
+        private readonly ServerFixture server;
+
+        public MediaEncodingTests(ServerFixture server)
+        {
+            this.server = server;
+        }
+
+        /// <summary>A two-second 320x240 H.264 video (interlaced on request) with a sine audio track, made by ffmpeg.</summary>
+        internal static string MakeTestVideo(bool interlaced = false)
+        {
+            var path = Path.Combine(Directory.CreateTempSubdirectory("media").FullName, "test.mkv");
+            using var ffmpeg = Process.Start("ffmpeg", "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=25 -f lavfi -i sine=duration=2 -c:v libx264 " + (interlaced ? "-flags +ilme+ildct -top 1 " : string.Empty) + "-c:a aac -shortest \"" + path + "\"");
+            ffmpeg.WaitForExit();
+            Assert.Equal(0, ffmpeg.ExitCode);
+            return path;
+        }
+
+        [Fact]
+        public async Task ProbeGivesCodecsSizeAndDuration()
+        {
+            var path = MakeTestVideo();
+            var probe = server.Host.Resolve<IMediaProbeManager>();
+
+            var info = await probe.GetMediaInfo(new MediaInfoRequest { MediaType = DlnaProfileType.Video, MediaSource = new MediaSourceInfo { Path = path, Protocol = MediaProtocol.File } }, CancellationToken.None);
+
+            var video = info.MediaStreams.Single(s => s.Type == MediaStreamType.Video);
+            Assert.Equal("h264", video.Codec);
+            Assert.Equal(320, video.Width);
+            Assert.Equal(240, video.Height);
+            Assert.Equal("aac", info.MediaStreams.Single(s => s.Type == MediaStreamType.Audio).Codec);
+            Assert.Equal(2, TimeSpan.FromTicks(info.RunTimeTicks.Value).TotalSeconds, 1);
+        }
+
+        [Fact]
+        public async Task LiveStreamOfAnUnknownItemIsRefused()
+        {
+            using var response = await server.Client(ServerFixture.AdminToken).GetAsync("/Videos/999999/live.m3u8?Container=ts");
+            Assert.Equal(HttpStatusCode.NotFound, response.StatusCode);
+        }
+
+        [Fact]
+        public async Task FfmpegSettingsFormRoundTrips()
+        {
+            using var client = server.Client(ServerFixture.AdminToken);
+            Assert.Contains("/usr/bin/ffprobe", (await server.GetJson("/Encoding/FfmpegOptions")).GetRawText());
+
+            // A custom path that does not exist is refused and changes nothing.
+            using var refused = await client.PostAsync("/Encoding/FfmpegOptions", Json("{\"UseCustomDetectPath\":true,\"CustomDetectPath\":\"/nonexistent/detect\"}"));
+            Assert.False(refused.IsSuccessStatusCode);
+
+            using var saved = await client.PostAsync("/Encoding/FfmpegOptions", Json("{\"UseCustomDetectPath\":true,\"CustomDetectPath\":\"/usr/bin/ffprobe\"}"));
+            Assert.True(saved.IsSuccessStatusCode, await saved.Content.ReadAsStringAsync());
+            Assert.Equal("/usr/bin/ffprobe", server.Host.Resolve<IFfmpegManager>().FfmpegConfiguration.DetectPath);
+            Assert.Contains("\"CustomDetectPath\":\"/usr/bin/ffprobe\"", (await server.GetJson("/Encoding/FfmpegOptions")).GetRawText());
+        }
+
+        private static StringContent Json(string json) => new StringContent(json, Encoding.UTF8, "application/json");
+    }
+}
