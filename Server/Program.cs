@@ -73,6 +73,7 @@ namespace MediaServer
                 typeof(Emby.Notifications.NotificationManager).Assembly,
                 typeof(Emby.LiveTV.LiveStream).Assembly,
                 typeof(Emby.Server.MediaEncoding.Encoder.MediaEncoder).Assembly,
+                typeof(Emby.Codecs.Dxva.DxvaCodecProvider).Assembly,
             });
 
             // The transcoding engine runs Debian's ffmpeg and ffprobe.

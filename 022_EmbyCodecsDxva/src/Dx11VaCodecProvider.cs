@@ -90,7 +90,7 @@ namespace Emby.Codecs.Dxva
             this.logger.Info("End GetCodecList()");
 
             // Replaced on every call, including when detection was skipped.
-            this.DetectionOutput = new CodecDetectionOutput(nameof(Dx11VaCodecProvider), failure, detectionLogger.GetJsonString());
+            this.DetectionOutput = new CodecDetectionOutput(nameof(Dx11VaCodecProvider), failure, detectionLogger.GetJsonString(), null);
 
             return result;
         }

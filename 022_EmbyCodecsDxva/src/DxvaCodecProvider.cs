@@ -86,7 +86,7 @@ namespace Emby.Codecs.Dxva
 
             this.logger.Info("End GetCodecList()");
 
-            this.DetectionOutput = new CodecDetectionOutput(nameof(DxvaCodecProvider), failure, detectionLogger.GetJsonString());
+            this.DetectionOutput = new CodecDetectionOutput(nameof(DxvaCodecProvider), failure, detectionLogger.GetJsonString(), null);
 
             return result;
         }

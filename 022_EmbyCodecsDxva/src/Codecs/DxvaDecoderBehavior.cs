@@ -24,12 +24,12 @@ public class DxVaDecoderBehavior : VideoDecoderBehaviorHardwareBase
         }
 
         // DxVaDecoderCommands sets this only when frames stay on the GPU. In that case the pixel
-        // format is Hw and the mapped format goes to SwPixelFormat.
+        // format is dxva2_vld and the mapped format goes to SwPixelFormat.
         if (inputStreamVideo.Options.hwaccel_output_format.IsNotEmpty())
         {
             outputState.SwPixelFormat = TranslatePixelFormat(videoDecoder, inputStreamVideo, log);
-            outputState.HardwareContext = HardwareContexts.dxva2;
-            outputState.PixelFormat = ColorFormats.Hw;
+            outputState.HardwareContext = HardwareContexts.DXVA2;
+            outputState.PixelFormat = ColorFormats.dxva2_vld;
             CalcHwVideoSize(videoDecoder, inputStreamVideo, outputState);
         }
         else
@@ -39,13 +39,13 @@ public class DxVaDecoderBehavior : VideoDecoderBehaviorHardwareBase
     }
 
     /// <summary>
-    /// Maps to the 8-bit format with the same chroma layout, so Yuv422P10Le becomes Yuv422P.
-    /// Unknown or unmapped input falls back to Yuv420P with a warning.
+    /// Maps to the 8-bit format with the same chroma layout, so yuv422p10 becomes yuv422p.
+    /// Unknown or unmapped input falls back to yuv420p with a warning.
     /// </summary>
     protected virtual ColorFormats TranslatePixelFormat(VideoDecoderBase videoDecoder, InputStreamVideo inputStreamVideo,
         ValidationLog log)
     {
-        if (inputStreamVideo.Stream.PixelFormat?.ColorFormat is null or ColorFormats.None)
+        if (inputStreamVideo.Stream.PixelFormat?.ColorFormat is null or ColorFormats.Unknown)
         {
             log.AddWarning("{0}: Pixel format of the input stream is unknown, assuming default",
                 GetType().Name);
@@ -54,16 +54,16 @@ public class DxVaDecoderBehavior : VideoDecoderBehaviorHardwareBase
         {
             switch (inputStreamVideo.Stream.PixelFormat?.ColorFormat)
             {
-                case ColorFormats.Yuv420P:
-                case ColorFormats.YuvJ420P:
-                case ColorFormats.Yuv420P10Le:
-                    return ColorFormats.Yuv420P;
-                case ColorFormats.Yuv444P:
-                case ColorFormats.Yuv444P10Le:
-                    return ColorFormats.Yuv444P;
-                case ColorFormats.Yuv422P:
-                case ColorFormats.Yuv422P10Le:
-                    return ColorFormats.Yuv422P;
+                case ColorFormats.yuv420p:
+                case ColorFormats.yuvj420p:
+                case ColorFormats.yuv420p10:
+                    return ColorFormats.yuv420p;
+                case ColorFormats.yuv444p:
+                case ColorFormats.yuv444p10:
+                    return ColorFormats.yuv444p;
+                case ColorFormats.yuv422p:
+                case ColorFormats.yuv422p10:
+                    return ColorFormats.yuv422p;
                 default:
                     log.AddWarning("{0}: Unable to map video color format '{1}' to codec format",
                         GetType().Name, inputStreamVideo.Stream.PixelFormat?.ColorFormat);
@@ -71,6 +71,6 @@ public class DxVaDecoderBehavior : VideoDecoderBehaviorHardwareBase
             }
         }
 
-        return ColorFormats.Yuv420P;
+        return ColorFormats.yuv420p;
     }
 }

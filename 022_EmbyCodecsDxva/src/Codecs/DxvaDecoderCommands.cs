@@ -25,7 +25,7 @@ public class DxVaDecoderCommands : IVideoCodecCommands
             // hwaccel_device line below refers to it by that name.
             command.Options.init_hw_device =
                 $"dxva2=dev1:{codec.DxvaCodecInfo.DeviceInfo.Adapter.ToString("D", CultureInfo.InvariantCulture)}";
-            inputStream.Options.hwaccel_output_format = ColorFormats.Hw.ToString();
+            inputStream.Options.hwaccel_output_format = ColorFormats.dxva2_vld.ToString();
             inputStream.Options.hwaccel_device = "dev1";
         }
         else

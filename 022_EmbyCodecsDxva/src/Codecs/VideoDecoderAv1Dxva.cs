@@ -40,9 +40,9 @@ public sealed class VideoDecoderAv1Dxva : VideoDecoderAv1Base, IDxvaCodec, IHasV
 
     public IDxvaCodecInfo DxvaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
-        return new av1();
+        return new OpenMediaAv1Decoder();
     }
 
     public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.DxVa;

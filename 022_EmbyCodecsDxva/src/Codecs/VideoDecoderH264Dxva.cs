@@ -40,7 +40,7 @@ public sealed class VideoDecoderH264Dxva : VideoDecoderH264Base, IDxvaCodec, IHa
 
     public IDxvaCodecInfo DxvaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
         return new h264();
     }

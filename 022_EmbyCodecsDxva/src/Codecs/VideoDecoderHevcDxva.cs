@@ -39,7 +39,7 @@ public sealed class VideoDecoderHevcDxva : VideoDecoderHevcBase, IDxvaCodec, IHa
 
     public IDxvaCodecInfo DxvaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
         return new hevc();
     }

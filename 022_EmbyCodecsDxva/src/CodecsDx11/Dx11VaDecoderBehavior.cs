@@ -29,7 +29,7 @@ public class Dx11VaDecoderBehavior : VideoDecoderBehaviorHardwareBase
         {
             outputState.SwPixelFormat = TranslatePixelFormat(videoDecoder, inputStreamVideo, log);
             outputState.HardwareContext = HardwareContexts.D3D11VA;
-            outputState.PixelFormat = ColorFormats.D3D11;
+            outputState.PixelFormat = ColorFormats.d3d11;
             CalcHwVideoSize(videoDecoder, inputStreamVideo, outputState);
         }
         else
@@ -50,16 +50,15 @@ public class Dx11VaDecoderBehavior : VideoDecoderBehaviorHardwareBase
                 break;
             case ColorFormats.Unknown:
                 break;
-            case ColorFormats.Nv12:
-            case ColorFormats.Yv12:
-            case ColorFormats.Yuv420P:
-                return ColorFormats.Yuv420P;
-            case ColorFormats.Yuv420P10Le:
-            case ColorFormats.P010Le:
-                return ColorFormats.Yuv420P10Le;
-            case ColorFormats.Yuv444P10Le:
-            case ColorFormats.Y410Le:
-                return ColorFormats.Yuv444P10Le;
+            case ColorFormats.nv12:
+            case ColorFormats.yuv420p:
+                return ColorFormats.yuv420p;
+            case ColorFormats.yuv420p10:
+            case ColorFormats.p010:
+                return ColorFormats.yuv420p10;
+            case ColorFormats.yuv444p10:
+            case ColorFormats.xv30:
+                return ColorFormats.yuv444p10;
             default:
                 log.AddWarning("{0}: Unable to map video color format '{1}' to codec format", GetType().Name,
                     inputStreamVideo.Stream.PixelFormat?.ColorFormat);
@@ -68,6 +67,6 @@ public class Dx11VaDecoderBehavior : VideoDecoderBehaviorHardwareBase
 
         // Null, Unknown and unmapped formats all fall back to Yuv420P; only Unknown does so
         // without a warning.
-        return ColorFormats.Yuv420P;
+        return ColorFormats.yuv420p;
     }
 }

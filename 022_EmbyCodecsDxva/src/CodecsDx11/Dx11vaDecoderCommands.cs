@@ -26,7 +26,7 @@ public class Dx11vaDecoderCommands : IVideoCodecCommands
             command.Options.init_hw_device = string.Format(CultureInfo.InvariantCulture, "d3d11va=dev1:{0}",
                 decoder.DxvaCodecInfo.DeviceInfo.Adapter);
             // Setting this sends Dx11VaDecoderBehavior down its hardware branch.
-            inputStream.Options.hwaccel_output_format = ColorFormats.D3D11.ToString();
+            inputStream.Options.hwaccel_output_format = ColorFormats.d3d11.ToString();
             inputStream.Options.hwaccel_device = "dev1";
         }
         else

@@ -40,12 +40,12 @@ public sealed class VideoDecoderAv1Dx11va : VideoDecoderAv1Base, IDxvaCodec, IHa
 
     public IDxvaCodecInfo DxvaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
-        return new av1();
+        return new OpenMediaAv1Decoder();
     }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Dx11Va;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.D3d11va;
 
     public override string FrameworkCodec => "av1_d3d11va";
 

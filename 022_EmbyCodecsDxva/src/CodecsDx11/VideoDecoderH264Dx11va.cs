@@ -40,12 +40,12 @@ public sealed class VideoDecoderH264Dx11va : VideoDecoderH264Base, IDxvaCodec, I
 
     public IDxvaCodecInfo DxvaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
         return new h264();
     }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Dx11Va;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.D3d11va;
 
     public override string FrameworkCodec => "h264_d3d11va";
 

@@ -41,12 +41,12 @@ public sealed class VideoDecoderHevcDx11va : VideoDecoderHevcBase, IDxvaCodec, I
 
     public IDxvaCodecInfo DxvaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
         return new hevc();
     }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Dx11Va;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.D3d11va;
 
     public override string FrameworkCodec => "hevc_d3d11va";
 

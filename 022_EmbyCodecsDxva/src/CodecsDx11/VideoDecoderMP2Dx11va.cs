@@ -40,9 +40,9 @@ public sealed class VideoDecoderMP2Dx11va : VideoDecoderMP2Base, IDxvaCodec, IHa
 
     public IDxvaCodecInfo DxvaCodecInfo { get; }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Dx11Va;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.D3d11va;
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
         return new mpeg2video();
     }

@@ -40,12 +40,12 @@ public sealed class VideoDecoderVC1Dx11va : VideoDecoderVC1Base, IDxvaCodec, IHa
 
     public IDxvaCodecInfo DxvaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
         return new vc1();
     }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Dx11Va;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.D3d11va;
 
     public override string FrameworkCodec => "vc1_d3d11va";
 

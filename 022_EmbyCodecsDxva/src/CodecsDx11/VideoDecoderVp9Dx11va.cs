@@ -40,12 +40,12 @@ public sealed class VideoDecoderVp9Dx11va : VideoDecoderVP9Base, IDxvaCodec, IHa
 
     public IDxvaCodecInfo DxvaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
         return new vp9();
     }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Dx11Va;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.D3d11va;
 
     public override string FrameworkCodec => "vp9_d3d11va";
 

@@ -125,32 +125,32 @@ internal class DecoderCreator : IDisposable
         // format needs both a case here and a builder.
         switch (mediaType)
         {
-            case VideoMediaTypes.H264:
+            case VideoMediaTypes.h264:
                 var avcDict = CreateProfileLevelListAvc(decoderResolutionList);
                 decoder = new VideoDecoderH264Dxva(codecInfo, avcDict);
                 break;
 
-            case VideoMediaTypes.HEVC:
+            case VideoMediaTypes.hevc:
                 var hevcDict = CreateProfileLevelListHevc(decoderResolutionList);
                 decoder = new VideoDecoderHevcDxva(codecInfo, hevcDict);
                 break;
 
-            case VideoMediaTypes.MPEG2:
+            case VideoMediaTypes.mpeg2video:
                 var mpeg2Dict = CreateProfileLevelListMpeg2(decoderResolutionList);
                 decoder = new VideoDecoderMP2Dxva(codecInfo, mpeg2Dict);
                 break;
 
-            case VideoMediaTypes.VC1:
+            case VideoMediaTypes.vc1:
                 var vc1Dict = CreateProfileLevelListVc1(decoderResolutionList);
                 decoder = new VideoDecoderVC1Dxva(codecInfo, vc1Dict);
                 break;
 
-            case VideoMediaTypes.Vp9Video:
+            case VideoMediaTypes.vp9:
                 var vp9Dict = CreateProfileLevelListVp9(decoderResolutionList);
                 decoder = new VideoDecoderVp9Dxva(codecInfo, vp9Dict);
                 break;
 
-            case VideoMediaTypes.AV1:
+            case VideoMediaTypes.av1:
                 var av1Dict = CreateProfileLevelListAv1(decoderResolutionList);
                 decoder = new VideoDecoderAv1Dxva(codecInfo, av1Dict);
                 break;
@@ -207,9 +207,9 @@ internal class DecoderCreator : IDisposable
         var avcProLvlList = new AvcProfileWithLevelList();
         foreach (var decoder in decoderResolutionList)
         {
-            // The H.264 mode's level is applied to Baseline, Main and High alike. L5_1 is used
+            // The H.264 mode's level is applied to Baseline, Main and High alike. AvcLevel51 is used
             // when no level covers the reported resolution.
-            var maxH264AvcLevel = GetHighestLevelByResolution<AvcLevels>(decoder.Value) ?? AvcLevels.L5_1;
+            var maxH264AvcLevel = GetHighestLevelByResolution<AvcLevels>(decoder.Value) ?? AvcLevels.AvcLevel51;
 
             switch (decoder.Key)
             {
@@ -217,7 +217,7 @@ internal class DecoderCreator : IDisposable
                 case DecoderIds.DXVA2_ModeH264_F:
                 case DecoderIds.DXVADDI_Intel_ModeH264_E:
                     foreach (var profile in new[]
-                                 { AvcProfiles.Baseline, AvcProfiles.Main, AvcProfiles.High })
+                                 { AvcProfiles.AvcProfileBaseline, AvcProfiles.AvcProfileMain, AvcProfiles.AvcProfileHigh })
                     {
                         // Several decoder modes can map to the same profile. The first mode adds
                         // the profile, and later modes can only raise its level, never lower it.
@@ -265,14 +265,14 @@ internal class DecoderCreator : IDisposable
         var mpeg2ProLvlList = new Mpeg2ProfileWithLevelList();
         foreach (var decoder in decoderResolutionList)
         {
-            // Both MPEG-2 modes give Main and Simple the same level, falling back to High.
-            var maxMpeg2Level = GetHighestLevelByResolution<Mpeg2Levels>(decoder.Value) ?? Mpeg2Levels.High;
+            // Both MPEG-2 modes give Main and Simple the same level, falling back to Mpeg2LevelHL.
+            var maxMpeg2Level = GetHighestLevelByResolution<Mpeg2Levels>(decoder.Value) ?? Mpeg2Levels.Mpeg2LevelHL;
             switch (decoder.Key)
             {
                 case DecoderIds.DXVA2_ModeMPEG2_VLD:
                 case DecoderIds.DXVA2_ModeMPEG2and1_VLD:
                     foreach (var profile in new[]
-                                 { Mpeg2Profiles.Main, Mpeg2Profiles.Simple })
+                                 { Mpeg2Profiles.Mpeg2ProfileMain, Mpeg2Profiles.Mpeg2ProfileSimple })
                     {
                         if (!mpeg2ProLvlList.ContainsProfile(profile))
                         {
@@ -306,9 +306,9 @@ internal class DecoderCreator : IDisposable
 
         // The VC-1 levels are fixed and do not depend on decoderResolutionList. Any non-empty
         // resolution list gets the same three profiles.
-        profileLevelList.Add(Vc1Profiles.Simple, Vc1Levels.L1);
-        profileLevelList.Add(Vc1Profiles.Main, Vc1Levels.L1);
-        profileLevelList.Add(Vc1Profiles.Advanced, Vc1Levels.L4);
+        profileLevelList.Add(Vc1Profiles.Vc1ProfileSimple, Vc1Levels.Vc1LevelHigh);
+        profileLevelList.Add(Vc1Profiles.Vc1ProfileMain, Vc1Levels.Vc1LevelHigh);
+        profileLevelList.Add(Vc1Profiles.Vc1ProfileAdvanced, Vc1Levels.Vc1LevelAdv4);
         return profileLevelList;
     }
 
@@ -322,14 +322,14 @@ internal class DecoderCreator : IDisposable
         var hevcProLvlList = new HevcProfileWithLevelList();
         foreach (var decoder in decoderResolutionList)
         {
-            // Main and Main10 each take the level of their own mode, and L5_2 is used when none
+            // Main and Main10 each take the level of their own mode, and HevcLevel52 is used when none
             // fits.
-            var maxHevcLevel = GetHighestLevelByResolution<HevcLevels>(decoder.Value) ?? HevcLevels.L5_2;
+            var maxHevcLevel = GetHighestLevelByResolution<HevcLevels>(decoder.Value) ?? HevcLevels.HevcLevel52;
             switch (decoder.Key)
             {
                 case DecoderIds.DXVA2_ModeHEVC_VLD_Main:
                     foreach (var profile in new[]
-                                 { HevcProfiles.Main })
+                                 { HevcProfiles.HevcProfileMain })
                     {
                         if (!hevcProLvlList.ContainsProfile(profile))
                         {
@@ -349,7 +349,7 @@ internal class DecoderCreator : IDisposable
 
                 case DecoderIds.DXVA2_ModeHEVC_VLD_Main10:
                     foreach (var profile in new[]
-                                 { HevcProfiles.Main10 })
+                                 { HevcProfiles.HevcProfileMain10 })
                     {
                         if (!hevcProLvlList.ContainsProfile(profile))
                         {
@@ -374,7 +374,7 @@ internal class DecoderCreator : IDisposable
 
     /// <summary>
     /// This works like CreateProfileLevelListHevc but uses the HevcLevelsHigh levels, falling back
-    /// to H4_2.
+    /// to HevcLevel41.
     /// </summary>
     protected HevcHighProfileWithLevelList CreateProfileLevelListHevcHigh(
         IDictionary<DecoderIds, Resolution> decoderResolutionList)
@@ -382,12 +382,12 @@ internal class DecoderCreator : IDisposable
         var hevcProLvlList = new HevcHighProfileWithLevelList();
         foreach (var decoder in decoderResolutionList)
         {
-            var maxHevcLevel = GetHighestLevelByResolution<HevcLevelsHigh>(decoder.Value) ?? HevcLevelsHigh.H4_2;
+            var maxHevcLevel = GetHighestLevelByResolution<HevcLevelsHigh>(decoder.Value) ?? HevcLevelsHigh.HevcLevel41;
             switch (decoder.Key)
             {
                 case DecoderIds.DXVA2_ModeHEVC_VLD_Main:
                     foreach (var profile in new[]
-                                 { HevcProfiles.Main })
+                                 { HevcProfiles.HevcProfileMain })
                     {
                         if (!hevcProLvlList.ContainsProfile(profile))
                         {
@@ -407,7 +407,7 @@ internal class DecoderCreator : IDisposable
 
                 case DecoderIds.DXVA2_ModeHEVC_VLD_Main10:
                     foreach (var profile in new[]
-                                 { HevcProfiles.Main10 })
+                                 { HevcProfiles.HevcProfileMain10 })
                     {
                         if (!hevcProLvlList.ContainsProfile(profile))
                         {
@@ -440,14 +440,14 @@ internal class DecoderCreator : IDisposable
         var vp9ProLvlList = new Vp9ProfileWithLevelList();
         foreach (var decoder in decoderResolutionList)
         {
-            // Each VP9 profile is fed only by its matching mode. L6 is used when no level covers
+            // Each VP9 profile is fed only by its matching mode. Vp9Level6 is used when no level covers
             // the resolution.
-            var maxVpxLevel = GetHighestLevelByResolution<Vp9Levels>(decoder.Value) ?? Vp9Levels.L6;
+            var maxVpxLevel = GetHighestLevelByResolution<Vp9Levels>(decoder.Value) ?? Vp9Levels.Vp9Level6;
             switch (decoder.Key)
             {
                 case DecoderIds.DXVA2_ModeVP9_VLD_Profile0:
                     foreach (var profile in new[]
-                                 { Vp9Profiles.L8Bit })
+                                 { Vp9Profiles.Vp9Profile0 })
                     {
                         if (!vp9ProLvlList.ContainsProfile(profile))
                         {
@@ -467,7 +467,7 @@ internal class DecoderCreator : IDisposable
 
                 case DecoderIds.DXVA2_ModeVP9_VLD_10bit_Profile2:
                     foreach (var profile in new[]
-                                 { Vp9Profiles.L10BitP2 })
+                                 { Vp9Profiles.Vp9Profile2 })
                     {
                         if (!vp9ProLvlList.ContainsProfile(profile))
                         {
@@ -500,13 +500,13 @@ internal class DecoderCreator : IDisposable
         var proLvlList = new Av1ProfileWithLevelList();
         foreach (var decoder in decoderResolutionList)
         {
-            // L5_2 is the fallback when no AV1 level covers the reported resolution.
-            var maxVpxLevel = GetHighestLevelByResolution<Av1Levels>(decoder.Value) ?? Av1Levels.L5_2;
+            // Av1Level52 is the fallback when no AV1 level covers the reported resolution.
+            var maxVpxLevel = GetHighestLevelByResolution<Av1Levels>(decoder.Value) ?? Av1Levels.Av1Level52;
             switch (decoder.Key)
             {
                 case DecoderIds.DXVA2_ModeAV1_VLD_Profile0:
                     foreach (var profile in new[]
-                                 { Av1Profiles.Main })
+                                 { Av1Profiles.Av1ProfileMain })
                     {
                         if (!proLvlList.ContainsProfile(profile))
                         {

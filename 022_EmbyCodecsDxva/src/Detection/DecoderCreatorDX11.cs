@@ -75,13 +75,13 @@ internal sealed class DecoderCreatorDx11 : DecoderCreator
 
         switch (mediaType)
         {
-            case VideoMediaTypes.H264:
+            case VideoMediaTypes.h264:
                 {
                     var list = CreateProfileLevelListAvc(decoderResolutionList);
                     decoder = new VideoDecoderH264Dx11va(codecInfo, list);
                 }
                 break;
-            case VideoMediaTypes.H265:
+            case VideoMediaTypes.hevc:
                 {
                     var list = CreateProfileLevelListHevc(decoderResolutionList);
                     // HEVC is the only type that gets a second profile/level list next to the
@@ -90,25 +90,25 @@ internal sealed class DecoderCreatorDx11 : DecoderCreator
                     decoder = new VideoDecoderHevcDx11va(codecInfo, list, highList);
                 }
                 break;
-            case VideoMediaTypes.Mpeg2:
+            case VideoMediaTypes.mpeg2video:
                 {
                     var list = CreateProfileLevelListMpeg2(decoderResolutionList);
                     decoder = new VideoDecoderMP2Dx11va(codecInfo, list);
                 }
                 break;
-            case VideoMediaTypes.VC1:
+            case VideoMediaTypes.vc1:
                 {
                     var list = CreateProfileLevelListVc1(decoderResolutionList);
                     decoder = new VideoDecoderVC1Dx11va(codecInfo, list);
                 }
                 break;
-            case VideoMediaTypes.VP9:
+            case VideoMediaTypes.vp9:
                 {
                     var list = CreateProfileLevelListVp9(decoderResolutionList);
                     decoder = new VideoDecoderVp9Dx11va(codecInfo, list);
                 }
                 break;
-            case VideoMediaTypes.AV1:
+            case VideoMediaTypes.av1:
                 {
                     var list = CreateProfileLevelListAv1(decoderResolutionList);
                     decoder = new VideoDecoderAv1Dx11va(codecInfo, list);

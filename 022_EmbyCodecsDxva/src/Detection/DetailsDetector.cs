@@ -80,7 +80,7 @@ internal sealed class DetailsDetector : IDisposable
                         // P010 is skipped only after an earlier format already produced a
                         // resolution for this id. Its colour format was still added above. Unknown
                         // formats never reach this skip.
-                        if (decoderResolutions.ContainsKey(id) && mediaFormat == ColorFormats.P010Le)
+                        if (decoderResolutions.ContainsKey(id) && mediaFormat == ColorFormats.yuv420p10)
                         {
                             // Skip additional tests for same decoder
                             logger.Debug(msgLog + " (skipping test)");

@@ -81,7 +81,7 @@ internal sealed class DetailsDetectorDX11 : IDisposable
 
                     // Same rule as the DirectX 9 path: P010 is skipped only once this id already
                     // has a resolution.
-                    if (decoderResolutions.ContainsKey(id) && colorFormat == ColorFormats.P010Le)
+                    if (decoderResolutions.ContainsKey(id) && colorFormat == ColorFormats.yuv420p10)
                     {
                         // Skip additional tests for same decoder
                         logger.Debug(msgLog + " (skipping test)");

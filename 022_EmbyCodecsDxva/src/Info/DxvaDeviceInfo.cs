@@ -42,7 +42,7 @@ public class DxvaDeviceInfo : CodecDeviceInfoBase, IDxvaDeviceInfo
         Desription = string.Format(CultureInfo.InvariantCulture, "Adapter #{0}: '{1}' Id:{2} (Driver: {3}, Vendor: {4})", adapter, desription, deviceId, driverVersion, vendorId);
         DriverVersion = driverVersion;
         VendorId = vendorId;
-        HardwareContextFramework = isDx11 ? SecondaryFrameworks.DXVA11 : SecondaryFrameworks.DXVA9;
+        HardwareContextFramework = isDx11 ? SecondaryFrameworks.D3d11va : SecondaryFrameworks.DxVa;
     }
 
     public override SecondaryFrameworks HardwareContextFramework { get; }

@@ -24,21 +24,21 @@ internal static class Resolutions
     {
         switch (mediaType)
         {
-            case VideoMediaTypes.VC_AVC:
+            case VideoMediaTypes.h264:
                 return GetLevelResolutions<AvcLevels>();
-            case VideoMediaTypes.VC_HEVC:
+            case VideoMediaTypes.hevc:
                 return GetLevelResolutions<HevcLevels>();
-            case VideoMediaTypes.VC_H263:
+            case VideoMediaTypes.h263:
                 return GetLevelResolutions<H263Levels>();
-            case VideoMediaTypes.VC_MPEG4:
+            case VideoMediaTypes.mpeg4:
                 return GetLevelResolutions<Mpeg4Levels>();
-            case VideoMediaTypes.VC_VP9:
+            case VideoMediaTypes.vp9:
                 return GetLevelResolutions<Vp9Levels>();
-            case VideoMediaTypes.VC_AV1:
+            case VideoMediaTypes.av1:
                 return GetLevelResolutions<Av1Levels>();
-            case VideoMediaTypes.VC_H266:
+            case VideoMediaTypes.vvc:
                 return GetLevelResolutions<VvcLevels>();
-            case VideoMediaTypes.VC_VC1:
+            case VideoMediaTypes.vc1:
                 // VC-1 uses the default list capped at width 3840. That keeps 3840x2160 but drops
                 // 4096x2160 and 7680x4320.
                 return [.. DefaultCheckList.Where(e => e.Width <= 3840)];

@@ -18,6 +18,10 @@ namespace Emby.Server.MediaEncoding.Codecs.Devices
 
         public string Desription { get; set; }
 
+        public string DeviceName { get; set; }
+
+        public Version DriverVersion { get; set; }
+
         public int Adapter { get; set; }
 
         public Version ApiVersion { get; set; }

@@ -1,0 +1,192 @@
+using MediaBrowser.Model.Attributes;
+
+namespace Emby.Codecs.Dxva.Mappings;
+
+/// <summary>
+/// The DXVA decoder modes (decoder profiles) that drivers report, each with its profile GUID:
+/// the GUIDs of <see cref="DecoderGuids2" />, and those of the VP8, VP9 and AV1 modes.
+/// </summary>
+public enum DecoderIds
+{
+    Unknown = 0,
+
+    [RelatedGuid("1B81BE01-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH261_A,
+
+    [RelatedGuid("1B81BE02-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH261_B,
+
+    [RelatedGuid("1B81BE03-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH263_A,
+
+    [RelatedGuid("1B81BE04-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH263_B,
+
+    [RelatedGuid("1B81BE05-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH263_C,
+
+    [RelatedGuid("1B81BE06-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH263_D,
+
+    [RelatedGuid("1B81BE07-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH263_E,
+
+    [RelatedGuid("1B81BE08-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH263_F,
+
+    [RelatedGuid("1B81BE09-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeMPEG1_A,
+
+    [RelatedGuid("6F3EC719-3735-42CC-8063-65CC3CB36616")]
+    DXVA2_ModeMPEG1_VLD,
+
+    [RelatedGuid("1B81BE0A-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeMPEG2_A,
+
+    [RelatedGuid("1B81BE0B-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeMPEG2_B,
+
+    [RelatedGuid("1B81BE0C-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeMPEG2_C,
+
+    [RelatedGuid("1B81BE0D-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeMPEG2_D,
+
+    [RelatedGuid("E6A9F44B-61B0-4563-9EA4-63D2A3C6FE66")]
+    DXVA2_ModeMPEG2_MOCOMP,
+
+    [RelatedGuid("BF22AD00-03EA-4690-8077-473346209B7E")]
+    DXVA2_ModeMPEG2_IDCT,
+
+    [RelatedGuid("EE27417F-5E28-4E65-BEEA-1D26B508ADC9")]
+    DXVA2_ModeMPEG2_VLD,
+
+    [RelatedGuid("86695F12-340E-4F04-9FD3-9253DD327460")]
+    DXVA2_ModeMPEG2and1_VLD,
+
+    [RelatedGuid("1B81BE64-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH264_A,
+
+    [RelatedGuid("1B81BE65-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH264_B,
+
+    [RelatedGuid("1B81BE66-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH264_C,
+
+    [RelatedGuid("1B81BE67-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH264_D,
+
+    [RelatedGuid("1B81BE68-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH264_E,
+
+    [RelatedGuid("1B81BE69-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeH264_F,
+
+    [RelatedGuid("D5F04FF9-3418-45D8-9561-32A76AAE2DDD")]
+    DXVA2_ModeH264_VLD_WithFMOASO_NoFGT,
+
+    [RelatedGuid("9B8175D4-D670-4CF2-A9F0-FA56DF71A1AE")]
+    DXVA2_ModeH264_VLD_SVC_Scalable_Constrained_Baseline_Profile,
+
+    [RelatedGuid("C30700C4-E384-43E0-B982-2D89EE7F77C4")]
+    DXVA2_ModeH264_VLD_SVC_Scalable_Baseline,
+
+    [RelatedGuid("8EFA5926-BD9E-4B04-8B72-8F977DC44C36")]
+    DXVA2_ModeH264_VLD_SVC_Restricted_Scalable_High_Progressive,
+
+    [RelatedGuid("728012C9-66A8-422F-97E9-B5E39B51C053")]
+    DXVA2_ModeH264_VLD_SVC_Scalable_High,
+
+    [RelatedGuid("D79BE8DA-0CF1-4C81-B82A-69A4E236F43D")]
+    DXVA2_ModeH264_VLD_Stereo_Progressive_NoFGT,
+
+    [RelatedGuid("F9AACCBB-C2B6-4CFC-8779-5707B1760552")]
+    DXVA2_ModeH264_VLD_Stereo_NoFGT,
+
+    [RelatedGuid("705B9D82-76CF-49D6-B7E6-AC8872DB013C")]
+    DXVA2_ModeH264_VLD_Multiview_NoFGT,
+
+    [RelatedGuid("4245F676-2BBC-4166-A0BB-54E7B849C380")]
+    DXVA2_ModeH264_VLD_NoFGT_Flash,
+
+    [RelatedGuid("9901CCD3-CA12-4B7E-867A-E2223D9255C3")]
+    DXVA2_ModeH264_VLD_Multiview_Avivo,
+
+    [RelatedGuid("604F8E64-4951-4C54-88FE-ABD25C15B3D6")]
+    DXVADDI_Intel_ModeH264_A,
+
+    [RelatedGuid("604F8E66-4951-4C54-88FE-ABD25C15B3D6")]
+    DXVADDI_Intel_ModeH264_C,
+
+    [RelatedGuid("604F8E68-4951-4C54-88FE-ABD25C15B3D6")]
+    DXVADDI_Intel_ModeH264_E,
+
+    [RelatedGuid("5B11D51B-2F4C-4452-BCC3-09F2A1160CC0")]
+    DXVA2_ModeHEVC_VLD_Main,
+
+    [RelatedGuid("107AF0E0-EF1A-4D19-ABA8-67A163073D13")]
+    DXVA2_ModeHEVC_VLD_Main10,
+
+    [RelatedGuid("1B81BE80-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeWMV8_A,
+
+    [RelatedGuid("1B81BE81-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeWMV8_B,
+
+    [RelatedGuid("1B81BE90-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeWMV9_A,
+
+    [RelatedGuid("1B81BE91-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeWMV9_B,
+
+    [RelatedGuid("1B81BE94-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeWMV9_C,
+
+    [RelatedGuid("1B81BEA0-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeVC1_A,
+
+    [RelatedGuid("1B81BEA1-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeVC1_B,
+
+    [RelatedGuid("1B81BEA2-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeVC1_C,
+
+    [RelatedGuid("1B81BEA3-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeVC1_D,
+
+    [RelatedGuid("1B81BEA4-A0C7-11D3-B984-00C04F2E73C5")]
+    DXVA2_ModeVC1_D2010,
+
+    [RelatedGuid("BCC5DB6D-A2B6-4AF0-ACE4-ADB1F787BC89")]
+    DXVA2_Intel_VC1_ClearVideo,
+
+    [RelatedGuid("E07EC519-E651-4CD6-AC84-1370CCEEC851")]
+    DXVA2_Intel_VC1_ClearVideo_2,
+
+    [RelatedGuid("EFD64D74-C9E8-41D7-A5E9-E9B0E39FA319")]
+    DXVA2_ModeMPEG4pt2_VLD_Simple,
+
+    [RelatedGuid("ED418A9F-010D-4EDA-9AE3-9A65358D8D2E")]
+    DXVA2_ModeMPEG4pt2_VLD_AdvSimple_NoGMC,
+
+    [RelatedGuid("AB998B5B-4258-44A9-9FEB-94E597A6BAAE")]
+    DXVA2_ModeMPEG4pt2_VLD_AdvSimple_GMC,
+
+    [RelatedGuid("9947EC6F-689B-11DC-A320-0019DBBC4184")]
+    DXVA2_nVidia_MPEG4_ASP,
+
+    [RelatedGuid("7C74ADC6-E2BA-4ADE-86DE-30BEABB40CC1")]
+    DXVA2_ModeMPEG4pt2_VLD_AdvSimple_Avivo,
+
+    [RelatedGuid("90B899EA-3A62-4705-88B3-8DF04B2744E7")]
+    DXVA2_ModeVP8_VLD,
+
+    [RelatedGuid("463707F8-A1D0-4585-876D-83AA6D60B89E")]
+    DXVA2_ModeVP9_VLD_Profile0,
+
+    [RelatedGuid("A4C749EF-6ECF-48AA-8448-50A7A1165FF7")]
+    DXVA2_ModeVP9_VLD_10bit_Profile2,
+
+    [RelatedGuid("B8BE4CCB-CF53-46BA-8D59-D6B8A6DA5D2A")]
+    DXVA2_ModeAV1_VLD_Profile0,
+}

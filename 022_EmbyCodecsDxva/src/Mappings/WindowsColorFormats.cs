@@ -1,0 +1,105 @@
+using MediaBrowser.Model.Attributes;
+
+namespace Emby.Codecs.Dxva.Mappings;
+
+/// <summary>
+/// Windows video formats. Each GUID is the media subtype built from the format's FOURCC
+/// (FOURCC-0000-0010-8000-00AA00389B71), so its first DWORD is the Direct3D 9 format value.
+/// </summary>
+public enum WindowsColorFormats
+{
+    [RelatedGuid("34344941-0000-0010-8000-00AA00389B71")] // AI44
+    AI44,
+    [RelatedGuid("56555941-0000-0010-8000-00AA00389B71")] // AYUV
+    AYUV,
+    [RelatedGuid("35327664-0000-0010-8000-00AA00389B71")] // dv25
+    Dv25,
+    [RelatedGuid("30357664-0000-0010-8000-00AA00389B71")] // dv50
+    Dv50,
+    [RelatedGuid("20637664-0000-0010-8000-00AA00389B71")] // dvc 
+    Dvc,
+    [RelatedGuid("31687664-0000-0010-8000-00AA00389B71")] // dvh1
+    Dvh1,
+    [RelatedGuid("64687664-0000-0010-8000-00AA00389B71")] // dvhd
+    Dvhd,
+    [RelatedGuid("64737664-0000-0010-8000-00AA00389B71")] // dvsd
+    Dvsd,
+    [RelatedGuid("6C737664-0000-0010-8000-00AA00389B71")] // dvsl
+    Dvsl,
+    [RelatedGuid("33363248-0000-0010-8000-00AA00389B71")] // H263
+    H263,
+    [RelatedGuid("34363248-0000-0010-8000-00AA00389B71")] // H264
+    H264,
+    [RelatedGuid("35363248-0000-0010-8000-00AA00389B71")] // H265
+    H265,
+    [RelatedGuid("43564548-0000-0010-8000-00AA00389B71")] // HEVC
+    Hevc,
+    [RelatedGuid("53564548-0000-0010-8000-00AA00389B71")] // HEVS
+    HevcEs,
+    [RelatedGuid("30323449-0000-0010-8000-00AA00389B71")] // I420
+    I420,
+    [RelatedGuid("56555949-0000-0010-8000-00AA00389B71")] // IYUV
+    Iyuv,
+    [RelatedGuid("3253344D-0000-0010-8000-00AA00389B71")] // M4S2
+    M4S2,
+    [RelatedGuid("47504A4D-0000-0010-8000-00AA00389B71")] // MJPG
+    Mjpg,
+    [RelatedGuid("3334504D-0000-0010-8000-00AA00389B71")] // MP43
+    Mp43,
+    [RelatedGuid("5334504D-0000-0010-8000-00AA00389B71")] // MP4S
+    Mp4s,
+    [RelatedGuid("5634504D-0000-0010-8000-00AA00389B71")] // MP4V
+    Mp4v,
+    [RelatedGuid("3147504D-0000-0010-8000-00AA00389B71")] // MPG1
+    Mpg1,
+    [RelatedGuid("3131564E-0000-0010-8000-00AA00389B71")] // NV11
+    NV11,
+    [RelatedGuid("3231564E-0000-0010-8000-00AA00389B71")] // NV12
+    NV12,
+    [RelatedGuid("30313050-0000-0010-8000-00AA00389B71")] // P010
+    P010,
+    [RelatedGuid("36313050-0000-0010-8000-00AA00389B71")] // P016
+    P016,
+    [RelatedGuid("30313250-0000-0010-8000-00AA00389B71")] // P210
+    P210,
+    [RelatedGuid("36313250-0000-0010-8000-00AA00389B71")] // P216
+    P216,
+    [RelatedGuid("59565955-0000-0010-8000-00AA00389B71")] // UYVY
+    Uyvy,
+    [RelatedGuid("30385056-0000-0010-8000-00AA00389B71")] // VP80
+    Vp80,
+    [RelatedGuid("30395056-0000-0010-8000-00AA00389B71")] // VP90
+    Vp90,
+    [RelatedGuid("31564D57-0000-0010-8000-00AA00389B71")] // WMV1
+    Wmv1,
+    [RelatedGuid("32564D57-0000-0010-8000-00AA00389B71")] // WMV2
+    Wmv2,
+    [RelatedGuid("33564D57-0000-0010-8000-00AA00389B71")] // WMV3
+    Wmv3,
+    [RelatedGuid("31435657-0000-0010-8000-00AA00389B71")] // WVC1
+    Wvc1,
+    [RelatedGuid("30313259-0000-0010-8000-00AA00389B71")] // Y210
+    Y210,
+    [RelatedGuid("36313259-0000-0010-8000-00AA00389B71")] // Y216
+    Y216,
+    [RelatedGuid("30313459-0000-0010-8000-00AA00389B71")] // Y410
+    Y410,
+    [RelatedGuid("36313459-0000-0010-8000-00AA00389B71")] // Y416
+    Y416,
+    [RelatedGuid("50313459-0000-0010-8000-00AA00389B71")] // Y41P
+    Y41P,
+    [RelatedGuid("54313459-0000-0010-8000-00AA00389B71")] // Y41T
+    Y41T,
+    [RelatedGuid("4F303234-0000-0010-8000-00AA00389B71")] // 420O
+    Y420O,
+    [RelatedGuid("54323459-0000-0010-8000-00AA00389B71")] // Y42T
+    Y42T,
+    [RelatedGuid("32595559-0000-0010-8000-00AA00389B71")] // YUY2
+    YUY2,
+    [RelatedGuid("32315659-0000-0010-8000-00AA00389B71")] // YV12
+    Yv12,
+    [RelatedGuid("39555659-0000-0010-8000-00AA00389B71")] // YVU9
+    Yvu9,
+    [RelatedGuid("55595659-0000-0010-8000-00AA00389B71")] // YVYU
+    Yvyu,
+}
