@@ -74,6 +74,7 @@ namespace MediaServer
                 typeof(Emby.LiveTV.LiveStream).Assembly,
                 typeof(Emby.Server.MediaEncoding.Encoder.MediaEncoder).Assembly,
                 typeof(Emby.Codecs.Dxva.DxvaCodecProvider).Assembly,
+                typeof(Emby.Codecs.Nvidia.NvidiaCodecProvider).Assembly,
             });
 
             // The transcoding engine runs Debian's ffmpeg and ffprobe.

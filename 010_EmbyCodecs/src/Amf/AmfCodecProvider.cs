@@ -93,9 +93,9 @@ namespace Emby.Codecs.Amf
                             // Keeps only codecs this ffmpeg build can use, matched by
                             // FrameworkCodec: decoders against its decoder list, encoders against
                             // its encoder list.
-                            if ((codecBase.Direction == CodecDirections.Decoding
+                            if ((codecBase.Direction == CodecDirections.Decoder
                                  && ffCaps.VideoDecoders.ContainsKey(codecBase.FrameworkCodec))
-                                || (codecBase.Direction == CodecDirections.Encoding
+                                || (codecBase.Direction == CodecDirections.Encoder
                                     && ffCaps.VideoEncoders.ContainsKey(codecBase.FrameworkCodec)))
                             {
                                 codecs.Add(codecBase);

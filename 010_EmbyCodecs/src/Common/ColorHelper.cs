@@ -25,7 +25,7 @@ namespace Emby.Codecs.Common
 
          // Null, blank or wholly unrecognised input yields just YUV, so callers never get an empty
          // list.
-         return [ColorFormats.YUV];
+         return [ColorFormats.yuv420p];
       }
 
       public static ColorFormats? ParseColorFormat(string? color)

@@ -58,7 +58,7 @@ namespace Emby.Codecs.Common
                 null,
                 logger,
                 applicationHost,
-                Server.MediaEncoding.Unified.Ffmpeg.FfRunType.Diagnostics,
+                Server.MediaEncoding.Unified.Ffmpeg.FfRunType.Ffdetect,
                 false);
 
             try

@@ -83,7 +83,7 @@ public class NvidiaCodecProvider : ICodecProvider, IHasDetectionOutput
             if (ffCaps.HardwareAccelerations.ContainsKey("cuvid") || ffCaps.HardwareAccelerations.ContainsKey("cuda"))
             {
                 var runner = new DetectRunner(logger, applicationHost);
-                DetectResult detectResult = await runner.RunDetectProcess(DetectionType.NvEncDec).ConfigureAwait(false);
+                DetectResult detectResult = await runner.RunDetectProcess(DetectionType.NvEncDec, 10000).ConfigureAwait(false);
                 // Process output is kept even when detection returns null, so diagnostics still
                 // get stderr, stdout and the exit code. If there is no process result, all three
                 // are null.
@@ -104,8 +104,8 @@ public class NvidiaCodecProvider : ICodecProvider, IHasDetectionOutput
                     {
                         // A codec is kept only when this ffmpeg build lists its framework codec
                         // for the same direction. Codecs with any other direction are dropped.
-                        if (((codec.Direction == CodecDirections.Decode) && ffCaps.VideoDecoders.ContainsKey(codec.FrameworkCodec))
-                            || ((codec.Direction == CodecDirections.Encode) && ffCaps.VideoEncoders.ContainsKey(codec.FrameworkCodec)))
+                        if (((codec.Direction == CodecDirections.Decoder) && ffCaps.VideoDecoders.ContainsKey(codec.FrameworkCodec))
+                            || ((codec.Direction == CodecDirections.Encoder) && ffCaps.VideoEncoders.ContainsKey(codec.FrameworkCodec)))
                         {
                             iret.Add(codec);
                         }

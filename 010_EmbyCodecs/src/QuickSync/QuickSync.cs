@@ -1,7 +1,5 @@
 using Emby.Codecs.Common.DetectModel;
 using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
-using Emby.Server.MediaEncoding.Codecs.Common.Interfaces.Factories;
-using Emby.Server.MediaEncoding.Codecs.Common.Interfaces.Registry;
 using Emby.Server.MediaEncoding.Codecs.Devices;
 using MediaBrowser.Common;
 using MediaBrowser.Controller;
@@ -10,6 +8,7 @@ using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Model.Configuration;
 using MediaBrowser.Model.Logging;
 using MediaBrowser.Model.System;
+using OperatingSystem = MediaBrowser.Model.System.OperatingSystem;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -162,13 +161,13 @@ namespace Emby.Codecs.QuickSync
                         {
                             switch (item.Direction)
                             {
-                                case Media.Model.Enums.CodecDirections.Decode:
+                                case Media.Model.Enums.CodecDirections.Decoder:
                                     if (ffCaps.VideoDecoders.ContainsKey(item.FrameworkCodec))
                                     {
                                         @base.Add(item);
                                     }
                                     break;
-                                case Media.Model.Enums.CodecDirections.Encode:
+                                case Media.Model.Enums.CodecDirections.Encoder:
                                     if (ffCaps.VideoEncoders.ContainsKey(item.FrameworkCodec))
                                     {
                                         @base.Add(item);
@@ -290,7 +289,7 @@ namespace Emby.Codecs.QuickSync
                         {
                             switch (item.Direction)
                             {
-                                case Media.Model.Enums.CodecDirections.Decode:
+                                case Media.Model.Enums.CodecDirections.Decoder:
                                     // Same filter as above: codecs this ffmpeg build does not list
                                     // are dropped.
                                     if (ffCaps.VideoDecoders.ContainsKey(item.FrameworkCodec))
@@ -298,7 +297,7 @@ namespace Emby.Codecs.QuickSync
                                         @base.Add(item);
                                     }
                                     break;
-                                case Media.Model.Enums.CodecDirections.Encode:
+                                case Media.Model.Enums.CodecDirections.Encoder:
                                     if (ffCaps.VideoEncoders.ContainsKey(item.FrameworkCodec))
                                     {
                                         @base.Add(item);

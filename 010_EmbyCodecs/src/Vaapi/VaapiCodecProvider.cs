@@ -98,7 +98,7 @@ namespace Emby.Codecs.Vaapi
                 {
                     DetectRunner runner = new DetectRunner(logger, applicationHost);
 
-                    var detectResult = await runner.RunDetectProcess(DetectionType.VaEncDec).ConfigureAwait(false);
+                    var detectResult = await runner.RunDetectProcess(DetectionType.VaEncDec, 10000).ConfigureAwait(false);
                     var processResult = runner.ProcessResult;
 
                     // The diagnostics are stored before the result is checked, so the tool's

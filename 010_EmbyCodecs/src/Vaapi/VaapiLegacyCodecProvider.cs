@@ -57,7 +57,7 @@ namespace Emby.Codecs.Vaapi
         {
             // Rejects architectures that mention "x86" but not "x64". A string with neither passes
             // this check.
-            if (!environmentInfo.OsArchitecture.ContainsIgnoreCase("x64") && environmentInfo.OsArchitecture.ContainsIgnoreCase("x86"))
+            if (!environmentInfo.OsArchitecture.ToString().ContainsIgnoreCase("x64") && environmentInfo.OsArchitecture.ToString().ContainsIgnoreCase("x86"))
             {
                 return false;
             }
@@ -102,9 +102,9 @@ namespace Emby.Codecs.Vaapi
 
                     var h264 = new VaapiCodecInfo("VAAPI H.264 Encoder", device, decoders);
                     // The advertised limits are Main profile at level 4.1 with yuv420p input only.
-                    AvcProfileWithLevel avcProfileLevel = new(AvcProfiles.Main, AvcLevels.Level4_1);
+                    AvcProfileWithLevel avcProfileLevel = new(AvcProfiles.AvcProfileMain, AvcLevels.AvcLevel41);
                     AvcProfileWithLevelList avcProfileLevelList = new(new[] { avcProfileLevel });
-                    List<ColorFormats> colorFormats = new() { ColorFormats.Yuv420p };
+                    List<ColorFormats> colorFormats = new() { ColorFormats.yuv420p };
                     var encoderH264 = new VideoEncoderH264Vaapi(h264, avcProfileLevelList, colorFormats);
 
                     // The method is not async, so results are wrapped with Task.FromResult.

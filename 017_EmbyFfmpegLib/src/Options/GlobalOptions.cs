@@ -670,6 +670,16 @@ namespace Emby.Ffmpeg.Lib.Options
             set => String[nameof(init_hw_device)] = value;
         }
 
+        /// <summary>
+        /// A second hardware device (e.g. one derived from the first for filtering); ffmpeg takes -init_hw_device more
+        /// than once, so it is written as another -init_hw_device.
+        /// </summary>
+        public string init_hw_device2
+        {
+            get => String[nameof(init_hw_device2)];
+            set => String[nameof(init_hw_device2)] = value;
+        }
+
         [Description("Set hardware device used when filtering [device]")]
         public string filter_hw_device
         {

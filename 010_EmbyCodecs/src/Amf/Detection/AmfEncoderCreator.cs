@@ -72,7 +72,7 @@ namespace Emby.Codecs.Amf.Detection
             logger.Debug("Adding video decoder for type: {0}", mediaType);
             // Only AVC produces an encoder; any other media type returns null, and CreateCodec
             // then reports false.
-            if (mediaType == VideoMediaTypes.AVC)
+            if (mediaType == VideoMediaTypes.h264)
             {
                 // Profiles and levels are taken from the detected encoder info.
                 var profilesWithLevel = CreateProfileLevelListAvc(encoderInfo);

@@ -11,10 +11,10 @@ namespace Emby.Codecs.Amf.Mappings
         /// </summary>
         public static Dictionary<int, AvcProfiles> AvcProfileMap => new()
         {
-            {66, AvcProfiles.Baseline },
-            {77, AvcProfiles.Main },
-            {100, AvcProfiles.High },
-            {256, AvcProfiles.Constrained },
+            {66, AvcProfiles.AvcProfileBaseline },
+            {77, AvcProfiles.AvcProfileMain },
+            {100, AvcProfiles.AvcProfileHigh },
+            {256, AvcProfiles.AvcProfileConstrainedBaseline },
         };
     }
 }

@@ -87,7 +87,7 @@ namespace Emby.Codecs.Nvidia.Detection
 
             switch (mediaType)
             {
-                case VideoMediaTypes.H264:
+                case VideoMediaTypes.h264:
                     AvcProfileWithLevelList avcProfiles = CreateProfileLevelListAvc(maxRes, allBitDepths);
                     if (createCuvidVariant)
                     {
@@ -100,7 +100,7 @@ namespace Emby.Codecs.Nvidia.Detection
 
                     break;
 
-                case VideoMediaTypes.H265:
+                case VideoMediaTypes.hevc:
                     HevcProfileWithLevelList hevcProfiles = CreateProfileLevelListHevc(maxRes, allBitDepths);
                     // HEVC gets two lists from separate level enums, both gated by the same bit
                     // depths.
@@ -116,7 +116,7 @@ namespace Emby.Codecs.Nvidia.Detection
 
                     break;
 
-                case VideoMediaTypes.MPEG2:
+                case VideoMediaTypes.mpeg2video:
                     Mpeg2ProfileWithLevelList mpeg2Profiles = CreateProfileLevelListMpeg2(maxRes);
                     if (createCuvidVariant)
                     {
@@ -129,7 +129,7 @@ namespace Emby.Codecs.Nvidia.Detection
 
                     break;
 
-                case VideoMediaTypes.AV1:
+                case VideoMediaTypes.av1:
                     Av1ProfileWithLevelList av1Profiles = CreateProfileLevelListAv1(maxRes);
                     if (createCuvidVariant)
                     {
@@ -144,22 +144,22 @@ namespace Emby.Codecs.Nvidia.Detection
 
                 // createCuvidVariant is ignored from here down. A call with true for these types
                 // would add a second identical decoder.
-                case VideoMediaTypes.MPEG4:
+                case VideoMediaTypes.mpeg4:
                     Mpeg4ProfileWithLevelList mpeg4Profiles = CreateProfileLevelListMpeg4(maxRes);
                     decoder = new VideoDecoderMp4Nvidia(codecInfo, mpeg4Profiles);
                     break;
 
-                case VideoMediaTypes.VC1:
+                case VideoMediaTypes.vc1:
                     Vc1ProfileWithLevelList vc1Profiles = CreateProfileLevelListVc1(maxRes);
                     decoder = new VideoDecoderVc1Nvidia(codecInfo, vc1Profiles);
                     break;
 
-                case VideoMediaTypes.VP8:
+                case VideoMediaTypes.vp8:
                     Vp8ProfileWithLevelList vp8Profiles = CreateProfileLevelListVp8(maxRes);
                     decoder = new VideoDecoderVp8Nvidia(codecInfo, vp8Profiles);
                     break;
 
-                case VideoMediaTypes.VP9:
+                case VideoMediaTypes.vp9:
                     Vp9ProfileWithLevelList vp9Profiles = CreateProfileLevelListVp9(maxRes, allBitDepths);
                     decoder = new VideoDecoderVp9Nvidia(codecInfo, vp9Profiles);
                     break;
@@ -201,27 +201,26 @@ namespace Emby.Codecs.Nvidia.Detection
             AvcProfileWithLevelList avcProfiles = new AvcProfileWithLevelList();
 
             // Fallback when the maximum resolution is unknown or exceeds every level.
-            AvcLevels avcLevel = GetHighestLevelByResolution<AvcLevels>(maxRes) ?? AvcLevels.Level5_1;
+            AvcLevels avcLevel = GetHighestLevelByResolution<AvcLevels>(maxRes) ?? AvcLevels.AvcLevel51;
 
-            avcProfiles.Add(AvcProfiles.Auto, avcLevel);
-            avcProfiles.Add(AvcProfiles.Baseline, avcLevel);
-            avcProfiles.Add(AvcProfiles.ConstrainedBaseline, avcLevel);
-            avcProfiles.Add(AvcProfiles.High, avcLevel);
-            avcProfiles.Add(AvcProfiles.Main, avcLevel);
-            avcProfiles.Add(AvcProfiles.Extended, avcLevel);
+            avcProfiles.Add(AvcProfiles.AvcProfileBaseline, avcLevel);
+            avcProfiles.Add(AvcProfiles.AvcProfileConstrainedBaseline, avcLevel);
+            avcProfiles.Add(AvcProfiles.AvcProfileHigh, avcLevel);
+            avcProfiles.Add(AvcProfiles.AvcProfileMain, avcLevel);
+            avcProfiles.Add(AvcProfiles.AvcProfileExtended, avcLevel);
 
             // Profiles above 8 bits are offered only when the probe listed that depth as supported
             // for this codec.
             if (allBitDepths.Contains(10))
             {
-                avcProfiles.Add(AvcProfiles.High10, avcLevel);
-                avcProfiles.Add(AvcProfiles.High10Intra, avcLevel);
+                avcProfiles.Add(AvcProfiles.AvcProfileHigh10, avcLevel);
+                avcProfiles.Add(AvcProfiles.AvcProfileHigh10Intra, avcLevel);
             }
 
             // High422Intra is gated on a 12-bit entry, not on 10-bit.
             if (allBitDepths.Contains(12))
             {
-                avcProfiles.Add(AvcProfiles.High422Intra, avcLevel);
+                avcProfiles.Add(AvcProfiles.AvcProfileHigh422Intra, avcLevel);
             }
 
             return avcProfiles;
@@ -231,18 +230,18 @@ namespace Emby.Codecs.Nvidia.Detection
         {
             HevcProfileWithLevelList hevcProfiles = new HevcProfileWithLevelList();
 
-            HevcLevels hevcLevel = GetHighestLevelByResolution<HevcLevels>(maxRes) ?? HevcLevels.Level4_1;
+            HevcLevels hevcLevel = GetHighestLevelByResolution<HevcLevels>(maxRes) ?? HevcLevels.HevcLevel41;
 
-            hevcProfiles.Add(HevcProfiles.Main, hevcLevel);
+            hevcProfiles.Add(HevcProfiles.HevcProfileMain, hevcLevel);
 
             if (allBitDepths.Contains(10))
             {
-                hevcProfiles.Add(HevcProfiles.Main10, hevcLevel);
+                hevcProfiles.Add(HevcProfiles.HevcProfileMain10, hevcLevel);
             }
 
             if (allBitDepths.Contains(12))
             {
-                hevcProfiles.Add(HevcProfiles.Main12, hevcLevel);
+                hevcProfiles.Add(HevcProfiles.HevcProfileMainRext, hevcLevel);
             }
 
             return hevcProfiles;
@@ -254,18 +253,18 @@ namespace Emby.Codecs.Nvidia.Detection
 
             // Default for the high-tier list, used under the same conditions as the main-tier
             // default.
-            HevcLevelsHigh hevcHighLevels = GetHighestLevelByResolution<HevcLevelsHigh>(maxRes) ?? HevcLevelsHigh.Level185_2;
+            HevcLevelsHigh hevcHighLevels = GetHighestLevelByResolution<HevcLevelsHigh>(maxRes) ?? HevcLevelsHigh.HevcLevel62;
 
-            hevcProfiles.Add(HevcProfiles.Main, hevcHighLevels);
+            hevcProfiles.Add(HevcProfiles.HevcProfileMain, hevcHighLevels);
 
             if (allBitDepths.Contains(10))
             {
-                hevcProfiles.Add(HevcProfiles.Main10, hevcHighLevels);
+                hevcProfiles.Add(HevcProfiles.HevcProfileMain10, hevcHighLevels);
             }
 
             if (allBitDepths.Contains(12))
             {
-                hevcProfiles.Add(HevcProfiles.Main12, hevcHighLevels);
+                hevcProfiles.Add(HevcProfiles.HevcProfileMainRext, hevcHighLevels);
             }
 
             return hevcProfiles;
@@ -276,10 +275,10 @@ namespace Emby.Codecs.Nvidia.Detection
             Mpeg2ProfileWithLevelList mpeg2Profiles = new Mpeg2ProfileWithLevelList();
 
             // Level is fixed and maxRes is not consulted. AV1, VC1 and VP8 below do the same.
-            Mpeg2Levels level = Mpeg2Levels.High;
+            Mpeg2Levels level = Mpeg2Levels.Mpeg2LevelHL;
 
-            mpeg2Profiles.Add(Mpeg2Profiles.Main, level);
-            mpeg2Profiles.Add(Mpeg2Profiles.Simple, level);
+            mpeg2Profiles.Add(Mpeg2Profiles.Mpeg2ProfileMain, level);
+            mpeg2Profiles.Add(Mpeg2Profiles.Mpeg2ProfileSimple, level);
 
             return mpeg2Profiles;
         }
@@ -289,11 +288,10 @@ namespace Emby.Codecs.Nvidia.Detection
             Av1ProfileWithLevelList av1Profiles = new Av1ProfileWithLevelList();
 
             // AV1 receives no bit depths, so Main10 and Professional are always listed.
-            Av1Levels level = Av1Levels.Level5_3;
+            Av1Levels level = Av1Levels.Av1Level53;
 
-            av1Profiles.Add(Av1Profiles.Main8, level);
-            av1Profiles.Add(Av1Profiles.Main10, level);
-            av1Profiles.Add(Av1Profiles.Professional, level);
+            av1Profiles.Add(Av1Profiles.Av1ProfileMain, level);
+            av1Profiles.Add(Av1Profiles.Av1ProfilePro, level);
 
             return av1Profiles;
         }
@@ -302,11 +300,11 @@ namespace Emby.Codecs.Nvidia.Detection
         {
             Vc1ProfileWithLevelList vc1Profiles = new Vc1ProfileWithLevelList();
 
-            Vc1Levels level = Vc1Levels.Advanced;
+            Vc1Levels level = Vc1Levels.Vc1LevelAdv4;
 
-            vc1Profiles.Add(Vc1Profiles.Simple, level);
-            vc1Profiles.Add(Vc1Profiles.Main, level);
-            vc1Profiles.Add(Vc1Profiles.Advanced, level);
+            vc1Profiles.Add(Vc1Profiles.Vc1ProfileSimple, level);
+            vc1Profiles.Add(Vc1Profiles.Vc1ProfileMain, level);
+            vc1Profiles.Add(Vc1Profiles.Vc1ProfileAdvanced, level);
 
             return vc1Profiles;
         }
@@ -315,10 +313,10 @@ namespace Emby.Codecs.Nvidia.Detection
         {
             Mpeg4ProfileWithLevelList mpeg4Profiles = new Mpeg4ProfileWithLevelList();
 
-            Mpeg4Levels level = GetHighestLevelByResolution<Mpeg4Levels>(maxRes) ?? Mpeg4Levels.L5;
+            Mpeg4Levels level = GetHighestLevelByResolution<Mpeg4Levels>(maxRes) ?? Mpeg4Levels.Mpeg4Level5;
 
-            mpeg4Profiles.Add(Mpeg4Profiles.AdvancedSimple, level);
-            mpeg4Profiles.Add(Mpeg4Profiles.Simple, level);
+            mpeg4Profiles.Add(Mpeg4Profiles.Mpeg4ProfileAdvancedSimple, level);
+            mpeg4Profiles.Add(Mpeg4Profiles.Mpeg4ProfileSimple, level);
 
             return mpeg4Profiles;
         }
@@ -327,9 +325,9 @@ namespace Emby.Codecs.Nvidia.Detection
         {
             Vp8ProfileWithLevelList vp8Profiles = new Vp8ProfileWithLevelList();
 
-            Vp8Levels level = Vp8Levels.Level0;
+            Vp8Levels level = Vp8Levels.Vp8levelDefault;
 
-            vp8Profiles.Add(Vp8Profiles.Simple, level);
+            vp8Profiles.Add(Vp8Profiles.Vp8Profile0, level);
 
             return vp8Profiles;
         }
@@ -339,16 +337,16 @@ namespace Emby.Codecs.Nvidia.Detection
             Vp9ProfileWithLevelList vp9ProfilesWithLevels = new Vp9ProfileWithLevelList();
 
             // Used for all four profiles, whatever their bit depth.
-            Vp9Levels level = GetHighestLevelByResolution<Vp9Levels>(maxRes) ?? Vp9Levels.Level5;
+            Vp9Levels level = GetHighestLevelByResolution<Vp9Levels>(maxRes) ?? Vp9Levels.Vp9Level5;
 
-            vp9ProfilesWithLevels.Add(Vp9Profiles.Profile0, level);
-            vp9ProfilesWithLevels.Add(Vp9Profiles.Profile1, level);
+            vp9ProfilesWithLevels.Add(Vp9Profiles.Vp9Profile0, level);
+            vp9ProfilesWithLevels.Add(Vp9Profiles.Vp9Profile1, level);
 
             // Either higher depth enables both Profile2 and Profile3.
             if (allBitDepths.Contains(10) || allBitDepths.Contains(12))
             {
-                vp9ProfilesWithLevels.Add(Vp9Profiles.Profile2, level);
-                vp9ProfilesWithLevels.Add(Vp9Profiles.Profile3, level);
+                vp9ProfilesWithLevels.Add(Vp9Profiles.Vp9Profile2, level);
+                vp9ProfilesWithLevels.Add(Vp9Profiles.Vp9Profile3, level);
             }
 
             return vp9ProfilesWithLevels;

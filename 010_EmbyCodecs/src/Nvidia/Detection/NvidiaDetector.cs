@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
 using Emby.Codecs.Common.DetectModel;
 using Emby.Codecs.Nvidia.Codecs.Common;
 using Emby.Codecs.Nvidia.Codecs.Decoders;

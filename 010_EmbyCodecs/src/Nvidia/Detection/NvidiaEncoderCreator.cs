@@ -31,7 +31,7 @@ internal sealed partial class NvidiaEncoderCreator(
         var videoFormat = CodecHelper.ParseVideoMediaType(encoderInfo.CodecName);
         var name = $"NVENC {deviceInfo.Name} - {videoFormat.GetDescription()}";
         
-        var codecInfo = new NvidiaCodecInfo(name, deviceInfo, new NvdecDecoderCommands());
+        var codecInfo = new NvidiaCodecInfo(name, deviceInfo, new NvdecDecoderCommands(), null);
         
         // A missing MaxLevel becomes 1. A null Profiles list is passed on as null, and the HEVC
         // builders then return empty lists.
@@ -61,11 +61,11 @@ internal sealed partial class NvidiaEncoderCreator(
         logger.Debug("Adding video decoder for type: {0}", mediaType);
         switch (mediaType)
         {
-            case VideoMediaTypes.Avc:
+            case VideoMediaTypes.h264:
                 var avcProfileList = CreateProfileLevelListAvc(profileList, maxLevel);
                 encoder = new VideoEncoderH264Nvidia(codecInfo, avcProfileList);
                 break;
-            case VideoMediaTypes.Hevc:
+            case VideoMediaTypes.hevc:
                 var hevcProfileList = CreateProfileLevelListHevc(profileList, maxLevel);
                 var hevcHighProfileList = CreateProfileLevelListHevcHigh(profileList, maxLevel);
                 encoder = new VideoEncoderHevcNvidia(codecInfo, hevcProfileList, hevcHighProfileList);
@@ -108,7 +108,7 @@ internal sealed partial class NvidiaEncoderCreator(
         if (profileList is null) return [];
         // Every profile gets this one level. A maxLevel whose text matches no HevcLevels alias
         // falls back to L5.
-        var levelAvc = maxLevel.ToString(CultureInfo.InvariantCulture).EnumFromAlias<HevcLevels>() ?? HevcLevels.L5;
+        var levelAvc = maxLevel.ToString(CultureInfo.InvariantCulture).EnumFromAlias<HevcLevels>() ?? HevcLevels.HevcLevel5;
 
         var supportedProfiles = GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.HevcProfileMap,
             profileList);
@@ -119,7 +119,7 @@ internal sealed partial class NvidiaEncoderCreator(
             .. supportedProfiles
                 .Intersect(
                 [
-                    HevcProfiles.Main, HevcProfiles.MainStillPic, HevcProfiles.Main10
+                    HevcProfiles.HevcProfileMain, HevcProfiles.HevcProfileMainSP, HevcProfiles.HevcProfileMain10
                 ])
                 .Select(e => new HevcProfileWithLevel(e, levelAvc))
         ];
@@ -134,7 +134,7 @@ internal sealed partial class NvidiaEncoderCreator(
     {
         if (profileList is null) return [];
         var levelAvc = maxLevel.ToString(CultureInfo.InvariantCulture).EnumFromAlias<HevcLevelsHigh>() ??
-                       HevcLevelsHigh.L5;
+                       HevcLevelsHigh.HevcLevel5;
 
         var supportedProfiles = GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.HevcProfileMap,
             profileList);
@@ -143,7 +143,7 @@ internal sealed partial class NvidiaEncoderCreator(
             .. supportedProfiles
                 .Intersect(
                 [
-                    HevcProfiles.Main, HevcProfiles.MainStillPic, HevcProfiles.Main10
+                    HevcProfiles.HevcProfileMain, HevcProfiles.HevcProfileMainSP, HevcProfiles.HevcProfileMain10
                 ])
                 .Select(e => new HevcHighProfileWithLevel(e, levelAvc))
         ];

@@ -71,34 +71,34 @@ namespace Emby.Codecs.QuickSync.Detection
             logger.Debug("Adding video decoder for type: {0}", mediaType);
             switch (mediaType)
             {
-                case VideoMediaTypes.AVC:
+                case VideoMediaTypes.h264:
                     AvcProfileWithLevelList avcProfiles = CreateProfileLevelListAvc(profileList);
                     videoDecoder = new VideoDecoderH264Qsv(codecInfo, avcProfiles);
                     break;
-                case VideoMediaTypes.HEVC:
+                case VideoMediaTypes.hevc:
                     HevcProfileWithLevelList hevcProfiles = CreateProfileLevelListHevc(profileList);
                     // HEVC gets two lists built from the same detected profiles, one per tier.
                     // Each tier has its own level cap.
                     HevcHighProfileWithLevelList hevcHighProfiles = CreateProfileLevelListHevcHigh(profileList);
                     videoDecoder = new VideoDecoderHevcQsv(codecInfo, hevcProfiles, hevcHighProfiles);
                     break;
-                case VideoMediaTypes.MPEG2VIDEO:
+                case VideoMediaTypes.mpeg2video:
                     Mpeg2ProfileWithLevelList mpeg2Profiles = CreateProfileLevelListMpeg2(profileList);
                     videoDecoder = new VideoDecoderMP2Qsv(codecInfo, mpeg2Profiles);
                     break;
-                case VideoMediaTypes.VC1:
+                case VideoMediaTypes.vc1:
                     Vc1ProfileWithLevelList vc1Profiles = CreateProfileLevelListVc1(profileList);
                     videoDecoder = new VideoDecoderVC1Qsv(codecInfo, vc1Profiles);
                     break;
-                case VideoMediaTypes.VP8:
+                case VideoMediaTypes.vp8:
                     Vp8ProfileWithLevelList vp8Profiles = CreateProfileLevelListVp8(profileList);
                     videoDecoder = new VideoDecoderVp8Qsv(codecInfo, vp8Profiles);
                     break;
-                case VideoMediaTypes.VP9:
+                case VideoMediaTypes.vp9:
                     Vp9ProfileWithLevelList vp9Profiles = CreateProfileLevelListVp9(profileList);
                     videoDecoder = new VideoDecoderVp9Qsv(codecInfo, vp9Profiles);
                     break;
-                case VideoMediaTypes.AV1:
+                case VideoMediaTypes.av1:
                     Av1ProfileWithLevelList av1Profiles = CreateProfileLevelListAv1(profileList);
                     videoDecoder = new VideoDecoderAv1Qsv(codecInfo, av1Profiles);
                     break;
@@ -133,72 +133,59 @@ namespace Emby.Codecs.QuickSync.Detection
         private AvcProfileWithLevelList CreateProfileLevelListAvc(IList<Profile> profileList)
         {
             IList<AvcProfiles> decoderProfileList = GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.AvcProfileMap, profileList);
-            // A device that reports Main also accepts Unknown. The Contains check keeps Unknown
-            // from being added twice.
-            if (decoderProfileList.Contains(AvcProfiles.Main) && !decoderProfileList.Contains(AvcProfiles.Unknown))
+            // ConstrainedHigh brings in ConstrainedBaseline, added only if it is not already listed.
+            if (decoderProfileList.Contains(AvcProfiles.AvcProfileConstrainedHigh) && !decoderProfileList.Contains(AvcProfiles.AvcProfileConstrainedBaseline))
             {
-                decoderProfileList.Add(AvcProfiles.Unknown);
-            }
-
-            // ConstrainedHigh brings in ConstrainedBaseline and Constrained. Each one is added
-            // only if it is not already listed.
-            if (decoderProfileList.Contains(AvcProfiles.ConstrainedHigh) && !decoderProfileList.Contains(AvcProfiles.ConstrainedBaseline))
-            {
-                decoderProfileList.Add(AvcProfiles.ConstrainedBaseline);
-            }
-
-            if (decoderProfileList.Contains(AvcProfiles.ConstrainedHigh) && !decoderProfileList.Contains(AvcProfiles.Constrained))
-            {
-                decoderProfileList.Add(AvcProfiles.Constrained);
+                decoderProfileList.Add(AvcProfiles.AvcProfileConstrainedBaseline);
             }
 
             // Every AVC profile is capped at level 5.0. Levels from detection are never read here.
-            return new AvcProfileWithLevelList(decoderProfileList.Select(e => new AvcProfileWithLevel(e, AvcLevels.Level50)));
+            return new AvcProfileWithLevelList(decoderProfileList.Select(e => new AvcProfileWithLevel(e, AvcLevels.AvcLevel5)));
         }
 
 
         private HevcProfileWithLevelList CreateProfileLevelListHevc(IList<Profile> profileList)
         {
             return new HevcProfileWithLevelList(
-                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.HevcProfileMap, profileList).Select(e => new HevcProfileWithLevel(e, HevcLevels.Level41)));
+                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.HevcProfileMap, profileList).Select(e => new HevcProfileWithLevel(e, HevcLevels.HevcLevel41)));
         }
 
         private HevcHighProfileWithLevelList CreateProfileLevelListHevcHigh(IList<Profile> profileList)
         {
             return new HevcHighProfileWithLevelList(
-                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.HevcProfileMap, profileList).Select(e => new HevcHighProfileWithLevel(e, HevcLevelsHigh.Level6)));
+                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.HevcProfileMap, profileList).Select(e => new HevcHighProfileWithLevel(e, HevcLevelsHigh.HevcLevel6)));
         }
 
         private Mpeg2ProfileWithLevelList CreateProfileLevelListMpeg2(IList<Profile> profileList)
         {
             return new Mpeg2ProfileWithLevelList(
-                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.Mpreg2ProfileMap, profileList).Select(e => new Mpeg2ProfileWithLevel(e, Mpeg2Levels.High)));
+                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.Mpreg2ProfileMap, profileList).Select(e => new Mpeg2ProfileWithLevel(e, Mpeg2Levels.Mpeg2LevelHL)));
         }
 
         private Vc1ProfileWithLevelList CreateProfileLevelListVc1(IList<Profile> profileList)
         {
             // Advanced gets the AP_L4 level and every other VC-1 profile gets SP_HL.
             return new Vc1ProfileWithLevelList(
-                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.Vc1ProfileMap, profileList).Select(e => new Vc1ProfileWithLevel(e, e == Vc1Profiles.Advanced ? Vc1Levels.LevelAp_L4 : Vc1Levels.LevelSp_HL)));
+                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.Vc1ProfileMap, profileList).Select(e => new Vc1ProfileWithLevel(e, e == Vc1Profiles.Vc1ProfileAdvanced ? Vc1Levels.Vc1LevelAdv4 : Vc1Levels.Vc1LevelHigh)));
         }
 
         private Vp8ProfileWithLevelList CreateProfileLevelListVp8(IList<Profile> profileList)
         {
             // VP8 profiles carry no level, so Unknown is used for all of them.
             return new Vp8ProfileWithLevelList(
-                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.Vp8ProfileMap, profileList).Select(e => new Vp8ProfileWithLevel(e, Vp8Levels.Unknown)));
+                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.Vp8ProfileMap, profileList).Select(e => new Vp8ProfileWithLevel(e, Vp8Levels.Vp8levelDefault)));
         }
 
         private Vp9ProfileWithLevelList CreateProfileLevelListVp9(IList<Profile> profileList)
         {
             return new Vp9ProfileWithLevelList(
-                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.Vp9ProfileMap, profileList).Select(e => new Vp9ProfileWithLevel(e, Vp9Levels.Level41)));
+                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.Vp9ProfileMap, profileList).Select(e => new Vp9ProfileWithLevel(e, Vp9Levels.Vp9Level41)));
         }
 
         private Av1ProfileWithLevelList CreateProfileLevelListAv1(IList<Profile> profileList)
         {
             return new Av1ProfileWithLevelList(
-                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.Av1ProfileMap, profileList).Select(e => new Av1ProfileWithLevel(e, Av1Levels.Level52)));
+                GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.Av1ProfileMap, profileList).Select(e => new Av1ProfileWithLevel(e, Av1Levels.Av1Level52)));
         }
 
         private IVideoCodecCommands CreateVideoCodecCommands()

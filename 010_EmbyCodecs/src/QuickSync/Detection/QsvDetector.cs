@@ -48,7 +48,7 @@ namespace Emby.Codecs.QuickSync.Detection
                 // This instance has no capabilities and is only used to read the framework and API
                 // version. The capabilities computed below go into a second instance.
                 QsvDeviceInfo qsvDeviceInfo = new(device, environmentInfo, CodecDeviceCapabilities.None);
-                if (requireDx11 && qsvDeviceInfo.HardwareContextFramework != Media.Model.Enums.SecondaryFrameworks.D3D11)
+                if (requireDx11 && qsvDeviceInfo.HardwareContextFramework != Media.Model.Enums.SecondaryFrameworks.D3d11va)
                 {
                     continue; // Skip - D3D9 decode and encode is dying, and could cause issues with certain apps.
                 }
@@ -60,14 +60,14 @@ namespace Emby.Codecs.QuickSync.Detection
 
                 bool allowHevcEncoding = true;
                 // Only HEVC encoding is turned off here; the device itself is kept.
-                if (qsvDeviceInfo.HardwareContextFramework == Media.Model.Enums.SecondaryFrameworks.D3D11 && qsvDeviceInfo.ApiVersion < new Version(1, 25))
+                if (qsvDeviceInfo.HardwareContextFramework == Media.Model.Enums.SecondaryFrameworks.D3d11va && qsvDeviceInfo.ApiVersion < new Version(1, 25))
                 {
                     allowHevcEncoding = false; // Qsv API < 1.25 can have issues with Color Range on HEVC, so disable it if found.
                 }
 
                 // Only D3D11 devices are gated on API version. Devices on other frameworks pass
                 // whatever their version.
-                if (qsvDeviceInfo.HardwareContextFramework == Media.Model.Enums.SecondaryFrameworks.D3D11 && qsvDeviceInfo.ApiVersion < new Version(1, 22))
+                if (qsvDeviceInfo.HardwareContextFramework == Media.Model.Enums.SecondaryFrameworks.D3d11va && qsvDeviceInfo.ApiVersion < new Version(1, 22))
                 {
                     continue; // Skip devices with an API version below 1.22.
                 }

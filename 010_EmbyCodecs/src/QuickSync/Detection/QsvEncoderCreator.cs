@@ -66,11 +66,11 @@ namespace Emby.Codecs.QuickSync.Detection
             logger.Debug("Adding video decoder for type: {0}", mediaType);
             switch (mediaType)
             {
-                case VideoMediaTypes.AVC:
+                case VideoMediaTypes.h264:
                     AvcProfileWithLevelList avcProfiles = CreateProfileLevelListAvc(profileList);
                     videoDecoder = new VideoEncoderH264Qsv(codecInfo, avcProfiles);
                     break;
-                case VideoMediaTypes.HEVC:
+                case VideoMediaTypes.hevc:
                     HevcProfileWithLevelList hevcProfiles = CreateProfileLevelListHevc(profileList);
                     HevcHighProfileWithLevelList hevcHighProfiles = CreateProfileLevelListHevcHigh(profileList);
                     videoDecoder = new VideoEncoderHevcQsv(codecInfo, hevcProfiles, hevcHighProfiles);
@@ -112,11 +112,11 @@ namespace Emby.Codecs.QuickSync.Detection
                 GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.HevcProfileMap, profileList)
                 .Intersect(new[]
                 {
-                    HevcProfiles.MainProfile,
-                    HevcProfiles.MainStillPicture,
-                    HevcProfiles.Main444StillPicture,
+                    HevcProfiles.HevcProfileMain,
+                    HevcProfiles.HevcProfileMainSP,
+                    HevcProfiles.HevcProfileMainRext,
                 })
-                .Select(e => new HevcProfileWithLevel(e, HevcLevels.Level42)));
+                .Select(e => new HevcProfileWithLevel(e, HevcLevels.HevcLevel41)));
         }
 
         private HevcHighProfileWithLevelList CreateProfileLevelListHevcHigh(IList<Profile> profileList)
@@ -127,11 +127,11 @@ namespace Emby.Codecs.QuickSync.Detection
                 GetProfilesFromDetectionProfiles(Mappings.ProfileMaps.HevcProfileMap, profileList)
                 .Intersect(new[]
                 {
-                    HevcProfiles.MainProfile,
-                    HevcProfiles.MainStillPicture,
-                    HevcProfiles.Main444StillPicture,
+                    HevcProfiles.HevcProfileMain,
+                    HevcProfiles.HevcProfileMainSP,
+                    HevcProfiles.HevcProfileMainRext,
                 })
-                .Select(e => new HevcHighProfileWithLevel(e, HevcLevelsHigh.Level40)));
+                .Select(e => new HevcHighProfileWithLevel(e, HevcLevelsHigh.HevcLevel4)));
         }
 
         /// <summary>

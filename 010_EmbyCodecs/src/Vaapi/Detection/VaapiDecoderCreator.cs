@@ -78,43 +78,43 @@ internal sealed class VaapiDecoderCreator : IDisposable
         logger.Debug("Adding video decoder for type: {0}", mediaType);
         switch (mediaType)
         {
-            case VideoMediaTypes.H264:
+            case VideoMediaTypes.h264:
                 var h264ProfileList = CreateProfileLevelListAvc(profileList, maxRes);
                 decoder = new VideoDecoderH264Vaapi(codecInfo, h264ProfileList, colorFormats);
                 break;
 
-            case VideoMediaTypes.H265:
+            case VideoMediaTypes.hevc:
                 var hevcProfileList = CreateProfileLevelListHevc(profileList, maxRes);
                 var hevcHighProfileList = CreateProfileLevelListHevcHigh(profileList, maxRes);
                 decoder = new VideoDecoderHevcVaapi(codecInfo, hevcProfileList, hevcHighProfileList, colorFormats);
                 break;
 
-            case VideoMediaTypes.MPEG2:
+            case VideoMediaTypes.mpeg2video:
                 var mpeg2ProfileList = CreateProfileLevelListMpeg2(profileList, maxRes);
                 decoder = new VideoDecoderMp2Vaapi(codecInfo, mpeg2ProfileList, colorFormats);
                 break;
 
-            case VideoMediaTypes.AV1:
+            case VideoMediaTypes.av1:
                 var av1ProfileList = CreateProfileLevelListAv1(profileList, maxRes);
                 decoder = new VideoDecoderAv1Vaapi(codecInfo, av1ProfileList, colorFormats);
                 break;
 
-            case VideoMediaTypes.MPEG4:
+            case VideoMediaTypes.mpeg4:
                 var mpeg4ProfileList = CreateProfileLevelListMpeg4(profileList, maxRes);
                 decoder = new VideoDecoderMp4Vaapi(codecInfo, mpeg4ProfileList, colorFormats);
                 break;
 
-            case VideoMediaTypes.VC1:
+            case VideoMediaTypes.vc1:
                 var vc1ProfileList = CreateProfileLevelListVc1(profileList, maxRes);
                 decoder = new VideoDecoderVc1Vaapi(codecInfo, vc1ProfileList, colorFormats);
                 break;
 
-            case VideoMediaTypes.VP8:
+            case VideoMediaTypes.vp8:
                 var vp8ProfileList = CreateProfileLevelListVp8(profileList, maxRes);
                 decoder = new VideoDecoderVp8Vaapi(codecInfo, vp8ProfileList, colorFormats);
                 break;
 
-            case VideoMediaTypes.VP9:
+            case VideoMediaTypes.vp9:
                 var vp9ProfileList = CreateProfileLevelListVp9(profileList, maxRes);
                 decoder = new VideoDecoderVp9Vaapi(codecInfo, vp9ProfileList, colorFormats);
                 break;
@@ -146,7 +146,7 @@ internal sealed class VaapiDecoderCreator : IDisposable
     private AvcProfileWithLevelList CreateProfileLevelListAvc(IList<Profile> profileList, Resolution? maxRes)
     {
         // Level51 is used when no size cap is known or no AVC level qualifies for it.
-        var maxLevel = GetHighestLevelByResolution<AvcLevels>(maxRes) ?? AvcLevels.Level51;
+        var maxLevel = GetHighestLevelByResolution<AvcLevels>(maxRes) ?? AvcLevels.AvcLevel51;
         var profileWithLevelList = GetProfilesFromDetectionProfiles(ProfileMaps.AvcProfileMap, profileList)
             .Select(e => new AvcProfileWithLevel(e, maxLevel));
         return new AvcProfileWithLevelList(profileWithLevelList);
@@ -154,7 +154,7 @@ internal sealed class VaapiDecoderCreator : IDisposable
 
     private HevcProfileWithLevelList CreateProfileLevelListHevc(IList<Profile> profileList, Resolution? maxRes)
     {
-        var maxLevel = GetHighestLevelByResolution<HevcLevels>(maxRes) ?? HevcLevels.Level6;
+        var maxLevel = GetHighestLevelByResolution<HevcLevels>(maxRes) ?? HevcLevels.HevcLevel6;
         var profileWithLevelList = GetProfilesFromDetectionProfiles(ProfileMaps.HevcProfileMap, profileList)
             .Select(e => new HevcProfileWithLevel(e, maxLevel));
         return new HevcProfileWithLevelList(profileWithLevelList);
@@ -165,7 +165,7 @@ internal sealed class VaapiDecoderCreator : IDisposable
     {
         // High-tier HEVC reuses the same profile map as the main list but is limited by its own
         // level enum, with Level5 as the default.
-        var maxLevel = GetHighestLevelByResolution<HevcLevelsHigh>(maxRes) ?? HevcLevelsHigh.Level5;
+        var maxLevel = GetHighestLevelByResolution<HevcLevelsHigh>(maxRes) ?? HevcLevelsHigh.HevcLevel5;
         var profileWithLevelList = GetProfilesFromDetectionProfiles(ProfileMaps.HevcProfileMap, profileList)
             .Select(e => new HevcHighProfileWithLevel(e, maxLevel));
         return new HevcHighProfileWithLevelList(profileWithLevelList);
@@ -177,7 +177,7 @@ internal sealed class VaapiDecoderCreator : IDisposable
     private Mpeg2ProfileWithLevelList CreateProfileLevelListMpeg2(IList<Profile> profileList, Resolution? maxRes)
     {
         var profileWithLevelList = GetProfilesFromDetectionProfiles(ProfileMaps.Mpeg2ProfileMap, profileList)
-            .Select(e => new Mpeg2ProfileWithLevel(e, Mpeg2Levels.MainLevel));
+            .Select(e => new Mpeg2ProfileWithLevel(e, Mpeg2Levels.Mpeg2LevelML));
         return new Mpeg2ProfileWithLevelList(profileWithLevelList);
     }
 
@@ -185,13 +185,13 @@ internal sealed class VaapiDecoderCreator : IDisposable
     {
         // AV1 is not limited by resolution; every mapped profile gets LevelMax.
         var profileWithLevelList = GetProfilesFromDetectionProfiles(ProfileMaps.Av1ProfileMap, profileList)
-            .Select(e => new Av1ProfileWithLevel(e, Av1Levels.LevelMax));
+            .Select(e => new Av1ProfileWithLevel(e, Av1Levels.Av1Level63));
         return new Av1ProfileWithLevelList(profileWithLevelList);
     }
 
     private Mpeg4ProfileWithLevelList CreateProfileLevelListMpeg4(IList<Profile> profileList, Resolution? maxRes)
     {
-        var maxLevel = GetHighestLevelByResolution<Mpeg4Levels>(maxRes) ?? Mpeg4Levels.Level4;
+        var maxLevel = GetHighestLevelByResolution<Mpeg4Levels>(maxRes) ?? Mpeg4Levels.Mpeg4Level4;
         var profileWithLevelList = GetProfilesFromDetectionProfiles(ProfileMaps.Mpeg4ProfileMap, profileList)
             .Select(e => new Mpeg4ProfileWithLevel(e, maxLevel));
         return new Mpeg4ProfileWithLevelList(profileWithLevelList);
@@ -201,7 +201,7 @@ internal sealed class VaapiDecoderCreator : IDisposable
     {
         // Only the Main profile gets Level3; every other VC-1 profile is capped at Level0.
         var profileWithLevelList = GetProfilesFromDetectionProfiles(ProfileMaps.Vc1ProfileMap, profileList)
-            .Select(e => new Vc1ProfileWithLevel(e, e == Vc1Profiles.Main ? Vc1Levels.Level3 : Vc1Levels.Level0));
+            .Select(e => new Vc1ProfileWithLevel(e, e == Vc1Profiles.Vc1ProfileMain ? Vc1Levels.Vc1LevelHigh : Vc1Levels.Vc1LevelLow));
         return new Vc1ProfileWithLevelList(profileWithLevelList);
     }
 
@@ -209,13 +209,13 @@ internal sealed class VaapiDecoderCreator : IDisposable
     {
         // VP8 always gets Level0, whatever the size cap.
         var profileWithLevelList = GetProfilesFromDetectionProfiles(ProfileMaps.Vp8ProfileMap, profileList)
-            .Select(e => new Vp8ProfileWithLevel(e, Vp8Levels.Level0));
+            .Select(e => new Vp8ProfileWithLevel(e, Vp8Levels.Vp8levelDefault));
         return new Vp8ProfileWithLevelList(profileWithLevelList);
     }
 
     private Vp9ProfileWithLevelList CreateProfileLevelListVp9(IList<Profile> profileList, Resolution? maxRes)
     {
-        var maxLevel = GetHighestLevelByResolution<Vp9Levels>(maxRes) ?? Vp9Levels.Level50;
+        var maxLevel = GetHighestLevelByResolution<Vp9Levels>(maxRes) ?? Vp9Levels.Vp9Level5;
         var profileWithLevelList = GetProfilesFromDetectionProfiles(ProfileMaps.Vp9ProfileMap, profileList)
             .Select(e => new Vp9ProfileWithLevel(e, maxLevel));
         return new Vp9ProfileWithLevelList(profileWithLevelList);

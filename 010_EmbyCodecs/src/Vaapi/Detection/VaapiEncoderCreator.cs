@@ -15,7 +15,6 @@ using Emby.Media.Model.Types;
 using Emby.Server.MediaEncoding.Codecs;
 using Emby.Server.MediaEncoding.Codecs.Common.Helpers;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
-using Emby.Server.MediaEncoding.ValueConverters;
 using MediaBrowser.Model.Logging;
 
 namespace Emby.Codecs.Vaapi.Detection
@@ -62,7 +61,7 @@ namespace Emby.Codecs.Vaapi.Detection
             var colorFormats = ColorHelper.ParseColorFormats(encoderInfo.ColorFormats);
 
             // Some vaapi devices do not advertise certain color format support for certain codecs and so this handles the hardcoded cases on an as needed basis
-            if (mediaType == VideoMediaTypes.Hevc && colorFormats.Contains(ColorFormats.yuv420p10))
+            if (mediaType == VideoMediaTypes.hevc && colorFormats.Contains(ColorFormats.yuv420p10))
             {
                 ((VaapiDeviceCapabilities)this.deviceInfo.Capabilities).Supports10BitProcessing = true;
             }
@@ -98,11 +97,11 @@ namespace Emby.Codecs.Vaapi.Detection
 
             switch (mediaType)
             {
-                case VideoMediaTypes.Avc:
+                case VideoMediaTypes.h264:
                     var profileLevelListAvc = this.CreateProfileLevelListAvc(profileList, maxRes);
                     encoder = new VideoEncoderH264Vaapi(codecInfo, profileLevelListAvc, colorFormats);
                     break;
-                case VideoMediaTypes.Hevc:
+                case VideoMediaTypes.hevc:
                     var profileLevelListHevc = this.CreateProfileLevelListHevc(profileList, maxRes);
                     // HEVC gets two lists built from the same profiles, each with its own level
                     // family, so each may land on a different level.
@@ -139,24 +138,24 @@ namespace Emby.Codecs.Vaapi.Detection
 
         private AvcProfileWithLevelList CreateProfileLevelListAvc(IList<Profile>? profileList, Resolution? maxRes)
         {
-            var level = this.GetHighestLevelByResolution<AvcLevels>(maxRes) ?? AvcLevels.Level51;
+            var level = this.GetHighestLevelByResolution<AvcLevels>(maxRes) ?? AvcLevels.AvcLevel51;
             // Only these three AVC profiles are offered, because the H.264 command builder throws
             // on any other. Intersect also drops duplicate detected profiles.
-            var profilesToCheck = new[] { AvcProfiles.ConstrainedBaseline, AvcProfiles.Main, AvcProfiles.High420 };
+            var profilesToCheck = new[] { AvcProfiles.AvcProfileConstrainedBaseline, AvcProfiles.AvcProfileMain, AvcProfiles.AvcProfileHigh };
             var supportedProfiles = this.GetProfilesFromDetectionProfiles(ProfileMaps.AvcProfileMap, profileList!).Intersect(profilesToCheck);
             return new AvcProfileWithLevelList(supportedProfiles.Select(e => new AvcProfileWithLevel(e, level)));
         }
 
         private HevcProfileWithLevelList CreateProfileLevelListHevc(IList<Profile>? profileList, Resolution? maxRes)
         {
-            var level = this.GetHighestLevelByResolution<HevcLevels>(maxRes) ?? HevcLevels.Level4;
+            var level = this.GetHighestLevelByResolution<HevcLevels>(maxRes) ?? HevcLevels.HevcLevel4;
             var supportedProfiles = this.GetProfilesFromDetectionProfiles(ProfileMaps.HevcProfileMap, profileList!);
             return new HevcProfileWithLevelList(supportedProfiles.Select(e => new HevcProfileWithLevel(e, level)));
         }
 
         private HevcHighProfileWithLevelList CreateProfileLevelListHevcHigh(IList<Profile>? profileList, Resolution? maxRes)
         {
-            var level = this.GetHighestLevelByResolution<HevcLevelsHigh>(maxRes) ?? HevcLevelsHigh.Level4;
+            var level = this.GetHighestLevelByResolution<HevcLevelsHigh>(maxRes) ?? HevcLevelsHigh.HevcLevel4;
             var supportedProfiles = this.GetProfilesFromDetectionProfiles(ProfileMaps.HevcProfileMap, profileList!);
             return new HevcHighProfileWithLevelList(supportedProfiles.Select(e => new HevcHighProfileWithLevel(e, level)));
         }

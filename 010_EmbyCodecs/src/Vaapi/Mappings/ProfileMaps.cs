@@ -17,9 +17,9 @@ namespace Emby.Codecs.Vaapi.Mappings
                 // they receive without affecting others, but repeated reads allocate each time.
                 return new Dictionary<string, AvcProfiles>
                 {
-                    { "H264_MAIN", AvcProfiles.Main },
-                    { "H264_HIGH", AvcProfiles.High },
-                    { "H264_CONSTRAINED_BASELINE", AvcProfiles.Baseline}
+                    { "H264_MAIN", AvcProfiles.AvcProfileMain },
+                    { "H264_HIGH", AvcProfiles.AvcProfileHigh },
+                    { "H264_CONSTRAINED_BASELINE", AvcProfiles.AvcProfileBaseline}
                 };
             }
         }
@@ -29,9 +29,9 @@ namespace Emby.Codecs.Vaapi.Mappings
             {
                 return new Dictionary<string, HevcProfiles>
                 {
-                    { "HEVC_MAIN", HevcProfiles.Main },
-                    { "HEVC_MAIN_10", HevcProfiles.Main10 },
-                    { "HEVC_REXT", HevcProfiles.Rext }
+                    { "HEVC_MAIN", HevcProfiles.HevcProfileMain },
+                    { "HEVC_MAIN_10", HevcProfiles.HevcProfileMain10 },
+                    { "HEVC_REXT", HevcProfiles.HevcProfileMainRext }
                 };
             }
         }
@@ -41,9 +41,9 @@ namespace Emby.Codecs.Vaapi.Mappings
             {
                 return new Dictionary<string, Mpeg2Profiles>
                 {
-                    { "MPEG2_SIMPLE", Mpeg2Profiles.Simple },
-                    { "MPEG2_MAIN", Mpeg2Profiles.Main },
-                    { "MPEG2_HIGH", Mpeg2Profiles.High }
+                    { "MPEG2_SIMPLE", Mpeg2Profiles.Mpeg2ProfileSimple },
+                    { "MPEG2_MAIN", Mpeg2Profiles.Mpeg2ProfileMain },
+                    { "MPEG2_HIGH", Mpeg2Profiles.Mpeg2ProfileHigh }
                 };
             }
         }
@@ -53,9 +53,9 @@ namespace Emby.Codecs.Vaapi.Mappings
             {
                 return new Dictionary<string, Av1Profiles>
                 {
-                    { "AV1_MAIN", Av1Profiles.Main },
-                    { "AV1_HIGH", Av1Profiles.High },
-                    { "AV1_PRO", Av1Profiles.Professional }
+                    { "AV1_MAIN", Av1Profiles.Av1ProfileMain },
+                    { "AV1_HIGH", Av1Profiles.Av1ProfileHigh },
+                    { "AV1_PRO", Av1Profiles.Av1ProfilePro }
                 };
             }
         }
@@ -65,9 +65,9 @@ namespace Emby.Codecs.Vaapi.Mappings
             {
                 return new Dictionary<string, Mpeg4Profiles>
                 {
-                    { "MPEG4_SIMPLE", Mpeg4Profiles.Simple },
-                    { "MPEG4_MAIN", Mpeg4Profiles.Main },
-                    { "MPEG4_ADVANCED_SIMPLE", Mpeg4Profiles.AdvancedSimple }
+                    { "MPEG4_SIMPLE", Mpeg4Profiles.Mpeg4ProfileSimple },
+                    { "MPEG4_MAIN", Mpeg4Profiles.Mpeg4ProfileMain },
+                    { "MPEG4_ADVANCED_SIMPLE", Mpeg4Profiles.Mpeg4ProfileAdvancedSimple }
                 };
             }
         }
@@ -78,10 +78,10 @@ namespace Emby.Codecs.Vaapi.Mappings
             {
                 return new Dictionary<string, Vc1Profiles>
                 {
-                    { "VC1_SIMPLE", Vc1Profiles._Simple },
-                    { "VC1_MAIN", Vc1Profiles._Main },
-                    { "VC1_COMPLEX", Vc1Profiles._Complex },
-                    { "VC1_ADVANCED", Vc1Profiles._Advanced }
+                    { "VC1_SIMPLE", Vc1Profiles.Vc1ProfileSimple },
+                    { "VC1_MAIN", Vc1Profiles.Vc1ProfileMain },
+                    { "VC1_COMPLEX", Vc1Profiles.Vc1ProfileComplex },
+                    { "VC1_ADVANCED", Vc1Profiles.Vc1ProfileAdvanced }
                 };
             }
         }
@@ -93,11 +93,11 @@ namespace Emby.Codecs.Vaapi.Mappings
                 // A reported "UNKNOWN" VP8 profile is treated as Version3.
                 return new Dictionary<string, Vp8Profiles>
                 {
-                    { "VP8_0", Vp8Profiles.Version0 },
-                    { "VP8_1", Vp8Profiles.Version1 },
-                    { "VP8_2", Vp8Profiles.Version2 },
-                    { "VP8_3", Vp8Profiles.Version3 },
-                    { "UNKNOWN", Vp8Profiles.Version3 }
+                    { "VP8_0", Vp8Profiles.Vp8Profile0 },
+                    { "VP8_1", Vp8Profiles.Vp8Profile1 },
+                    { "VP8_2", Vp8Profiles.Vp8Profile2 },
+                    { "VP8_3", Vp8Profiles.Vp8Profile3 },
+                    { "UNKNOWN", Vp8Profiles.Vp8Profile3 }
                 };
             }
         }
@@ -108,10 +108,10 @@ namespace Emby.Codecs.Vaapi.Mappings
             {
                 return new Dictionary<string, Vp9Profiles>
                 {
-                    { "VP9_0", Vp9Profiles.Version0 },
-                    { "VP9_1", Vp9Profiles.Version1 },
-                    { "VP9_2", Vp9Profiles.Version2 },
-                    { "VP9_3", Vp9Profiles.Version3 }
+                    { "VP9_0", Vp9Profiles.Vp9Profile0 },
+                    { "VP9_1", Vp9Profiles.Vp9Profile1 },
+                    { "VP9_2", Vp9Profiles.Vp9Profile2 },
+                    { "VP9_3", Vp9Profiles.Vp9Profile3 }
                 };
             }
         }

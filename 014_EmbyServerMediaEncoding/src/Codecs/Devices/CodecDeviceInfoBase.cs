@@ -22,6 +22,10 @@ namespace Emby.Server.MediaEncoding.Codecs.Devices
 
         public Version DriverVersion { get; set; }
 
+        public string Driver { get; set; }
+
+        public string VendorName { get; set; }
+
         public int Adapter { get; set; }
 
         public Version ApiVersion { get; set; }

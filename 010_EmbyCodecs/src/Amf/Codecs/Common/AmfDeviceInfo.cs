@@ -66,7 +66,7 @@ namespace Emby.Codecs.Amf.Codecs.Common
                 DriverVersion,
                 VendorId,
                 secondaryFrameworkTag);
-            HardwareContextFramework = SecondaryFrameworks.AMF;
+            HardwareContextFramework = SecondaryFrameworks.AmdAmf;
         }
 
         public bool IsD3D11Device { get; }

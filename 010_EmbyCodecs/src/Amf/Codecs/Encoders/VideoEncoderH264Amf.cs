@@ -46,7 +46,7 @@ namespace Emby.Codecs.Amf.Codecs.Encoders
             return new h264_amf();
         }
 
-        public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.AMF;
+        public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.AmdAmf;
 
         public override string FrameworkCodec => "h264_amf";
 
@@ -66,8 +66,8 @@ namespace Emby.Codecs.Amf.Codecs.Encoders
         /// </summary>
         public override IReadOnlyList<SecondaryFrameworks> CompatibleDecoderFrameworks => new List<SecondaryFrameworks>
         {
-            SecondaryFrameworks.D3D9,
-            SecondaryFrameworks.D3D11
+            SecondaryFrameworks.DxVa,
+            SecondaryFrameworks.D3d11va
         }.AsReadOnly();
 
         public class AmfH264Commands : VideoEncoderCommandsH264
@@ -93,17 +93,17 @@ namespace Emby.Codecs.Amf.Codecs.Encoders
                     // profile, including Baseline, throws ArgumentException.
                     switch (profile.Value)
                     {
-                        case AvcProfiles.Constrained:
-                            encoderFfmpeg.profile = h264_amf.profileEnum.COMPRESSED_CONSTRAINED;
+                        case AvcProfiles.AvcProfileConstrainedBaseline:
+                            encoderFfmpeg.profile = h264_amf.profileEnum.constrained_baseline;
                             break;
-                        case AvcProfiles.Main:
-                            encoderFfmpeg.profile = h264_amf.profileEnum.MAIN;
+                        case AvcProfiles.AvcProfileMain:
+                            encoderFfmpeg.profile = h264_amf.profileEnum.main;
                             break;
-                        case AvcProfiles.High:
-                            encoderFfmpeg.profile = h264_amf.profileEnum.HIGH;
+                        case AvcProfiles.AvcProfileHigh:
+                            encoderFfmpeg.profile = h264_amf.profileEnum.high;
                             break;
-                        case AvcProfiles.ConstrainedHigh:
-                            encoderFfmpeg.profile = h264_amf.profileEnum.HIGH_CONSTRAINED;
+                        case AvcProfiles.AvcProfileConstrainedHigh:
+                            encoderFfmpeg.profile = h264_amf.profileEnum.constrained_high;
                             break;
                         default:
                             throw new System.ArgumentException($"{GetType().Name}: Invalid profile param: {profile}");
@@ -124,12 +124,12 @@ namespace Emby.Codecs.Amf.Codecs.Encoders
                     // target, e.g. 4000000 bps gives bufsize 8000000.
                     switch (h264EncoderParameters.RateControl)
                     {
-                        case h264_amf.rcEnum.VBR_PEAK:
-                        case h264_amf.rcEnum.VBR_LATENCY:
-                            outVideo0.Options.b = demand.RequestedBitRate.Value.bps;
+                        case h264_amf.rcEnum.vbr_peak:
+                        case h264_amf.rcEnum.vbr_latency:
+                            outVideo0.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                             break;
                         default:
-                            outVideo0.Options.b = demand.RequestedBitRate.Value.bps;
+                            outVideo0.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                             outVideo0.Options.maxrate = demand.RequestedBitRate.Value.bps;
                             outVideo0.Options.bufsize = (int)(demand.RequestedBitRate.Value.bps * 2);
                             break;
@@ -147,7 +147,7 @@ namespace Emby.Codecs.Amf.Codecs.Encoders
                 }
 
                 // Output pixel format is always NV12, whatever the input format.
-                outVideo0.Options.pix_fmt = ColorFormats.NV12.ToString();
+                outVideo0.Options.pix_fmt = ColorFormats.nv12.ToString();
 
                 return true;
             }

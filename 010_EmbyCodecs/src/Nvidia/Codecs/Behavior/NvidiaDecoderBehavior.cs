@@ -26,8 +26,8 @@ namespace Emby.Codecs.Nvidia.Codecs.Behavior
          if (inputStreamVideo.Options.hwaccel_output_format.IsNotEmpty())
          {
             outputState.SwPixelFormat = TranslatePixelFormat(videoDecoder, inputStreamVideo, log);
-            outputState.HardwareContext = HardwareContexts.Cuda;
-            outputState.PixelFormat = ColorFormats.Cuda;
+            outputState.HardwareContext = HardwareContexts.CUDA;
+            outputState.PixelFormat = ColorFormats.cuda;
             CalcHwVideoSize(videoDecoder, inputStreamVideo, outputState);
          }
          else
@@ -44,43 +44,43 @@ namespace Emby.Codecs.Nvidia.Codecs.Behavior
             {
                // None breaks out to the unknown-format warning below, which also falls back to
                // YUV.
-               case ColorFormats.None:
+               case ColorFormats.Unknown:
                   break;
 
-               case ColorFormats.YUV:
-               case ColorFormats.YUVA:
-               case ColorFormats.YUVJ:
-                  return ColorFormats.YUV;
+               // 8-bit 4:2:0 leaves the decoder as nv12, 10-bit as p010 and 12-bit as p016;
+               // 4:2:2 and 4:4:4 leave it as yuv444p.
+               case ColorFormats.yuv420p:
+               case ColorFormats.yuva420p:
+               case ColorFormats.yuvj420p:
+               case ColorFormats.nv12:
+                  return ColorFormats.nv12;
 
-               case ColorFormats.Y210_Y212_Y216_YUV422P10:
-               case ColorFormats.Nv12_Nv21_P010_Y410_V410:
-                  return ColorFormats.Y210_Y212_Y216_YUV422P10;
+               case ColorFormats.yuv420p10:
+               case ColorFormats.p010:
+                  return ColorFormats.p010;
 
-               case ColorFormats.Y416_Y412_Y410_U_V_P012_P016:
-               case ColorFormats.P016_P012:
-                  return ColorFormats.P016_P012;
+               case ColorFormats.yuv420p12:
+               case ColorFormats.p012:
+               case ColorFormats.p016:
+                  return ColorFormats.p016;
 
-               case ColorFormats.Y444_YUV444:
-               case ColorFormats.Y444P10_YUVA444:
-               case ColorFormats.Y444_Y440_Y411_Y410_Y411:
-               case ColorFormats.Y422_Y210_Y212_Y216_YUV422P10:
-                  return ColorFormats.Y444_YUV444;
-
-               case ColorFormats.Y400:
-               case ColorFormats.Y420_Y210_Cpu_YUVJ420P_YUV420P10_YUVA420P10:
-               case ColorFormats.Cpu:
-                  return ColorFormats.Y420_Y210_Cpu_YUVJ420P_YUV420P10_YUVA420P10;
+               case ColorFormats.yuv444p:
+               case ColorFormats.yuv444p10:
+               case ColorFormats.yuv444p12:
+               case ColorFormats.yuv422p:
+               case ColorFormats.yuv422p10:
+                  return ColorFormats.yuv444p;
 
                // An unmapped format falls back to YUV with a warning, so this method never returns
                // None.
                default:
                   log.AddWarning("{0}: Unable to map video color format '{1}' to codec format", GetType().Name, inputStreamVideo.Stream.PixelFormat?.ColorFormat);
-                  return ColorFormats.YUV;
+                  return ColorFormats.yuv420p;
             }
          }
 
          log.AddWarning("{0}: Pixel format of the input stream is unknown, assuming default", GetType().Name);
-         return ColorFormats.YUV;
+         return ColorFormats.yuv420p;
       }
    }
 }

@@ -13,12 +13,12 @@ namespace Emby.Codecs.Nvidia.Codecs.Common
       {
          // YUV is always the first entry, so the list is never empty. A 10-bit profile adds one
          // format, and a 12- or 14-bit profile adds another.
-         List<ColorFormats> pixelFormats = [ColorFormats.YUV];
+         List<ColorFormats> pixelFormats = [ColorFormats.yuv420p];
          if (profileWithLevelList.HasProfileWithBitDepth(10))
-            pixelFormats.Add(ColorFormats.Nv12_Nv21_P010_Y410_V410);
+            pixelFormats.Add(ColorFormats.p010);
 
          if (profileWithLevelList.HasProfileWithBitDepth(12) || profileWithLevelList.HasProfileWithBitDepth(14))
-            pixelFormats.Add(ColorFormats.Y416_Y412_Y410_U_V_P012_P016);
+            pixelFormats.Add(ColorFormats.p016);
 
          return pixelFormats;
       }

@@ -39,7 +39,7 @@ namespace Emby.Codecs.Nvidia.Codecs.Common
             // When ComputeCapability is null, string.Format writes nothing after
             // "ComputeCapability: ".
             Desription = string.Format(CultureInfo.InvariantCulture, "Adapter #{0}: '{1}' ComputeCapability: {2}", Adapter, Name, ComputeCapability);
-            HardwareContextFramework = SecondaryFrameworks.NvdecCuda;
+            HardwareContextFramework = SecondaryFrameworks.NvEncDec;
         }
 
         public Version ComputeCapability { get; }

@@ -2,7 +2,6 @@ using Emby.Ffmpeg.Lib.VideoDecoders;
 using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
-using Emby.Server.MediaEncoding.Codecs.VideoCodecs.SoftwareFallback;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 using Emby.Codecs.Nvidia.Codecs.Behavior;
@@ -43,12 +42,12 @@ public sealed class VideoDecoderAv1Nvdec : VideoDecoderAv1Base, INvidiaCodec, IH
 
     public INvidiaCodecInfo NvidiaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
-        return new av1();
+        return new OpenMediaAv1Decoder();
     }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NVDec;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NvEncDec;
     /// <summary>
     /// This is the plain FFmpeg decoder name, and NVDec is signalled through SecondaryFramework.
     /// Keep it equal to what CreateFfmpegDecoder returns.

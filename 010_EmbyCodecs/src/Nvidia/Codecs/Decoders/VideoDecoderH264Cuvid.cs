@@ -2,7 +2,6 @@ using Emby.Ffmpeg.Lib.VideoDecoders;
 using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
-using Emby.Server.MediaEncoding.Codecs.VideoCodecs.SoftwareFallback;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 using Emby.Codecs.Nvidia.Codecs.Behavior;
@@ -43,12 +42,12 @@ public sealed class VideoDecoderH264Cuvid : VideoDecoderH264Base, INvidiaCodec, 
 
     public INvidiaCodecInfo NvidiaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
         return new h264_cuvid();
     }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NVDec;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NvEncDec;
     /// <summary>
     /// Has to stay paired with the h264_cuvid instance in CreateFfmpegDecoder.
     /// </summary>

@@ -2,7 +2,6 @@ using Emby.Ffmpeg.Lib.VideoDecoders;
 using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
-using Emby.Server.MediaEncoding.Codecs.VideoCodecs.SoftwareFallback;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 using Emby.Codecs.Nvidia.Codecs.Behavior;
@@ -42,12 +41,12 @@ public sealed class VideoDecoderH264Nvdec : VideoDecoderH264Base, INvidiaCodec, 
 
     public INvidiaCodecInfo NvidiaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
         return new h264();
     }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NVDec;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NvEncDec;
     /// <summary>
     /// Plain FFmpeg decoder name; NVDec comes through SecondaryFramework. Must match the decoder
     /// CreateFfmpegDecoder returns.

@@ -4,7 +4,6 @@ using Emby.Ffmpeg.Lib.VideoDecoders;
 using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
-using Emby.Server.MediaEncoding.Codecs.VideoCodecs.SoftwareFallback;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 using Emby.Codecs.Nvidia.Codecs.Behavior;
@@ -22,10 +21,10 @@ public sealed class VideoDecoderHevcCuvid : VideoDecoderHevcBase, INvidiaCodec, 
 {
     private static readonly ColorFormats[] ColorFormatList =
     [
-        ColorFormats.YUV420P, ColorFormats.YUV420P10LE, ColorFormats.YUV420P12LE,
-        ColorFormats.YUV422P, ColorFormats.YUV422P10LE, ColorFormats.YUV422P12LE,
-        ColorFormats.YUV444P, ColorFormats.YUV444P10LE, ColorFormats.YUV444P12LE,
-        ColorFormats.YUV444P16LE
+        ColorFormats.yuv420p, ColorFormats.yuv420p10, ColorFormats.yuv420p12,
+        ColorFormats.yuv422p, ColorFormats.yuv422p10, ColorFormats.yuv422p12,
+        ColorFormats.yuv444p, ColorFormats.yuv444p10, ColorFormats.yuv444p12,
+        ColorFormats.yuv444p16
     ];
 
     /// <summary>
@@ -58,12 +57,12 @@ public sealed class VideoDecoderHevcCuvid : VideoDecoderHevcBase, INvidiaCodec, 
 
     public INvidiaCodecInfo NvidiaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
         return new hevc_cuvid();
     }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NVDec;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NvEncDec;
     /// <summary>
     /// Has to stay paired with the hevc_cuvid instance in CreateFfmpegDecoder.
     /// </summary>

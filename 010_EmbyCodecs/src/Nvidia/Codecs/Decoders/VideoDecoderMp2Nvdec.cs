@@ -2,7 +2,6 @@ using Emby.Ffmpeg.Lib.VideoDecoders;
 using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
-using Emby.Server.MediaEncoding.Codecs.VideoCodecs.SoftwareFallback;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 using Emby.Codecs.Nvidia.Codecs.Behavior;
@@ -41,12 +40,12 @@ public sealed class VideoDecoderMp2Nvdec : VideoDecoderMP2Base, INvidiaCodec, IH
 
     public INvidiaCodecInfo NvidiaCodecInfo { get; }
 
-    public override VideoDecoderBase CreateFfmpegDecoder()
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
     {
         return new mpeg2video();
     }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NVDec;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NvEncDec;
     /// <summary>
     /// FFmpeg names its native MPEG-2 decoder mpeg2video, not mpeg2. This must match what
     /// CreateFfmpegDecoder returns.

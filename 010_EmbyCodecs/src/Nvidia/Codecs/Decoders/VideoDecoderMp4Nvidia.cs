@@ -59,7 +59,7 @@ namespace Emby.Codecs.Nvidia.Codecs.Decoders
         }
 
         public override SecondaryFrameworks SecondaryFramework =>
-            SecondaryFrameworks.SecondaryFrameworkCuda;
+            SecondaryFrameworks.NvEncDec;
 
         /// <summary>
         /// Matches the decoder that CreateFfmpegDecoder builds.

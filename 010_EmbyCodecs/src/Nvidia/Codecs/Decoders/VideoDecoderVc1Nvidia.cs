@@ -41,9 +41,9 @@ namespace Emby.Codecs.Nvidia.Codecs.Decoders
 
         public int? MaxMacroBlocks { get; }
         public INvidiaCodecInfo NvidiaCodecInfo { get; }
-        public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NvdecCuda;
+        public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NvEncDec;
 
-        public override VideoDecoderBase CreateFfmpegDecoder()
+        public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
         {
             return new vc1_cuvid();
         }

@@ -40,12 +40,12 @@ namespace Emby.Codecs.Nvidia.Codecs.Decoders
 
         public int? MaxMacroBlocks { get; }
         public INvidiaCodecInfo NvidiaCodecInfo { get; }
-        public override VideoDecoderBase CreateFfmpegDecoder()
+        public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder()
         {
             return new vp8_cuvid();
         }
 
-        public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NvdecCuda;
+        public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NvEncDec;
         /// <summary>
         /// Must name the same FFmpeg decoder that CreateFfmpegDecoder builds.
         /// </summary>

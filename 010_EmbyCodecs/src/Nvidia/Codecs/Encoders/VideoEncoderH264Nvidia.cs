@@ -46,7 +46,7 @@ public sealed class VideoEncoderH264Nvidia : VideoEncoderH264Base, INvidiaCodec
         return new h264_nvenc();
     }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Nvidia;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NvEncDec;
     public override string FrameworkCodec => "h264_nvenc";
     public override string SecondaryFrameworkCodec { get; }
     public override bool IsHardwareCodec => true;
@@ -56,7 +56,7 @@ public sealed class VideoEncoderH264Nvidia : VideoEncoderH264Base, INvidiaCodec
     /// </summary>
     public override IReadOnlyList<SecondaryFrameworks> CompatibleDecoderFrameworks => (new List<SecondaryFrameworks>()
     {
-        SecondaryFrameworks.Nvidia
+        SecondaryFrameworks.NvEncDec
     }).AsReadOnly();
 
     protected override bool SupportsDecoderCore(DemandsList demands, VideoDecoderBase decoder, ValidationLog log)
@@ -99,16 +99,16 @@ public sealed class VideoEncoderH264Nvidia : VideoEncoderH264Base, INvidiaCodec
             {
                 switch (outputProfile)
                 {
-                    case AvcProfiles.Baseline:
+                    case AvcProfiles.AvcProfileBaseline:
                         encoder.profile = h264_nvenc.profileEnum.baseline;
                         break;
-                    case AvcProfiles.Main:
+                    case AvcProfiles.AvcProfileMain:
                         encoder.profile = h264_nvenc.profileEnum.main;
                         break;
-                    case AvcProfiles.High:
+                    case AvcProfiles.AvcProfileHigh:
                         encoder.profile = h264_nvenc.profileEnum.high;
                         break;
-                    case AvcProfiles.High444:
+                    case AvcProfiles.AvcProfileHigh444:
                         encoder.profile = h264_nvenc.profileEnum.high444p;
                         break;
                     // Only Baseline, Main, High and High444 map to an encoder profile; any other
@@ -137,11 +137,11 @@ public sealed class VideoEncoderH264Nvidia : VideoEncoderH264Base, INvidiaCodec
                     rc == h264_nvenc.rcEnum.vbr_minqp ||
                     rc == h264_nvenc.rcEnum.vbr_hq)
                 {
-                    outputStream.Options.b = demand.RequestedBitRate.Value.bps;
+                    outputStream.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                 }
                 else
                 {
-                    outputStream.Options.b = demand.RequestedBitRate.Value.bps;
+                    outputStream.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                     outputStream.Options.maxrate = demand.RequestedBitRate.Value.bps;
                     outputStream.Options.bufsize = (int) demand.RequestedBitRate.Value.bps * 2;
                 }

@@ -5,23 +5,18 @@ using Emby.Codecs.Nvidia.Codecs.Common;
 using Emby.Codecs.Nvidia.Codecs.Parameters;
 using Emby.Codecs.Nvidia.Interfaces;
 using Emby.Ffmpeg.Model;
-using Emby.Ffmpeg.Model.Enum;
 using Emby.Ffmpeg.Model.Output;
-using Emby.Ffmpeg.Model.Option;
 using Emby.Ffmpeg.Lib.VideoEncoders;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Validation;
-using Emby.Server.MediaEncoding.Codecs.Resolvers;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
-using Emby.Server.MediaEncoding.Encoder.Common;
 using Emby.Server.MediaEncoding.Encoder.Demands;
 using Emby.Server.MediaEncoding.Encoder.Demands.Output;
 using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Model.MediaInfo;
-using Configuration = Emby.Ffmpeg.Model.Option.Configuration;
 
 namespace Emby.Codecs.Nvidia.Codecs.Encoders;
 
@@ -29,10 +24,10 @@ public sealed class VideoEncoderHevcNvidia : VideoEncoderHevcBase, INvidiaCodec
 {
     private static readonly ColorFormats[] ColorFormatList =
     [
-        ColorFormats.Extp010Le,
-        ColorFormats.Cuda,
-        ColorFormats.Nv12,
-        ColorFormats.Yuv420P,
+        ColorFormats.p010,
+        ColorFormats.cuda,
+        ColorFormats.nv12,
+        ColorFormats.yuv420p,
     ];
 
     #region Constructors
@@ -88,14 +83,14 @@ public sealed class VideoEncoderHevcNvidia : VideoEncoderHevcBase, INvidiaCodec
 
     #region Properties
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Nvenc;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.NvEncDec;
     public override string FrameworkCodec => "hevc_nvenc";
     public override string SecondaryFrameworkCodec { get; }
     public override bool IsHardwareCodec => true;
 
     public override IReadOnlyList<SecondaryFrameworks> CompatibleDecoderFrameworks =>
     [
-        SecondaryFrameworks.Nvenc
+        SecondaryFrameworks.NvEncDec
     ];
 
     #endregion
@@ -156,7 +151,7 @@ public sealed class VideoEncoderHevcNvidia : VideoEncoderHevcBase, INvidiaCodec
             // rate. For example, 8,000,000 bps gives a bufsize of 16,000,000.
             if (demand.RequestedBitRate.HasValue)
             {
-                video.Options.b = demand.RequestedBitRate.Value.bps;
+                video.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                 video.Options.maxrate = demand.RequestedBitRate.Value.bps;
                 video.Options.bufsize = (int)(demand.RequestedBitRate.Value.bps * 2);
             }

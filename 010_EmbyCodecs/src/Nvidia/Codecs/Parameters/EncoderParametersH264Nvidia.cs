@@ -4,15 +4,16 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Emby.Codecs.Nvidia.Codecs.Encoders;
-using Emby.Ffmpeg.Lib.VideoEncoders.h264_nvenc;
+using static Emby.Ffmpeg.Lib.VideoEncoders.h264_nvenc;
 using Emby.Media.Model.Enums;
-using Emby.Resources;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
 using MediaBrowser.Model.Attributes;
 using MediaBrowser.Model.LocalizationAttributes;
 
 namespace Emby.Codecs.Nvidia.Codecs.Parameters;
+
+using Resources = Emby.Resources.Resources;
 
 /// <summary>
 /// User-facing settings for the NVENC H.264 encoder.

@@ -33,8 +33,8 @@ public class QuickSyncDecoderBehavior : VideoDecoderBehaviorHardwareBase
         // The mapped format goes to the software side, while the hardware side is marked Other
         // under the QSV context.
         outputState.SwPixelFormat = TranslatePixelFormat(videoDecoder, inputStreamVideo, log);
-        outputState.HardwareContext = HardwareContexts.QuickSyncVideo;
-        outputState.PixelFormat = ColorFormats.Other;
+        outputState.HardwareContext = HardwareContexts.QSV;
+        outputState.PixelFormat = ColorFormats.qsv;
 
         CalcHwVideoSize(videoDecoder, inputStreamVideo, outputState);
     }
@@ -59,25 +59,25 @@ public class QuickSyncDecoderBehavior : VideoDecoderBehaviorHardwareBase
                     break;
                 // 8-bit 4:2:0 maps to Nv12, 10-bit 4:2:0 to P010Le, and 10-bit 4:2:2 to Y210Le.
                 // Formats already in target form map to themselves.
-                case ColorFormats.Yuv420p:
-                case ColorFormats.Yuvj420p:
-                case ColorFormats.Nv12:
-                    return ColorFormats.Nv12;
-                case ColorFormats.Yuv420p10le:
-                case ColorFormats.P010Le:
-                    return ColorFormats.P010Le;
-                case ColorFormats.Yuv422p10le:
-                case ColorFormats.Y210Le:
-                    return ColorFormats.Y210Le;
+                case ColorFormats.yuv420p:
+                case ColorFormats.yuvj420p:
+                case ColorFormats.nv12:
+                    return ColorFormats.nv12;
+                case ColorFormats.yuv420p10:
+                case ColorFormats.p010:
+                    return ColorFormats.p010;
+                case ColorFormats.yuv422p10:
+                case ColorFormats.y210:
+                    return ColorFormats.y210;
                 // Any other format, such as a 12-bit one, is still returned as Nv12, with a
                 // warning naming the format.
                 default:
                     log.AddWarning("{0}: Unable to map video color format '{1}' to codec format", this.GetType().Name, inputStreamVideo.Stream.PixelFormat?.ColorFormat);
-                    return ColorFormats.Nv12;
+                    return ColorFormats.nv12;
             }
         }
 
         log.AddWarning("{0}: Pixel format of the input stream is unknown, assuming default", this.GetType().Name);
-        return ColorFormats.Nv12;
+        return ColorFormats.nv12;
     }
 }

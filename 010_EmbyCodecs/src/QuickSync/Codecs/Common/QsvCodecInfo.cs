@@ -26,12 +26,12 @@ public class QsvCodecInfo : IQsvCodecInfo
         DeviceInfo = deviceInfo;
         // Only the DirectX context adds a suffix. Device id 5 gives "devid5_dx11", otherwise
         // "devid5". An unknown id appears as "devid-1".
-        string typeTag = deviceInfo.HardwareContextFramework == SecondaryFrameworks.QuickSync_DirectX ? "_dx11" : string.Empty;
+        string typeTag = deviceInfo.HardwareContextFramework == SecondaryFrameworks.D3d11va ? "_dx11" : string.Empty;
         SecondaryCodecTag = string.Format(CultureInfo.InvariantCulture, "devid{0}{1}", deviceInfo.DeviceId, typeTag);
         CommandGenerator = commandGenerator;
         // D3D9 and Linux contexts get -5. On the same adapter, DirectX decoders therefore rank
         // above them.
-        PriorityOffset = deviceInfo.HardwareContextFramework != SecondaryFrameworks.QuickSync_DirectX ? -5 : 0;
+        PriorityOffset = deviceInfo.HardwareContextFramework != SecondaryFrameworks.D3d11va ? -5 : 0;
     }
 
     /// <summary>

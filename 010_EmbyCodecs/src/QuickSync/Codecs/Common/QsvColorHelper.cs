@@ -17,12 +17,12 @@ internal static class QsvColorHelper
         // Nv12 stays first, with P010Le appended after it.
         List<ColorFormats> ret =
         [
-            ColorFormats.Nv12
+            ColorFormats.nv12
         ];
 
         if (profileWithLevelList.HasProfileWithBitDepth(10))
         {
-            ret.Add(ColorFormats.P010Le);
+            ret.Add(ColorFormats.p010);
         }
 
         return ret;

@@ -42,11 +42,11 @@ public class QsvDeviceInfo : CodecDeviceInfoBase
             // back to D3D9.
             if (string.Equals(device.DeviceInfo.DirectXType, "DX11_1", StringComparison.OrdinalIgnoreCase))
             {
-                HardwareContextFramework = SecondaryFrameworks.QuickSync_DirectX;
+                HardwareContextFramework = SecondaryFrameworks.D3d11va;
             }
             else
             {
-                HardwareContextFramework = SecondaryFrameworks.QuickSync_Direct3D9;
+                HardwareContextFramework = SecondaryFrameworks.DxVa;
             }
         }
         else if (environmentInfo.OperatingSystem == MediaBrowser.Model.System.OperatingSystem.Linux)
@@ -96,7 +96,7 @@ public class QsvDeviceInfo : CodecDeviceInfoBase
                 IsActive = true;
             }
 
-            HardwareContextFramework = SecondaryFrameworks.QuickSync_Linux;
+            HardwareContextFramework = SecondaryFrameworks.QuickSync;
         }
 
         // With no API major version, the device is inactive on every OS. This overrides both
@@ -108,7 +108,7 @@ public class QsvDeviceInfo : CodecDeviceInfoBase
 
         // The suffixes are added after the base name is chosen, so they appear in the description
         // too.
-        if (HardwareContextFramework == SecondaryFrameworks.QuickSync_Direct3D9)
+        if (HardwareContextFramework == SecondaryFrameworks.DxVa)
         {
             Name += " - D3D9";
         }

@@ -6,6 +6,7 @@ using Emby.Media.Common.Extensions;
 using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
+using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Parameters;
 using MediaBrowser.Model.Extensions;
 
 namespace Emby.Codecs.QuickSync.Codecs.Decoders

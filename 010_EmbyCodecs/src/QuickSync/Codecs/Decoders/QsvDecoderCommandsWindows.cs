@@ -64,7 +64,7 @@ namespace Emby.Codecs.QuickSync.Codecs.Decoders
                 inputStream.Options.hwaccel_device = "dev1";
                 // This must follow the assignment above, or the appended option would be
                 // overwritten.
-                if (thisCodec.QsvCodecInfo.DeviceInfo.HardwareContextFramework == SecondaryFrameworks.D3D12)
+                if (thisCodec.QsvCodecInfo.DeviceInfo.HardwareContextFramework == SecondaryFrameworks.D3d11va)
                 {
                     command.Options.init_hw_device += ",qsv_use_dx11=1";
                 }
@@ -118,7 +118,7 @@ namespace Emby.Codecs.QuickSync.Codecs.Decoders
                     // "qsv=qd2:hw3,child_device=2" with filter device qd2.
                     command.Options.init_hw_device = $"qsv=qd{adapterNumber}:{qsvImpl},child_device={adapterNumber}";
                     command.Options.filter_hw_device = $"qd{adapterNumber}";
-                    if (thisCodec.QsvCodecInfo.DeviceInfo.HardwareContextFramework == SecondaryFrameworks.D3D12)
+                    if (thisCodec.QsvCodecInfo.DeviceInfo.HardwareContextFramework == SecondaryFrameworks.D3d11va)
                     {
                         command.Options.init_hw_device += ",qsv_use_dx11=1";
                     }

@@ -7,7 +7,6 @@ using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
-using MediaBrowser.Controller.MediaEncoding.Configuration;
 
 namespace Emby.Codecs.QuickSync.Codecs.Decoders;
 
@@ -52,7 +51,7 @@ public sealed class VideoDecoderVC1Qsv : VideoDecoderVC1Base, IQsvCodec, IHasVid
     public IQsvCodecInfo QsvCodecInfo { get; }
 
     /// <inheritdoc />
-    public override VideoDecoderBase CreateFfmpegDecoder() => new vc1_qsv();
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder() => new vc1_qsv();
 
     /// <inheritdoc />
     public override SecondaryFrameworks SecondaryFramework { get => SecondaryFrameworks.QuickSync; }

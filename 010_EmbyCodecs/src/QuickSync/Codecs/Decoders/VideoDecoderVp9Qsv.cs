@@ -7,7 +7,6 @@ using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Interfaces;
 using Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders;
-using MediaBrowser.Controller.MediaEncoding.Configuration;
 
 namespace Emby.Codecs.QuickSync.Codecs.Decoders;
 
@@ -51,7 +50,7 @@ public sealed class VideoDecoderVp9Qsv : VideoDecoderVP9Base, IQsvCodec, IHasVid
     public IQsvCodecInfo QsvCodecInfo { get; }
 
     /// <inheritdoc />
-    public override VideoDecoderBase CreateFfmpegDecoder() => new vp9_qsv();
+    public override Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder() => new vp9_qsv();
 
     /// <inheritdoc />
     public override SecondaryFrameworks SecondaryFramework { get => SecondaryFrameworks.QuickSync; }

@@ -51,7 +51,7 @@ public sealed class VideoEncoderH264Qsv : VideoEncoderH264Base, IQsvCodec
         return new h264_qsv();
     }
 
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Qsv;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.QuickSync;
 
     public override string FrameworkCodec => "h264_qsv";
 
@@ -67,11 +67,11 @@ public sealed class VideoEncoderH264Qsv : VideoEncoderH264Base, IQsvCodec
     /// </summary>
     public override IReadOnlyList<SecondaryFrameworks> CompatibleDecoderFrameworks => new List<SecondaryFrameworks>
     {
-        SecondaryFrameworks.Qsv,
-        SecondaryFrameworks.DirectX,
-        SecondaryFrameworks.D3D11Va,
-        SecondaryFrameworks.Vaapi,
-        SecondaryFrameworks.Cuda
+        SecondaryFrameworks.QuickSync,
+        SecondaryFrameworks.D3d11va,
+        SecondaryFrameworks.D3d11va,
+        SecondaryFrameworks.VaApi,
+        SecondaryFrameworks.NvEncDec
     }.AsReadOnly();
 
     /// <summary>
@@ -145,13 +145,13 @@ public sealed class VideoEncoderH264Qsv : VideoEncoderH264Base, IQsvCodec
     /// </summary>
     private static List<AvcPresets> PresetList =>
     [
-        AvcPresets.UltraFast,
-        AvcPresets.SuperFast,
-        AvcPresets.VeryFast,
-        AvcPresets.Faster,
-        AvcPresets.Fast,
-        AvcPresets.Medium,
-        AvcPresets.Slow,
+        AvcPresets.ultrafast,
+        AvcPresets.superfast,
+        AvcPresets.veryfast,
+        AvcPresets.faster,
+        AvcPresets.fast,
+        AvcPresets.medium,
+        AvcPresets.slow,
     ];
 
     public class QsvH264Commands : VideoEncoderCommandsH264
@@ -182,13 +182,13 @@ public sealed class VideoEncoderH264Qsv : VideoEncoderH264Base, IQsvCodec
             {
                 switch (profile)
                 {
-                    case AvcProfiles.Baseline:
+                    case AvcProfiles.AvcProfileBaseline:
                         h264Qsv.profile = h264_qsv.profileEnum.baseline;
                         break;
-                    case AvcProfiles.Main:
+                    case AvcProfiles.AvcProfileMain:
                         h264Qsv.profile = h264_qsv.profileEnum.main;
                         break;
-                    case AvcProfiles.High:
+                    case AvcProfiles.AvcProfileHigh:
                         h264Qsv.profile = h264_qsv.profileEnum.high;
                         break;
                     default:
@@ -213,17 +213,17 @@ public sealed class VideoEncoderH264Qsv : VideoEncoderH264Base, IQsvCodec
                     // Classic caps the rate at the target and doubles the buffer. For example,
                     // 4,000,000 bps gives b and maxrate of 4,000,000 and a bufsize of 8,000,000.
                     case EncoderParametersH264Qsv.BitrateModeQsv.Classic:
-                        output.Options.b = demand.RequestedBitRate.Value.bps;
+                        output.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                         output.Options.maxrate = demand.RequestedBitRate.Value.bps;
                         output.Options.bufsize = (int)(demand.RequestedBitRate.Value.bps * 2);
                         break;
                     // Only the target is set, so maxrate and bufsize stay at the encoder defaults.
                     case EncoderParametersH264Qsv.BitrateModeQsv.Vbr:
-                        output.Options.b = demand.RequestedBitRate.Value.bps;
+                        output.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                         break;
                     // Target and ceiling are equal, and bufsize is left unset.
                     case EncoderParametersH264Qsv.BitrateModeQsv.Cbr:
-                        output.Options.b = demand.RequestedBitRate.Value.bps;
+                        output.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                         output.Options.maxrate = demand.RequestedBitRate.Value.bps;
                         break;
                 }
@@ -233,25 +233,25 @@ public sealed class VideoEncoderH264Qsv : VideoEncoderH264Base, IQsvCodec
             // becomes veryfast and Slow becomes veryslow. A null preset sets nothing.
             switch (parameters.Preset)
             {
-                case AvcPresets.UltraFast:
+                case AvcPresets.ultrafast:
                     h264Qsv.preset = h264_qsv.presetEnum.veryfast;
                     break;
-                case AvcPresets.SuperFast:
+                case AvcPresets.superfast:
                     h264Qsv.preset = h264_qsv.presetEnum.faster;
                     break;
-                case AvcPresets.VeryFast:
+                case AvcPresets.veryfast:
                     h264Qsv.preset = h264_qsv.presetEnum.fast;
                     break;
-                case AvcPresets.Faster:
+                case AvcPresets.faster:
                     h264Qsv.preset = h264_qsv.presetEnum.medium;
                     break;
-                case AvcPresets.Fast:
+                case AvcPresets.fast:
                     h264Qsv.preset = h264_qsv.presetEnum.slow;
                     break;
-                case AvcPresets.Medium:
+                case AvcPresets.medium:
                     h264Qsv.preset = h264_qsv.presetEnum.slower;
                     break;
-                case AvcPresets.Slow:
+                case AvcPresets.slow:
                     h264Qsv.preset = h264_qsv.presetEnum.veryslow;
                     break;
             }
@@ -271,26 +271,26 @@ public sealed class VideoEncoderH264Qsv : VideoEncoderH264Base, IQsvCodec
             // unlisted levels throw.
             return level switch
             {
-                AvcLevels.LevelVal1 => 10,
-                AvcLevels.LevelVal1b => 9,
-                AvcLevels.LevelVal11 => 11,
-                AvcLevels.LevelVal12 => 12,
-                AvcLevels.LevelVal13 => 13,
-                AvcLevels.LevelVal2 => 20,
-                AvcLevels.LevelVal21 => 21,
-                AvcLevels.LevelVal22 => 22,
-                AvcLevels.LevelVal3 => 30,
-                AvcLevels.LevelVal31 => 31,
-                AvcLevels.LevelVal32 => 32,
-                AvcLevels.LevelVal4 => 40,
-                AvcLevels.LevelVal41 => 41,
-                AvcLevels.LevelVal42 => 42,
-                AvcLevels.LevelVal5 => 50,
-                AvcLevels.LevelVal51 => 51,
-                AvcLevels.LevelVal52 => 52,
-                AvcLevels.LevelVal6 => 60,
-                AvcLevels.LevelVal61 => 61,
-                AvcLevels.LevelVal62 => 62,
+                AvcLevels.AvcLevel1 => 10,
+                AvcLevels.AvcLevel1b => 9,
+                AvcLevels.AvcLevel11 => 11,
+                AvcLevels.AvcLevel12 => 12,
+                AvcLevels.AvcLevel13 => 13,
+                AvcLevels.AvcLevel2 => 20,
+                AvcLevels.AvcLevel21 => 21,
+                AvcLevels.AvcLevel22 => 22,
+                AvcLevels.AvcLevel3 => 30,
+                AvcLevels.AvcLevel31 => 31,
+                AvcLevels.AvcLevel32 => 32,
+                AvcLevels.AvcLevel4 => 40,
+                AvcLevels.AvcLevel41 => 41,
+                AvcLevels.AvcLevel42 => 42,
+                AvcLevels.AvcLevel5 => 50,
+                AvcLevels.AvcLevel51 => 51,
+                AvcLevels.AvcLevel52 => 52,
+                AvcLevels.AvcLevel6 => 60,
+                AvcLevels.AvcLevel61 => 61,
+                AvcLevels.AvcLevel62 => 62,
                 _ => throw new ArgumentException(string.Format(CultureInfo.InvariantCulture, "{0}: Invalid level param: {1}", GetType().Name, level))
             };
         }
@@ -305,9 +305,9 @@ public sealed class VideoEncoderH264Qsv : VideoEncoderH264Base, IQsvCodec
             // Direct3D contexts use the Windows device setup. Every other framework, including an
             // unset one, goes through the VA device setup.
             if (codec.CodecDeviceInfo.HardwareContextFramework ==
-                SecondaryFrameworks.DirectX
+                SecondaryFrameworks.D3d11va
                 || codec.CodecDeviceInfo.HardwareContextFramework ==
-                SecondaryFrameworks.D3D11Va)
+                SecondaryFrameworks.D3d11va)
             {
                 return QsvDecoderCommandsWindows.SetupHardwareDeviceForFiltering(codecBase, parameters, command);
             }

@@ -86,10 +86,10 @@ namespace Emby.Codecs.QuickSync.Codecs.Encoders
                 return new List<SecondaryFrameworks>()
                 {
                     SecondaryFrameworks.QuickSync,
-                    SecondaryFrameworks.D3D11,
-                    SecondaryFrameworks.D3D12,
-                    SecondaryFrameworks.VAAPI,
-                    SecondaryFrameworks.DXVA2,
+                    SecondaryFrameworks.D3d11va,
+                    SecondaryFrameworks.D3d12va,
+                    SecondaryFrameworks.VaApi,
+                    SecondaryFrameworks.DxVa,
                 }.AsReadOnly();
             }
         }
@@ -104,7 +104,7 @@ namespace Emby.Codecs.QuickSync.Codecs.Encoders
             return null;
         }
 
-        protected override HevcLevels DefaultHevcLevel => HevcLevels.LEVEL_51;
+        protected override HevcLevels DefaultHevcLevel => HevcLevels.HevcLevel51;
 
         /// <summary>
         /// A QSV decoder must match the encoder's DRM node, adapter index and hardware context
@@ -163,7 +163,7 @@ namespace Emby.Codecs.QuickSync.Codecs.Encoders
                 {
                     // Average and maximum rate are both the requested rate, and the buffer is
                     // twice that. For example, 4,000,000 bps gives bufsize 8,000,000.
-                    outputStream.Options.b = demand.RequestedBitRate.Value.bps;
+                    outputStream.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                     outputStream.Options.maxrate = demand.RequestedBitRate.Value.bps;
                     outputStream.Options.bufsize = (int) (demand.RequestedBitRate.Value.bps * 2);
                 }
@@ -181,7 +181,7 @@ namespace Emby.Codecs.QuickSync.Codecs.Encoders
                 // D3D11 and D3D12 contexts pick the device by adapter index. Every other framework
                 // picks it by DRM node.
                 var thisCodec = (VideoEncoderHevcQsv)codecBase;
-                if (thisCodec.CodecDeviceInfo.HardwareContextFramework == SecondaryFrameworks.D3D11 || thisCodec.CodecDeviceInfo.HardwareContextFramework == SecondaryFrameworks.D3D12)
+                if (thisCodec.CodecDeviceInfo.HardwareContextFramework == SecondaryFrameworks.D3d11va || thisCodec.CodecDeviceInfo.HardwareContextFramework == SecondaryFrameworks.D3d12va)
                 {
                     return QsvDecoderCommandsWindows.SetupHardwareDeviceForFiltering(codecBase, parameters, command);
                 }

@@ -6,9 +6,10 @@ using Emby.Server.MediaEncoding.Encoder.Demands.Output;
 using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Model.Attributes;
 using MediaBrowser.Model.LocalizationAttributes;
-using Resources = Emby.Resources.Resources;
 
 namespace Emby.Codecs.QuickSync.Codecs.Parameters;
+
+using Resources = Emby.Resources.Resources;
 
 public class EncoderParametersH264Qsv : EncoderParametersH264Base
 {

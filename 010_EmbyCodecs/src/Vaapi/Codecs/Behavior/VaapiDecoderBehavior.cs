@@ -26,8 +26,8 @@ namespace Emby.Codecs.Vaapi.Codecs.Behavior
             if (inputStreamVideo.Options.hwaccel_output_format.IsNotEmpty())
             {
                 outputState.SwPixelFormat = TranslatePixelFormat(videoDecoder, inputStreamVideo, log);
-                outputState.HardwareContext = HardwareContexts.vaapi;
-                outputState.PixelFormat = ColorFormats.VIDEOTOOLBOX;
+                outputState.HardwareContext = HardwareContexts.VAAPI;
+                outputState.PixelFormat = ColorFormats.vaapi_vld;
                 CalcHwVideoSize(videoDecoder,inputStreamVideo,outputState);
             }
             else
@@ -44,22 +44,20 @@ namespace Emby.Codecs.Vaapi.Codecs.Behavior
         {
             switch (inputStreamVideo.Stream.PixelFormat?.ColorFormat)
             {
-                case ColorFormats.YUV420P:
-                case ColorFormats.YUVJ420P:
-                case ColorFormats.NV12:
-                    return ColorFormats.NV12;
+                case ColorFormats.yuv420p:
+                case ColorFormats.yuvj420p:
+                case ColorFormats.nv12:
+                    return ColorFormats.nv12;
 
-                case ColorFormats.VAAPI_VLD:
-                case ColorFormats.VAAPI_VLD_10BIT:
-                    return ColorFormats.VAAPI_VLD;
+                case ColorFormats.vaapi_vld:
+                    return ColorFormats.vaapi_vld;
 
-                case ColorFormats.VDPAU:
-                case ColorFormats.VDPAU_H264_JDTYPE3:
-                    return ColorFormats.VDPAU;
+                case ColorFormats.vdpau:
+                    return ColorFormats.vdpau;
 
                 // null covers a stream with no pixel format at all.
                 case null:
-                case ColorFormats.Invalid:
+                case ColorFormats.Unknown:
                     log.AddWarning("{0}: Pixel format of the input stream is unknown, assuming default", GetType().Name);
                     break;
 
@@ -67,7 +65,7 @@ namespace Emby.Codecs.Vaapi.Codecs.Behavior
                     log.AddWarning("{0}: Unable to map video color format '{1}' to codec format", GetType().Name, inputStreamVideo.Stream.PixelFormat?.ColorFormat);
                     break;
             }
-            return ColorFormats.NV12;
+            return ColorFormats.nv12;
         }
     }
 }

@@ -82,7 +82,7 @@ namespace Emby.Codecs.Vaapi.Codecs.Common
             // reported.
             Desription = string.Format(CultureInfo.InvariantCulture, "Adapter #{0}: '{1}' Id:{2} (Driver: {3}, Vendor: {4})",
                 Adapter,Name,DeviceId,Driver,VendorName ?? VendorId.ToString(CultureInfo.InvariantCulture) );
-            HardwareContextFramework = SecondaryFrameworks.VAAPI;
+            HardwareContextFramework = SecondaryFrameworks.VaApi;
         }
 
         /// <summary>

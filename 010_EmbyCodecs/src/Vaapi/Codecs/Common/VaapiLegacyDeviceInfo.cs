@@ -27,7 +27,7 @@ namespace Emby.Codecs.Vaapi.Codecs.Common
             // Always active, since there is no enabled flag to check.
             IsActive = true;
             Desription = "Default device";
-            HardwareContextFramework = SecondaryFrameworks.VAAPI;
+            HardwareContextFramework = SecondaryFrameworks.VaApi;
         }
 
         /// <summary>

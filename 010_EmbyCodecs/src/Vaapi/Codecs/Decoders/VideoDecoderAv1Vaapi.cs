@@ -44,11 +44,11 @@ public sealed class VideoDecoderAv1Vaapi : VideoDecoderAv1Base, IVaapiCodec, IHa
     {
         // The plain FFmpeg av1 decoder is returned. Hardware decoding is chosen through the
         // hwaccel input option, not through a separate decoder type.
-        return new Ffmpeg.Lib.VideoDecoders.av1();
+        return new Ffmpeg.Lib.VideoDecoders.OpenMediaAv1Decoder();
     }
 
     /// <inheritdoc />
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Vaapi;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.VaApi;
 
     /// <inheritdoc />
     public override string FrameworkCodec => "av1_vaapi";

@@ -48,7 +48,7 @@ public sealed class VideoDecoderH264Vaapi : VideoDecoderH264Base, IVaapiCodec, I
     }
 
     /// <inheritdoc />
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Vaapi;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.VaApi;
 
     /// <inheritdoc />
     public override string FrameworkCodec => "h264_vaapi";

@@ -49,7 +49,7 @@ public sealed class VideoDecoderHevcVaapi : VideoDecoderHevcBase, IVaapiCodec, I
     }
 
     /// <inheritdoc />
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Vaapi;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.VaApi;
 
     /// <inheritdoc />
     public override string FrameworkCodec => "hevc_vaapi";

@@ -48,7 +48,7 @@ public sealed class VideoDecoderMp2Vaapi : VideoDecoderMP2Base, IVaapiCodec, IHa
     }
 
     /// <inheritdoc />
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Vaapi;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.VaApi;
 
     /// <inheritdoc />
     public override string FrameworkCodec => "mpeg2_vaapi";

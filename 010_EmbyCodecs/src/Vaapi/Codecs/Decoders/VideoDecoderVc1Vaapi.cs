@@ -48,7 +48,7 @@ public sealed class VideoDecoderVc1Vaapi : VideoDecoderVC1Base, IVaapiCodec, IHa
     }
 
     /// <inheritdoc />
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Vaapi;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.VaApi;
 
     /// <inheritdoc />
     public override string FrameworkCodec => "vc1_vaapi";

@@ -49,7 +49,7 @@ public sealed class VideoDecoderVp9Vaapi : VideoDecoderVP9Base, IVaapiCodec, IHa
     }
 
     /// <inheritdoc />
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Vaapi;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.VaApi;
 
     /// <inheritdoc />
     public override string FrameworkCodec => "vp9_vaapi";

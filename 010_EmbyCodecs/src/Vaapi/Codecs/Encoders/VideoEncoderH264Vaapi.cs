@@ -50,7 +50,7 @@ namespace Emby.Codecs.Vaapi.Codecs.Encoders
 
         public override Emby.Ffmpeg.Model.Features.Encoders.VideoEncoderBase CreateFfmpegEncoder() => new h264_vaapi();
 
-        public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Vaapi;
+        public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.VaApi;
 
         public override string FrameworkCodec => "h264_vaapi";
 
@@ -60,7 +60,7 @@ namespace Emby.Codecs.Vaapi.Codecs.Encoders
 
         public override IReadOnlyList<AvcPresets> SupportedPresets => PresetList.AsReadOnly();
 
-        public override IReadOnlyList<SecondaryFrameworks> CompatibleDecoderFrameworks => new List<SecondaryFrameworks> { SecondaryFrameworks.Vaapi, SecondaryFrameworks.Qsv }.AsReadOnly();
+        public override IReadOnlyList<SecondaryFrameworks> CompatibleDecoderFrameworks => new List<SecondaryFrameworks> { SecondaryFrameworks.VaApi, SecondaryFrameworks.QuickSync }.AsReadOnly();
 
         /// <summary>
         /// Rejects VAAPI or QuickSync decoders whose DRM node differs from this encoder's, so
@@ -90,7 +90,7 @@ namespace Emby.Codecs.Vaapi.Codecs.Encoders
         /// <summary>
         /// A new list is built on each access, ordered from the fastest preset to the slowest.
         /// </summary>
-        private static List<AvcPresets> PresetList => new() { AvcPresets.UltraFast, AvcPresets.SuperFast, AvcPresets.VeryFast, AvcPresets.Faster, AvcPresets.Fast, AvcPresets.Medium, AvcPresets.Slow };
+        private static List<AvcPresets> PresetList => new() { AvcPresets.ultrafast, AvcPresets.superfast, AvcPresets.veryfast, AvcPresets.faster, AvcPresets.fast, AvcPresets.medium, AvcPresets.slow };
 
         public class VaapiH264Commands : VideoEncoderCommandsH264
         {
@@ -117,25 +117,22 @@ namespace Emby.Codecs.Vaapi.Codecs.Encoders
                     // https://trac.ffmpeg.org/wiki/Encode/H.264
                     switch (profile.Value)
                     {
-                        case AvcProfiles.ConstrainedBaseline:
+                        case AvcProfiles.AvcProfileConstrainedBaseline:
                             // These are FFmpeg's H.264 profile codes: 578 is Baseline (66) with
                             // the constrained flag (512), 77 is Main and 100 is High.
-                            ffVideoEncoder.profile = h264_vaapi.profileEnum._578;
+                            ffVideoEncoder.profile = h264_vaapi.profileEnum.constrained_baseline;
                             break;
-                        case AvcProfiles.Main:
-                            ffVideoEncoder.profile = h264_vaapi.profileEnum._77;
+                        case AvcProfiles.AvcProfileMain:
+                            ffVideoEncoder.profile = h264_vaapi.profileEnum.main;
                             break;
-                        case AvcProfiles.High420:
-                            ffVideoEncoder.profile = h264_vaapi.profileEnum._100;
+                        case AvcProfiles.AvcProfileHigh:
+                            ffVideoEncoder.profile = h264_vaapi.profileEnum.high;
                             break;
-                        case AvcProfiles.Default:
-                        case AvcProfiles.High:
-                        case AvcProfiles.High10:
-                        case AvcProfiles.High444:
-                        case AvcProfiles.ProgressiveHigh10:
-                        case AvcProfiles.VideoOnly:
-                        case AvcProfiles.MultiViewHigh:
-                        case AvcProfiles.StereoHigh:
+                        case AvcProfiles.AvcProfileHigh10:
+                        case AvcProfiles.AvcProfileHigh444:
+                        case AvcProfiles.AvcProfileProgressiveHigh:
+                        case AvcProfiles.AvcProfileMultiviewHigh:
+                        case AvcProfiles.AvcProfileStereoHigh:
                         default:
                             // Only the three profiles accepted at detection reach this point. Any
                             // other value throws rather than emitting an unsupported profile.
@@ -158,16 +155,16 @@ namespace Emby.Codecs.Vaapi.Codecs.Encoders
                     switch (qsvParameters.BitrateMode)
                     {
                         case EncoderParametersH264Vaapi.BitrateModeVaapi.Cbr:
-                            ffVideoEncoder.rc_mode = h264_vaapi.rc_modeEnum._CBR;
-                            ffVideoOutput.Options.b = demand.RequestedBitRate.Value.bps;
+                            ffVideoEncoder.rc_mode = h264_vaapi.rc_modeEnum.CBR;
+                            ffVideoOutput.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                             ffVideoOutput.Options.maxrate = demand.RequestedBitRate.Value.bps;
                             break;
                         case EncoderParametersH264Vaapi.BitrateModeVaapi.Vbr:
-                            ffVideoEncoder.rc_mode = h264_vaapi.rc_modeEnum._VBR;
-                            ffVideoOutput.Options.b = demand.RequestedBitRate.Value.bps;
+                            ffVideoEncoder.rc_mode = h264_vaapi.rc_modeEnum.VBR;
+                            ffVideoOutput.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                             break;
                         case EncoderParametersH264Vaapi.BitrateModeVaapi.Classic:
-                            ffVideoOutput.Options.b = demand.RequestedBitRate.Value.bps;
+                            ffVideoOutput.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                             ffVideoOutput.Options.maxrate = demand.RequestedBitRate.Value.bps;
                             // For example, 4,000,000 bps gives b and maxrate of 4,000,000 and a
                             // bufsize of 8,000,000. rc_mode is not set in Classic mode.

@@ -53,7 +53,7 @@ public sealed class VideoEncoderHevcVaapi : VideoEncoderHevcBase, IVaapiCodec
     }
 
     /// <inheritdoc />
-    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.Vaapi;
+    public override SecondaryFrameworks SecondaryFramework => SecondaryFrameworks.VaApi;
 
     /// <inheritdoc />
     public override string FrameworkCodec => "hevc_vaapi";
@@ -69,7 +69,7 @@ public sealed class VideoEncoderHevcVaapi : VideoEncoderHevcBase, IVaapiCodec
     
     /// <inheritdoc />
     public override IReadOnlyList<SecondaryFrameworks> CompatibleDecoderFrameworks =>
-        new List<SecondaryFrameworks> { SecondaryFrameworks.Vaapi }.AsReadOnly();
+        new List<SecondaryFrameworks> { SecondaryFrameworks.VaApi }.AsReadOnly();
 
     /// <inheritdoc />
     public override bool SupportsParameters => false;
@@ -96,7 +96,7 @@ public sealed class VideoEncoderHevcVaapi : VideoEncoderHevcBase, IVaapiCodec
             {
                 // The target and the ceiling are both set to the request. For example, 4,000,000
                 // bps gives b and maxrate of 4,000,000 and a bufsize of 8,000,000.
-                outputVideo.Options.b = demand.RequestedBitRate.Value.bps;
+                outputVideo.Options.VideoBitrate = demand.RequestedBitRate.Value.bps;
                 outputVideo.Options.maxrate = demand.RequestedBitRate.Value.bps;
                 outputVideo.Options.bufsize = (int)(demand.RequestedBitRate.Value.bps * 2);
             }

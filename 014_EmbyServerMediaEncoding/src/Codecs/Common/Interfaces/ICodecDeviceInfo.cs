@@ -14,6 +14,8 @@ namespace Emby.Server.MediaEncoding.Codecs.Common.Interfaces
 
         int Adapter { get; }
 
+        int DeviceId { get; }
+
         Version ApiVersion { get; }
 
         string DrmNode { get; }

@@ -159,7 +159,10 @@ namespace Emby.Ffmpeg.Model.Options.Collections
                 }
 
                 var text = definition != null ? definition.FormatValue(value) : OptionDefBase.FormatInvariant(value);
-                yield return new KeyValuePair<string, string>(key, text);
+
+                // A key like "init_hw_device2" is a second value of an option that ffmpeg takes more than once.
+                var repeated = definition == null && key.EndsWith('2') && Definitions.Find(key[..^1]) != null;
+                yield return new KeyValuePair<string, string>(repeated ? key[..^1] : key, text);
             }
         }
 
