@@ -7,6 +7,9 @@ using Emby.ApiClient.Client;
 using Emby.ApiClient.Model;
 using MediaBrowser.Common.Configuration;
 using MediaBrowser.Model.Branding;
+using MediaBrowser.Controller.MediaEncoding;
+using Emby.Server.MediaEncoding.Encoder;
+using Tests.EmbyServerMediaEncoding;
 using Tests.Common;
 using Xunit;
 
@@ -79,6 +82,30 @@ namespace Tests.EmbyApiClientApi
             Assert.Contains("comedy", await Names(nameof(api.GetTags)));
             await api.PostItemsByIdTagsDelete(new UserLibraryRemoveTags { Tags = tags }, "20");
             Assert.DoesNotContain("comedy", await Names(nameof(api.GetTags)));
+        }
+
+        [Fact]
+        public async Task FfmpegOptionsFormIsReadAndSaved()
+        {
+            var api = new FfmpegOptionsServiceApi(Named.Client(_server));
+
+            var form = (await api.GetEncodingFfmpegoptions()).Data;
+            Assert.Contains("/usr/bin/ffprobe", form.Object.ToString());
+            var saved = await api.PostEncodingFfmpegoptions(new { UseCustomDetectPath = true, CustomDetectPath = "/usr/bin/ffprobe" });
+            Assert.True(saved.IsSuccessful, saved.Content);
+            Assert.Equal("/usr/bin/ffprobe", _server.Host.Resolve<IFfmpegManager>().FfmpegConfiguration.DetectPath);
+        }
+
+        [Fact]
+        public async Task DynamicHlsStartsALivePlaylist()
+        {
+            var id = await EncodingJobsTests.AddTestMovie(_server);
+            var api = new DynamicHlsServiceApi(Named.Client(_server));
+
+            var playlist = await api.Call<object>(nameof(api.GetVideosByIdLiveM3u8), new { id, container = "ts", deviceId = "client1", videoCodec = "h264", audioCodec = "aac", maxWidth = (int?)160 });
+            Assert.True(playlist.IsSuccessful, playlist.Content);
+            Assert.Contains("#EXTINF", playlist.Content);
+            await _server.Host.Resolve<EncodingManager>().KillTranscodingJobs("client1", null, true, false);
         }
 
         [Fact]

@@ -28,7 +28,7 @@ namespace Tests.EmbyServerMediaEncoding
             this.server = server;
         }
 
-        private async Task<string> AddTestMovie(bool interlaced = false)
+        internal static async Task<string> AddTestMovie(ServerFixture server, bool interlaced = false)
         {
             var path = MediaEncodingTests.MakeTestVideo(interlaced);
             var info = await server.Host.Resolve<IMediaProbeManager>().GetMediaInfo(new MediaInfoRequest { MediaType = DlnaProfileType.Video, MediaSource = new MediaSourceInfo { Path = path, Protocol = MediaProtocol.File } }, CancellationToken.None);
@@ -42,7 +42,7 @@ namespace Tests.EmbyServerMediaEncoding
         [Fact]
         public async Task AudioIsConvertedToAFile()
         {
-            var id = await AddTestMovie();
+            var id = await AddTestMovie(server);
 
             var output = await server.Host.Resolve<IMediaEncoder>().EncodeAudio(new EncodingJobOptions { Id = id, AudioCodec = "mp3", Container = "mp3" }, new Progress<double>(), CancellationToken.None);
 
@@ -53,7 +53,7 @@ namespace Tests.EmbyServerMediaEncoding
         [Fact]
         public async Task HlsCommandLineScalesAndDeinterlaces()
         {
-            var id = await AddTestMovie(interlaced: true);
+            var id = await AddTestMovie(server, interlaced: true);
             var item = server.Host.Resolve<ILibraryManager>().GetItemById(id);
             var source = new MediaSourceInfo { Id = id, Path = item.Path, Protocol = MediaProtocol.File, Container = "mkv", MediaStreams = item.MediaStreams.ToList(), RunTimeTicks = item.RunTimeTicks };
             var state = new StreamState(new NullLogger(), null, TranscodingJobType.Hls)
@@ -80,7 +80,7 @@ namespace Tests.EmbyServerMediaEncoding
         [Fact]
         public async Task LivePlaylistAndSegmentsAreServed()
         {
-            var id = await AddTestMovie();
+            var id = await AddTestMovie(server);
             using var client = server.Client(ServerFixture.AdminToken);
             using var response = await client.GetAsync("/Videos/" + id + "/live.m3u8?Container=ts&VideoCodec=h264&AudioCodec=aac&DeviceId=dev1&PlaySessionId=play1&MaxWidth=160");
             var playlist = await response.Content.ReadAsStringAsync();

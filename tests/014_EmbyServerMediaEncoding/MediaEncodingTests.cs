@@ -7,11 +7,17 @@ using System.Net.Http;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Emby.Server.MediaEncoding.Configuration;
+using Emby.Server.MediaEncoding.Configuration.Subtitles;
+using Emby.Server.MediaEncoding.Configuration.ToneMapping;
+using Emby.Web.GenericEdit;
+using MediaBrowser.Controller.Configuration;
 using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Model.Dlna;
 using MediaBrowser.Model.Dto;
 using MediaBrowser.Model.Entities;
 using MediaBrowser.Model.MediaInfo;
+using MediaBrowser.Model.Serialization;
 using Tests.Common;
 using Xunit;
 
@@ -27,11 +33,11 @@ namespace Tests.EmbyServerMediaEncoding
             this.server = server;
         }
 
-        /// <summary>A two-second 320x240 H.264 video (interlaced on request) with a sine audio track, made by ffmpeg.</summary>
+        /// <summary>A two-second 320x240 H.264 video (interlaced on request) with a stereo sine audio track, made by ffmpeg.</summary>
         internal static string MakeTestVideo(bool interlaced = false)
         {
             var path = Path.Combine(Directory.CreateTempSubdirectory("media").FullName, "test.mkv");
-            using var ffmpeg = Process.Start("ffmpeg", "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=25 -f lavfi -i sine=duration=2 -c:v libx264 " + (interlaced ? "-flags +ilme+ildct -top 1 " : string.Empty) + "-c:a aac -shortest \"" + path + "\"");
+            using var ffmpeg = Process.Start("ffmpeg", "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=25 -f lavfi -i sine=duration=2 -c:v libx264 " + (interlaced ? "-flags +ilme+ildct -top 1 " : string.Empty) + "-c:a aac -ac 2 -shortest \"" + path + "\"");
             ffmpeg.WaitForExit();
             Assert.Equal(0, ffmpeg.ExitCode);
             return path;
@@ -74,6 +80,37 @@ namespace Tests.EmbyServerMediaEncoding
             Assert.True(saved.IsSuccessStatusCode, await saved.Content.ReadAsStringAsync());
             Assert.Equal("/usr/bin/ffprobe", server.Host.Resolve<IFfmpegManager>().FfmpegConfiguration.DetectPath);
             Assert.Contains("\"CustomDetectPath\":\"/usr/bin/ffprobe\"", (await server.GetJson("/Encoding/FfmpegOptions")).GetRawText());
+        }
+
+        [Fact]
+        public void OptionManagersFormsRoundTrip()
+        {
+            // Each manager gives its options as a form (023's editor); what is set on it is kept, and saved where the manager stores it.
+            static T Form<T>(MediaBrowser.Model.GenericEdit.IEditableObject options) => (T)((EditObjectContainer)((EditableOptionsBase)options).CreateEditContainer()).Object;
+            var subtitles = server.Host.Resolve<IEncodingSubtitleOptionsManager>();
+            var subtitleOptions = Form<SubtitleOptions>(subtitles.GetOptions());
+            subtitleOptions.AllowAssToText = true;
+            subtitles.SetOptions(subtitleOptions);
+            var saved = File.ReadAllText(Path.Combine(server.DataPath, "config", "subtitles.json"));
+            Assert.True(((SubtitleOptions)server.Host.Resolve<IJsonSerializer>().DeserializeFromString(saved, typeof(SubtitleOptions))).AllowAssToText);
+            Assert.True(subtitles.GetSubtitleOptions().AllowAssToText);
+
+            var toneMap = server.Host.Resolve<IEncodingToneMapOptionsManager>();
+            var toneMapOptions = Form<ToneMapOptions>(toneMap.GetOptions());
+            toneMapOptions.EnableSoftwareToneMapping = true;
+            toneMapOptions.SoftwareToneMapOptions.DesaturationStrength = 0.5;
+            toneMap.SetOptions(toneMapOptions);
+            Assert.True(server.Host.Resolve<IServerConfigurationManager>().GetEncodingOptions().EnableSoftwareToneMapping);
+            Assert.Contains("\"DesaturationStrength\":0.5", File.ReadAllText(Path.Combine(server.DataPath, "config", "tonemapping.json")));
+
+            // Debian's ffmpeg has no supertonemap filter: the form turns software tone mapping off again.
+            Assert.False(toneMap.GetToneMapOptions().EnableSoftwareToneMapping);
+
+            var diagnostics = server.Host.Resolve<IEncodingDiagnosticOptionsManager>();
+            var diagnosticOptions = Form<EncodingDiagnosticOptions>(diagnostics.GetOptions());
+            diagnosticOptions.ThrottleOptions.LogThrottleProcessing = true;
+            diagnostics.SetOptions(diagnosticOptions);
+            Assert.True(diagnostics.GetEncodingDiagnosticOptions().ThrottleOptions.LogThrottleProcessing);
         }
 
         private static StringContent Json(string json) => new StringContent(json, Encoding.UTF8, "application/json");
