@@ -13,7 +13,6 @@ using Emby.Hls.Model.Playlists.Enums;
 using Emby.Hls.Model.Playlists.Items;
 using Emby.Media.Common.Extensions;
 using Emby.Media.Model.Containers;
-using Emby.Media.Model.Containers.Enums;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Streams;
 using Emby.Media.Model.Types;
@@ -28,7 +27,6 @@ using Emby.TV.TsProcessor.Hls.HlsTranscoding;
 using Emby.TV.TsProcessor.Hls.Segments;
 using Emby.TV.TsProcessor.Hls.Segments.IO;
 using MediaBrowser.Controller.Channels;
-using MediaBrowser.Model.Common;
 using MediaBrowser.Model.Configuration;
 using MediaBrowser.Model.Dlna;
 using MediaBrowser.Model.Dto;
@@ -209,6 +207,7 @@ namespace Emby.TV.TsProcessor.Hls.Clients
                     }
 
                     MemoryStream playlist = new();
+                    playlist.Write(Utf8NoBomEncoding.GetBytes(mediaPlayList.ToString()));
                     playlist.Seek(0, SeekOrigin.Begin);
                     return playlist;
                 }
@@ -272,7 +271,7 @@ namespace Emby.TV.TsProcessor.Hls.Clients
             variantItem.StreamInfTag.IsEnabled = true;
             // videoBitRate must be set by the time this runs. The single variant advertises its
             // bits per second as BANDWIDTH.
-            variantItem.StreamInfTag.Bandwidth.Value = (ulong)videoBitRate!.bps;
+            variantItem.StreamInfTag.Bandwidth.Value = (ulong)videoBitRate!.Value.bps;
             // This is a relative URI. It resolves because both playlists are written to the same
             // folder.
             variantItem.StreamInfTag.Uri = MediaPlayListName;
@@ -378,7 +377,7 @@ namespace Emby.TV.TsProcessor.Hls.Clients
                 if (tvChannelStreams.VideoStream0?.RealFrameRate != null)
                 {
                     // A frame rate above 30 forces transcoding: 50 or 59.94 does, 29.97 does not.
-                    if (tvChannelStreams.VideoStream0.RealFrameRate!.Value > 30)
+                    if ((double)tvChannelStreams.VideoStream0.RealFrameRate!.Value > 30)
                     {
                         isTranscodingVideo = true; // HLS.js has some issue with higher frame rates with software/OpenCL. NVEC doesn't have the issue.
                     }
@@ -648,19 +647,19 @@ namespace Emby.TV.TsProcessor.Hls.Clients
 
                 foreach (HlsSourceSegment sourceSegment in segmentsToInclude)
                 {
-                    // These checks rely on the enum order of HlsSegmentInclusionLevel. Pending
-                    // segments need All and in-progress segments need Preload or higher. Segment 0
+                    // These checks rely on the enum order of HlsSegmentInclusionLevel. Next-up
+                    // segments need Preload and in-progress segments need InProgress or higher. Segment 0
                     // is always included.
-                    if ((sourceSegment.Status == SegmentStatus.Pending) &&
+                    if ((sourceSegment.Status == SegmentStatus.NextUp) &&
                         (sourceSegment.SegmentNumber > 0) &&
-                        (SessionConfig.SegmentInclusionLevel < HlsSegmentInclusionLevel.All))
+                        (SessionConfig.SegmentInclusionLevel < HlsSegmentInclusionLevel.Preload))
                     {
                         continue;
                     }
 
                     if ((sourceSegment.Status == SegmentStatus.InProgress) &&
                         (sourceSegment.SegmentNumber > 0) &&
-                        (SessionConfig.SegmentInclusionLevel < HlsSegmentInclusionLevel.Preload))
+                        (SessionConfig.SegmentInclusionLevel < HlsSegmentInclusionLevel.InProgress))
                     {
                         continue;
                     }
@@ -689,8 +688,9 @@ namespace Emby.TV.TsProcessor.Hls.Clients
         {
             lock (masterPlayListLock)
             {
-                using (hlsFileManager!.OpenStreamCore(MasterPlayListPath))
+                using (Stream stream = hlsFileManager!.OpenStreamCore(MasterPlayListPath))
                 {
+                    stream.Write(Utf8NoBomEncoding.GetBytes(masterPlayList!.ToString()));
                 }
             }
         }
@@ -699,8 +699,9 @@ namespace Emby.TV.TsProcessor.Hls.Clients
         {
             lock (mediaPlayListLock)
             {
-                using (hlsFileManager!.OpenStreamCore(MediaPlayListPath))
+                using (Stream stream = hlsFileManager!.OpenStreamCore(MediaPlayListPath))
                 {
+                    stream.Write(Utf8NoBomEncoding.GetBytes(mediaPlayList!.ToString()));
                 }
             }
         }

@@ -17,6 +17,7 @@ using Emby.Ffmpeg.Lib.OutputProtocols;
 using Emby.Ffmpeg.Lib.VideoEncoders;
 using Emby.Ffmpeg.Lib.VideoFilters;
 using Emby.Media.Common.Extensions;
+using Emby.TV.Dtv.Model.Base;
 using Emby.Media.Model.Containers;
 using Emby.Media.Model.Enums;
 using Emby.ProcessRun.Common;
@@ -163,7 +164,7 @@ public class LiveTranscodingCommandBuilder : CommonBase
             }
 
             // First() throws if no encoder matches.
-            videoEncoder = codecManager.FindVideoEncoders(VideoMediaTypes.All, encodingOptions, transcodeLog, CodecParameterContext.Encoding, videoOutputDemand.AllowHardwareAcceleration,
+            videoEncoder = codecManager.FindVideoEncoders(VideoMediaTypes.h264, encodingOptions, transcodeLog, CodecParameterContext.Encode, videoOutputDemand.AllowHardwareAcceleration,
                 true).First();
         }
         else
@@ -184,7 +185,7 @@ public class LiveTranscodingCommandBuilder : CommonBase
         // 1316 bytes is 7 × 188-byte transport stream packets, so each datagram carries whole TS
         // packets.
         var outputPath = $"udp://{udpTargetAddress}:{udpTargetPort:D}?pkt_size=1316";
-        var output = command.AddOutput(outputPath, new udp(), mpegTsMuxer);
+        var output = command.AddOutput(outputPath, new Emby.Ffmpeg.Lib.OutputProtocols.udp(), mpegTsMuxer);
         // Lets the muxer buffer instead of flushing after every packet, so datagrams fill up to
         // pkt_size rather than going out short.
         output.Options.flush_packets = 0;
@@ -211,7 +212,7 @@ public class LiveTranscodingCommandBuilder : CommonBase
             foreach (var ffmpegOutputAudioStream in output.AudioStreams)
             {
                 ffmpegOutputAudioStream.Encoder = new aac();
-                ffmpegOutputAudioStream.Options.ab = 192000;
+                ffmpegOutputAudioStream.Options.AudioBitrate = 192000;
                 ffmpegOutputAudioStream.Options.ac = 2;
             }
         }
@@ -291,7 +292,7 @@ public class LiveTranscodingCommandBuilder : CommonBase
     {
         if (language.IsNotEmpty())
         {
-            CultureDto cultureInfo = localizationManager.FindLanguageInfo(language, title);
+            CultureDto cultureInfo = localizationManager.FindLanguageInfo(new MediaStream { Language = language, Title = title });
             if (cultureInfo != null)
             {
                 return cultureInfo.ThreeLetterISOLanguageName;
@@ -320,8 +321,8 @@ public class LiveTranscodingCommandBuilder : CommonBase
         // Limits the encoder to AVC High profile up to level 5.2.
         var videoDemands = new VideoOutputDemand
         {
-            AcceptedMaxLevel = AvcLevels.Level52.ToString(),
-            AcceptedProfiles = new List<string> { AvcProfiles.High.ToString() }
+            AcceptedMaxLevel = AvcLevels.AvcLevel52.ToString(),
+            AcceptedProfiles = new List<string> { AvcProfiles.AvcProfileHigh.ToString() }
         };
 
         // Keyframes stay where the source has them, so segments can be cut at the same points as
@@ -351,18 +352,18 @@ public class LiveTranscodingCommandBuilder : CommonBase
             // one filter applied to video stream, so deinterlace and do a null transform
             var outputStreamVideo = command.Output0.Video0;
 
-            var filterBuilder = new StateTrackingFilterBuilder(videoDecoder.Codec, outputStreamVideo.InputStream, command, transcodeLog);
+            var filterBuilder = new StateTrackingFilterBuilder(videoDecoder.Codec, (InputStreamVideo)outputStreamVideo.InputStream, command, transcodeLog);
 
             // Send_field emits one frame per field, doubling the frame rate (25i becomes 50p). The
             // parity setting assumes top field first. All_1 deinterlaces every frame, not only
             // flagged ones.
-            var yadif = new yadif
+            var yadifFilter = new yadif
             {
-                mode = yadif.modeEnum.Send_field,
-                parity = yadif.parityEnum.Tff_0,
-                deint = yadif.deintEnum.All_1
+                mode = yadif.modeEnum.send_field,
+                parity = yadif.parityEnum.tff,
+                deint = yadif.deintEnum.all
             };
-            filterBuilder.Append(yadif);
+            filterBuilder.Append(yadifFilter);
             filterBuilder.LogProcessingStates();
 
             // The direct input link is removed before the filter chain is connected, so the output
@@ -438,7 +439,8 @@ public class LiveTranscodingCommandBuilder : CommonBase
         }
         else
         {
-            environmentCommandLineParams.EscapingStyle = Emby.Ffmpeg.Model.Configuration.Enums.PathEscapingStyle.Shell;
+            // The runner splits the line by double quotes (as the process start does), not by a shell.
+            environmentCommandLineParams.EscapingStyle = Emby.Ffmpeg.Model.Configuration.Enums.PathEscapingStyle.Posix;
         }
 
         var command = new FfmpegCommand(environmentCommandLineParams);

@@ -11,6 +11,7 @@ using Emby.Server.MediaEncoding.Configuration;
 using Emby.TV.Dtv.Model;
 using Emby.TV.Dtv.Model.Common;
 using Emby.TV.Dtv.Model.Decoding;
+using Emby.TV.Dtv.Model.ElementaryStreams;
 using Emby.TV.Dtv.Model.Options;
 using Emby.TV.Dtv.Model.Packets;
 using Emby.TV.TsProcessor.Decoding.TableWriters;
@@ -195,7 +196,7 @@ namespace Emby.TV.TsProcessor.DataFlow.Output.Hls
                         pendingDiscontinuity = true;
                     }
 
-                    TimeSpan position = TimeSpan.FromTicks((long)((Rational)pts / TsFactor));
+                    TimeSpan position = TimeSpan.FromTicks((long)((decimal)pts / TsFactor));
                     DateTimeOffset? wallClockStartTime = GetWallClockStartTime(tsPacket);
 
                     // Only one segment may wait for trailing PES data. One still waiting at a new
