@@ -117,8 +117,7 @@ namespace MediaBrowser.ServerCore
             }
 
             var path = context.Request.Path.Value ?? "/";
-            Match match = null;
-            var pathMatches = _routes.Where(r => (match = r.Pattern.Match(path)).Success).ToList();
+            var pathMatches = _routes.Where(r => r.Pattern.IsMatch(path)).ToList();
             var verb = context.Request.Method == "HEAD" && pathMatches.All(r => r.Verb != "HEAD") ? "GET" : context.Request.Method;
             var route = pathMatches.FirstOrDefault(r => r.Verb == verb);
             if (route == null)

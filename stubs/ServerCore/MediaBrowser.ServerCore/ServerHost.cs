@@ -23,6 +23,8 @@ namespace MediaBrowser.ServerCore
         private readonly List<object> _services = new List<object>();
         private readonly ConcurrentDictionary<Type, object> _exports = new ConcurrentDictionary<Type, object>();
         private readonly List<Assembly> _assemblies = new List<Assembly>();
+        private static readonly List<Type> CoreClasses = GetTypes(typeof(ServerHost).Assembly).Where(IsCreatableClass).ToList();
+        private List<Type> _partClasses = new List<Type>();
         private readonly List<IServerEntryPoint> _entryPoints = new List<IServerEntryPoint>();
         private readonly StreamWriter _logFile;
         private readonly ThreadLocal<HashSet<Type>> _creating = new ThreadLocal<HashSet<Type>>(() => new HashSet<Type>());
@@ -98,6 +100,7 @@ namespace MediaBrowser.ServerCore
         public void AddParts(IEnumerable<Assembly> assemblies)
         {
             _assemblies.AddRange(assemblies.Distinct());
+            _partClasses = _assemblies.SelectMany(GetTypes).Where(IsCreatableClass).ToList();
         }
 
         public T Resolve<T>() => (T)Resolve(typeof(T));
@@ -123,8 +126,7 @@ namespace MediaBrowser.ServerCore
             }
 
             return GetExports(type).FirstOrDefault()
-                ?? GetTypes(typeof(ServerHost).Assembly).Where(t => t.IsClass && !t.IsAbstract && type.IsAssignableFrom(t))
-                    .Select(GetOrCreate).FirstOrDefault(o => o != null);
+                ?? CoreClasses.Where(type.IsAssignableFrom).Select(GetOrCreate).FirstOrDefault(o => o != null);
         }
 
         public IEnumerable<T> GetExports<T>(bool manageLifetime = true) => GetExports(typeof(T)).Cast<T>().ToList();
@@ -150,9 +152,10 @@ namespace MediaBrowser.ServerCore
 
         public IEnumerable<Type> GetExportTypes(Type type)
         {
-            return _assemblies.SelectMany(GetTypes)
-                .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && type.IsAssignableFrom(t) && t.GetConstructors().Length > 0);
+            return _partClasses.Where(type.IsAssignableFrom);
         }
+
+        private static bool IsCreatableClass(Type t) => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && t.GetConstructors().Length > 0;
 
         /// <summary>Creates a class with the constructor whose arguments all resolve, the longest first.</summary>
         public object CreateInstance(Type type)
