@@ -80,20 +80,30 @@ namespace Tests.EmbyServerImplementations
         }
 
         [Fact]
-        public async Task ArchiveRoute_AnswersWithTheInnerVideoFilesTypeAndLength()
+        public async Task ArchiveRoute_AnswersWithTheInnerVideoFile()
         {
             using var host = NewHost();
             host.Start();
             var archive = Path.Combine(host.ApplicationPaths.DataPath, "show.rar");
-            File.WriteAllBytes(archive, Rar(("readme.txt", new byte[5]), ("dir/clip.mkv", new byte[70])));
+            var clip = Enumerable.Range(0, 70).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(archive, Rar(("readme.txt", new byte[5]), ("dir/clip.mkv", clip)));
+            var url = host.GetLocalApiUrl("127.0.0.1") + "/ArchiveMounter/File?Archive=" + Uri.EscapeDataString(archive);
 
             // No access token: the route is open to this machine.
             using var client = new HttpClient();
-            using var response = await client.SendAsync(new HttpRequestMessage(HttpMethod.Head, host.GetLocalApiUrl("127.0.0.1") + "/ArchiveMounter/File?Archive=" + Uri.EscapeDataString(archive)));
+            using var head = await client.SendAsync(new HttpRequestMessage(HttpMethod.Head, url));
+            Assert.Equal(HttpStatusCode.OK, head.StatusCode);
+            Assert.Equal("video/x-matroska", head.Content.Headers.ContentType.MediaType);
+            Assert.Equal(70, head.Content.Headers.ContentLength);
 
-            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-            Assert.Equal("video/x-matroska", response.Content.Headers.ContentType.MediaType);
-            Assert.Equal(70, response.Content.Headers.ContentLength);
+            // Without the UnRAR tool the content can't be read: an error answer, without the inner file's length.
+            using var failed = await client.GetAsync(url);
+            Assert.Equal(HttpStatusCode.InternalServerError, failed.StatusCode);
+            Assert.NotEqual(70, failed.Content.Headers.ContentLength);
+
+            // The UnRAR stand-in (stubs/UnRAR) where the route runs it.
+            File.CreateSymbolicLink(Path.Combine(host.ApplicationPaths.ProgramDataPath, "UnRAR.exe"), Path.Combine(AppContext.BaseDirectory, OperatingSystem.IsWindows() ? "UnRAR.exe" : "UnRAR"));
+            Assert.Equal(clip, await client.GetByteArrayAsync(url));
         }
 
         [Fact]

@@ -352,6 +352,8 @@ namespace MediaBrowser.ServerCore
 
             if (!context.Response.HasStarted)
             {
+                // The result's headers (e.g. the Content-Length of a file) don't belong to the error answer.
+                context.Response.Clear();
                 context.Response.StatusCode = status;
                 context.Response.ContentType = "text/plain; charset=utf-8";
                 await context.Response.WriteAsync(error.Message).ConfigureAwait(false);
