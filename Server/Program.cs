@@ -22,7 +22,10 @@ namespace MediaServer
 {
     public static class Program
     {
-        public static void Main(string[] args)
+        public static void Main(string[] args) => Run(args);
+
+        /// <summary>Starts the server with the command line's options and the plug-in assemblies, and serves until stopped.</summary>
+        public static void Run(string[] args, params Assembly[] plugins)
         {
             var dataPath = "data";
             var port = 8200;
@@ -50,13 +53,13 @@ namespace MediaServer
                 stopped.Set();
             }
 
-            using var host = Start(dataPath, port);
+            using var host = Start(dataPath, port, plugins);
             stopped.Wait();
             host.Resolve<IProcessManager>().StopAllProcesses().GetAwaiter().GetResult();
         }
 
-        /// <summary>Starts the server on the data folder and port (0 takes a free one); tests start it this way too.</summary>
-        public static ServerHost Start(string dataPath, int port)
+        /// <summary>Starts the server on the data folder and port (0 takes a free one) with the plug-in assemblies; tests start it this way too.</summary>
+        public static ServerHost Start(string dataPath, int port, params Assembly[] plugins)
         {
             var host = new ServerHost(dataPath, port);
             host.Register<IProcessManager>(new ProcessManager());
@@ -76,6 +79,7 @@ namespace MediaServer
                 typeof(Emby.Codecs.Dxva.DxvaCodecProvider).Assembly,
                 typeof(Emby.Codecs.Nvidia.NvidiaCodecProvider).Assembly,
             });
+            host.AddParts(plugins);
 
             // The transcoding engine runs Debian's ffmpeg and ffprobe.
             host.Register(new Emby.Server.MediaEncoding.Unified.Ffmpeg.FfmpegConfigurationDefaults("/usr/bin/ffmpeg", "/usr/bin/ffprobe", null));
