@@ -15,7 +15,7 @@ using MediaBrowser.Model.Session;
 
 namespace MediaBrowser.ServerCore
 {
-    public class SessionManager : ISessionManager
+    public partial class SessionManager : ISessionManager
     {
         private readonly IUserManager _userManager;
         private readonly List<SessionInfo> _sessions = new List<SessionInfo>();

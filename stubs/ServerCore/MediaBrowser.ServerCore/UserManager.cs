@@ -1,6 +1,8 @@
 // Stand-in for the server core: the users and the sign-in. Users, their access tokens, settings and home sections are
 // kept in users.json in the data folder: [{"Name", "Id", "AccessToken", "Password", "Policy", "Configuration",
-// "Settings", "HomeSections"}]. A request signs in with its user's token in the X-Api-Key header.
+// "Settings", "HomeSections"}]. A request signs in with its user's token in the X-Api-Key header; the client and its
+// device are named in the X-Emby-Client, X-Emby-Client-Version, X-Emby-Device-Id and X-Emby-Device-Name headers.
+// A client signs in by name and password (none when the user has no "Password") to get the user's token.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -81,9 +83,37 @@ namespace MediaBrowser.ServerCore
 
         public AuthorizationInfo GetAuthorizationInfo(IRequest requestContext)
         {
-            var token = requestContext?.Headers[HttpServer.TokenHeader];
+            var headers = requestContext?.Headers;
+            var token = headers?[HttpServer.TokenHeader];
             var record = string.IsNullOrEmpty(token) ? null : _records.FirstOrDefault(r => r.AccessToken == token);
-            return record == null ? null : new AuthorizationInfo { User = record.User, Token = token };
+            return headers == null ? null : new AuthorizationInfo
+            {
+                User = record?.User,
+                Token = record == null ? null : token,
+                Client = headers["X-Emby-Client"],
+                Version = headers["X-Emby-Client-Version"],
+                DeviceId = headers["X-Emby-Device-Id"],
+                Device = headers["X-Emby-Device-Name"]
+            };
+        }
+
+        /// <summary>The user of the name when the password is its own (none for a user without one), with its access token, made on its first sign-in; else null.</summary>
+        public User Authenticate(string username, string password, out string accessToken)
+        {
+            var record = _records.FirstOrDefault(r => string.Equals(r.Name, username, StringComparison.OrdinalIgnoreCase));
+            if (record == null || (record.Password ?? string.Empty) != (password ?? string.Empty))
+            {
+                accessToken = null;
+                return null;
+            }
+
+            if (string.IsNullOrEmpty(record.AccessToken))
+            {
+                Change(record.User.InternalId, r => r.AccessToken = Guid.NewGuid().ToString("N"));
+            }
+
+            accessToken = record.AccessToken;
+            return record.User;
         }
 
         public UserDto GetUserDto(User user) => GetUserDto(user, null);
