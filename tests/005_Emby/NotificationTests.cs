@@ -187,7 +187,7 @@ namespace Tests.EmbyNotifications
         }
 
         /// <summary>Answers every POST on a free loopback port and keeps what it received.</summary>
-        private sealed class HookListener : IDisposable
+        internal sealed class HookListener : IDisposable
         {
             private readonly HttpListener _listener = new HttpListener();
             private readonly BlockingCollection<(string Path, string ContentType, string Body)> _received = new BlockingCollection<(string, string, string)>();

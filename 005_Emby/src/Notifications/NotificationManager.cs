@@ -769,7 +769,7 @@ namespace Emby.Notifications
         {
             SendNotification(new NotificationRequest
             {
-                Title = string.Format(_localizationManager.GetLocalizedString("FailedLoginAttemptFromOn"), e.Argument.Username, _appHost.FriendlyName),
+                Title = string.Format(_localizationManager.GetLocalizedString("FailedLoginAttemptFromOn"), e.Argument.Username, e.Argument.RemoteAddress, _appHost.FriendlyName),
                 EventId = "user.authenticationfailed",
                 Description = e.Argument.RemoteAddress?.ToString(),
                 DeviceInfo = new MediaBrowser.Model.Devices.DeviceInfo
