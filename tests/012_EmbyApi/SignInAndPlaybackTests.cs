@@ -30,7 +30,7 @@ namespace Tests.Api
             + " { \"Type\": \"Episode\", \"InternalId\": 14, \"ParentId\": 11, \"Name\": \"Return\", \"IndexNumber\": 3, \"ParentIndexNumber\": 1, \"RunTimeTicks\": 100000000, \"MediaType\": \"Video\" }]";
 
         [Fact]
-        public async Task SessionEvents_ArePushedAfterASignInAndPlaybackReports()
+        public async Task SessionEvents_ArePushedForTheSignedInClientsSessionOnly()
         {
             using var server = new OwnServer(Users, Library);
             var signIn = await server.Post("/Users/AuthenticateByName", new { Username = "alice", Pw = "secret" });
@@ -52,6 +52,8 @@ namespace Tests.Api
             }
 
             Assert.Equal(sessionId, (await Next()).GetProperty("SessionInfo").GetProperty("Id").GetString());
+            // The same user on another device has a session of its own, whose events this subscriber doesn't get.
+            await server.Post("/Sessions/Playing", new { ItemId = "13", PositionTicks = 0 }, token, "device-2");
             Assert.Equal(HttpStatusCode.NoContent, (await server.Post("/Sessions/Playing", new { ItemId = "12", PositionTicks = 0 }, token)).Status);
             var start = await Next();
             Assert.Equal(("PlaybackStart", sessionId), (start.GetProperty("EventName").GetString(), start.GetProperty("SessionInfo").GetProperty("Id").GetString()));
@@ -61,7 +63,9 @@ namespace Tests.Api
             await server.Post("/Sessions/Playing/Stopped", new { ItemId = "12", PositionTicks = 60 }, token);
             Assert.Equal("PlaybackStop", (await Next()).GetProperty("EventName").GetString());
             Assert.Equal(HttpStatusCode.NoContent, (await server.Post("/Sessions/Logout", new { }, token)).Status);
-            Assert.Equal("SessionEnded", (await Next()).GetProperty("EventName").GetString());
+            var ended = await Next();
+            Assert.Equal("SessionEnded", ended.GetProperty("EventName").GetString());
+            Assert.False(ended.TryGetProperty("SessionInfo", out _));
         }
 
         [Fact]

@@ -1,15 +1,7 @@
 using System;
 using System.Linq;
 using System.Net;
-using System.Net.WebSockets;
-using System.Text;
-using System.Text.Json;
-using System.Threading;
 using System.Threading.Tasks;
-using MediaBrowser.Controller.Library;
-using MediaBrowser.Controller.Session;
-using MediaBrowser.Model.Session;
-using MediaBrowser.ServerCore;
 using Tests.Common;
 using Xunit;
 
@@ -57,44 +49,6 @@ namespace Tests.Api
         {
             using var response = await _server.Client(ServerFixture.UserToken).SendAsync(new System.Net.Http.HttpRequestMessage(new System.Net.Http.HttpMethod(verb), url));
             Assert.Equal(HttpStatusCode.Forbidden, response.StatusCode);
-        }
-
-        [Fact]
-        public async Task SessionEvents_ArePushedForTheSubscribedSessionOnly()
-        {
-            var sessions = (SessionManager)_server.Host.Resolve<ISessionManager>();
-            var user = _server.Host.Resolve<IUserManager>().GetUserById("1");
-            var session = sessions.LogSessionActivity("Tests", "device-1", "Test device", "127.0.0.1", user);
-            var other = sessions.LogSessionActivity("Tests", "device-2", "Other device", "127.0.0.1", user);
-            var item = _server.Host.Resolve<ILibraryManager>().GetItemById(12);
-            using var socket = new ClientWebSocket();
-            socket.Options.SetRequestHeader(HttpServer.TokenHeader, ServerFixture.AdminToken);
-            await socket.ConnectAsync(new Uri(_server.BaseUrl.Replace("http", "ws") + "/socket"), CancellationToken.None);
-            await socket.SendAsync(Encoding.UTF8.GetBytes("{\"MessageType\":\"SessionEventsStart\",\"Data\":\"0,1000," + session.Id + "\"}"), WebSocketMessageType.Text, true, CancellationToken.None);
-
-            async Task<JsonElement> Next()
-            {
-                var buffer = new byte[16384];
-                var received = await socket.ReceiveAsync(buffer, new CancellationTokenSource(5000).Token);
-                var message = JsonDocument.Parse(buffer.AsMemory(0, received.Count)).RootElement;
-                Assert.Equal("SessionEvents", message.GetProperty("MessageType").GetString());
-                return message.GetProperty("Data");
-            }
-
-            Assert.Equal(session.Id, (await Next()).GetProperty("SessionInfo").GetProperty("Id").GetString());
-            sessions.OnPlaybackStart(other, item, 0);
-            sessions.OnPlaybackStart(session, item, 0);
-            var start = await Next();
-            Assert.Equal(("PlaybackStart", session.Id), (start.GetProperty("EventName").GetString(), start.GetProperty("SessionInfo").GetProperty("Id").GetString()));
-            sessions.OnPlaybackProgress(session, item, 50, ProgressEvent.Pause);
-            var pause = await Next();
-            Assert.Equal(("Pause", 50, true), (pause.GetProperty("EventName").GetString(), pause.GetProperty("PositionTicks").GetInt32(), pause.GetProperty("IsPaused").GetBoolean()));
-            sessions.OnPlaybackStopped(session, item, 60, false);
-            Assert.Equal("PlaybackStop", (await Next()).GetProperty("EventName").GetString());
-            sessions.ReportSessionEnded(session.Id);
-            var ended = await Next();
-            Assert.Equal("SessionEnded", ended.GetProperty("EventName").GetString());
-            Assert.False(ended.TryGetProperty("SessionInfo", out _));
         }
     }
 }

@@ -36,12 +36,12 @@ namespace Tests.Common
 
         public ServerHost Host { get; }
 
-        /// <summary>A client on the device "device-1", signed in with the token when one is given.</summary>
-        public HttpClient Client(string token = null)
+        /// <summary>A client on the device, signed in with the token when one is given.</summary>
+        public HttpClient Client(string token = null, string deviceId = "device-1")
         {
             var client = new HttpClient { BaseAddress = new Uri(Host.GetLocalApiUrl("127.0.0.1")) };
             client.DefaultRequestHeaders.Add("X-Emby-Client", "Tests");
-            client.DefaultRequestHeaders.Add("X-Emby-Device-Id", "device-1");
+            client.DefaultRequestHeaders.Add("X-Emby-Device-Id", deviceId);
             client.DefaultRequestHeaders.Add("X-Emby-Device-Name", "Test device");
             if (token != null)
             {
@@ -52,9 +52,9 @@ namespace Tests.Common
         }
 
         /// <summary>Posts the body as JSON and gives the answer's status and its JSON, if any.</summary>
-        public async Task<(System.Net.HttpStatusCode Status, JsonElement Json)> Post(string url, object body, string token = null)
+        public async Task<(System.Net.HttpStatusCode Status, JsonElement Json)> Post(string url, object body, string token = null, string deviceId = "device-1")
         {
-            using var response = await Client(token).PostAsJsonAsync(url, body);
+            using var response = await Client(token, deviceId).PostAsJsonAsync(url, body);
             var text = await response.Content.ReadAsStringAsync();
             return (response.StatusCode, response.IsSuccessStatusCode && text.Length > 0 ? JsonDocument.Parse(text).RootElement : default);
         }
