@@ -89,10 +89,11 @@ namespace MediaServer
             host.Start();
             host.Resolve<IUIPagesManager>().RegisterPluginPageControllers(host.GetExports<IPlugin>().ToArray());
 
-            // The live-TV manager opens a channel's stream URL, or a recording that still grows, as a tuner host would.
+            // The live-TV manager opens a channel's stream URL, or a recording that still grows, as a tuner host would; closing
+            // a recording's stream leaves the recording's files.
             var liveTv = (LiveTvManager)host.Resolve<ILiveTvManager>();
             liveTv.LiveStreamFactory = source => new SharedHttpPipelineSource(host.Resolve<IStreamHelper>(), source, new TunerHostInfo { Id = "url" }, liveTv, host.Resolve<IFileSystem>(), host.Resolve<IIOManager>(), host.LogManager, host.Resolve<IServerConfigurationManager>(), host);
-            liveTv.RecordingStreamFactory = source => new SharedFileStream(source, new TunerHostInfo { Id = "recording" }, source.Path, liveTv, host.Resolve<IFileSystem>(), host.LogManager.GetLogger("SharedFileStream"), host.ApplicationPaths, host, host.Resolve<IStreamHelper>()) { EnableMultiFileSupport = true };
+            liveTv.RecordingStreamFactory = source => new SharedFileStream(source, new TunerHostInfo { Id = "recording" }, source.Path, liveTv, host.Resolve<IFileSystem>(), host.LogManager.GetLogger("SharedFileStream"), host.ApplicationPaths, host, host.Resolve<IStreamHelper>()) { EnableMultiFileSupport = true, DeleteFilesOnClose = false };
             return host;
         }
     }

@@ -81,6 +81,8 @@ namespace Emby.Server.MediaEncoding.Encoder
                     await job.Runner.End(1000).ConfigureAwait(false);
                 }
 
+                job.State?.Dispose(true, false);
+
                 if (deleteFiles && Path.GetDirectoryName(job.Path) is { } directory && Directory.Exists(directory))
                 {
                     try

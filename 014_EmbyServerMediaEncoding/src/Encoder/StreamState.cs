@@ -78,7 +78,8 @@ namespace Emby.Server.MediaEncoding.Encoder
 
         /// <summary>
         /// Ends the use of the state by one request. The running job stays: EncodingManager stops
-        /// it. With deleteFiles the output directory of the job is removed once its ffmpeg has exited.
+        /// it. With deleteFiles the output directory of the job is removed once its ffmpeg has exited;
+        /// with releaseState a live stream that the state opened is let go.
         /// </summary>
         public void Dispose(bool releaseState, bool deleteFiles)
         {
@@ -90,6 +91,11 @@ namespace Emby.Server.MediaEncoding.Encoder
             if (releaseState)
             {
                 TranscodingJob = null;
+                if (MediaSource is { RequiresClosing: true, LiveStreamId: { } liveStreamId })
+                {
+                    MediaSource.RequiresClosing = false;
+                    MediaSourceManager.CloseLiveStream(liveStreamId).GetAwaiter().GetResult();
+                }
             }
         }
 

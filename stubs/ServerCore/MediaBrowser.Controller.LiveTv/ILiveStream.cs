@@ -2,12 +2,16 @@
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
+using MediaBrowser.Model.Dto;
 
 namespace MediaBrowser.Controller.LiveTv
 {
     public interface ILiveStream
     {
         string UniqueId { get; }
+
+        /// <summary>The stream's local source once it is open.</summary>
+        MediaSourceInfo MediaSource { get; }
 
         Task Open(CancellationToken openCancellationToken);
 

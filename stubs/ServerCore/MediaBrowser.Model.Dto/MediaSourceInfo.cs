@@ -28,6 +28,7 @@ namespace MediaBrowser.Model.Dto
         }
 
         public string Id { get; set; }
+        public string LiveStreamId { get; set; }
         public string Path { get; set; }
         public MediaProtocol Protocol { get; set; }
         public string Container { get; set; }

@@ -39,14 +39,24 @@ namespace MediaBrowser.ServerCore
         /// <summary>Creates the live stream of a recording that is still being written.</summary>
         public Func<MediaSourceInfo, ILiveStream> RecordingStreamFactory { get; set; }
 
-        /// <summary>Opens a live stream of the source and keeps it until CloseLiveStream.</summary>
+        /// <summary>Opens a live stream of the source and keeps it until CloseLiveStream. It is served from the start of
+        /// its opening, so a stream can probe its own local address.</summary>
         public async Task<ILiveStream> OpenLiveStream(MediaSourceInfo mediaSource, bool isRecording, CancellationToken cancellationToken)
         {
             var factory = (isRecording ? RecordingStreamFactory : LiveStreamFactory)
                 ?? throw new InvalidOperationException("No live stream factory was handed to the live TV manager.");
             var liveStream = factory(mediaSource);
-            await liveStream.Open(cancellationToken).ConfigureAwait(false);
             _liveStreams[liveStream.UniqueId] = liveStream;
+            try
+            {
+                await liveStream.Open(cancellationToken).ConfigureAwait(false);
+            }
+            catch
+            {
+                _liveStreams.TryRemove(liveStream.UniqueId, out _);
+                throw;
+            }
+
             return liveStream;
         }
 

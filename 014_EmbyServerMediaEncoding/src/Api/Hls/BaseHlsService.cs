@@ -158,12 +158,13 @@ namespace Emby.Server.MediaEncoding.Api.Hls
 
         /// <summary>
         /// The stream state of a request: the library item's media source with the streams and
-        /// codecs the request asks for. An item that is not in the library is refused.
+        /// codecs the request asks for. An item that is not in the library is refused; a live TV
+        /// channel's source is its live stream, which the state's Dispose(true, …) lets go.
         /// </summary>
-        protected Task<StreamState> GetState(StreamRequest request, AuthorizationInfo authInfo, int index, bool isVideoRequest, CancellationToken cancellationToken)
+        protected async Task<StreamState> GetState(StreamRequest request, AuthorizationInfo authInfo, int index, bool isVideoRequest, CancellationToken cancellationToken)
         {
             var item = LibraryManager.GetItemById(request.Id) ?? throw new ResourceNotFoundException(ResourceExceptionType.Item, request.Id);
-            var mediaSource = new MediaSourceInfo
+            var mediaSource = await MediaSourceManager.GetLiveMediaSource(item, cancellationToken).ConfigureAwait(false) ?? new MediaSourceInfo
             {
                 Id = string.IsNullOrEmpty(request.MediaSourceId) ? request.Id : request.MediaSourceId,
                 Path = item.Path,
@@ -192,7 +193,7 @@ namespace Emby.Server.MediaEncoding.Api.Hls
             state.OutputWidth = request.Width ?? request.MaxWidth;
             state.OutputHeight = request.Height ?? request.MaxHeight;
             state.OutputVideoBitrate = request.VideoBitRate;
-            return Task.FromResult(state);
+            return state;
         }
 
         /// <summary>

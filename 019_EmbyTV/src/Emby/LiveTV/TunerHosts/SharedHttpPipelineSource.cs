@@ -335,12 +335,6 @@ namespace Emby.LiveTV.TunerHosts
 
             try
             {
-                // The probe reads the buffered segment files directly, joined with '|', rather
-                // than the HTTP address.
-                MediaSource.ProbePath = string.Join(
-                    "|",
-                    [.. GetStreamFiles().Select(i => i.Path)]);
-                MediaSource.ProbeProtocol = MediaProtocol.File;
                 MediaSource.Path = _appHost.GetLocalApiUrl(IPAddress.Loopback.ToString()) +
                                    "/LiveTv/LiveStreamFiles/" + UniqueId + "/stream.ts";
 
@@ -388,6 +382,12 @@ namespace Emby.LiveTV.TunerHosts
                         Logger.Warn("Timed out waiting for MPEG-TS stream metadata; falling back to ffprobe.");
                     }
 
+                    // The probe reads the segment files buffered by now directly, joined with '|',
+                    // rather than the HTTP address.
+                    MediaSource.ProbePath = string.Join(
+                        "|",
+                        [.. GetStreamFiles().Select(i => i.Path)]);
+                    MediaSource.ProbeProtocol = MediaProtocol.File;
                     await AddMediaInfoWithProbe(false, openCancellationToken).ConfigureAwait(false);
                 }
 
