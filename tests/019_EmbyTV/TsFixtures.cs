@@ -67,5 +67,23 @@ namespace Tests.EmbyTV
             socket.Bind(new IPEndPoint(IPAddress.Loopback, 0));
             return ((IPEndPoint)socket.LocalEndPoint).Port;
         }
+
+        /// <summary>A loopback HTTP server that answers every request with the handler.</summary>
+        public static HttpListener Serve(Func<HttpListenerContext, Task> handler, out string url)
+        {
+            url = "http://127.0.0.1:" + FreePort() + "/";
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            _ = Task.Run(async () =>
+            {
+                while (listener.IsListening)
+                {
+                    var context = await listener.GetContextAsync();
+                    _ = Task.Run(() => handler(context));
+                }
+            });
+            return listener;
+        }
     }
 }
