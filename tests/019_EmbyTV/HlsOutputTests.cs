@@ -44,7 +44,7 @@ namespace Tests.EmbyTV
         }
 
         [Fact]
-        public async Task ClientSessionTranscodesMpeg2ToH264Segments()
+        public async Task TwoClientSessionsOnOneOutput_TheTranscodedOneGivesH264Segments()
         {
             // A live source: ffmpeg sends MPEG-2 video and mp2 audio in real time to a UDP port.
             var source = Av("hls.ts", "mpeg2video", 1);
@@ -53,7 +53,7 @@ namespace Tests.EmbyTV
             var root = new ServiceRoot(server.Host.LogManager, server.Host);
             var context = NewContext();
             var program = new ProgramDecodingContext(new ProgramFilterOptions());
-            var output = new HlsOutput(root, new Luid(), context, program, new HlsOutputOptions { TargetFolder = Path.Combine(dir, "hls"), SegmentLength = 1 }, Logger, dir, new EncodingOptions(), new EncodingDiagnosticOptions());
+            var output = new HlsOutput(root, new Luid(1), context, program, new HlsOutputOptions { TargetFolder = Path.Combine(dir, "hls"), SegmentLength = 1 }, Logger, dir, new EncodingOptions(), new EncodingDiagnosticOptions());
             output.OpenOutput();
             var filter = new ProgramFilterTransform(root, context, program, program.ProgramOptions, new List<IOutputBlock> { output }, Logger);
             using var runner = new DecodingGraphRunner(root, new UdpReceiver2(IPAddress.Loopback, port, false, Logger, context.CancellationToken), new List<IOutputBlock> { filter }, Logger, context);
@@ -67,9 +67,20 @@ namespace Tests.EmbyTV
             // mpeg2video is not among the client's codecs: the session's job goes through ffmpeg.
             var probed = await server.Host.Resolve<IMediaProbeManager>().GetMediaInfo(new MediaInfoRequest { MediaType = DlnaProfileType.Video, MediaSource = new MediaSourceInfo { Path = source, Protocol = MediaProtocol.File } }, CancellationToken.None);
             var streamInfo = new StreamInfo { TargetVideoCodec = new[] { "h264" } };
-            var config = new HlsClientSessionConfig("live", new HlsClientProfile());
-            config.EncodingJobInfo = new TvPlaybackHelper(root).CreateEncodingJobInfo(new SimpleRequest(), new MediaSourceInfo { Id = "1", Path = "udp://127.0.0.1", Protocol = MediaProtocol.Http, Container = "ts", MediaStreams = probed.MediaStreams.ToList() }, streamInfo, CollectionType.TvChannels, null, CancellationToken.None);
-            var session = output.AddClientSession(new Luid(), "t", 1, config, streamInfo, null, Logger);
+            HlsClientSession AddSession(int index)
+            {
+                var config = new HlsClientSessionConfig("live", new HlsClientProfile());
+                config.EncodingJobInfo = new TvPlaybackHelper(root).CreateEncodingJobInfo(new SimpleRequest(), new MediaSourceInfo { Id = "1", Path = "udp://127.0.0.1", Protocol = MediaProtocol.Http, Container = "ts", MediaStreams = probed.MediaStreams.ToList() }, streamInfo, CollectionType.TvChannels, null, CancellationToken.None);
+                return output.AddClientSession(new Luid(index), "t", index, config, streamInfo, null, Logger);
+            }
+
+            var session = AddSession(1);
+
+            // A second client's session on the same output.
+            var second = AddSession(2);
+            Assert.Equal(2, output.ClientSessions.Count);
+            output.RemoveClientSession(second);
+            second.Dispose();
 
             Assert.NotNull(session.Transcoder);
             for (var i = 0; i < 300 && !session.SegmentHub.AvailableSegments.Any(s => s.Status == SegmentStatus.Available); i++)
