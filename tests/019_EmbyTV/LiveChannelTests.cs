@@ -143,7 +143,7 @@ namespace Tests.EmbyTV
             var api = new LiveTvServiceApi(new ApiClient(configuration));
 
             var available = await api.GetLivetvListingprovidersAvailable();
-            Assert.Contains("\"Id\":\"embygn\"", available.Content);
+            Assert.Contains(available.Data, p => p.Id == "embygn" && !string.IsNullOrEmpty(p.Name));
             var lineups = await api.GetLivetvListingprovidersLineups(type: "embygn", location: "10001", country: "US");
             Assert.Equal(HttpStatusCode.InternalServerError, lineups.StatusCode);
             Assert.Contains("Premiere", lineups.Content);

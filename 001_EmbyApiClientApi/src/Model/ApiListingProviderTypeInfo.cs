@@ -1,9 +1,12 @@
 namespace Emby.ApiClient.Model
 {
     /// <summary>
-    /// Returned by a route of the server core that no part of this program serves; its members are not read here.
+    /// A kind of guide data (listings) provider that the server can set up: its name and its type id.
     /// </summary>
     public class ApiListingProviderTypeInfo
     {
+        public string Name { get; set; }
+
+        public string Id { get; set; }
     }
 }
