@@ -14,6 +14,7 @@ using MediaBrowser.Controller.Configuration;
 using MediaBrowser.Controller.Drawing;
 using MediaBrowser.Controller.IO;
 using MediaBrowser.Controller.LiveTv;
+using MediaBrowser.Controller.Providers;
 using MediaBrowser.Model.IO;
 using MediaBrowser.Model.LiveTv;
 using MediaBrowser.ServerCore;
@@ -86,6 +87,14 @@ namespace MediaServer
             // The image processor gets its encoder, which needs the processor in turn.
             var imageProcessor = host.Register(new ImageProcessor());
             imageProcessor.ImageEncoder = (IImageEncoder)host.CreateInstance(typeof(Emby.Drawing.LibVips.LibVipsImageProcessor));
+
+            // A refresh extracts a video's still image through 014's image extraction runner.
+            ((ProviderManager)host.Resolve<IProviderManager>()).ImageExtractor = async (file, arguments, cancellationToken) =>
+            {
+                using var runner = new Emby.Server.MediaEncoding.Unified.Ffmpeg.ImageExtractRunner("ImageExtract", null, host, host.LogManager.GetLogger("ImageExtract"), file);
+                await runner.Start(arguments, cancellationToken).ConfigureAwait(false);
+                return await runner.WaitForExitAsync(60000, cancellationToken).ConfigureAwait(false) && runner.Result.ExitCode == 0;
+            };
             host.Start();
             host.Resolve<IUIPagesManager>().RegisterPluginPageControllers(host.GetExports<IPlugin>().ToArray());
 

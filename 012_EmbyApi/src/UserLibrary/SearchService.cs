@@ -161,6 +161,7 @@ namespace Emby.Api.UserLibrary
                 .Where(i => !string.IsNullOrWhiteSpace(i))
                 .Distinct(StringComparer.OrdinalIgnoreCase)
                 .ToArray();
+            LibraryManager.UpdateItem(item);
         }
 
         public void Post(RemoveTags request)
@@ -170,6 +171,7 @@ namespace Emby.Api.UserLibrary
             item.Tags = item.Tags
                 .Where(i => !request.Tags.Any(t => string.Equals(t.Name, i, StringComparison.OrdinalIgnoreCase)))
                 .ToArray();
+            LibraryManager.UpdateItem(item);
         }
 
         private BaseItem GetItem(string id)

@@ -53,6 +53,9 @@ namespace MediaBrowser.Controller.Library
 
         void DeleteItems(long[] ids);
 
+        /// <summary>Saves the item as it is now (its fields, images, tags).</summary>
+        void UpdateItem(BaseItem item);
+
         /// <summary>Scans the library, then runs the post-scan tasks.</summary>
         Task ValidateMediaLibrary(IProgress<double> progress, CancellationToken cancellationToken);
     }

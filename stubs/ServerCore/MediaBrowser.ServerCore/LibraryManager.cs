@@ -38,7 +38,7 @@ namespace MediaBrowser.ServerCore
             _logger = logger;
             BaseItem.LibraryManager = this;
             _root.HoldingLibrary = this;
-            var file = Path.Combine(paths.DataPath, "library.json");
+            var file = _libraryFile = Path.Combine(paths.DataPath, "library.json");
             if (!File.Exists(file))
             {
                 return;
@@ -87,6 +87,7 @@ namespace MediaBrowser.ServerCore
 
                 item.HoldingLibrary = this;
                 _items[item.InternalId] = item;
+                Save();
             }
 
             ItemAdded?.Invoke(this, new ItemChangeEventArgs { Item = item });
@@ -97,6 +98,7 @@ namespace MediaBrowser.ServerCore
             lock (_lock)
             {
                 _items.Remove(item.InternalId);
+                Save();
             }
         }
 

@@ -1,5 +1,6 @@
-// Stand-in for the server core: the library scan. The library is the file loaded at the start, so a scan runs the
-// parts' post-scan tasks over it, one after the other; and the clean-up members those tasks call.
+// Stand-in for the server core: the library scan. The library is the file loaded at the start, so a scan refreshes
+// each of its items (the provider manager's refresh, each folder before what it holds), then runs the parts'
+// post-scan tasks over it, one after the other; and the clean-up members those tasks call.
 using System;
 using System.Linq;
 using System.Threading;
@@ -8,6 +9,7 @@ using MediaBrowser.Common;
 using MediaBrowser.Controller;
 using MediaBrowser.Controller.Entities;
 using MediaBrowser.Controller.Library;
+using MediaBrowser.Controller.Providers;
 using MediaBrowser.Model.Logging;
 using MediaBrowser.Model.Net;
 
@@ -17,6 +19,11 @@ namespace MediaBrowser.ServerCore
     {
         public async Task ValidateMediaLibrary(IProgress<double> progress, CancellationToken cancellationToken)
         {
+            if (_appHost?.Resolve<IProviderManager>() is ProviderManager providers)
+            {
+                await providers.RefreshItem(_root, new MetadataRefreshOptions(), true, cancellationToken).ConfigureAwait(false);
+            }
+
             var tasks = _appHost?.GetExports<ILibraryPostScanTask>().ToList() ?? new System.Collections.Generic.List<ILibraryPostScanTask>();
             for (var i = 0; i < tasks.Count; i++)
             {

@@ -19,7 +19,7 @@ using MediaBrowser.Model.Providers;
 
 namespace MediaBrowser.ServerCore
 {
-    public class ProviderManager : IProviderManager
+    public partial class ProviderManager : IProviderManager
     {
         private readonly ServerHost _host;
         private readonly IFileSystem _fileSystem;
