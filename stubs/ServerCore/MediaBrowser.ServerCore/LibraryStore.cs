@@ -13,6 +13,7 @@ namespace MediaBrowser.ServerCore
         private static readonly JsonSerializerOptions SaveOptions = new JsonSerializerOptions(JsonSerializer.Options)
         {
             WriteIndented = true,
+            Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping,
             // Only what loading sets again: members computed from others (an episode's series...) are left out.
             TypeInfoResolver = new DefaultJsonTypeInfoResolver { Modifiers = { LeaveOutReadOnly } }
         };
