@@ -25,11 +25,12 @@ namespace MediaBrowser.Controller.Drawing
             image.Orientation = orientation;
         }
 
-        // The tag is a hash of the image's path, so it changes when the image file does.
+        // The tag is a hash of the image's path and the time its file was written, so it changes when the image does
+        // (a refresh saves a downloaded image under the same name again).
         public string GetImageCacheTag(BaseItem item, ImageType imageType)
         {
             var image = item.ImageInfos.FirstOrDefault(i => i.Type == imageType);
-            return image == null ? null : Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(image.Path))).ToLowerInvariant();
+            return image == null ? null : Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(image.Path + System.IO.File.GetLastWriteTimeUtc(image.Path).Ticks))).ToLowerInvariant();
         }
     }
 }
