@@ -1,5 +1,5 @@
-// Stand-in for the server core: the refresh of an item. A video or audio file is probed through the media probe; the
-// metadata providers fill the item's fields and ids; the local image file providers and the remote image providers
+// Stand-in for the server core: the refresh of an item. The metadata providers fill the item's fields and ids; a video
+// or audio file is probed through the media probe; the local image file providers and the remote image providers
 // fill its images (remote ones are downloaded through the provider and saved under the data folder), each image
 // sized by the image encoder; a video with no primary image gets one extracted from its file. Then the item is saved.
 using System;
@@ -65,11 +65,6 @@ namespace MediaBrowser.ServerCore
             var library = _host.Resolve<ILibraryManager>();
             var libraryOptions = library.GetLibraryOptions(item);
             var directoryService = new DirectoryService(_fileSystem);
-            if (options.MetadataRefreshMode != MetadataRefreshMode.None)
-            {
-                await Probe(item, options, cancellationToken).ConfigureAwait(false);
-            }
-
             if (options.MetadataRefreshMode >= MetadataRefreshMode.Default && !item.IsLocked)
             {
                 var found = await GetItemMetadata(item, libraryOptions, cancellationToken).ConfigureAwait(false);
@@ -77,6 +72,12 @@ namespace MediaBrowser.ServerCore
                 {
                     Merge(found, item, options.ReplaceAllMetadata);
                 }
+            }
+
+            // After the providers, so that the file's own run time wins over the one they list.
+            if (options.MetadataRefreshMode != MetadataRefreshMode.None)
+            {
+                await Probe(item, options, cancellationToken).ConfigureAwait(false);
             }
 
             if (options.ImageRefreshMode != MetadataRefreshMode.None)
