@@ -133,8 +133,9 @@ namespace Tests.TvdbPlugin
             while (task.GetProperty("State").GetString() != "Idle" && DateTime.UtcNow < deadline);
 
             Assert.Equal("Completed", task.GetProperty("LastExecutionResult").GetProperty("Status").GetString());
-            // The person got its metadata from the service; the tag that no item uses went in the post-scan task.
-            Assert.Equal(new DateTime(1980, 3, 14), _fixture.Item(30).PremiereDate.Value.Date);
+            // The person got what it lacked from the service (a scan replaces nothing); the tag that no item uses went
+            // in the post-scan task.
+            Assert.Equal(("M. Quell", new DateTime(1980, 3, 14)), (_fixture.Item(30).Name, _fixture.Item(30).PremiereDate.Value.Date));
             Assert.Null(_fixture.Item(60));
             Assert.Null(_fixture.Reloaded(60));
         }

@@ -103,12 +103,24 @@ namespace MediaBrowser.ServerCore
                 return this;
             }
 
+            // Progress reports come in on the thread pool, some after the run ended.
+            private void SetProgress(double progress)
+            {
+                lock (_lock)
+                {
+                    if (_state != TaskState.Idle)
+                    {
+                        _progress = progress;
+                    }
+                }
+            }
+
             private async Task Run(CancellationToken cancellationToken)
             {
                 var result = new TaskResult { Id = Id, Key = _task.Key, Name = _task.Name, StartTimeUtc = DateTimeOffset.UtcNow };
                 try
                 {
-                    await _task.Execute(cancellationToken, new Progress<double>(p => _progress = p)).ConfigureAwait(false);
+                    await _task.Execute(cancellationToken, new Progress<double>(SetProgress)).ConfigureAwait(false);
                     result.Status = TaskCompletionStatus.Completed;
                 }
                 catch (OperationCanceledException) when (cancellationToken.IsCancellationRequested)
