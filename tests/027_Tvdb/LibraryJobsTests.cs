@@ -117,7 +117,9 @@ namespace Tests.TvdbPlugin
         {
             using var client = _fixture.Client();
             var tasks = await client.GetFromJsonAsync<JsonElement>("/ScheduledTasks");
-            Assert.Contains("Hardware Detection", tasks.EnumerateArray().Select(t => t.GetProperty("Name").GetString()));
+            // 014's detection ran at start, through the task manager.
+            var detection = tasks.EnumerateArray().Single(t => t.GetProperty("Name").GetString() == "Hardware Detection");
+            Assert.Equal("Completed", detection.GetProperty("LastExecutionResult").GetProperty("Status").GetString());
             var scan = tasks.EnumerateArray().Single(t => t.GetProperty("Key").GetString() == "RefreshLibrary");
             var id = scan.GetProperty("Id").GetString();
 

@@ -227,17 +227,7 @@ namespace MediaBrowser.ServerCore
             }
 
             // Scheduled tasks with a start-up trigger run once now, one after the other.
-            foreach (var task in GetExports<IScheduledTask>().Where(t => t.GetDefaultTriggers().Any(r => r.Type == "StartupTrigger")))
-            {
-                try
-                {
-                    task.Execute(CancellationToken.None, new Progress<double>()).GetAwaiter().GetResult();
-                }
-                catch (Exception ex)
-                {
-                    Logger.ErrorException("Error in scheduled task {0}", ex, task.Name);
-                }
-            }
+            ((TaskManager)Resolve<ITaskManager>()).RunStartupTasks();
 
             Logger.Info("Serving HTTP on {0}", GetLocalApiUrl("127.0.0.1"));
         }

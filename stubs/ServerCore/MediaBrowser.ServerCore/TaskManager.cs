@@ -1,6 +1,6 @@
 // Stand-in for the server core: its task manager. The scheduled tasks are the parts' exports and the core's own
 // library scan; each runs at most once at a time, in the background, and keeps its state, progress and last result.
-// Runs start from the API (the start-up runs are the application host's); no timers are kept.
+// Runs start from the API, and those with a start-up trigger at start; no timers are kept.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,6 +23,15 @@ namespace MediaBrowser.ServerCore
                 .Append(new RefreshMediaLibraryTask(host.Resolve<ILibraryManager>()))
                 .Select(t => new Worker(t, host.LogManager.GetLogger("TaskManager")))
                 .ToList());
+        }
+
+        /// <summary>Runs the tasks that have a start-up trigger, one after the other.</summary>
+        public void RunStartupTasks()
+        {
+            foreach (var worker in _workers.Value.Where(w => w.Task.GetDefaultTriggers().Any(r => r.Type == "StartupTrigger")))
+            {
+                worker.Start().Running.GetAwaiter().GetResult();
+            }
         }
 
         public TaskInfo[] GetTasks() => _workers.Value.Select(w => w.GetInfo()).ToArray();
@@ -51,6 +60,11 @@ namespace MediaBrowser.ServerCore
             }
 
             public string Id { get; }
+
+            public IScheduledTask Task => _task;
+
+            /// <summary>The current or last run.</summary>
+            public Task Running { get; private set; } = System.Threading.Tasks.Task.CompletedTask;
 
             public TaskInfo GetInfo()
             {
@@ -82,7 +96,8 @@ namespace MediaBrowser.ServerCore
                     {
                         _cancellation = new CancellationTokenSource();
                         (_state, _progress) = (TaskState.Running, 0);
-                        _ = Task.Run(() => Run(_cancellation.Token));
+                        var token = _cancellation.Token;
+                        Running = System.Threading.Tasks.Task.Run(() => Run(token));
                     }
                 }
 
