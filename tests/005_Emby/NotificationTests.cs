@@ -178,7 +178,7 @@ namespace Tests.EmbyNotifications
             host.Register(new MediaBrowser.Controller.Dto.DtoService(host));
             host.Register(new LocalizationManager(Emby.Resources.Resources.ResourceManager));
             host.Register(new InstallationManager());
-            host.Register(new UserDataManager());
+            host.Register(new UserDataManager(host.Resolve<ILibraryManager>()));
             host.Register(new DeviceManager());
             host.Register(new LiveTvManager(host.Resolve<ILibraryManager>()));
             host.AddParts(new[] { typeof(NotificationManager).Assembly });

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http.Json;
@@ -89,6 +90,11 @@ namespace Tests.Api
             await server.Post("/Sessions/Playing/Stopped", new { ItemId = "12", PositionTicks = 100000000 }, token);
             Assert.Equal(new[] { "Low Tide" }, await Names("/Shows/NextUp?SeriesId=10"));
             Assert.Empty(await Names(resume));
+
+            // The user data lasts a restart: it is saved with the library.
+            var saved = JsonDocument.Parse(File.ReadAllText(Path.Combine(server.Host.ApplicationPaths.DataPath, "library.json"))).RootElement;
+            var pilot = saved.EnumerateArray().Single(i => i.GetProperty("InternalId").GetInt64() == 12);
+            Assert.True(pilot.GetProperty("UserData").EnumerateObject().Single().Value.GetProperty("Played").GetBoolean());
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the server core: the user data manager. A user's data of an item is kept in the item's UserData, under
-// the user's id; each save raises UserDataSaved with its reason.
+// the user's id and saved with the library; each save raises UserDataSaved with its reason.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,6 +12,12 @@ namespace MediaBrowser.ServerCore
     public class UserDataManager : IUserDataManager
     {
         private readonly object _lock = new object();
+        private readonly ILibraryManager _libraryManager;
+
+        public UserDataManager(ILibraryManager libraryManager)
+        {
+            _libraryManager = libraryManager;
+        }
 
         public event EventHandler<UserDataSaveEventArgs> UserDataSaved;
 
@@ -28,6 +34,8 @@ namespace MediaBrowser.ServerCore
                 userData[key] = data;
                 item.UserData = userData;
             }
+
+            _libraryManager.UpdateItem(item);
 
             UserDataSaved?.Invoke(this, new UserDataSaveEventArgs { User = user, Item = item, UserData = data, SaveReason = reason });
             return data;
