@@ -89,6 +89,14 @@ namespace MediaServer
             host.Start();
             host.Resolve<IUIPagesManager>().RegisterPluginPageControllers(host.GetExports<IPlugin>().ToArray());
 
+            // The core's subtitle encoder converts subtitle streams through the transcoding part's runner.
+            ((SubtitleEncoder)host.Resolve<MediaBrowser.Controller.MediaEncoding.ISubtitleEncoder>()).ConversionRunner = async (arguments, output, cancellationToken) =>
+            {
+                using var runner = new Emby.Server.MediaEncoding.Unified.Ffmpeg.SubtitleConvertRunner("Subtitle conversion", null, host.LogManager.GetLogger("SubtitleEncoder"), host, output, false);
+                runner.Start(arguments);
+                return await runner.WaitForExitAsync(60000, cancellationToken).ConfigureAwait(false) && runner.LastExitCode == 0;
+            };
+
             // The live-TV manager opens a channel's stream URL, or a recording that still grows, as a tuner host would.
             var liveTv = (LiveTvManager)host.Resolve<ILiveTvManager>();
             liveTv.LiveStreamFactory = source => new SharedHttpPipelineSource(host.Resolve<IStreamHelper>(), source, new TunerHostInfo { Id = "url" }, liveTv, host.Resolve<IFileSystem>(), host.Resolve<IIOManager>(), host.LogManager, host.Resolve<IServerConfigurationManager>(), host);

@@ -201,7 +201,7 @@ namespace Emby.Server.MediaEncoding.Encoder
             {
                 var segmentMuxer = new segment();
                 output.Muxer = segmentMuxer;
-                segmentMuxer.segment_format = "mpegts";
+                segmentMuxer.segment_format = state.EnableFMP4 ? "mp4" : "mpegts";
                 segmentMuxer.segment_list_type = segment.segment_list_typeEnum.m3u8;
                 segmentMuxer.segment_list = outputPath;
                 segmentMuxer.segment_time = TimeSpan.FromSeconds(state.SegmentLength);
@@ -212,13 +212,16 @@ namespace Emby.Server.MediaEncoding.Encoder
                 segmentMuxer.write_header_trailer = false;
                 segmentMuxer.segment_list_entry_prefix = segmentListEntryPrefix;
 
-                // The init segment name is relative, for example "abc_init.mp4", so it resolves
-                // beside the media segments.
+                // The init segment, for example "abc_init.mp4", is written beside the media
+                // segments.
                 if (state.EnableFMP4)
                 {
                     var fileNameWithoutExtension = Path.GetFileNameWithoutExtension(outputPath);
                     string initFileName = fileNameWithoutExtension + "_init.mp4";
-                    segmentMuxer.segment_header_filename = initFileName;
+                    segmentMuxer.segment_header_filename = Path.Combine(fileSystem.GetDirectoryName(outputPath), initFileName);
+
+                    // Each segment is a movie fragment (moof and mdat); the header holds the moov.
+                    segmentMuxer.segment_format_options = "movflags=+frag_keyframe+empty_moov+default_base_moof";
                 }
                 else if (state.BaseRequest.EnableMpegtsM2TsMode)
                 {
@@ -889,11 +892,11 @@ namespace Emby.Server.MediaEncoding.Encoder
 
                         audioStream.Options.ar = state.GetOutputAudioSampleRate(audioStreamInfo);
 
-                        audioStream.Options.filter = GetAudioFilterParam(state, originalStream, numAudioChannels);
-                        if (audioStream.Options.filter.IsNotEmpty())
+                        var audioFilter = GetAudioFilterParam(state, originalStream, numAudioChannels);
+                        if (audioFilter.IsNotEmpty())
                         {
                             // The filter chain is quoted so its commas stay inside one argument.
-                            audioStream.Options.filter = '@' + EscapingHelpers.DoubleQuote(audioStream.Options.filter);
+                            audioStream.Options.filter = '@' + EscapingHelpers.DoubleQuote(audioFilter);
                         }
                     }
                 }

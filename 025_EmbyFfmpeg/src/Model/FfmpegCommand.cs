@@ -200,7 +200,8 @@ namespace Emby.Ffmpeg.Model
         /// <summary>
         /// Writes "-name value" (or "-name" for a switch) per set option; with a stream specifier,
         /// "-name:v:0 value" ("-metadata:s:v:0" for stream metadata). A path option is quoted per
-        /// the escaping style; other values go as they are.
+        /// the escaping style; a value that starts with '@' was quoted by its setter and goes
+        /// without the '@'; other values go as they are.
         /// </summary>
         private void AddOptions(List<string> args, BaseOptions options, string specifier)
         {
@@ -220,7 +221,7 @@ namespace Emby.Ffmpeg.Model
                 args.Add(name);
                 if (pair.Value != null)
                 {
-                    args.Add(options.IsPath(pair.Key) || pair.Value.Length == 0 ? Configuration.Escape(pair.Value) : pair.Value);
+                    args.Add(pair.Value.StartsWith('@') ? pair.Value.Substring(1) : options.IsPath(pair.Key) || pair.Value.Length == 0 ? Configuration.Escape(pair.Value) : pair.Value);
                 }
             }
         }

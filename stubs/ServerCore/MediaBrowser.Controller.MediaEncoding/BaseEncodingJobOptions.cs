@@ -41,7 +41,7 @@ namespace MediaBrowser.Controller.MediaEncoding
 
         public int? AudioStreamIndex { get; set; }
 
-        /// <summary>Comma-separated audio stream indexes; empty: the flat audio fields describe one stream.</summary>
+        /// <summary>Comma-separated audio stream indexes; empty: the flat audio fields describe one stream (AudioStreamIndex, else the default).</summary>
         public string AudioStreamIndexes { get; set; }
 
         public string VideoCodec { get; set; }
@@ -114,7 +114,13 @@ namespace MediaBrowser.Controller.MediaEncoding
 
         public IEnumerable<RequestedStreamInfo> GetAudioStreams()
         {
-            return ParseIndexes(AudioStreamIndexes).Select(i => new RequestedStreamInfo
+            var indexes = ParseIndexes(AudioStreamIndexes).ToList();
+            if (indexes.Count == 0 && AudioStreamIndex.HasValue && AudioStreamIndex.Value >= 0)
+            {
+                indexes.Add(AudioStreamIndex.Value);
+            }
+
+            return indexes.Select(i => new RequestedStreamInfo
             {
                 Index = i,
                 Bitrate = AudioBitRate,

@@ -12,6 +12,9 @@ namespace MediaBrowser.Model.Services
 
         string PathInfo { get; }
 
+        /// <summary>The path with its query string.</summary>
+        string RawUrl { get; }
+
         string RemoteIp { get; }
 
         /// <summary>Request headers, names compared ignoring case; null for a header not sent.</summary>

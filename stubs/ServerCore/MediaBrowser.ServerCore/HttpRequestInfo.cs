@@ -23,6 +23,8 @@ namespace MediaBrowser.ServerCore
 
         public string PathInfo => _context.Request.Path.Value;
 
+        public string RawUrl => _context.Request.Path.Value + _context.Request.QueryString.Value;
+
         public string RemoteIp => _context.Connection.RemoteIpAddress?.ToString();
 
         public NameValueCollection Headers

@@ -1,6 +1,8 @@
-// Stand-in for the server core: the subtitle encoder's character set detection for local subtitle files.
+// Stand-in for the server core: the subtitle encoder's character set detection for local subtitle files, and subtitle
+// conversion through ffmpeg.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -13,6 +15,29 @@ namespace MediaBrowser.ServerCore
 {
     public class SubtitleEncoder : ISubtitleEncoder
     {
+        /// <summary>
+        /// Runs ffmpeg with the arguments, each line of its output going to the writer; true when ffmpeg ended well. The
+        /// start hands it the transcoding part's subtitle conversion runner.
+        /// </summary>
+        public Func<string, StreamWriter, CancellationToken, Task<bool>> ConversionRunner { get; set; }
+
+        /// <summary>A subtitle stream of a media file as text in the format (srt, vtt, ass, ...).</summary>
+        public async Task<string> ConvertSubtitles(string path, int streamIndex, string format, CancellationToken cancellationToken)
+        {
+            var muxer = string.Equals(format, "vtt", StringComparison.OrdinalIgnoreCase) ? "webvtt" : string.Equals(format, "ssa", StringComparison.OrdinalIgnoreCase) ? "ass" : format.ToLowerInvariant();
+            var arguments = string.Format(CultureInfo.InvariantCulture, "-v error -i \"{0}\" -map 0:{1} -f {2} -", path.Replace("\"", "\\\"", StringComparison.Ordinal), streamIndex, muxer);
+            using var output = new MemoryStream();
+            using (var writer = new StreamWriter(output, new UTF8Encoding(false), 4096, true))
+            {
+                if (!await ConversionRunner(arguments, writer, cancellationToken).ConfigureAwait(false))
+                {
+                    throw new InvalidOperationException("ffmpeg could not convert subtitle stream " + streamIndex + " of " + path + " to " + format);
+                }
+            }
+
+            return Encoding.UTF8.GetString(output.ToArray());
+        }
+
         public Task<string> GetSubtitleFileCharacterSet(string path, CultureDto language, MediaProtocol protocol, IDictionary<string, string> requestHeaders, CancellationToken cancellationToken)
         {
             return GetSubtitleFileCharacterSet(path.AsMemory(), (language?.ThreeLetterISOLanguageName ?? string.Empty).AsMemory(), protocol, requestHeaders, cancellationToken);

@@ -189,6 +189,7 @@ namespace Emby.Server.MediaEncoding.Api.Hls
             state.OutputContainer = "ts";
             EncodingHelpers.AttachMediaSourceInfo(state, mediaSource, Request.PathInfo, FfmpegManager);
             EncodingHelpers.SetSegmentContainer(state);
+            state.EnableFMP4 = string.Equals(state.SegmentContainer, "mp4", StringComparison.OrdinalIgnoreCase) || string.Equals(state.SegmentContainer, "m4s", StringComparison.OrdinalIgnoreCase);
             state.OutputWidth = request.Width ?? request.MaxWidth;
             state.OutputHeight = request.Height ?? request.MaxHeight;
             state.OutputVideoBitrate = request.VideoBitRate;

@@ -12,6 +12,7 @@ using MediaBrowser.Controller.Devices;
 using MediaBrowser.Controller.Library;
 using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Controller.Net;
+using MediaBrowser.Model.Configuration;
 using MediaBrowser.Model.IO;
 using MediaBrowser.Model.Net;
 using MediaBrowser.Model.Serialization;
@@ -19,7 +20,8 @@ using MediaBrowser.Model.Serialization;
 namespace Emby.Server.MediaEncoding.Api.Hls
 {
     /// <summary>
-    /// The segments of running HLS transcodes (hls1 routes) and the subtitle playlists.
+    /// The master and main playlists of HLS transcodes, their segments (hls1 routes) and the
+    /// subtitle playlists.
     /// </summary>
     public sealed class DynamicHlsService : BaseHlsService
     {
@@ -32,6 +34,18 @@ namespace Emby.Server.MediaEncoding.Api.Hls
             IJsonSerializer jsonSerializer)
             : base(fileSystem, deviceManager, mediaSourceManager, appHost, ffmpegManager, jsonSerializer)
         {
+        }
+
+        public async Task<object> Get(GetMasterHlsStream request)
+        {
+            var state = await GetState(request, AuthorizationContext?.GetAuthorizationInfo(Request), 0, true, Request.CancellationToken).ConfigureAwait(false);
+            var text = HlsPlaylistGenerator.GetMasterPlaylistFileText((ITranscoderSupport)FfmpegManager, state, LocalizationManager, Request.RawUrl, state.TotalOutputBitrate ?? 0);
+            return ResultFactory.GetResult(Request, text.AsSpan(), "application/x-mpegURL");
+        }
+
+        public Task<object> Get(GetMainHlsStream request)
+        {
+            return ProcessRequest(request);
         }
 
         public async Task<object> Get(GetHlsSegment request)
@@ -79,6 +93,14 @@ namespace Emby.Server.MediaEncoding.Api.Hls
 
             var text = await File.ReadAllTextAsync(path, Request.CancellationToken).ConfigureAwait(false);
             return ResultFactory.GetResult(Request, text.AsSpan(), "application/x-mpegURL");
+        }
+
+        /// <summary>
+        /// The job's playlist is main.m3u8, whose name the segment requests (hls1/main/) give.
+        /// </summary>
+        protected override string GetOutputFilePath(StreamState state, EncodingOptions encodingOptions, string outputFileExtension)
+        {
+            return Path.Combine(Path.GetDirectoryName(base.GetOutputFilePath(state, encodingOptions, outputFileExtension)), "main" + outputFileExtension);
         }
 
         protected override FfmpegCommand GetCommandLineArguments(string outputPath, StreamState state)
