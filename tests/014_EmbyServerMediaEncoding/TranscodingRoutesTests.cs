@@ -54,7 +54,7 @@ namespace Tests.EmbyServerMediaEncoding
             File.WriteAllText(Path.Combine(folder, "sub.srt"), "1\n00:00:00,000 --> 00:00:01,500\nHello there\n\n");
             var path = Path.Combine(folder, fileName);
             Run("ffmpeg", "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=25 -f lavfi -i sine=frequency=440:duration=2 -f lavfi -i sine=frequency=880:duration=2 "
-                + "-i \"" + Path.Combine(folder, "sub.srt") + "\" " + arguments + " -shortest \"" + path + "\"");
+                + "-i \"" + Path.Combine(folder, "sub.srt") + "\" " + arguments + " -t 2 \"" + path + "\"");
             return path;
         }
 
@@ -158,6 +158,23 @@ namespace Tests.EmbyServerMediaEncoding
             var segment = await GetFirstSegment(client, url, playlist);
             Assert.True(segment.Length > 188 && segment[0] == 0x47 && segment[188] == 0x47);
             await server.Host.Resolve<Emby.Server.MediaEncoding.Encoder.EncodingManager>().KillTranscodingJobs("master-client", null, true, false);
+        }
+
+        [Fact]
+        public async Task MasterPlaylistSubtitlesAreSegmentsOfTheMainTranscode()
+        {
+            var id = await AddItem(MakeMedia("hls-subtitles.mkv", "-map 0:v -map 1:a -map 3 -c:v mpeg4 -c:a ac3 -c:s srt"));
+            using var client = server.Client(ServerFixture.AdminToken);
+            var url = "/Videos/" + id + "/master.m3u8?VideoCodec=h264&AudioCodec=aac&MaxWidth=160&SubtitleStreamIndex=2&SubtitleMethod=Hls&ManifestSubtitles=vtt&PlaySessionId=hls-subs";
+            var master = await GetPlaylist(client, url);
+            var mainUrl = master.Split('\n').Select(l => l.Trim()).Last(l => l.Length > 0 && !l.StartsWith('#'));
+            await GetPlaylist(client, "/Videos/" + id + "/" + mainUrl);
+
+            var subtitlesUrl = "/Videos/" + id + "/" + master.Split("URI=\"")[1].Split('"')[0];
+            var vtt = System.Text.Encoding.UTF8.GetString(await GetFirstSegment(client, subtitlesUrl, await GetPlaylist(client, subtitlesUrl)));
+
+            Assert.StartsWith("WEBVTT", vtt);
+            Assert.Contains("Hello there", vtt);
         }
 
         [Fact]

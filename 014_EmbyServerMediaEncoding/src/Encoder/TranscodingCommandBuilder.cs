@@ -1294,10 +1294,11 @@ namespace Emby.Server.MediaEncoding.Encoder
                     subtitleSegmentMuxer.segment_time = TimeSpan.FromSeconds(videoSegmentLength);
                     subtitleSegmentMuxer.segment_start_number = startNumber;
                     // Empty segments are still written, so the subtitle playlist has an entry for
-                    // every segment time even without cues. Each segment gets its own header.
+                    // every segment time even without cues. Each segment, the first too, gets its
+                    // own header.
                     subtitleSegmentMuxer.write_empty_segments = true;
                     subtitleSegmentMuxer.individual_header_trailer = true;
-                    subtitleSegmentMuxer.write_header_trailer = false;
+                    subtitleSegmentMuxer.write_header_trailer = true;
                     subtitleSegmentMuxer.break_non_keyframes = true;
 
                     subtitleOutput.Options.max_delay = 5000000;

@@ -52,7 +52,11 @@ namespace Emby.Server.MediaEncoding.Api.Hls
         {
             var (streamRequest, _, _) = CreateRequestFromPlaySessionId(request);
             var job = EncodingManager.GetTranscodingJob(streamRequest.PlaySessionId);
-            var file = request.SegmentId + "." + request.SegmentContainer;
+            // The subtitle playlist's segments (hls1/subs/N.vtt) are those that ffmpeg writes beside
+            // the job's playlist for the subtitle stream, e.g. main_s2_N.vtt.
+            var file = string.Equals(request.PlaylistId, "subs", StringComparison.OrdinalIgnoreCase)
+                ? Path.GetFileNameWithoutExtension(HlsPlaylistGenerator.GetSubtitleVariantPlaylistPath(FileSystem, job.Path, request.CurrentSubtitleStreamIndex)) + "_" + request.SegmentId + "." + request.SegmentContainer
+                : request.SegmentId + "." + request.SegmentContainer;
             var directory = Path.GetFullPath(FileSystem.GetDirectoryName(job.Path)) + Path.DirectorySeparatorChar;
             var segmentPath = Path.GetFullPath(Path.Combine(directory, file));
             if (!segmentPath.StartsWith(directory, StringComparison.Ordinal) || !File.Exists(segmentPath))
