@@ -21,10 +21,16 @@ namespace MediaBrowser.ServerCore
         /// </summary>
         public Func<string, StreamWriter, CancellationToken, Task<bool>> ConversionRunner { get; set; }
 
-        /// <summary>A subtitle stream of a media file as text in the format (srt, vtt, ass, ...).</summary>
+        /// <summary>A subtitle stream of a media file as text in the format: srt, vtt, ass or ssa.</summary>
         public async Task<string> ConvertSubtitles(string path, int streamIndex, string format, CancellationToken cancellationToken)
         {
-            var muxer = string.Equals(format, "vtt", StringComparison.OrdinalIgnoreCase) ? "webvtt" : string.Equals(format, "ssa", StringComparison.OrdinalIgnoreCase) ? "ass" : format.ToLowerInvariant();
+            var muxer = (format ?? string.Empty).ToLowerInvariant() switch
+            {
+                "vtt" => "webvtt",
+                "srt" => "srt",
+                "ass" or "ssa" => "ass",
+                _ => throw new ArgumentException("Subtitles can't be converted to " + format),
+            };
             var arguments = string.Format(CultureInfo.InvariantCulture, "-v error -i \"{0}\" -map 0:{1} -f {2} -", path.Replace("\"", "\\\"", StringComparison.Ordinal), streamIndex, muxer);
             using var output = new MemoryStream();
             using (var writer = new StreamWriter(output, new UTF8Encoding(false), 4096, true))
