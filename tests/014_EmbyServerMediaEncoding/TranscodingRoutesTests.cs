@@ -130,8 +130,10 @@ namespace Tests.EmbyServerMediaEncoding
             using var client = server.Client(ServerFixture.AdminToken);
             var url = "/Videos/" + id + "/live.m3u8?VideoCodec=h264&AudioCodec=aac&MaxWidth=160&SegmentContainer=mp4&PlaySessionId=fmp4";
 
-            var segment = await GetFirstSegment(client, url, await GetPlaylist(client, url));
-            var init = await client.GetByteArrayAsync("/Videos/" + id + "/hls/live/live_init.mp4");
+            var playlist = await GetPlaylist(client, url);
+            Assert.Contains("#EXT-X-VERSION:7", playlist);
+            var segment = await GetFirstSegment(client, url, playlist);
+            var init = await client.GetByteArrayAsync("/Videos/" + id + "/" + playlist.Split("#EXT-X-MAP:URI=\"")[1].Split('"')[0]);
 
             Assert.Equal("moof", System.Text.Encoding.ASCII.GetString(segment, 4, 4));
             var streams = Probe(init.Concat(segment).ToArray(), ".mp4");

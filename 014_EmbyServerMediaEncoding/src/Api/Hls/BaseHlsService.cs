@@ -97,7 +97,29 @@ namespace Emby.Server.MediaEncoding.Api.Hls
             }
 
             var text = await WaitForPlaylist(job, cancellationToken).ConfigureAwait(false);
+            if (job.State.EnableFMP4)
+            {
+                text = AddInitSegment(text, job.Path).Replace("#EXT-X-VERSION:3", "#EXT-X-VERSION:" + HlsPlaylistGenerator.GetHlsVersion(job.State), StringComparison.Ordinal);
+            }
+
             return ResultFactory.GetResult(Request, text.AsSpan(), "application/x-mpegURL");
+        }
+
+        /// <summary>
+        /// ffmpeg's list of fMP4 segments names no init segment: an #EXT-X-MAP line points at the one
+        /// written beside the segments, e.g. hls/live/live_init.mp4 (and the list gets the HLS
+        /// version of fMP4).
+        /// </summary>
+        private static string AddInitSegment(string playlist, string playlistPath)
+        {
+            var segment = playlist.Split('\n').FirstOrDefault(l => l.Length > 0 && !l.StartsWith('#'));
+            if (segment is null || playlist.Contains("#EXT-X-MAP", StringComparison.Ordinal))
+            {
+                return playlist;
+            }
+
+            var uri = segment.Substring(0, segment.LastIndexOf('/') + 1) + Path.GetFileNameWithoutExtension(playlistPath) + "_init.mp4";
+            return playlist.Insert(playlist.IndexOf('\n') + 1, "#EXT-X-MAP:URI=\"" + uri + "\"\n");
         }
 
         private async Task<TranscodingJob> StartJob(StreamState state, string outputPath, CancellationToken cancellationToken)
