@@ -12,6 +12,7 @@ using MediaBrowser.Controller.Devices;
 using MediaBrowser.Controller.Library;
 using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Controller.Net;
+using MediaBrowser.Model.Configuration;
 using MediaBrowser.Model.IO;
 using MediaBrowser.Model.Net;
 using MediaBrowser.Model.Serialization;
@@ -19,7 +20,8 @@ using MediaBrowser.Model.Serialization;
 namespace Emby.Server.MediaEncoding.Api.Hls
 {
     /// <summary>
-    /// The segments of running HLS transcodes (hls1 routes) and the subtitle playlists.
+    /// The master and main playlists of HLS transcodes, their segments (hls1 routes) and the
+    /// subtitle playlists.
     /// </summary>
     public sealed class DynamicHlsService : BaseHlsService
     {
@@ -34,11 +36,27 @@ namespace Emby.Server.MediaEncoding.Api.Hls
         {
         }
 
+        public async Task<object> Get(GetMasterHlsStream request)
+        {
+            var state = await GetState(request, AuthorizationContext?.GetAuthorizationInfo(Request), 0, true, Request.CancellationToken).ConfigureAwait(false);
+            var text = HlsPlaylistGenerator.GetMasterPlaylistFileText((ITranscoderSupport)FfmpegManager, state, LocalizationManager, Request.RawUrl, state.TotalOutputBitrate ?? 0);
+            return ResultFactory.GetResult(Request, text.AsSpan(), "application/x-mpegURL");
+        }
+
+        public Task<object> Get(GetMainHlsStream request)
+        {
+            return ProcessRequest(request);
+        }
+
         public async Task<object> Get(GetHlsSegment request)
         {
             var (streamRequest, _, _) = CreateRequestFromPlaySessionId(request);
             var job = EncodingManager.GetTranscodingJob(streamRequest.PlaySessionId);
-            var file = request.SegmentId + "." + request.SegmentContainer;
+            // The subtitle playlist's segments (hls1/subs/N.vtt) are those that ffmpeg writes beside
+            // the job's playlist for the subtitle stream, e.g. main_s2_N.vtt.
+            var file = string.Equals(request.PlaylistId, "subs", StringComparison.OrdinalIgnoreCase)
+                ? Path.GetFileNameWithoutExtension(HlsPlaylistGenerator.GetSubtitleVariantPlaylistPath(FileSystem, job.Path, request.CurrentSubtitleStreamIndex)) + "_" + request.SegmentId + "." + request.SegmentContainer
+                : request.SegmentId + "." + request.SegmentContainer;
             var directory = Path.GetFullPath(FileSystem.GetDirectoryName(job.Path)) + Path.DirectorySeparatorChar;
             var segmentPath = Path.GetFullPath(Path.Combine(directory, file));
             if (!segmentPath.StartsWith(directory, StringComparison.Ordinal) || !File.Exists(segmentPath))
@@ -79,6 +97,14 @@ namespace Emby.Server.MediaEncoding.Api.Hls
 
             var text = await File.ReadAllTextAsync(path, Request.CancellationToken).ConfigureAwait(false);
             return ResultFactory.GetResult(Request, text.AsSpan(), "application/x-mpegURL");
+        }
+
+        /// <summary>
+        /// The job's playlist is main.m3u8, whose name the segment requests (hls1/main/) give.
+        /// </summary>
+        protected override string GetOutputFilePath(StreamState state, EncodingOptions encodingOptions, string outputFileExtension)
+        {
+            return Path.Combine(Path.GetDirectoryName(base.GetOutputFilePath(state, encodingOptions, outputFileExtension)), "main" + outputFileExtension);
         }
 
         protected override FfmpegCommand GetCommandLineArguments(string outputPath, StreamState state)
