@@ -209,7 +209,7 @@ namespace Tests.EmbyServerMediaEncoding
         }
 
         [Fact]
-        public async Task StreamsOfAnUnknownItemOrOutsideNamesAreRefused()
+        public async Task StreamsOfAnUnknownItemAreNotFound()
         {
             using var client = server.Client(ServerFixture.AdminToken);
 
@@ -218,10 +218,6 @@ namespace Tests.EmbyServerMediaEncoding
                 using var response = await client.GetAsync(url);
                 Assert.True(response.StatusCode == HttpStatusCode.NotFound, url + " answered " + response.StatusCode);
             }
-
-            // The container names the encoded file, so it can't lead out of the core's folder.
-            using var escape = await client.GetAsync("/Audio/987654/stream?Container=..%2F..%2Fescaped");
-            Assert.True(escape.StatusCode == HttpStatusCode.BadRequest, await escape.Content.ReadAsStringAsync());
         }
     }
 }

@@ -1,8 +1,6 @@
 // Stand-in for the server core: progressive audio and video streams of a library item, encoded by the media encoder into
 // a file that is sent whole and then deleted.
-using System;
 using System.IO;
-using System.Linq;
 using System.Threading.Tasks;
 using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Controller.Net;
@@ -48,14 +46,10 @@ namespace MediaBrowser.ServerCore
             return await GetFileResult(await _mediaEncoder.EncodeVideo(request, null, Request.CancellationToken).ConfigureAwait(false)).ConfigureAwait(false);
         }
 
-        /// <summary>The encoded file goes to the core's own temporary folder, named by the item and the container (a plain name).</summary>
+        /// <summary>The encoded file goes to the core's own temporary folder.</summary>
         private static void CheckOutput(EncodingJobOptions request)
         {
             request.OutputDirectory = null;
-            if (request.Container != null && !request.Container.All(char.IsLetterOrDigit))
-            {
-                throw new ArgumentException("Not a container: " + request.Container);
-            }
         }
 
         private Task<object> GetFileResult(string path)

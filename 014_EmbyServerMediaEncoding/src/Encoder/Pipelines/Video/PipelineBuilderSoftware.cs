@@ -131,7 +131,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                                 // This condition must match the one after tone mapping, so that
                                 // the source tags set here are paired with the bt709 tags set
                                 // there.
-                                if (demands.OfType<DeinterlaceDemand>().Any() || demands.OfType<ScalingDemand>().Any())
+                                if (demands.Values.OfType<DeinterlaceDemand>().Any() || demands.Values.OfType<ScalingDemand>().Any())
                                 {
                                     // Only set the HDR tags the source
                                     var setParams = CreateSetParamsFilterFromVideoStream(colorConversion.SourceVideo);
@@ -162,7 +162,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
 
                                 filterBuilder.Append(tonemap);
 
-                                if (demands.OfType<DeinterlaceDemand>().Any() || demands.OfType<ScalingDemand>().Any())
+                                if (demands.Values.OfType<DeinterlaceDemand>().Any() || demands.Values.OfType<ScalingDemand>().Any())
                                 {
                                     // Set it back to the requested output format
                                     var setParams = new setparams
