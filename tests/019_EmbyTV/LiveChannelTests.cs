@@ -124,6 +124,12 @@ namespace Tests.EmbyTV
             File.Move(Make("live.ts", AvArgs + " -t 30 -f mpegts"), Path.Combine(_media, "live.ts"));
             var liveStreamId = await OpenAndProbe("9001");
 
+            // The master playlist starts no transcode and lets go of the channel again.
+            using (var master = await _client.GetAsync("/Videos/9001/master.m3u8?Container=ts&VideoCodec=h264&AudioCodec=aac&DeviceId=d1&PlaySessionId=p1"))
+            {
+                Assert.Contains("main.m3u8", await master.Content.ReadAsStringAsync());
+            }
+
             using var playlist = await _client.GetAsync("/Videos/9001/live.m3u8?Container=ts&VideoCodec=h264&AudioCodec=aac&DeviceId=d1&PlaySessionId=p1&MaxWidth=160");
             Assert.Equal(HttpStatusCode.OK, playlist.StatusCode);
             Assert.Contains("#EXTINF", await playlist.Content.ReadAsStringAsync());

@@ -40,6 +40,9 @@ namespace Emby.Server.MediaEncoding.Api.Hls
         {
             var state = await GetState(request, AuthorizationContext?.GetAuthorizationInfo(Request), 0, true, Request.CancellationToken).ConfigureAwait(false);
             var text = HlsPlaylistGenerator.GetMasterPlaylistFileText((ITranscoderSupport)FfmpegManager, state, LocalizationManager, Request.RawUrl, state.TotalOutputBitrate ?? 0);
+
+            // The master playlist starts no job: a live stream that its state opened is let go.
+            state.Dispose(true, false);
             return ResultFactory.GetResult(Request, text.AsSpan(), "application/x-mpegURL");
         }
 
