@@ -209,6 +209,20 @@ namespace Tests.EmbyServerMediaEncoding
         }
 
         [Fact]
+        public async Task VideoStreamEncodesTheChosenTrackToTheAcceptedCodecWithItsLanguage()
+        {
+            var id = await AddItem(MakeMedia("aac-tracks.mp4", "-map 0:v -map 1:a -map 2:a -c:v libx264 -c:a aac -metadata:s:a:0 language=eng -metadata:s:a:1 language=fre"));
+            using var client = server.Client(ServerFixture.AdminToken);
+
+            var content = await client.GetByteArrayAsync("/Videos/" + id + "/stream.mkv?VideoCodec=h264&AudioCodec=ac3&AudioStreamIndex=2&MaxWidth=160");
+
+            var audio = AudioOf(Probe(content, ".mkv"));
+            Assert.Equal("ac3", audio.GetProperty("codec_name").GetString());
+            // The track's bibliographic code "fre", written as the language's ISO code.
+            Assert.Equal("fra", audio.GetProperty("tags").GetProperty("language").GetString());
+        }
+
+        [Fact]
         public async Task StreamsOfAnUnknownItemAreNotFound()
         {
             using var client = server.Client(ServerFixture.AdminToken);

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Options.Indexers;
 using Emby.Media.Model.Enums;
 
@@ -42,30 +43,31 @@ public sealed class Ac3AudioEncoder() : AudioEncoderBase(ConstKey, ConstDescript
     /// <summary>
     /// Each definition's first string is the option key. The typed properties below index Options
     /// by that same literal, so a key renamed here must also be renamed in its accessor. Named
-    /// constants carry the numbers stored for an option, and Ranges bound the values accepted.
+    /// values carry the numbers stored for an option, and the minimum and maximum bound the values
+    /// accepted.
     /// </summary>
     public static OptionDefCollection OptionDefinitions { get; } =
         [
-            new FloatOptionDef("center_mixlev", "Center Mix Level", "Sets the Center Mix Level. The value can be between 0 and 1.\nDefault is 0.594604 (-4.5 dB)", AvOptionFlags.Encoding | AvOptionFlags.AudioParam) { DefaultValue = 0.594604000f, Ranges = [new OptionRange<float>("Center Mix Level", 0, 1)] },
-            new FloatOptionDef("surround_mixlev", "Surround Mix Level", "Sets the Surround Mix Level. The value can be between 0 and 1.\nDefault is 0.5 (-3 dB)", AvOptionFlags.Encoding | AvOptionFlags.AudioParam) { DefaultValue = 0.500000000f, Ranges = [new OptionRange<float>("Surround Mix Level", 0, 1)] },
-            new IntOptionDef("mixing_level", "Mixing Level", "Sets the Mixing Level in dB-SPL.  The value can be between 80 and 111 or -1 (default value)", ConstFlags1) { DefaultValue = -1, Ranges = [new OptionRange<int>("Mixing Level", 80, 111, 0, false)] },
-            new IntOptionDef("room_type", "Room Type", "Sets the Room Type. Related to mixing_level", ConstFlags1) { DefaultValue = -1, UnitName = "room_typeEnum", Constants = [new OptionConstant("notindicated", "Not Indicated (default)",0, false), new OptionConstant("large", "Large Room", 1, false), new OptionConstant("small", "Small Room", 2, false)] },
-            new BoolOptionDef("per_frame_metadata", "Per-Frame Metadata", "Allow Changing Metadata Per-Frame.\nDefault is 0 (off)", AvOptionFlags.Encoding | AvOptionFlags.AudioParam) { DefaultValue = false },
-            new IntOptionDef("copyright", "Copyright", "Sets the Copyright Bit\nDefault 0 \nOFF", ConstFlags1) { DefaultValue = -1, Ranges = [new OptionRange<int>("Copyright", 0, 1)] },
-            new IntOptionDef("dialnorm", "Dialog Level", "Sets the Dialogue Level (in dB, negative values)\nDefault -31", ConstFlags1) { DefaultValue = -31, Ranges = [new OptionRange<int>("Dialog Level", -31, -1)] },
-            new IntOptionDef("dsur_mode", "Surround Mode", "Sets the Dolby Surround Mode", ConstFlags1) { DefaultValue = -1, UnitName = "dsur_modeEnum", Constants = [new OptionConstant("notindicated", "Not Indicated (default)", 0, false), new OptionConstant("on", "Dolby Surround Encoded", 2, false), new OptionConstant("off", "Not Dolby Surround Encoded", 1, false)] },
-            new IntOptionDef("original", "Original", "Sets the Original Bit Stream\nDefault 0 \nOFF",ConstFlags1) { DefaultValue = -1, Ranges = [new OptionRange<int>("Original", 0, 1)] },
-            new IntOptionDef("dmix_mode", "Downmix Mode", "Sets the Preferred Stereo Downmix Mode", ConstFlags1) { DefaultValue = -1, UnitName = "dmix_modeEnum", Constants = [new OptionConstant("notindicated", "Not Indicated (default)", 0, false), new OptionConstant("ltrt", "Lt/Rt Downmix Preferred", 1, false), new OptionConstant("loro", "Lo/Ro Downmix Preferred", 2, false),new OptionConstant("dplii", "Dolby Pro Logic II Downmix Preferred", 3, false)] },
-            new FloatOptionDef("ltrt_cmixlev", "Lt/Rt Center Mix Level", "Sets the Lt/Rt Center Mix Level", ConstFlags1) { DefaultValue = -1, Ranges = [new OptionRange<float>("Lt/Rt Center Mix Level", 0, 2)] },
-            new FloatOptionDef("ltrt_surmixlev", "Lt/Rt Surround Mix Level", "Sets the Lt/Rt Surround Mix Level", ConstFlags1) { DefaultValue = -1, Ranges = [new OptionRange<float>("Lt/Rt Surround Mix Level", 0, 2)] },
-            new FloatOptionDef("loro_cmixlev", "Lo/Ro Center Mix Level", "Sets the Lo/Ro Center Mix Level.", ConstFlags1) { DefaultValue = -1, Ranges = [new OptionRange<float>("Lo/Ro Center Mix Level", 0, 2)] },
-            new FloatOptionDef("loro_surmixlev", "Lo/Ro Surround Mix Level", "Sets the Lo/Ro Surround Mix Level.", ConstFlags1) { DefaultValue = -1, Ranges = [new OptionRange<float>("Lo/Ro Surround Mix Level", 0, 2)] },
-            new IntOptionDef("dsurex_mode", "Dolby Surround EX Mode", "Sets the Dolby Surround EX Mode.", ConstFlags1) { DefaultValue = -1, UnitName = "dsurex_modeEnum", Constants = [new OptionConstant("notindicated", "Not Indicated (default)", 0, false), new OptionConstant("on", "Dolby Surround EX Encoded", 2, false), new OptionConstant("off", "Not Dolby Surround EX Encoded", 1, false), new OptionConstant("dpliiz", "Dolby Pro Logic IIz-encoded", 3, false)] },
-            new IntOptionDef("dheadphone_mode", "Headphone Mode", "Sets the Dolby Headphone Mode", ConstFlags1) { DefaultValue = -1, UnitName = "dheadphone_modeEnum", Constants = [new OptionConstant("notindicated", "Not Indicated (default)", 0, false), new OptionConstant("on", "Dolby Headphone Encoded", 2, false), new OptionConstant("off", "Not Dolby Headphone Encoded",1, false)] },
-            new IntOptionDef("ad_conv_type", "A/D Converter Type", "Sets the A/D Converter Type", ConstFlags1) { DefaultValue = -1, UnitName = "ad_conv_typeEnum", Constants = [new OptionConstant("standard", "Standard (default)", 0, false), new OptionConstant("hdcd", "HDCD", 1, false)] },
-            new BoolOptionDef("stereo_rematrixing", "Stereo Rematrixing", "Enables/Disables use of stereo rematrixing.\nDefault:Enabled", AvOptionFlags.Encoding | AvOptionFlags.AudioParam) { DefaultValue = true },
-            new IntOptionDef("channel_coupling", "Channel Coupling", "Sets Whether or not to use Channel Coupling.", ConstFlags1) { DefaultValue = -1, UnitName = "channel_couplingEnum", Constants = [new OptionConstant("auto", "Selected by the Encoder", -1, false)], Ranges = [new OptionRange<int>("Custom", 0, 1)] },
-            new IntOptionDef("cpl_start_band", "Coupling Start Band", "Sets the Coupling Start Band Number for a Custom Value", ConstFlags1) { DefaultValue = -1, UnitName = "cpl_start_bandEnum", Constants = [new OptionConstant("auto", "Selected by the Encoder", -1, false)], Ranges = [new OptionRange<int>("Custom", 1, 15)] },
+            new OptionDefFloat("center_mixlev", "Center Mix Level", 0.594604, ConstFlags1, 0, 1),
+            new OptionDefFloat("surround_mixlev", "Surround Mix Level", 0.5, ConstFlags1, 0, 1),
+            new OptionDefInt("mixing_level", "Mixing Level", -1, ConstFlags1, -1, 111),
+            new OptionDefEnum("room_type", "Room Type", -1, ConstFlags1, -1, 2, typeof(room_typeEnum), new EnumValueCollection { {0, "notindicated", "Not Indicated (default)", ConstFlags1}, {1, "large", "Large Room", ConstFlags1}, {2, "small", "Small Room", ConstFlags1} }),
+            new OptionDefBool("per_frame_metadata", "Per-Frame Metadata", false, ConstFlags1),
+            new OptionDefInt("copyright", "Copyright", -1, ConstFlags1, -1, 1),
+            new OptionDefInt("dialnorm", "Dialog Level", -31, ConstFlags1, -31, -1),
+            new OptionDefEnum("dsur_mode", "Surround Mode", -1, ConstFlags1, -1, 2, typeof(dsur_modeEnum), new EnumValueCollection { {0, "notindicated", "Not Indicated (default)", ConstFlags1}, {2, "on", "Dolby Surround Encoded", ConstFlags1}, {1, "off", "Not Dolby Surround Encoded", ConstFlags1} }),
+            new OptionDefInt("original", "Original", -1, ConstFlags1, -1, 1),
+            new OptionDefEnum("dmix_mode", "Downmix Mode", -1, ConstFlags1, -1, 3, typeof(dmix_modeEnum), new EnumValueCollection { {0, "notindicated", "Not Indicated (default)", ConstFlags1}, {1, "ltrt", "Lt/Rt Downmix Preferred", ConstFlags1}, {2, "loro", "Lo/Ro Downmix Preferred", ConstFlags1}, {3, "dplii", "Dolby Pro Logic II Downmix Preferred", ConstFlags1} }),
+            new OptionDefFloat("ltrt_cmixlev", "Lt/Rt Center Mix Level", -1, ConstFlags1, -1, 2),
+            new OptionDefFloat("ltrt_surmixlev", "Lt/Rt Surround Mix Level", -1, ConstFlags1, -1, 2),
+            new OptionDefFloat("loro_cmixlev", "Lo/Ro Center Mix Level", -1, ConstFlags1, -1, 2),
+            new OptionDefFloat("loro_surmixlev", "Lo/Ro Surround Mix Level", -1, ConstFlags1, -1, 2),
+            new OptionDefEnum("dsurex_mode", "Dolby Surround EX Mode", -1, ConstFlags1, -1, 3, typeof(dsurex_modeEnum), new EnumValueCollection { {0, "notindicated", "Not Indicated (default)", ConstFlags1}, {2, "on", "Dolby Surround EX Encoded", ConstFlags1}, {1, "off", "Not Dolby Surround EX Encoded", ConstFlags1}, {3, "dpliiz", "Dolby Pro Logic IIz-encoded", ConstFlags1} }),
+            new OptionDefEnum("dheadphone_mode", "Headphone Mode", -1, ConstFlags1, -1, 2, typeof(dheadphone_modeEnum), new EnumValueCollection { {0, "notindicated", "Not Indicated (default)", ConstFlags1}, {2, "on", "Dolby Headphone Encoded", ConstFlags1}, {1, "off", "Not Dolby Headphone Encoded", ConstFlags1} }),
+            new OptionDefEnum("ad_conv_type", "A/D Converter Type", -1, ConstFlags1, -1, 1, typeof(ad_conv_typeEnum), new EnumValueCollection { {0, "standard", "Standard (default)", ConstFlags1}, {1, "hdcd", "HDCD", ConstFlags1} }),
+            new OptionDefBool("stereo_rematrixing", "Stereo Rematrixing", true, ConstFlags1),
+            new OptionDefEnum("channel_coupling", "Channel Coupling", -1, ConstFlags1, -1, 1, typeof(channel_couplingEnum), new EnumValueCollection { {-1, "auto", "Selected by the Encoder", ConstFlags1} }),
+            new OptionDefEnum("cpl_start_band", "Coupling Start Band", -1, ConstFlags1, -1, 15, typeof(cpl_start_bandEnum), new EnumValueCollection { {-1, "auto", "Selected by the Encoder", ConstFlags1} }),
         ];
     /// <summary>
     /// The DefaultValue attribute carries a double for this float option. 20·log10(0.594604) ≈ -4.5

@@ -144,6 +144,8 @@ namespace Emby.Ffmpeg.Lib
         wmav1 = 66,
 
         wmav2 = 67,
+
+        ac3 = 68,
     }
 
     public static class RegisteredAudioEncodersExtensions
@@ -217,6 +219,7 @@ namespace Emby.Ffmpeg.Lib
             [RegisteredAudioEncoders.vorbis] = typeof(global::Emby.Ffmpeg.Lib.AudioEncoders.vorbis),
             [RegisteredAudioEncoders.wmav1] = typeof(global::Emby.Ffmpeg.Lib.AudioEncoders.wmav1),
             [RegisteredAudioEncoders.wmav2] = typeof(global::Emby.Ffmpeg.Lib.AudioEncoders.wmav2),
+            [RegisteredAudioEncoders.ac3] = typeof(global::Emby.Ffmpeg.Lib.AudioEncoders.Ac3AudioEncoder),
         };
 
         /// <summary>

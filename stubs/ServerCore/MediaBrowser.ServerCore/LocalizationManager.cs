@@ -2,6 +2,7 @@
 // string resources); a phrase that the table lacks, or with no table, stays as it is given. The culture of a request's
 // thread follows the client's locale.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Resources;
@@ -11,6 +12,14 @@ namespace MediaBrowser.ServerCore
 {
     public class LocalizationManager : ILocalizationManager
     {
+        /// <summary>The ISO 639-2 bibliographic codes (as containers tag streams) of the languages whose terminology code differs.</summary>
+        private static readonly Dictionary<string, string> TerminologyCodes = new(StringComparer.OrdinalIgnoreCase)
+        {
+            ["alb"] = "sqi", ["arm"] = "hye", ["baq"] = "eus", ["bur"] = "mya", ["chi"] = "zho", ["cze"] = "ces", ["dut"] = "nld",
+            ["fre"] = "fra", ["geo"] = "kat", ["ger"] = "deu", ["gre"] = "ell", ["ice"] = "isl", ["mac"] = "mkd", ["mao"] = "mri",
+            ["may"] = "msa", ["per"] = "fas", ["rum"] = "ron", ["slo"] = "slk", ["tib"] = "bod", ["wel"] = "cym",
+        };
+
         private readonly ResourceManager _resources;
 
         public LocalizationManager()
@@ -62,6 +71,7 @@ namespace MediaBrowser.ServerCore
                 return null;
             }
 
+            code = TerminologyCodes.GetValueOrDefault(code, code);
             var culture = CultureInfo.GetCultures(CultureTypes.NeutralCultures).FirstOrDefault(c =>
                 code.Equals(c.TwoLetterISOLanguageName, StringComparison.OrdinalIgnoreCase)
                 || code.Equals(c.ThreeLetterISOLanguageName, StringComparison.OrdinalIgnoreCase)
