@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Emby.Media.Common.Extensions;
 using MediaBrowser.Common.Extensions;
 using MediaBrowser.Controller.Configuration;
 using MediaBrowser.Controller.Devices;
@@ -167,12 +168,12 @@ namespace Emby.Api
             {
                 if (request.CopyOptions.Contains("Configuration", StringComparer.OrdinalIgnoreCase))
                 {
-                    UserManager.UpdateConfiguration(target.InternalId, Copy(source.Configuration));
+                    UserManager.UpdateConfiguration(target.InternalId, source.Configuration.JsonClone(_jsonSerializer));
                 }
 
                 if (request.CopyOptions.Contains("Policy", StringComparer.OrdinalIgnoreCase))
                 {
-                    UserManager.UpdateUserPolicy(target.InternalId, Copy(source.Policy));
+                    UserManager.UpdateUserPolicy(target.InternalId, source.Policy.JsonClone(_jsonSerializer));
                 }
 
                 if (request.CopyOptions.Contains("HomeSections", StringComparer.OrdinalIgnoreCase))
@@ -182,15 +183,10 @@ namespace Emby.Api
 
                     foreach (var section in UserManager.GetHomeSections(source.InternalId, cancellationToken).Sections)
                     {
-                        UserManager.AddHomeSection(target.InternalId, Copy(section), cancellationToken);
+                        UserManager.AddHomeSection(target.InternalId, section.JsonClone(_jsonSerializer), cancellationToken);
                     }
                 }
             }
-        }
-
-        private T Copy<T>(T value)
-        {
-            return _jsonSerializer.DeserializeFromString<T>(_jsonSerializer.SerializeToString(value));
         }
 
         private User[] GetUsers(bool? isHidden, bool? isDisabled)
