@@ -1,5 +1,4 @@
 using System.Globalization;
-using System.Linq;
 using Emby.Media.Common.Extensions;
 using Emby.Media.Model.Streams;
 using Emby.Media.Model.Types;
@@ -30,7 +29,7 @@ namespace Emby.Media.Common.DataConversion
             switch (stream)
             {
                 case VideoStream video:
-                    mediaStream.Codec = AliasOf(video.VideoCodec);
+                    mediaStream.Codec = video.VideoCodec.GetFirstAliasOrName();
                     mediaStream.IsInterlaced = video.IsInterlaced;
                     mediaStream.BitRate = (int?)video.BitRate?.bps;
                     mediaStream.Width = video.VideoSize?.Width;
@@ -45,22 +44,20 @@ namespace Emby.Media.Common.DataConversion
                     mediaStream.Level = double.TryParse(video.Level, NumberStyles.Float, CultureInfo.InvariantCulture, out var level) ? level : null;
                     break;
                 case AudioStream audio:
-                    mediaStream.Codec = AliasOf(audio.AudioCodec);
+                    mediaStream.Codec = audio.AudioCodec.GetFirstAliasOrName();
                     mediaStream.BitRate = (int?)audio.BitRate?.bps;
                     mediaStream.Channels = audio.Channels;
-                    mediaStream.ChannelLayout = audio.ChannelLayout is { } layout ? AliasOf(layout) : null;
-                    mediaStream.SampleRate = audio.SampleRate is { } rate && int.TryParse(AliasOf(rate), NumberStyles.Integer, CultureInfo.InvariantCulture, out var hz) ? hz : null;
+                    mediaStream.ChannelLayout = audio.ChannelLayout is { } layout ? layout.GetFirstAliasOrName() : null;
+                    mediaStream.SampleRate = audio.SampleRate is { } rate && int.TryParse(rate.GetFirstAliasOrName(), NumberStyles.Integer, CultureInfo.InvariantCulture, out var hz) ? hz : null;
                     mediaStream.Profile = audio.Profile;
                     break;
                 case SubtitleStream subtitle:
-                    mediaStream.Codec = AliasOf(subtitle.SubtitleCodec);
+                    mediaStream.Codec = subtitle.SubtitleCodec.GetFirstAliasOrName();
                     break;
             }
 
             return mediaStream;
         }
-
-        private static string AliasOf(System.Enum value) => value.GetAliases()?.FirstOrDefault() ?? value.ToString();
 
         private static float? AsFloat(Rational? value) => value is { Denominator: not 0 } rational ? (float)(double)rational : null;
     }
