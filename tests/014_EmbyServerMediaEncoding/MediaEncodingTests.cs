@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -37,9 +36,7 @@ namespace Tests.EmbyServerMediaEncoding
         internal static string MakeTestVideo(bool interlaced = false)
         {
             var path = Path.Combine(Directory.CreateTempSubdirectory("media").FullName, "test.mkv");
-            using var ffmpeg = Process.Start("ffmpeg", "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=25 -f lavfi -i sine=duration=2 -c:v libx264 " + (interlaced ? "-flags +ilme+ildct -top 1 " : string.Empty) + "-c:a aac -ac 2 -shortest \"" + path + "\"");
-            ffmpeg.WaitForExit();
-            Assert.Equal(0, ffmpeg.ExitCode);
+            Tool.Run("ffmpeg", "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=25 -f lavfi -i sine=duration=2 -c:v libx264 " + (interlaced ? "-flags +ilme+ildct -top 1 " : string.Empty) + "-c:a aac -ac 2 -shortest \"" + path + "\"");
             return path;
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -36,24 +35,13 @@ namespace Tests.EmbyServerMediaEncoding
             this.server = server;
         }
 
-        /// <summary>Runs a tool (ffmpeg, ffprobe) and gives its standard output.</summary>
-        private static string Run(string tool, string arguments)
-        {
-            using var process = Process.Start(new ProcessStartInfo(tool, arguments) { RedirectStandardOutput = true, RedirectStandardError = true });
-            var output = process.StandardOutput.ReadToEndAsync();
-            var error = process.StandardError.ReadToEnd();
-            process.WaitForExit();
-            Assert.True(process.ExitCode == 0, tool + " " + arguments + ": " + error);
-            return output.Result;
-        }
-
         /// <summary>A two-second file made by ffmpeg from a test pattern and sine tones; the arguments pick streams and codecs.</summary>
         private static string MakeMedia(string fileName, string arguments)
         {
             var folder = Directory.CreateTempSubdirectory("media").FullName;
             File.WriteAllText(Path.Combine(folder, "sub.srt"), "1\n00:00:00,000 --> 00:00:01,500\nHello there\n\n");
             var path = Path.Combine(folder, fileName);
-            Run("ffmpeg", "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=25 -f lavfi -i sine=frequency=440:duration=2 -f lavfi -i sine=frequency=880:duration=2 "
+            Tool.Run("ffmpeg", "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=25 -f lavfi -i sine=frequency=440:duration=2 -f lavfi -i sine=frequency=880:duration=2 "
                 + "-i \"" + Path.Combine(folder, "sub.srt") + "\" " + arguments + " -t 2 \"" + path + "\"");
             return path;
         }
@@ -77,7 +65,7 @@ namespace Tests.EmbyServerMediaEncoding
         {
             var path = Path.Combine(Directory.CreateTempSubdirectory("probe").FullName, "file" + extension);
             File.WriteAllBytes(path, content);
-            var json = Run("ffprobe", "-v error -print_format json -show_streams -show_format \"" + path + "\"");
+            var json = Tool.Run("ffprobe", "-v error -print_format json -show_streams -show_format \"" + path + "\"");
             return JsonDocument.Parse(json).RootElement.GetProperty("streams").EnumerateArray().ToArray();
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -15,6 +14,7 @@ using Emby.TV.TsProcessor.Runners;
 using MediaBrowser.Controller.Base;
 using MediaBrowser.Model.Logging;
 using MediaBrowser.Model.System;
+using Tests.Common;
 using Xunit;
 
 namespace Tests.EmbyTV
@@ -32,11 +32,7 @@ namespace Tests.EmbyTV
         public static string Make(string name, string args)
         {
             var file = Path.Combine(Directory.CreateTempSubdirectory("ts019").FullName, name);
-            var info = new ProcessStartInfo("ffmpeg", "-hide_banner -loglevel error -y " + args + " \"" + file + "\"") { RedirectStandardError = true };
-            using var process = Process.Start(info);
-            var error = process.StandardError.ReadToEndAsync();
-            Assert.True(process.WaitForExit(60000), "ffmpeg timed out");
-            Assert.True(process.ExitCode == 0, error.Result);
+            Tool.Run("ffmpeg", "-hide_banner -loglevel error -y " + args + " \"" + file + "\"");
             return file;
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Net.Http;
 using System.Runtime.CompilerServices;
@@ -35,7 +34,7 @@ namespace Tests.TvdbPlugin
             Service = TvdbServer.Start(tvdbData, "library-key");
             var media = Directory.CreateDirectory(Path.Combine(DataPath, "media")).FullName;
             VideoPath = Path.Combine(media, "clip.mp4");
-            Run("ffmpeg", "-y -v error -f lavfi -i testsrc=size=320x240:rate=25:duration=2 -f lavfi -i sine=duration=2 -c:v mpeg4 -c:a aac -shortest \"" + VideoPath + "\"");
+            Tests.Common.Tool.Run("ffmpeg", "-y -v error -f lavfi -i testsrc=size=320x240:rate=25:duration=2 -f lavfi -i sine=duration=2 -c:v mpeg4 -c:a aac -shortest \"" + VideoPath + "\"");
             MakeImage(Path.Combine(media, "first.png"), 200, 300);
             MakeImage(Path.Combine(media, "second.jpg"), 300, 200);
             var data = Directory.CreateDirectory(Path.Combine(DataPath, "data")).FullName;
@@ -102,17 +101,6 @@ namespace Tests.TvdbPlugin
             using var black = NetVips.Image.Black(width, height, bands: 3);
             using var image = (black + new double[] { 40, 120, 200 }).Cast(NetVips.Enums.BandFormat.Uchar);
             image.WriteToFile(path);
-        }
-
-        private static void Run(string program, string arguments)
-        {
-            using var process = Process.Start(new ProcessStartInfo(program, arguments) { RedirectStandardError = true });
-            var error = process.StandardError.ReadToEnd();
-            process.WaitForExit();
-            if (process.ExitCode != 0)
-            {
-                throw new InvalidOperationException(program + " failed: " + error);
-            }
         }
 
         private static void CopyFolder(string from, string to)
