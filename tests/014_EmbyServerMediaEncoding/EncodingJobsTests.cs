@@ -30,7 +30,7 @@ namespace Tests.EmbyServerMediaEncoding
 
         internal static async Task<string> AddTestMovie(ServerFixture server, bool interlaced = false)
         {
-            var path = MediaEncodingTests.MakeTestVideo(interlaced);
+            var path = MediaEncodingTests.TestVideo(interlaced);
             var info = await server.Host.Resolve<IMediaProbeManager>().GetMediaInfo(new MediaInfoRequest { MediaType = DlnaProfileType.Video, MediaSource = new MediaSourceInfo { Path = path, Protocol = MediaProtocol.File } }, CancellationToken.None);
             var movie = new Movie { Name = "Test Pattern", Path = path, Container = "mkv", MediaStreams = info.MediaStreams.ToArray(), RunTimeTicks = info.RunTimeTicks };
             ((MediaBrowser.ServerCore.LibraryManager)server.Host.Resolve<ILibraryManager>()).CreateItem(movie);

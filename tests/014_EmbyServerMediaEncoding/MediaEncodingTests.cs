@@ -32,8 +32,13 @@ namespace Tests.EmbyServerMediaEncoding
             this.server = server;
         }
 
+        private static readonly Lazy<string>[] TestVideos = { new(() => MakeTestVideo(false)), new(() => MakeTestVideo(true)) };
+
+        /// <summary>The test video (interlaced on request), made once a run: the tests only read it.</summary>
+        internal static string TestVideo(bool interlaced = false) => TestVideos[interlaced ? 1 : 0].Value;
+
         /// <summary>A two-second 320x240 H.264 video (interlaced on request) with a stereo sine audio track, made by ffmpeg.</summary>
-        internal static string MakeTestVideo(bool interlaced = false)
+        private static string MakeTestVideo(bool interlaced)
         {
             var path = Path.Combine(Directory.CreateTempSubdirectory("media").FullName, "test.mkv");
             Tool.Run("ffmpeg", "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=25 -f lavfi -i sine=duration=2 -c:v libx264 " + (interlaced ? "-flags +ilme+ildct -top 1 " : string.Empty) + "-c:a aac -ac 2 -shortest \"" + path + "\"");
@@ -43,7 +48,7 @@ namespace Tests.EmbyServerMediaEncoding
         [Fact]
         public async Task ProbeGivesCodecsSizeAndDuration()
         {
-            var path = MakeTestVideo();
+            var path = TestVideo();
             var probe = server.Host.Resolve<IMediaProbeManager>();
 
             var info = await probe.GetMediaInfo(new MediaInfoRequest { MediaType = DlnaProfileType.Video, MediaSource = new MediaSourceInfo { Path = path, Protocol = MediaProtocol.File } }, CancellationToken.None);
