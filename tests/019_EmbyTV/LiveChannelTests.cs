@@ -9,8 +9,6 @@ using System.Text.Json;
 using System.Threading.Tasks;
 using Emby.ApiClient.Api;
 using Emby.ApiClient.Client;
-using MediaBrowser.Controller.Entities;
-using MediaBrowser.Controller.Library;
 using MediaBrowser.ServerCore;
 using Tests.Common;
 using Xunit;
@@ -24,10 +22,12 @@ namespace Tests.EmbyTV
     {
         private const string AvArgs = "-f lavfi -i testsrc=size=320x240:rate=25 -f lavfi -i sine=frequency=440 -c:v libx264 -preset ultrafast -g 25 -pix_fmt yuv420p -c:a aac";
 
-        private readonly ILibraryManager _previousLibrary = BaseItem.LibraryManager;
+        /// <summary>The channel's 30 seconds, made once a run and copied where a test serves it.</summary>
+        private static readonly Lazy<string> LiveTs = new(() => Make("live.ts", AvArgs + " -t 30 -f mpegts"));
+
         private readonly string _media = Directory.CreateTempSubdirectory("m019").FullName;
         private readonly HttpListener _listener;
-        private readonly ServerHost _host;
+        private readonly OwnServer _server;
         private readonly HttpClient _client;
 
         /// <summary>The program on a library of three channels: an HTTP transport stream, an HLS playlist and a recording.</summary>
@@ -55,32 +55,27 @@ namespace Tests.EmbyTV
 
                 context.Response.Close();
             }, out var url);
-            var dir = Directory.CreateTempSubdirectory("s019").FullName;
-            var data = Directory.CreateDirectory(Path.Combine(dir, "data")).FullName;
-            File.Copy(Path.Combine(AppContext.BaseDirectory, "Common", "users.json"), Path.Combine(data, "users.json"));
-            File.WriteAllText(Path.Combine(data, "library.json"), System.Text.Json.JsonSerializer.Serialize(new[]
+            _server = new OwnServer(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Common", "users.json")), System.Text.Json.JsonSerializer.Serialize(new[]
             {
                 new { Type = "TvChannel", InternalId = 9001, Name = "TS", Path = url + "live.ts" },
                 new { Type = "TvChannel", InternalId = 9002, Name = "HLS", Path = url + "hls/index.m3u8" },
                 new { Type = "TvChannel", InternalId = 9003, Name = "Recording", Path = Path.Combine(_media, "rec.ts") },
             }));
-            _host = MediaServer.Program.Start(dir, 0);
-            _client = new HttpClient { BaseAddress = new Uri(_host.GetLocalApiUrl("127.0.0.1")) };
+            _client = new HttpClient { BaseAddress = new Uri(_server.Host.GetLocalApiUrl("127.0.0.1")) };
             _client.DefaultRequestHeaders.Add(HttpServer.TokenHeader, ServerFixture.AdminToken);
         }
 
         public void Dispose()
         {
             _client.Dispose();
-            _host.Dispose();
+            _server.Dispose();
             _listener.Close();
-            BaseItem.LibraryManager = _previousLibrary;
         }
 
         [Fact]
         public async Task HttpTransportStream_OpensProbedAndServed()
         {
-            File.Move(Make("live.ts", AvArgs + " -t 30 -f mpegts"), Path.Combine(_media, "live.ts"));
+            File.Copy(LiveTs.Value, Path.Combine(_media, "live.ts"));
             await Close(await OpenAndProbe("9001"));
         }
 
@@ -121,7 +116,7 @@ namespace Tests.EmbyTV
         [Fact]
         public async Task LiveHls_SharesTheChannelStream_WhichClosesAfterItsLastConsumer()
         {
-            File.Move(Make("live.ts", AvArgs + " -t 30 -f mpegts"), Path.Combine(_media, "live.ts"));
+            File.Copy(LiveTs.Value, Path.Combine(_media, "live.ts"));
             var liveStreamId = await OpenAndProbe("9001");
 
             // The master playlist starts no transcode and lets go of the channel again.
@@ -144,7 +139,7 @@ namespace Tests.EmbyTV
         [Fact]
         public async Task GuideProvider_IsListed_AndRefusedByTheLicenceCheck()
         {
-            var configuration = new Configuration { BasePath = _host.GetLocalApiUrl("127.0.0.1") };
+            var configuration = new Configuration { BasePath = _server.Host.GetLocalApiUrl("127.0.0.1") };
             configuration.DefaultHeaders[HttpServer.TokenHeader] = ServerFixture.AdminToken;
             var api = new LiveTvServiceApi(new ApiClient(configuration));
 

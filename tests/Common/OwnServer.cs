@@ -12,7 +12,7 @@ namespace Tests.Common
 {
     /// <summary>
     /// The program started in-process on a data folder of its own (users, library, configuration files), for tests that
-    /// change user data. Use it in the "server" collection: the library takes over the static BaseItem.LibraryManager,
+    /// change user data or need a library of their own. Use it in the "server" collection: the library takes over the static BaseItem.LibraryManager,
     /// which is given back when it stops.
     /// </summary>
     public sealed class OwnServer : IDisposable
