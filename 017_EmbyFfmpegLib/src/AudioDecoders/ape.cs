@@ -1,8 +1,10 @@
+using Emby.Ffmpeg.Model.Contracts;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Options.Indexers;
+using Emby.Ffmpeg.Model.Tools;
 using Emby.Media.Model.Enums;
 using MediaBrowser.Model.Logging;
 using System;
@@ -23,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstKey = "ape";
         private const string ConstDescription = "Monkey's Audio";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrMethod | GeneralCaps.Delay
                                                    | GeneralCaps.Subframes;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;

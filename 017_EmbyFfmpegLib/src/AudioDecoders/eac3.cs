@@ -108,9 +108,9 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
 
         private const string ConstKey = "eac3";
         private const string ConstDescription = "ATSC A/52B (AC-3, E-AC-3)";
-        private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1 | GeneralCaps.ChannelConf));
-        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.None));
-        private const AvOptionFlags ConstFlags1 = ((AvOptionFlags)(AvOptionFlags.Decoding | AvOptionFlags.AudioParam));
+        private const GeneralCaps ConstGeneralCaps = ((GeneralCaps)(GeneralCaps.DR1 | GeneralCaps.CHANNEL_CONF));
+        private const ThreadingCaps ConstThreadingCaps = ((ThreadingCaps)(ThreadingCaps.NONE));
+        private const AvOptionFlags ConstFlags1 = ((AvOptionFlags)(AvOptionFlags.DECODING_PARAM | AvOptionFlags.AUDIO_PARAM));
         private const string ConstOption23 = "cons_noisegen";
         private const string ConstOption24 = "enable consistent noise generation";
         private const bool ConstOption25 = (bool)false;

@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private const string ConstDescription = "ATSC A/52A (AC-3)";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Experimental;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.ExperimentalOptions;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
@@ -47,12 +47,12 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.S16
+            SampleFormats.Int16
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =
         {
-            ChannelLayouts.LayoutStereo
+            ChannelLayouts.Stereo
         };
 
         #endregion

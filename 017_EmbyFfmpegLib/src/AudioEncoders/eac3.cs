@@ -4,6 +4,7 @@ using Emby.Media.Model.Enums;
 using System;
 using System.Text;
 using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Extensions;
 using System.ComponentModel;
 
 namespace Emby.Ffmpeg.Lib.AudioEncoders
@@ -116,22 +117,22 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// Marks every option below as both an audio parameter and an encoding parameter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Encoding;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM | AvOptionFlags.AV_OPT_FLAG_ENCODING_PARAM;
         private const string ConstKey = "eac3";
         private const string ConstDescription = "ATSC A/52 E-AC-3";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Dr1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// Only these three rates are advertised for this encoder. A rate outside the list is not
         /// offered through this descriptor.
         /// </summary>
-        private static readonly SampleRates[] ConstSampleRates = new SampleRates[] { SampleRates.Sr48000, SampleRates.Sr44100, SampleRates.Sr32000 };
-        private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[] { SampleFormats.FLTP, SampleFormats.FLTP };
+        private static readonly SampleRates[] ConstSampleRates = new SampleRates[] { SampleRates.SampleRate48000, SampleRates.SampleRate44100, SampleRates.SampleRate32000 };
+        private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[] { SampleFormats.Fltp, SampleFormats.Fltp };
         /// <summary>
         /// Mono is not in this list. Every advertised layout has at least two channels.
         /// </summary>
-        private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[] { ChannelLayouts.LayoutStereo, ChannelLayouts.LayoutQuad, ChannelLayouts.Layout5Point1, ChannelLayouts.Layout5Point1Back, ChannelLayouts.LayoutHexagonal, ChannelLayouts.Layout7Point1, ChannelLayouts.Layout7Point1Wide, ChannelLayouts.Layout7Point1WideBack };
+        private static readonly ChannelLayouts[] ConstChannelLayouts = new ChannelLayouts[] { ChannelLayouts.Stereo, ChannelLayouts.Quad, ChannelLayouts.FiveOPointOne, ChannelLayouts.FiveOPointOneBack, ChannelLayouts.Hexagonal, ChannelLayouts.SevenOPointOne, ChannelLayouts.SevenOPointOneWide, ChannelLayouts.SevenOPointOneWideBack };
 
         /// <summary>
         /// Shared by every instance and handed to the base constructor. The name string of each

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// The flags1
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.AudioParam;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="libtwolame"/> class.

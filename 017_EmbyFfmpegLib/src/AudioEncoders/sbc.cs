@@ -39,17 +39,17 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <summary>
         /// Small_last_frame lets the final frame be shorter than the rest.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.SmallLastFrame);
+        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.Dr1 | GeneralCaps.Small_last_frame);
         private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.None);
         /// <summary>
         /// Four rates only, from 16000 to 48000 Hz.
         /// </summary>
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {
-            SampleRates.Sr16000,
-            SampleRates.Sr32000,
-            SampleRates.Sr44100,
-            SampleRates.Sr48000,
+            SampleRates.Rate_16000,
+            SampleRates.Rate_32000,
+            SampleRates.Rate_44100,
+            SampleRates.Rate_48000,
         };
         private static readonly SampleFormats[] ConstSampleFormats = new SampleFormats[]
         {

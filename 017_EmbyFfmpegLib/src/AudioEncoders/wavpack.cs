@@ -35,7 +35,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         private const ConstFlags1 ConstFlags1 = (ConstFlags1.Encoding | ConstFlags1.AudioParam);
         private const string ConstKey = "wavpack";
         private const string ConstDescription = "WavPack";
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.SmallLastFrame);
+        private const GeneralCaps ConstGeneralCaps = (GeneralCaps.Small_last_frame);
         private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.None);
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[]
         {

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		/// <summary>
 		/// Represents the constant base values of all the ffmpeg filter options.
 		/// </summary>
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_AUDIO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
 
 		/// <summary>
 		/// Represents the abbreviated name of this ffmpeg filter.

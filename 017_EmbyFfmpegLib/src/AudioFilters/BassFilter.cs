@@ -1,3 +1,4 @@
+using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -19,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <summary>
         /// Every option of this filter carries these same flags.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
         private const string ConstKey = "bass";
         private const string ConstDescription = "Boost or cut lower frequencies";
         /// <summary>

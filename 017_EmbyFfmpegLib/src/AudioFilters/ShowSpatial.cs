@@ -36,12 +36,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// The single input accepts only planar float samples (FLTP). Any other sample format has
         /// to be converted before it reaches this pin.
         /// </summary>
-        private static readonly InputPin[]    ConstInputs    = { new AudioInputPin(name: "default", index: 0, AudioInputPin.CreateFormats(SampleFormats.FLTP)) };
+        private static readonly InputPin[]    ConstInputs    = { new AudioInputPin(id: "default", index: 0, AudioInputPin.CreateFormats(SampleFormats.FLTP)) };
         /// <summary>
         /// The single output produces only planar GBR frames. Anything downstream that needs
         /// another pixel format requires a conversion after this filter.
         /// </summary>
-        private static readonly OutputPin[]   ConstOutputs   = { new VideoOutputPin (name: "default", index: 0, VideoOutputPin.CreateFormats (ColorFormats.gbrp)) };
+        private static readonly OutputPin[]   ConstOutputs   = { new VideoOutputPin (id: "default", index: 0, VideoOutputPin.CreateFormats (ColorFormats.GBRP)) };
         /// <summary>
         /// This declares that the filter can split its work across threads by slices.
         /// </summary>
@@ -65,10 +65,10 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <inheritdoc />
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
               {
-                  new OptionDefImageSize (key: "size", description: "set video size",                                                           defaultValue: null                       ,                            flags: ConstFlags1                         ),
-                  new OptionDefImageSize (key: "s",    description: "set video size",                                                           defaultValue: null                       ,                            flags: ConstFlags1                         ),
-                  new OptionDefInt       (key: "win_size",    description: "set window size",                   defaultValue: 4096,              flags: ConstFlags1, min: 1024, max: 65536                              ),
-                  new OptionDefEnum      (key: "win_func",    description: "set window function",               defaultValue: (int)win_funcEnum.hann, flags: ConstFlags1,       min:   (int)win_funcEnum.rect             , max: (int)win_funcEnum.bohman, values: new EnumValueCollection
+                  new OptionDefImageSize (name: "size", description: "set video size",                                                           defaultValue: null                       ,                            flags: ConstFlags1                         ),
+                  new OptionDefImageSize (name: "s",    description: "set video size",                                                           defaultValue: null                       ,                            flags: ConstFlags1                         ),
+                  new OptionDefInt       (name: "win_size",    description: "set window size",                   defaultValue: 4096,              flags: ConstFlags1, min: 1024, max: 65536                              ),
+                  new OptionDefEnum      (name: "win_func",    description: "set window function",               defaultValue: (int)win_funcEnum.hann, flags: ConstFlags1,       min:   (int)win_funcEnum.rect             , max: (int)win_funcEnum.bohman, values: new EnumValueCollection
                                                                                                                                                                                                                                       {
                                                                                                                                                                                                                                           { (int)win_funcEnum.rect     , nameof(win_funcEnum.rect)     , "Rectangular"      , ConstFlags1 },
                                                                                                                                                                                                                                           { (int)win_funcEnum.bartlett , nameof(win_funcEnum.bartlett) , "Bartlett"         , ConstFlags1 },
@@ -92,7 +92,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                                                                                                                                                                                                                                           { (int)win_funcEnum.poisson  , nameof(win_funcEnum.poisson)  , "Poisson"          , ConstFlags1 },
                                                                                                                                                                                                                                           { (int)win_funcEnum.bohman   , nameof(win_funcEnum.bohman)   , "Bohman"           , ConstFlags1 },
                                                                                                                                                                      }),
-                  new OptionDefFloat     (key: "overlap",     description: "set window overlap",               defaultValue: 0.5,               flags: ConstFlags1                         , min: 0     , max: 1            )
+                  new OptionDefFloat     (name: "overlap",     description: "set window overlap",               defaultValue: 0.5,               flags: ConstFlags1                         , min: 0     , max: 1            )
               };
 
         /// <summary>

@@ -1,8 +1,13 @@
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
+using Emby.Ffmpeg.Model.Features.Filters.AudioFilters;
+using Emby.Ffmpeg.Model.Features.Filters.Descriptors;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
+using Emby.Ffmpeg.Model.Features.Filters.Timelines;
+using Emby.Ffmpeg.Model.Features.Options;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Indexers;
+using Emby.Ffmpeg.Model.Options.OptionKinds;
 using System;
 using System.ComponentModel;
 

@@ -40,12 +40,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new AudioInputPin("default", 0, new[] {SampleFormats.FLTP, SampleFormats.S16P})
+            new AudioInputPin("default", 0, new[] {SampleFormats.Fltp, SampleFormats.S16P})
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new AudioOutputPin("default", 0, new[] {SampleFormats.FLTP, SampleFormats.S16P})
+            new AudioOutputPin("default", 0, new[] {SampleFormats.Fltp, SampleFormats.S16P})
         };
 
         private const bool ConstSliceThreading = false;

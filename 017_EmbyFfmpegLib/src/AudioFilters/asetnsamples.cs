@@ -9,7 +9,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [System.Serializable]
     public sealed class asetnsamples: AudioFilterBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Filtering;
         const string ConstKey = "asetnsamples";
         const string ConstDescription = "Set the number of samples for each output audio frames";
 

@@ -9,7 +9,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [System.Serializable]
     public sealed class asetpts: AudioFilterBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Filtering;
         const string ConstKey = "asetpts";
         const string ConstDescription = "Set PTS for the output audio frame";
 

@@ -9,7 +9,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [System.Serializable]
     public sealed class asetrate: AudioFilterBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Filtering;
         const string ConstKey = "asetrate";
         /// <summary>
         /// Only the rate label changes, not the samples. Input at 44100 Hz tagged as 48000 plays

@@ -9,7 +9,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [System.Serializable]
     public sealed class asettb: AudioFilterBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Filtering;
         const string ConstKey = "asettb";
         /// <summary>
         /// Only the output link's timebase changes. With a timebase of 1/48000, one timestamp unit

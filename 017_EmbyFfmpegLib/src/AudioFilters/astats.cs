@@ -304,7 +304,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             Number_of_denormals = 33554432, 
         } 
         // are private
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Filtering;
         /// <summary>
         /// Key passed to the base class. It is the same string as the filter's name in FFmpeg.
         /// </summary>
@@ -314,8 +314,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Like aspectralstats, this filter takes and emits only Flt samples, so audio in other
         /// sample formats needs converting before it.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = { new AudioInputPin("default", 0,new []{SampleFormats.FLT}) };
-        private static readonly OutputPin[] ConstOutputs = { new AudioOutputPin("default", 0,new []{SampleFormats.FLT}) };
+        private static readonly InputPin[] ConstInputs = { new AudioInputPin("default", 0,new []{SampleFormats.Flt}) };
+        private static readonly OutputPin[] ConstOutputs = { new AudioOutputPin("default", 0,new []{SampleFormats.Flt}) };
         /// <summary>
         /// Slice threading is declared, while timeline support and runtime commands below are not.
         /// All three switches go to the base class unchanged.

@@ -29,12 +29,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Only signed 16-bit and float sample formats are declared on the single audio input. Any
         /// other sample format has to be converted before it reaches this pin.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = { new AudioInputPin("default", 0, new[] { SampleFormats.S16, SampleFormats.FLT }) };
+        private static readonly InputPin[] ConstInputs = { new AudioInputPin("default", 0, new[] { SampleFormats.S16, SampleFormats.Flt }) };
         /// <summary>
         /// The single video output declares RGBA only. The alpha contrast and fade options act on
         /// its fourth channel.
         /// </summary>
-        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new[] { ColorFormats.rgba }) };
+        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new[] { ColorFormats.Rgba }) };
         /// <summary>
         /// The base is told that slice threading is supported.
         /// </summary>

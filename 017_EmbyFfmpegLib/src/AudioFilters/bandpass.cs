@@ -97,10 +97,10 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         private const string ConstDescription = "Apply a two-pole Butterworth band-pass filter";
 
         private static readonly InputPin[] ConstInputs =
-            { new AudioInputPin("default", 0, SampleFormats.FLTP, SampleFormats.DBLP) };
+            { new AudioInputPin("default", 0, SampleFormats.fltp, SampleFormats.dblp) };
 
         private static readonly OutputPin[] ConstOutputs =
-            { new AudioOutputPin("default", 0, SampleFormats.FLTP, SampleFormats.DBLP) };
+            { new AudioOutputPin("default", 0, SampleFormats.fltp, SampleFormats.dblp) };
 
         private const bool ConstSliceThreading = true;
         private const bool ConstTimeline = true;

@@ -1,3 +1,4 @@
+using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -17,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     {
         #region Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
         private const string ConstKey = "biquad";
         /// <summary>
         /// The filter is named by ConstKey, and this text is only its description.

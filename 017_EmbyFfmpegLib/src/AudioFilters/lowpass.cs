@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using Emby.Ffmpeg.Lib.Defaults;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -114,7 +115,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 			FloatDouble=3
 		}
 
-		private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam|AvOptionFlags.Filtering;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.AvOptFlagAudioParam|AvOptionFlags.AvOptFlagFilteringParam;
 		private const string ConstKey = "lowpass";
 		private const string ConstDescription = "Apply a low-pass filter with 3dB point frequency";
 		private static readonly InputPin[] ConstInputs = {new(type:EMediaTypes.EMedia_Audio,flags:AvIOContextFlags.AvioFlagNone)};
@@ -131,7 +132,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 			sliceThreading: ConstSliceThreading,
 			timeline: ConstTimeline,
 			commands: ConstCommands,
-			optionDefinitions:OptionDefinitions)
+			optionDefs:OptionDefinitions)
 		{
 		}
 

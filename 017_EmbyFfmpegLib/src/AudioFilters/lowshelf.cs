@@ -17,7 +17,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class lowshelf : AudioFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.FilteringParam;
 
         /// <summary>
         /// Typed values for the short alias "a". Its numbers match transformEnum one for one, so

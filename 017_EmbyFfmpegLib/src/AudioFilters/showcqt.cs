@@ -2,11 +2,14 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Exceptions;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
+using Emby.Ffmpeg.Model.Featureset;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using Emby.Ffmpeg.Model.Options.Indexers;
+using Emby.Media.Model.Extensions;
 using Emby.Media.Model.Types;
 // DO NOT EDIT -- MACHINE GENERATED 
 
@@ -63,7 +66,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             sliceThreading: ConstSliceThreading,
             timeline: ConstTimeline,
             commands: ConstCommands,
-            optionDefinitions: OptionDefinitions)
+            definitions: OptionDefinitions)
         {
         }
 

@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     {
         #region Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.VideoParam;
 
         private const string ConstKey = @"showspectrumpic";
 

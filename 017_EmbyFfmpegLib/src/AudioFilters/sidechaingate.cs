@@ -6,9 +6,14 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     using System.Runtime.CompilerServices;
     using System.ComponentModel;
     using System.Xml.Serialization;
+    using Emby.Ffmpeg.Linq;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features.Filters;
+    using Emby.Ffmpeg.Model.Features.Filters.Collections;
+    using Emby.Ffmpeg.Model.Features.Filters.Options.Collections;
+    using Emby.Ffmpeg.Model.Features.Filters.Options.Definitions;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
+    using Emby.Ffmpeg.Model.Features.Graphs;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
     using Emby.Media.Model.Enums;
@@ -44,11 +49,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioInputPin(@"main", 0, new []
             {
-                SampleFormats.DBL
+                SampleFormats.Dbl
             }),
             new AudioInputPin(@"sidechain", 1, new []
             {
-                SampleFormats.DBL
+                SampleFormats.Dbl
             }),
         };
 
@@ -59,7 +64,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             new AudioOutputPin(@"default", 0, new []
             {
-                SampleFormats.DBL
+                SampleFormats.Dbl
             }),
         };
 
@@ -83,13 +88,13 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         public sidechaingate()
             : base(
-                key: ConstKey,
-                description: ConstDescription,
-                inputs: ConstInputs,
-                outputs: ConstOutputs,
+                constKey: ConstKey,
+                constDescription: ConstDescription,
+                constInputs: ConstInputs,
+                constOutputs: ConstOutputs,
                 constSliceThreading: ConstSliceThreading,
-                timeline: ConstTimeline,
-                commands: ConstCommands,
+                constTimeline: ConstTimeline,
+                constCommands: ConstCommands,
                 optionDefinitions: OptionDefinitions)
         {
         }
@@ -103,104 +108,104 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             {
                 new OptionDefDouble(
                     key: @"level_in",
-                    description: @"set input level",
+                    constDescription: @"set input level",
                     defaultValue: 1,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0.015625,
                     max: 64),
                 new OptionDefEnum(
                     key: @"mode",
-                    description: @"set mode",
+                    constDescription: @"set mode",
                     defaultValue: 0,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0,
                     max: 1,
-                    type: null,
-                    values: new EnumValueCollection
+                    constEnumType: null,
+                    enumOptionDefinitions: new EnumValueCollection
                     {
                         { 0, @"downward", null, AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                         { 1, @"upward", null, AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                     }),
                 new OptionDefDouble(
                     key: @"range",
-                    description: @"set max gain reduction",
+                    constDescription: @"set max gain reduction",
                     defaultValue: 0.06125,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0,
                     max: 1),
                 new OptionDefDouble(
                     key: @"threshold",
-                    description: @"set threshold",
+                    constDescription: @"set threshold",
                     defaultValue: 0.125,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0,
                     max: 1),
                 new OptionDefDouble(
                     key: @"ratio",
-                    description: @"set ratio",
+                    constDescription: @"set ratio",
                     defaultValue: 2,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 1,
                     max: 9000),
                 new OptionDefDouble(
                     key: @"attack",
-                    description: @"set attack",
+                    constDescription: @"set attack",
                     defaultValue: 20,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0.01,
                     max: 9000),
                 new OptionDefDouble(
                     key: @"release",
-                    description: @"set release",
+                    constDescription: @"set release",
                     defaultValue: 250,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0.01,
                     max: 9000),
                 new OptionDefDouble(
                     key: @"makeup",
-                    description: @"set makeup gain",
+                    constDescription: @"set makeup gain",
                     defaultValue: 1,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 1,
                     max: 64),
                 new OptionDefDouble(
                     key: @"knee",
-                    description: @"set knee",
+                    constDescription: @"set knee",
                     defaultValue: 2.82843,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 1,
                     max: 8),
                 new OptionDefEnum(
                     key: @"detection",
-                    description: @"set detection",
+                    constDescription: @"set detection",
                     defaultValue: 1,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0,
                     max: 1,
-                    type: null,
-                    values: new EnumValueCollection
+                    constEnumType: null,
+                    enumOptionDefinitions: new EnumValueCollection
                     {
                         { 0, @"peak", null, AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                         { 1, @"rms", null, AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                     }),
                 new OptionDefEnum(
                     key: @"link",
-                    description: @"set link",
+                    constDescription: @"set link",
                     defaultValue: 0,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0,
                     max: 1,
-                    type: null,
-                    values: new EnumValueCollection
+                    constEnumType: null,
+                    enumOptionDefinitions: new EnumValueCollection
                     {
                         { 0, @"average", null, AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                         { 1, @"maximum", null, AvOptionFlags.Filtering | AvOptionFlags.AudioParam },
                     }),
                 new OptionDefDouble(
                     key: @"level_sc",
-                    description: @"set sidechain gain",
+                    constDescription: @"set sidechain gain",
                     defaultValue: 1,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0.015625,
                     max: 64),
             };

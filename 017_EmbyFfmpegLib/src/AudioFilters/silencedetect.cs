@@ -6,9 +6,14 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     using System.Runtime.CompilerServices;
     using System.ComponentModel;
     using System.Xml.Serialization;
+    using Emby.Ffmpeg.Linq;
     using Emby.Ffmpeg.Model.Enums;
     using Emby.Ffmpeg.Model.Features.Filters;
+    using Emby.Ffmpeg.Model.Features.Filters.Collections;
+    using Emby.Ffmpeg.Model.Features.Filters.Options.Collections;
+    using Emby.Ffmpeg.Model.Features.Filters.Options.Definitions;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
+    using Emby.Ffmpeg.Model.Features.Graphs;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
     using Emby.Media.Model.Enums;
@@ -71,13 +76,13 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         public silencedetect()
             : base(
-                key: ConstKey,
-                description: ConstDescription,
-                inputs: ConstInputs,
-                outputs: ConstOutputs,
+                constKey: ConstKey,
+                constDescription: ConstDescription,
+                constInputs: ConstInputs,
+                constOutputs: ConstOutputs,
                 constSliceThreading: ConstSliceThreading,
-                timeline: ConstTimeline,
-                commands: ConstCommands,
+                constTimeline: ConstTimeline,
+                constCommands: ConstCommands,
                 optionDefinitions: OptionDefinitions)
         {
         }
@@ -91,23 +96,23 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             {
                 new OptionDefDouble(
                     key: @"n",
-                    description: @"set noise tolerance",
+                    constDescription: @"set noise tolerance",
                     defaultValue: 0.001,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0,
                     max: +3.402823466e+38),
                 new OptionDefDuration(
                     key: @"d",
-                    description: @"set minimum duration in seconds",
-                    defaultValue: "2",
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                    constDescription: @"set minimum duration in seconds",
+                    constDefaultValue: "2",
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
                     min: 0.0,
                     max: +9.22337e+09),
                 new OptionDefBool(
                     key: @"mono",
-                    description: @"check each channel separately",
+                    constDescription: @"check each channel separately",
                     defaultValue: false,
-                    flags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam),
+                    constFlags: AvOptionFlags.Filtering | AvOptionFlags.AudioParam),
             };
 
         /// <summary>

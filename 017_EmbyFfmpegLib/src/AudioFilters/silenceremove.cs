@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class silenceremove : AudioFilterBase
     {
-        const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.AudioParam;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam;
 
         /// <summary>
         /// This is passed to the base constructor as the filter key, together with the description
@@ -49,81 +49,81 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                 "start_periods",
                 "set periods of silence parts to skip from start",
                 0,
-                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
                 0,
                 0),
             new OptionDefDuration(
                 "start_duration",
                 "set start duration of non-silence part",
                 0,
-                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
                 0,
                 9.22337201853776E+15),
             new OptionDefDouble(
                 "start_threshold",
                 "set threshold for start silence detection",
                 0,
-                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
                 null,
                 null),
             new OptionDefDuration(
                 "start_silence",
                 "set start duration of silence part to keep",
                 0,
-                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
                 0,
                 9.22337201853776E+15),
             new OptionDefEnum(
                 "start_mode",
                 "set which channel will trigger trimming from start",
                 0,
-                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
                 typeof(start_modeEnum)),
             new OptionDefInt(
                 "stop_periods",
                 "set periods of silence parts to skip from end",
                 0,
-                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
                 0,
                 0),
             new OptionDefDuration(
                 "stop_duration",
                 "set stop duration of non-silence part",
                 0,
-                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
                 0,
                 9.22337201853776E+15),
             new OptionDefDouble(
                 "stop_threshold",
                 "set threshold for stop silence detection",
                 0,
-                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
                 null,
                 null),
             new OptionDefDuration(
                 "stop_silence",
                 "set stop duration of silence part to keep",
                 0,
-                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
                 0,
                 9.22337201853776E+15),
             new OptionDefEnum(
                 "stop_mode",
                 "set which channel will trigger trimming from end",
                 0,
-                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
                 typeof(stop_modeEnum)),
             new OptionDefEnum(
                 "detection",
                 "set how silence is detected",
                 1,
-                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
                 typeof(detectionEnum)),
             new OptionDefDuration(
                 "window",
                 "set duration of window for silence detection",
                 0.02,
-                AvOptionFlags.Filtering | AvOptionFlags.AudioParam,
+                AvOptionFlags.FilteringParam | AvOptionFlags.AudioParam,
                 0,
                 9.22337201853776E+15),
         };

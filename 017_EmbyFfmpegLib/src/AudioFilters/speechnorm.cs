@@ -46,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                 new AudioInputPin(
                         name: "default",
                         avmediaType: AVIOContext.AVMediaType.Audio,
-                        sampleFormats: new[]
+                        supportedSampleFormats: new[]
                             {
                                 SampleFormats.FltPlanar,
                                 SampleFormats.DblPlanar
@@ -62,7 +62,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                 new AudioOutputPin(
                         name: "default",
                         avmediaType: AVIOContext.AVMediaType.Audio,
-                        sampleFormats: new[]
+                        supportedSampleFormats: new[]
                             {
                                 SampleFormats.FltPlanar,
                                 SampleFormats.DblPlanar
@@ -97,7 +97,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
                 sliceThreading: ConstSliceThreading,
                 timeline: ConstTimeline,
                 commands: ConstCommands,
-                optionDefinitions:OptionDefinitions)
+                options:OptionDefinitions)
         {
         }
 
@@ -108,139 +108,139 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             new OptionDefCollection
                 {
                     new OptionDefDouble(
-                        key: "peak",
-                        description: "set the peak value",
-                        defaultValue: 0.95,
+                        name: "peak",
+                        help: "set the peak value",
+                        defval: 0.95,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        key: "p",
-                        description: "set the peak value",
-                        defaultValue: 0.95,
+                        name: "p",
+                        help: "set the peak value",
+                        defval: 0.95,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        key: "expansion",
-                        description: "set the max expansion factor",
-                        defaultValue: 2,
+                        name: "expansion",
+                        help: "set the max expansion factor",
+                        defval: 2,
                         flags: ConstFlags1,
                         min: 1,
                         max: 50),
 
                     new OptionDefDouble(
-                        key: "e",
-                        description: "set the max expansion factor",
-                        defaultValue: 2,
+                        name: "e",
+                        help: "set the max expansion factor",
+                        defval: 2,
                         flags: ConstFlags1,
                         min: 1,
                         max: 50),
 
                     new OptionDefDouble(
-                        key: "compression",
-                        description: "set the max compression factor",
-                        defaultValue: 2,
+                        name: "compression",
+                        help: "set the max compression factor",
+                        defval: 2,
                         flags: ConstFlags1,
                         min: 1,
                         max: 50),
 
                     new OptionDefDouble(
-                        key: "c",
-                        description: "set the max compression factor",
-                        defaultValue: 2,
+                        name: "c",
+                        help: "set the max compression factor",
+                        defval: 2,
                         flags: ConstFlags1,
                         min: 1,
                         max: 50),
 
                     new OptionDefDouble(
-                        key: "threshold",
-                        description: "set the threshold value",
-                        defaultValue: 0.0,
+                        name: "threshold",
+                        help: "set the threshold value",
+                        defval: 0.0,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        key: "t",
-                        description: "set the threshold value",
-                        defaultValue: 0.0,
+                        name: "t",
+                        help: "set the threshold value",
+                        defval: 0.0,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        key: "raise",
-                        description: "set the expansion raising amount",
-                        defaultValue: 0.001,
+                        name: "raise",
+                        help: "set the expansion raising amount",
+                        defval: 0.001,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        key: "r",
-                        description: "set the expansion raising amount",
-                        defaultValue: 0.001,
+                        name: "r",
+                        help: "set the expansion raising amount",
+                        defval: 0.001,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        key: "fall",
-                        description: "set the compression raising amount",
-                        defaultValue: 0.001,
+                        name: "fall",
+                        help: "set the compression raising amount",
+                        defval: 0.001,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefDouble(
-                        key: "f",
-                        description: "set the compression raising amount",
-                        defaultValue: 0.001,
+                        name: "f",
+                        help: "set the compression raising amount",
+                        defval: 0.001,
                         flags: ConstFlags1,
                         min: 0,
                         max: 1),
 
                     new OptionDefString(
-                        key: "channels",
-                        description: "set channels to filter",
-                        defaultValue: null,
+                        name: "channels",
+                        help: "set channels to filter",
+                        defval: null,
                         flags: ConstFlags1),
 
                     new OptionDefString(
-                        key: "h",
-                        description: "set channels to filter",
-                        defaultValue: null,
+                        name: "h",
+                        help: "set channels to filter",
+                        defval: null,
                         flags: ConstFlags1),
 
                     new OptionDefBool(
-                        key: "invert",
-                        description: "set inverted filtering",
-                        defaultValue: false,
-                        defaultValueText: "False",
+                        name: "invert",
+                        help: "set inverted filtering",
+                        defval: false,
+                        defvalDescription: "False",
                         flags: ConstFlags1),
 
                     new OptionDefBool(
-                        key: "i",
-                        description: "set inverted filtering",
-                        defaultValue: false,
-                        defaultValueText: "False",
+                        name: "i",
+                        help: "set inverted filtering",
+                        defval: false,
+                        defvalDescription: "False",
                         flags: ConstFlags1),
 
                     new OptionDefBool(
-                        key: "link",
-                        description: "set linked channels filtering",
-                        defaultValue: false,
-                        defaultValueText: "False",
+                        name: "link",
+                        help: "set linked channels filtering",
+                        defval: false,
+                        defvalDescription: "False",
                         flags: ConstFlags1),
 
                     new OptionDefBool(
-                        key: "l",
-                        description: "set linked channels filtering",
-                        defaultValue: false,
-                        defaultValueText: "False",
+                        name: "l",
+                        help: "set linked channels filtering",
+                        defval: false,
+                        defvalDescription: "False",
                         flags: ConstFlags1)
                 };
 

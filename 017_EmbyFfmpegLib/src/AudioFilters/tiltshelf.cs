@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Collections.Immutable;
 using System.Runtime.CompilerServices;
+using Emby.Ffmpeg.Model.Options.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 

@@ -67,7 +67,7 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
         {
             new OptionDefBool
                 (
-                    key: "seekable",
+                    name: "seekable",
                     description: "control seekability of connection",
                     defaultValue: null,
                     limits: "auto",
@@ -75,7 +75,7 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
                 ),
             new OptionDefBool
                 (
-                    key: "chunked_post",
+                    name: "chunked_post",
                     description: "use chunked transfer-encoding for posts",
                     defaultValue: true,
                     limits: "True",
@@ -83,42 +83,42 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
                 ),
             new OptionDefString
                 (
-                    key: "http_proxy",
+                    name: "http_proxy",
                     description: "set HTTP proxy to tunnel through",
                     defaultValue: null,
                     flags: AvOptionFlags.Encoding | AvOptionFlags.Decoding
                 ),
             new OptionDefString
                 (
-                    key: "headers",
+                    name: "headers",
                     description: "set custom HTTP headers, can override built in default headers",
                     defaultValue: null,
                     flags: AvOptionFlags.Encoding | AvOptionFlags.Decoding
                 ),
             new OptionDefString
                 (
-                    key: "content_type",
+                    name: "content_type",
                     description: "set a specific content type for the POST messages",
                     defaultValue: null,
                     flags: AvOptionFlags.Encoding | AvOptionFlags.Decoding
                 ),
             new OptionDefString
                 (
-                    key: "user_agent",
+                    name: "user_agent",
                     description: "override User-Agent header",
                     defaultValue: null,
                     flags: AvOptionFlags.Decoding
                 ),
             new OptionDefString
                 (
-                    key: "referer",
+                    name: "referer",
                     description: "override referer header",
                     defaultValue: null,
                     flags: AvOptionFlags.Decoding
                 ),
             new OptionDefBool
                 (
-                    key: "multiple_requests",
+                    name: "multiple_requests",
                     description: "use persistent connections",
                     defaultValue: false,
                     limits: "False",
@@ -126,21 +126,21 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
                 ),
             new OptionDefBinary
                 (
-                    key: "post_data",
+                    name: "post_data",
                     description: "set custom HTTP post data",
                     defaultValue: null,
                     flags: AvOptionFlags.Encoding | AvOptionFlags.Decoding
                 ),
             new OptionDefString
                 (
-                    key: "cookies",
+                    name: "cookies",
                     description: "set cookies to be sent in applicable future requests, use newline delimited Set-Cookie HTTP field value syntax",
                     defaultValue: null,
                     flags: AvOptionFlags.Decoding
                 ),
             new OptionDefBool
                 (
-                    key: "icy",
+                    name: "icy",
                     description: "request ICY metadata",
                     defaultValue: true,
                     limits: "True",
@@ -148,13 +148,13 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
                 ),
             new OptionDefEnum
                 (
-                    key: "auth_type",
+                    name: "auth_type",
                     description: "HTTP authentication type",
                     defaultValue: (int) auth_typeEnum.none,
                     flags: AvOptionFlags.Encoding | AvOptionFlags.Decoding,
-                    min: (int) auth_typeEnum.none,
-                    max: (int) auth_typeEnum.basic,
-                    values: new EnumValueCollection
+                    minimum: (int) auth_typeEnum.none,
+                    maximum: (int) auth_typeEnum.basic,
+                    valueCollection: new EnumValueCollection
                     {
                         { (int) auth_typeEnum.none, "none", "No auth method set, autodetect", AvOptionFlags.Encoding | AvOptionFlags.Decoding },
                         { (int) auth_typeEnum.basic, "basic", "HTTP basic authentication", AvOptionFlags.Encoding | AvOptionFlags.Decoding },
@@ -162,7 +162,7 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
                 ),
             new OptionDefBool
                 (
-                    key: "send_expect_100",
+                    name: "send_expect_100",
                     description: "Force sending an Expect: 100-continue header for POST",
                     defaultValue: null,
                     limits: "auto",
@@ -170,39 +170,39 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
                 ),
             new OptionDefString
                 (
-                    key: "location",
+                    name: "location",
                     description: "The actual location of the data received",
                     defaultValue: null,
                     flags: AvOptionFlags.Encoding | AvOptionFlags.Decoding
                 ),
             new OptionDefInt64
                 (
-                    key: "offset",
+                    name: "offset",
                     description: "initial byte offset",
                     defaultValue: 0L,
                     flags: AvOptionFlags.Decoding,
-                    min: 0,
-                    max: long.MaxValue
+                    minimum: 0,
+                    maximum: long.MaxValue
                 ),
             new OptionDefInt64
                 (
-                    key: "end_offset",
+                    name: "end_offset",
                     description: "try to limit the request to bytes preceding this offset",
                     defaultValue: 0L,
                     flags: AvOptionFlags.Decoding,
-                    min: 0,
-                    max: long.MaxValue
+                    minimum: 0,
+                    maximum: long.MaxValue
                 ),
             new OptionDefString
                 (
-                    key: "method",
+                    name: "method",
                     description: "Override the HTTP method or set the expected HTTP method from a client",
                     defaultValue: null,
                     flags: AvOptionFlags.Encoding | AvOptionFlags.Decoding
                 ),
             new OptionDefBool
                 (
-                    key: "reconnect",
+                    name: "reconnect",
                     description: "auto reconnect after disconnect before EOF",
                     defaultValue: false,
                     limits: "False",
@@ -210,7 +210,7 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
                 ),
             new OptionDefBool
                 (
-                    key: "reconnect_at_eof",
+                    name: "reconnect_at_eof",
                     description: "auto reconnect at EOF",
                     defaultValue: false,
                     limits: "False",
@@ -218,7 +218,7 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
                 ),
             new OptionDefBool
                 (
-                    key: "reconnect_on_network_error",
+                    name: "reconnect_on_network_error",
                     description: "auto reconnect in case of tcp/tls error during connect",
                     defaultValue: false,
                     limits: "False",
@@ -226,14 +226,14 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
                 ),
             new OptionDefString
                 (
-                    key: "reconnect_on_http_error",
+                    name: "reconnect_on_http_error",
                     description: "list of http status codes to reconnect on",
                     defaultValue: null,
                     flags: AvOptionFlags.Decoding
                 ),
             new OptionDefBool
                 (
-                    key: "reconnect_streamed",
+                    name: "reconnect_streamed",
                     description: "auto reconnect streamed / non seekable streams",
                     defaultValue: false,
                     limits: "False",
@@ -241,50 +241,50 @@ namespace Emby.Ffmpeg.Lib.InputProtocols
                 ),
             new OptionDefInt
                 (
-                    key: "reconnect_delay_max",
+                    name: "reconnect_delay_max",
                     description: "max reconnect delay in seconds after which to give up",
                     defaultValue: 120,
                     flags: AvOptionFlags.Decoding,
-                    min: 0,
-                    max: 4294
+                    minimum: 0,
+                    maximum: 4294
                 ),
             new OptionDefInt
                 (
-                    key: "listen",
+                    name: "listen",
                     description: "listen on HTTP",
                     defaultValue: 0,
                     flags: AvOptionFlags.Encoding | AvOptionFlags.Decoding,
-                    min: 0,
-                    max: 2
+                    minimum: 0,
+                    maximum: 2
                 ),
             new OptionDefString
                 (
-                    key: "resource",
+                    name: "resource",
                     description: "The resource requested by a client",
                     defaultValue: null,
                     flags: AvOptionFlags.Encoding
                 ),
             new OptionDefInt
                 (
-                    key: "reply_code",
+                    name: "reply_code",
                     description: "The http status code to return to a client",
                     defaultValue: 200,
                     flags: AvOptionFlags.Encoding,
-                    min: int.MinValue,
-                    max: 599
+                    minimum: int.MinValue,
+                    maximum: 599
                 ),
             new OptionDefInt
                 (
-                    key: "short_seek_size",
+                    name: "short_seek_size",
                     description: "Threshold to favor readahead over seek.",
                     defaultValue: 0,
                     flags: AvOptionFlags.Decoding,
-                    min: 0,
-                    max: int.MaxValue
+                    minimum: 0,
+                    maximum: int.MaxValue
                 ),
             new OptionDefBool
                 (
-                    key: "cache_redirect",
+                    name: "cache_redirect",
                     description: "Save redirected URL for subsequent seek operations",
                     defaultValue: true,
                     limits: "True",

@@ -1,4 +1,5 @@
 using Emby.Ffmpeg.Common;
+using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Features.Muxers;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
@@ -14,7 +15,7 @@ public sealed class IpodMuxer : MuxerBase
     /// <summary>
     /// Every option and flag value in this muxer is marked as an encoding parameter.
     /// </summary>
-    private const Model.Enums.AvOptionFlags ConstFlags1 = Model.Enums.AvOptionFlags.Encoding;
+    private const Model.Enums.AvOptionFlags ConstFlags1 = Model.Enums.AvOptionFlags.EncodingParam;
 
     private const string ConstKey = "ipod";
     private const string ConstDescription = "iPod H.264 MP4 (MPEG-4 Part 14)";
@@ -126,7 +127,7 @@ public sealed class IpodMuxer : MuxerBase
     /// </summary>
     private static readonly OptionDefCollection ConstDefinitions = new()
     {
-        new OptionDefFlags("movflags", "MOV muxer flags", values: ConstFlags1, values: new FlagValueCollection()
+        new OptionDefFlags("movflags", "MOV muxer flags", AvOptionFlags: ConstFlags1, FlagValues: new FlagValueCollection()
         {
             { "rtphint", "Add RTP hint tracks", ConstFlags1 },
             { "empty_moov", "Make the initial moov atom empty", ConstFlags1 },
@@ -153,7 +154,7 @@ public sealed class IpodMuxer : MuxerBase
             { "negative_cts_offsets", "Use negative CTS offsets (reducing the need for edit lists)", ConstFlags1 },
         }),
         new OptionDefInt("moov_size", "maximum moov size so it can be placed at the begin", 0, ConstFlags1, 0, Int32.MaxValue),
-        new OptionDefFlags("rtpflags", "RTP muxer flags", values: ConstFlags1, values: new FlagValueCollection()
+        new OptionDefFlags("rtpflags", "RTP muxer flags", AvOptionFlags: ConstFlags1, FlagValues: new FlagValueCollection()
         {
             { "latm", "Use MP4A-LATM packetization instead of MPEG4-GENERIC for AAC", ConstFlags1 },
             { "rfc2190", "Use RFC 2190 packetization instead of RFC 4629 for H.263", ConstFlags1 },

@@ -43,12 +43,12 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// The video codec
         /// </summary>
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.mpeg4;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.Mpeg4;
 
         /// <summary>
         /// The audio codec
         /// </summary>
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.vorbis;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.Vorbis;
 
         /// <summary>
         /// The subtitle codec
@@ -77,13 +77,13 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefFlags(key: "syncpoints", description: "NUT syncpoint behaviour", defaultValue: null, flags: AvOptionFlags.Encoding, values: new FlagValueCollection
+            new OptionDefFlags(name: "syncpoints", description: "NUT syncpoint behaviour", defaultValue: null, flags: AvOptionFlags.Encoding, values: new FlagValueCollection
             {
                 { "default", null, AvOptionFlags.Encoding },
                 { "none", "Disable syncpoints, low overhead and unseekable", AvOptionFlags.Encoding },
                 { "timestamped", "Extend syncpoints with a wallclock timestamp", AvOptionFlags.Encoding }
             }),
-            new OptionDefBool(key: "write_index", description: "Write index", defaultValue: true, inverseDescription: "True", flags: AvOptionFlags.Encoding)
+            new OptionDefBool(name: "write_index", description: "Write index", defaultValue: true, inverseDescription: "True", flags: AvOptionFlags.Encoding)
         };
 
         /// <summary>

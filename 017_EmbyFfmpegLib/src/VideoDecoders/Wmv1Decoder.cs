@@ -23,7 +23,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// DR1 and Lossy are combined as flag bits. Wmv2Decoder carries the same pair, and
         /// Wmv3Decoder replaces Lossy with Experimental.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = global::Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1 | global::Emby.Ffmpeg.Model.Enums.GeneralCaps.None;
+        private const GeneralCaps ConstGeneralCaps = global::Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1 | global::Emby.Ffmpeg.Model.Enums.GeneralCaps.Lossy;
         private const ThreadingCaps ConstThreadingCaps = global::Emby.Ffmpeg.Model.Enums.ThreadingCaps.None;
         /// <summary>
         /// Array.Empty returns one shared zero-length array, so no allocation is made. An empty
@@ -35,7 +35,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified)
+            new PixelFormat(ColorFormats.YUV420P, Endian.None)
         };
         ///<inheritdoc/>
         public static OptionDefCollection OptionDefinitions { get; } = [];
@@ -55,12 +55,12 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private const string ConstKey = "wmv2";
         private const string ConstDescription = "Windows Media Video 8";
-        private const GeneralCaps ConstGeneralCaps = global::Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1 | global::Emby.Ffmpeg.Model.Enums.GeneralCaps.None;
+        private const GeneralCaps ConstGeneralCaps = global::Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1 | global::Emby.Ffmpeg.Model.Enums.GeneralCaps.Lossy;
         private const ThreadingCaps ConstThreadingCaps = global::Emby.Ffmpeg.Model.Enums.ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = Array.Empty<HardwareDevice>();
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified)
+            new PixelFormat(ColorFormats.YUV420P, Endian.None)
         };
         ///<inheritdoc/>
         public static OptionDefCollection OptionDefinitions { get; } = [];
@@ -93,11 +93,11 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.yuvj420p, Endian.Unspecified),
-            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
-            new PixelFormat(ColorFormats.Unknown, Endian.Unspecified),
-            new PixelFormat(ColorFormats.Unknown, Endian.Unspecified),
-            new PixelFormat(ColorFormats.vaapi_vld, Endian.Unspecified)
+            new PixelFormat(ColorFormats.YUVJ420P, Endian.None),
+            new PixelFormat(ColorFormats.YUV420P, Endian.None),
+            new PixelFormat(ColorFormats.Unsupported, Endian.None),
+            new PixelFormat(ColorFormats.None, Endian.None),
+            new PixelFormat(ColorFormats.VAAPI, Endian.None)
         };
         ///<inheritdoc/>
         public static OptionDefCollection OptionDefinitions { get; } = [OptionDefinitionFactory.FlagOption(ConstKey, "loop_filter", "apply loop filter", "apply loop filter (only v2 stream header parsing is currently supported although v1 and v3 may work too), this may require postprocessing support to actually perform filtering too, loop filtering is normally done later", caps: global::Emby.Ffmpeg.Model.Enums.OptionCaps.Decoding)];
@@ -122,7 +122,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private static readonly HardwareDevice[] ConstHwDevices = Array.Empty<HardwareDevice>();
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified)
+            new PixelFormat(ColorFormats.YUV420P, Endian.None)
         };
         ///<inheritdoc/>
         public static OptionDefCollection OptionDefinitions { get; } = [];
@@ -265,7 +265,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]
         {
-            new PixelFormat(ColorFormats.monob, Endian.Unspecified)
+            new PixelFormat(ColorFormats.MONOBLACK, Endian.None)
         };
         ///<inheritdoc/>
         public static OptionDefCollection OptionDefinitions { get; } = [];
@@ -357,7 +357,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Lossless appears only on this decoder in this file, in contrast to Lossy on Wmv1Decoder
         /// and Wmv2Decoder.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = global::Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1 | global::Emby.Ffmpeg.Model.Enums.GeneralCaps.None;
+        private const GeneralCaps ConstGeneralCaps = global::Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1 | global::Emby.Ffmpeg.Model.Enums.GeneralCaps.Lossless;
         /// <summary>
         /// Frame is the only threading capability other than None declared in this file.
         /// </summary>

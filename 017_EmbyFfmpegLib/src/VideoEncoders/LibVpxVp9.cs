@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "libvpx-vp9";
         private const string ConstDescription = "libvpx VP9";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.FrameThreads | GeneralCaps.Delay;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.FrameThreads | GeneralCaps.DelayCap;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// The empty array declares no hardware devices, so this encoder is described as running
@@ -35,22 +35,22 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuv420p, Media.Model.Enums.Endian.Unspecified),
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuva420p, Media.Model.Enums.Endian.Unspecified),
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuv422p, Media.Model.Enums.Endian.Unspecified),
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuv440p, Media.Model.Enums.Endian.Unspecified),
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuv444p, Media.Model.Enums.Endian.Unspecified),
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuv420p10, Media.Model.Enums.Endian.LittleEndian),
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuv422p10, Media.Model.Enums.Endian.LittleEndian),
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuv440p10, Media.Model.Enums.Endian.LittleEndian),
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuv444p10, Media.Model.Enums.Endian.LittleEndian),
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuv420p12, Media.Model.Enums.Endian.LittleEndian),
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuv422p12, Media.Model.Enums.Endian.LittleEndian),
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuv440p12, Media.Model.Enums.Endian.LittleEndian),
-            new PixelFormat(Media.Model.Enums.ColorFormats.yuv444p12, Media.Model.Enums.Endian.LittleEndian),
-            new PixelFormat(Media.Model.Enums.ColorFormats.gbrp, Media.Model.Enums.Endian.Unspecified),
-            new PixelFormat(Media.Model.Enums.ColorFormats.gbrp10, Media.Model.Enums.Endian.LittleEndian),
-            new PixelFormat(Media.Model.Enums.ColorFormats.gbrp12, Media.Model.Enums.Endian.LittleEndian),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUV420P, Media.Model.Enums.Endian.None),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUVA420P, Media.Model.Enums.Endian.None),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUV422P, Media.Model.Enums.Endian.None),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUV440P, Media.Model.Enums.Endian.None),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUV444P, Media.Model.Enums.Endian.None),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUV420P10, Media.Model.Enums.Endian.LE),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUV422P10, Media.Model.Enums.Endian.LE),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUV440P10, Media.Model.Enums.Endian.LE),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUV444P10, Media.Model.Enums.Endian.LE),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUV420P12, Media.Model.Enums.Endian.LE),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUV422P12, Media.Model.Enums.Endian.LE),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUV440P12, Media.Model.Enums.Endian.LE),
+            new PixelFormat(Media.Model.Enums.ColorFormats.YUV444P12, Media.Model.Enums.Endian.LE),
+            new PixelFormat(Media.Model.Enums.ColorFormats.GBRP, Media.Model.Enums.Endian.None),
+            new PixelFormat(Media.Model.Enums.ColorFormats.GBRP10, Media.Model.Enums.Endian.LE),
+            new PixelFormat(Media.Model.Enums.ColorFormats.GBRP12, Media.Model.Enums.Endian.LE),
         };
 
         /// <summary>
@@ -272,45 +272,45 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefInt("lag-in-frames", "Number of frames to look ahead for alternate reference frame selection", flags: ConstFlags1, defaultValue: -1, min: -1, max: int.MaxValue),
-            new OptionDefInt("arnr-maxframes", "altref noise reduction max frame count", flags: ConstFlags1, defaultValue: -1, min: -1, max: int.MaxValue),
-            new OptionDefInt("arnr-strength", "altref noise reduction filter strength", flags: ConstFlags1, defaultValue: -1, min: -1, max: int.MaxValue),
-            new OptionDefEnum("arnr-type", "altref noise reduction filter type",  flags: ConstFlags1, defaultValue: -1, min: -1, max: int.MaxValue, values: new EnumValueCollection
+            new OptionDefInt("lag-in-frames", "Number of frames to look ahead for alternate reference frame selection", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: int.MaxValue),
+            new OptionDefInt("arnr-maxframes", "altref noise reduction max frame count", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: int.MaxValue),
+            new OptionDefInt("arnr-strength", "altref noise reduction filter strength", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: int.MaxValue),
+            new OptionDefEnum("arnr-type", "altref noise reduction filter type",  flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: int.MaxValue, enumValues: new EnumValueCollection
             {
         {1, "backward", null, ConstFlags1},
         {2, "forward", null, ConstFlags1},
         {3, "centered", null, ConstFlags1}
     }),
-            new OptionDefEnum("tune", "Tune the encoding to a specific scenario",  flags: ConstFlags1, defaultValue: -1, min: -1, max: int.MaxValue, values: new EnumValueCollection
+            new OptionDefEnum("tune", "Tune the encoding to a specific scenario",  flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: int.MaxValue, enumValues: new EnumValueCollection
             {
         {0, "psnr", null, ConstFlags1},
         {1, "ssim", null, ConstFlags1}
     }),
-            new OptionDefEnum("deadline", "Time to spend encoding, in microseconds.",  flags: ConstFlags1, defaultValue: 1000000, min: int.MinValue, max: int.MaxValue, values: new EnumValueCollection
+            new OptionDefEnum("deadline", "Time to spend encoding, in microseconds.",  flags: ConstFlags1, defaultValue: 1000000, minValue: int.MinValue, maxValue: int.MaxValue, enumValues: new EnumValueCollection
             {
         {0, "best", null, ConstFlags1},
         {1000000, "good", null, ConstFlags1},
         {1, "realtime", null, ConstFlags1}
     }),
-            new OptionDefFlags("error-resilient", "Error resilience configuration",  flags: ConstFlags1, values: new FlagValueCollection {
+            new OptionDefFlags("error-resilient", "Error resilience configuration",  flags: ConstFlags1, flagValues: new FlagValueCollection {
         {"default", "Improve resiliency against losses of whole frames", ConstFlags1},
         {"partitions", "The frame partitions are independently decodable by the bool decoder, meaning that partitions can be decoded even though earlier partitions have been lost. Note that intra prediction is still done over the partition boundary.", ConstFlags1}
     }),
-            new OptionDefInt("max-intra-rate", "Maximum I-frame bitrate (pct) 0=unlimited", flags: ConstFlags1, defaultValue: -1, min: -1, max: int.MaxValue),
-            new OptionDefInt("crf", "Select the quality for constant quality mode", flags: ConstFlags1, defaultValue: -1, min: -1, max: 63),
-            new OptionDefInt("static-thresh", "A change threshold on blocks below which they will be skipped by the encoder", flags: ConstFlags1, defaultValue: 0, min: 0, max: int.MaxValue),
-            new OptionDefInt("drop-threshold", "Frame drop threshold", flags: ConstFlags1, defaultValue: 0, min: int.MinValue, max: int.MaxValue),
-            new OptionDefInt("noise-sensitivity", "Noise sensitivity", flags: ConstFlags1, defaultValue: 0, min: 0, max: 4),
-            new OptionDefInt("undershoot-pct", "Datarate undershoot (min) target (%)", flags: ConstFlags1, defaultValue: -1, min: -1, max: 100),
-            new OptionDefInt("overshoot-pct", "Datarate overshoot (max) target (%)", flags: ConstFlags1, defaultValue: -1, min: -1, max: 1000),
+            new OptionDefInt("max-intra-rate", "Maximum I-frame bitrate (pct) 0=unlimited", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: int.MaxValue),
+            new OptionDefInt("crf", "Select the quality for constant quality mode", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: 63),
+            new OptionDefInt("static-thresh", "A change threshold on blocks below which they will be skipped by the encoder", flags: ConstFlags1, defaultValue: 0, minValue: 0, maxValue: int.MaxValue),
+            new OptionDefInt("drop-threshold", "Frame drop threshold", flags: ConstFlags1, defaultValue: 0, minValue: int.MinValue, maxValue: int.MaxValue),
+            new OptionDefInt("noise-sensitivity", "Noise sensitivity", flags: ConstFlags1, defaultValue: 0, minValue: 0, maxValue: 4),
+            new OptionDefInt("undershoot-pct", "Datarate undershoot (min) target (%)", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: 100),
+            new OptionDefInt("overshoot-pct", "Datarate overshoot (max) target (%)", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: 1000),
             new OptionDefString("ts-parameters", "Temporal scaling configuration using a :-separated list of key=value parameters", flags: ConstFlags1),
-            new OptionDefInt("auto-alt-ref", "Enable use of alternate reference frames (2-pass only)", flags: ConstFlags1, defaultValue: -1, min: -1, max: 6),
-            new OptionDefInt("cpu-used", "Quality/Speed ratio modifier", flags: ConstFlags1, defaultValue: 1, min: -8, max: 8),
-            new OptionDefInt("lossless", "Lossless mode", flags: ConstFlags1, defaultValue: -1, min: -1, max: 1),
-            new OptionDefInt("tile-columns", "Number of tile columns to use, log2", flags: ConstFlags1, defaultValue: -1, min: -1, max: 6),
-            new OptionDefInt("tile-rows", "Number of tile rows to use, log2", flags: ConstFlags1, defaultValue: -1, min: -1, max: 2),
+            new OptionDefInt("auto-alt-ref", "Enable use of alternate reference frames (2-pass only)", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: 6),
+            new OptionDefInt("cpu-used", "Quality/Speed ratio modifier", flags: ConstFlags1, defaultValue: 1, minValue: -8, maxValue: 8),
+            new OptionDefInt("lossless", "Lossless mode", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: 1),
+            new OptionDefInt("tile-columns", "Number of tile columns to use, log2", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: 6),
+            new OptionDefInt("tile-rows", "Number of tile rows to use, log2", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: 2),
             new OptionDefBool("frame-parallel", "Enable frame parallel decodability features", defaultValue: null, valueAuto: "auto", flags: ConstFlags1),
-            new OptionDefEnum("aq-mode", "adaptive quantization mode",  flags: ConstFlags1, defaultValue: -1, min: -1, max: 4, values: new EnumValueCollection
+            new OptionDefEnum("aq-mode", "adaptive quantization mode",  flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: 4, enumValues: new EnumValueCollection
                 {
         {0, "none", "Aq not used", ConstFlags1},
         {1, "variance", "Variance based Aq", ConstFlags1},
@@ -318,32 +318,32 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         {3, "cyclic", "Cyclic Refresh Aq", ConstFlags1},
         {4, "equator360", "360 video Aq", ConstFlags1}
     }),
-            new OptionDefFloat("level", "Specify level", flags: ConstFlags1, defaultValue: -1.0, min: -1.0, max: 6.2),
+            new OptionDefFloat("level", "Specify level", flags: ConstFlags1, defaultValue: -1.0, minValue: -1.0, maxValue: 6.2),
             new OptionDefBool("row-mt", "Row based multi-threading", defaultValue: null, valueAuto: "auto", flags: ConstFlags1),
-            new OptionDefEnum("tune-content", "Tune content type",  flags: ConstFlags1, defaultValue: -1, min: -1, max: 2, values: new EnumValueCollection
+            new OptionDefEnum("tune-content", "Tune content type",  flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: 2, enumValues: new EnumValueCollection
                 {
         {0, "default", "Regular video content", ConstFlags1},
         {1, "screen", "Screen capture content", ConstFlags1},
         {2, "film", "Film content; improves grain retention", ConstFlags1}
     }),
-            new OptionDefInt("corpus-complexity", "corpus vbr complexity midpoint", flags: ConstFlags1, defaultValue: -1, min: -1, max: 10000),
+            new OptionDefInt("corpus-complexity", "corpus vbr complexity midpoint", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: 10000),
             new OptionDefBool("enable-tpl", "Enable temporal dependency model", defaultValue: null, valueAuto: "auto", flags: ConstFlags1),
-            new OptionDefInt("speed", "", flags: ConstFlags1, defaultValue: 1, min: -16, max: 16),
-            new OptionDefEnum("quality", "",  flags: ConstFlags1, defaultValue: 1000000, min: int.MinValue, max: int.MaxValue, values: new EnumValueCollection
+            new OptionDefInt("speed", "", flags: ConstFlags1, defaultValue: 1, minValue: -16, maxValue: 16),
+            new OptionDefEnum("quality", "",  flags: ConstFlags1, defaultValue: 1000000, minValue: int.MinValue, maxValue: int.MaxValue, enumValues: new EnumValueCollection
             {
         {0, "best", null, ConstFlags1},
         {1000000, "good", null, ConstFlags1},
         {1, "realtime", null, ConstFlags1}
     }),
-            new OptionDefFlags("vp8flags", "",  flags: ConstFlags1, values: new FlagValueCollection {
+            new OptionDefFlags("vp8flags", "",  flags: ConstFlags1, flagValues: new FlagValueCollection {
         {"error_resilient", "enable error resilience", ConstFlags1},
         {"altref", "enable use of alternate reference frames (VP8/2-pass only)", ConstFlags1}
     }),
-            new OptionDefInt("arnr_max_frames", "altref noise reduction max frame count", flags: ConstFlags1, defaultValue: 0, min: 0, max: 15),
-            new OptionDefInt("arnr_strength", "altref noise reduction filter strength", flags: ConstFlags1, defaultValue: 3, min: 0, max: 6),
-            new OptionDefInt("arnr_type", "altref noise reduction filter type", flags: ConstFlags1, defaultValue: 3, min: 1, max: 3),
-            new OptionDefInt("rc_lookahead", "Number of frames to look ahead for alternate reference frame selection", flags: ConstFlags1, defaultValue: 25, min: 0, max: 25),
-            new OptionDefInt("sharpness", "Increase sharpness at the expense of lower PSNR", flags: ConstFlags1, defaultValue: -1, min: -1, max: 7),
+            new OptionDefInt("arnr_max_frames", "altref noise reduction max frame count", flags: ConstFlags1, defaultValue: 0, minValue: 0, maxValue: 15),
+            new OptionDefInt("arnr_strength", "altref noise reduction filter strength", flags: ConstFlags1, defaultValue: 3, minValue: 0, maxValue: 6),
+            new OptionDefInt("arnr_type", "altref noise reduction filter type", flags: ConstFlags1, defaultValue: 3, minValue: 1, maxValue: 3),
+            new OptionDefInt("rc_lookahead", "Number of frames to look ahead for alternate reference frame selection", flags: ConstFlags1, defaultValue: 25, minValue: 0, maxValue: 25),
+            new OptionDefInt("sharpness", "Increase sharpness at the expense of lower PSNR", flags: ConstFlags1, defaultValue: -1, minValue: -1, maxValue: 7),
     };
 
         [Description("Number of frames to look ahead for alternate reference frame selection")]

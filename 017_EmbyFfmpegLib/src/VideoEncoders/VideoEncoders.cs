@@ -8,6 +8,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     using Emby.Ffmpeg.Model.Options.Definitions;
     using Emby.Ffmpeg.Model.Options.Indexers;
     using Emby.Media.Model.Enums;
+    using Emby.Media.Model.Pipelines.Video;
     using Emby.Media.Model.Types;
     using System;
     using System.ComponentModel;
@@ -49,9 +50,9 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.bgra, Endian.Unspecified),
-            new PixelFormat(ColorFormats.argb, Endian.Unspecified),
-            new PixelFormat(ColorFormats.rgba, Endian.Unspecified),
+            new PixelFormat(ColorFormats.Bgra, Endian.None),
+            new PixelFormat(ColorFormats.Argb, Endian.None),
+            new PixelFormat(ColorFormats.Rgba, Endian.None),
         };
 
         /// <summary>
@@ -64,7 +65,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                 description: ConstDescription,
                 generalCaps: ConstGeneralCaps,
                 threadingCaps: ConstThreadingCaps,
-                hwDevices: ConstHwDevices,
+                hardwareDevices: ConstHwDevices,
                 pixelFormats: ConstPixelFormats,
                 optionDefinitions: OptionDefinitions)
         {
@@ -88,15 +89,15 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                     description: "Use lossless mode",
                     defaultValue: 0,
                     flags: ConstFlags1,
-                    min: 0,
-                    max: 1),
+                    minValue: 0,
+                    maxValue: 1),
                 new OptionDefEnum(
                     key: nameof(preset),
                     description: "Configuration preset",
                     defaultValue: (int)presetEnum.none,
                     flags: ConstFlags1,
-                    min: (int)presetEnum.none,
-                    max: (int)presetEnum.text,
+                    minValue: (int)presetEnum.none,
+                    maxValue: (int)presetEnum.text,
                     enumeration: new EnumValueCollection
                     {
                         { (int)presetEnum.none, "none", "do not use a preset", ConstFlags1 },
@@ -112,22 +113,22 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                     description: "Conditional replenishment threshold",
                     defaultValue: 0,
                     flags: ConstFlags1,
-                    min: 0,
-                    max: int.MaxValue),
+                    minValue: 0,
+                    maxValue: int.MaxValue),
                 new OptionDefInt(
                     key: nameof(cr_size),
                     description: "Conditional replenishment block size",
                     defaultValue: 16,
                     flags: ConstFlags1,
-                    min: 0,
-                    max: 256),
+                    minValue: 0,
+                    maxValue: 256),
                 new OptionDefFloat(
                     key: nameof(quality),
                     description: "Quality",
                     defaultValue: 75,
                     flags: ConstFlags1,
-                    min: 0,
-                    max: 100),
+                    minValue: 0,
+                    maxValue: 100),
             };
 
         /// <summary>
@@ -246,9 +247,9 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.bgra, Endian.Unspecified),
-            new PixelFormat(ColorFormats.argb, Endian.Unspecified),
-            new PixelFormat(ColorFormats.rgba, Endian.Unspecified),
+            new PixelFormat(ColorFormats.Bgra, Endian.None),
+            new PixelFormat(ColorFormats.Argb, Endian.None),
+            new PixelFormat(ColorFormats.Rgba, Endian.None),
         };
 
         public libwebp_anim()
@@ -257,7 +258,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                 description: ConstDescription,
                 generalCaps: ConstGeneralCaps,
                 threadingCaps: ConstThreadingCaps,
-                hwDevices: ConstHwDevices,
+                hardwareDevices: ConstHwDevices,
                 pixelFormats: ConstPixelFormats,
                 optionDefinitions: OptionDefinitions)
         {
@@ -275,15 +276,15 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                     description: "Use lossless mode",
                     defaultValue: 0,
                     flags: ConstFlags1,
-                    min: 0,
-                    max: 1),
+                    minValue: 0,
+                    maxValue: 1),
                 new OptionDefEnum(
                     key: nameof(preset),
                     description: "Configuration preset",
                     defaultValue: (int)presetEnum.none,
                     flags: ConstFlags1,
-                    min: (int)presetEnum.none,
-                    max: (int)presetEnum.text,
+                    minValue: (int)presetEnum.none,
+                    maxValue: (int)presetEnum.text,
                     enumeration: new EnumValueCollection
                     {
                         { (int)presetEnum.none, "none", "do not use a preset", ConstFlags1 },
@@ -299,22 +300,22 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                     description: "Conditional replenishment threshold",
                     defaultValue: 0,
                     flags: ConstFlags1,
-                    min: 0,
-                    max: int.MaxValue),
+                    minValue: 0,
+                    maxValue: int.MaxValue),
                 new OptionDefInt(
                     key: nameof(cr_size),
                     description: "Conditional replenishment block size",
                     defaultValue: 16,
                     flags: ConstFlags1,
-                    min: 0,
-                    max: 256),
+                    minValue: 0,
+                    maxValue: 256),
                 new OptionDefFloat(
                     key: nameof(quality),
                     description: "Quality",
                     defaultValue: 75,
                     flags: ConstFlags1,
-                    min: 0,
-                    max: 100),
+                    minValue: 0,
+                    maxValue: 100),
             };
 
         public enum presetEnum

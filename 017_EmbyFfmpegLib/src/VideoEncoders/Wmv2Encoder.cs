@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Bundles the encoding and video flags that every option definition below also spells out
         /// inline.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Video;
 
         /// <summary>
         /// Key handed to the base class. It is the FFmpeg encoder name, so it must stay exactly
@@ -51,7 +51,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-new PixelFormat(ColorFormats.yuv420p, Endian.LittleEndian),
+new PixelFormat(ColorFormats.FF_PIX_FMT_YUV420P, Endian.Little),
         }
         ;
 
@@ -74,62 +74,62 @@ get; }
         = new OptionDefCollection
         {
             {"mpv_flags", "Flags common for all mpegvideo-based encoders.", null,
-                AvOptionFlags.Encoding | AvOptionFlags.VideoParam,
+                AvOptionFlags.Encoding | AvOptionFlags.Video,
             new FlagValueCollection
             {
-                {"skip_rd", "RD optimal MB level residual skipping", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {"strict_gop", "Strictly enforce gop size", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {"qp_rd", "Use rate distortion optimization for qp selection", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {"cbp_rd", "use rate distortion optimization for CBP", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {"naq", "normalize adaptive quantization", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {"mv0", "always try a mb with mv=<0,0>", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
+                {"skip_rd", "RD optimal MB level residual skipping", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {"strict_gop", "Strictly enforce gop size", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {"qp_rd", "Use rate distortion optimization for qp selection", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {"cbp_rd", "use rate distortion optimization for CBP", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {"naq", "normalize adaptive quantization", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {"mv0", "always try a mb with mv=<0,0>", AvOptionFlags.Encoding | AvOptionFlags.Video},
             }},
-            {"luma_elim_threshold", "single coefficient elimination threshold for luminance (negative values also consider dc coefficient)", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue},
-            {"chroma_elim_threshold", "single coefficient elimination threshold for chrominance (negative values also consider dc coefficient)", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue},
-            {"quantizer_noise_shaping", "", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, int.MaxValue},
-            {"error_rate", "Simulate errors in the bitstream to test error concealment.", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, int.MaxValue},
-            {"qsquish", "how to keep quantizer between qmin and qmax (0 = clip, 1 = use differentiable function)", 0f, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0f, 99f},
-            {"rc_qmod_amp", "experimental quantizer modulation", 0f, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, float.MinValue, float.MaxValue},
-            {"rc_qmod_freq", "experimental quantizer modulation", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue},
-            {"rc_eq", "Set rate control equation. When computing the expression, besides the standard functions defined in the section 'Expression Evaluation', the following functions are available: bits2qp(bits), qp2bits(qp). Also the following constants are available: iTex pTex tex mv fCode iCount mcVar var isI isP isB avgQP qComp avgIITex avgPITex avgPPTex avgBPTex avgTex.", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-            {"rc_init_cplx", "initial complexity for 1-pass encoding", 0f, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, float.MinValue, float.MaxValue},
-            {"rc_buf_aggressivity", "currently useless", 1f, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, float.MinValue, float.MaxValue},
-            {"border_mask", "increase the quantizer for macroblocks close to borders", 0f, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, float.MinValue, float.MaxValue},
-            {"lmin", "minimum Lagrange factor (VBR)", 236, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, int.MaxValue},
-            {"lmax", "maximum Lagrange factor (VBR)", 3658, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, int.MaxValue},
-            {"skip_threshold", "Frame skip threshold", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue},
-            {"skip_factor", "Frame skip factor", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue},
-            {"skip_exp", "Frame skip exponent", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue},
-            {"skip_cmp", "Frame skip compare function", 13, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue, null, new EnumValueCollection
+            {"luma_elim_threshold", "single coefficient elimination threshold for luminance (negative values also consider dc coefficient)", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, int.MinValue, int.MaxValue},
+            {"chroma_elim_threshold", "single coefficient elimination threshold for chrominance (negative values also consider dc coefficient)", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, int.MinValue, int.MaxValue},
+            {"quantizer_noise_shaping", "", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, 0, int.MaxValue},
+            {"error_rate", "Simulate errors in the bitstream to test error concealment.", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, 0, int.MaxValue},
+            {"qsquish", "how to keep quantizer between qmin and qmax (0 = clip, 1 = use differentiable function)", 0f, AvOptionFlags.Encoding | AvOptionFlags.Video, 0f, 99f},
+            {"rc_qmod_amp", "experimental quantizer modulation", 0f, AvOptionFlags.Encoding | AvOptionFlags.Video, float.MinValue, float.MaxValue},
+            {"rc_qmod_freq", "experimental quantizer modulation", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, int.MinValue, int.MaxValue},
+            {"rc_eq", "Set rate control equation. When computing the expression, besides the standard functions defined in the section 'Expression Evaluation', the following functions are available: bits2qp(bits), qp2bits(qp). Also the following constants are available: iTex pTex tex mv fCode iCount mcVar var isI isP isB avgQP qComp avgIITex avgPITex avgPPTex avgBPTex avgTex.", null, AvOptionFlags.Encoding | AvOptionFlags.Video},
+            {"rc_init_cplx", "initial complexity for 1-pass encoding", 0f, AvOptionFlags.Encoding | AvOptionFlags.Video, float.MinValue, float.MaxValue},
+            {"rc_buf_aggressivity", "currently useless", 1f, AvOptionFlags.Encoding | AvOptionFlags.Video, float.MinValue, float.MaxValue},
+            {"border_mask", "increase the quantizer for macroblocks close to borders", 0f, AvOptionFlags.Encoding | AvOptionFlags.Video, float.MinValue, float.MaxValue},
+            {"lmin", "minimum Lagrange factor (VBR)", 236, AvOptionFlags.Encoding | AvOptionFlags.Video, 0, int.MaxValue},
+            {"lmax", "maximum Lagrange factor (VBR)", 3658, AvOptionFlags.Encoding | AvOptionFlags.Video, 0, int.MaxValue},
+            {"skip_threshold", "Frame skip threshold", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, int.MinValue, int.MaxValue},
+            {"skip_factor", "Frame skip factor", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, int.MinValue, int.MaxValue},
+            {"skip_exp", "Frame skip exponent", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, int.MinValue, int.MaxValue},
+            {"skip_cmp", "Frame skip compare function", 13, AvOptionFlags.Encoding | AvOptionFlags.Video, int.MinValue, int.MaxValue, null, new EnumValueCollection
             {
-                {0, "sad", "Sum of absolute differences, fast", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {1, "sse", "Sum of squared errors", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {2, "satd", "Sum of absolute Hadamard transformed differences", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {3, "dct", "Sum of absolute DCT transformed differences", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {4, "psnr", "Sum of squared quantization errors, low quality", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {5, "bit", "Number of bits needed for the block", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {6, "rd", "Rate distortion optimal, slow", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {7, "zero", "Zero", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {8, "vsad", "Sum of absolute vertical differences", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {9, "vsse", "Sum of squared vertical differences", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {10, "nsse", "Noise preserving sum of squared differences", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {14, "dct264", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {13, "dctmax", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {256, "chroma", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {15, "msad", "Sum of absolute differences, median predicted", AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
+                {0, "sad", "Sum of absolute differences, fast", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {1, "sse", "Sum of squared errors", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {2, "satd", "Sum of absolute Hadamard transformed differences", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {3, "dct", "Sum of absolute DCT transformed differences", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {4, "psnr", "Sum of squared quantization errors, low quality", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {5, "bit", "Number of bits needed for the block", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {6, "rd", "Rate distortion optimal, slow", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {7, "zero", "Zero", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {8, "vsad", "Sum of absolute vertical differences", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {9, "vsse", "Sum of squared vertical differences", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {10, "nsse", "Noise preserving sum of squared differences", AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {14, "dct264", null, AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {13, "dctmax", null, AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {256, "chroma", null, AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {15, "msad", "Sum of absolute differences, median predicted", AvOptionFlags.Encoding | AvOptionFlags.Video},
             }},
-            {"sc_threshold", "Scene change threshold", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue},
-            {"noise_reduction", "Noise reduction", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue},
-            {"ps", "RTP payload size in bytes", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue},
-            {"motion_est", "motion estimation algorithm", 1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, 2, null, new EnumValueCollection
+            {"sc_threshold", "Scene change threshold", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, int.MinValue, int.MaxValue},
+            {"noise_reduction", "Noise reduction", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, int.MinValue, int.MaxValue},
+            {"ps", "RTP payload size in bytes", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, int.MinValue, int.MaxValue},
+            {"motion_est", "motion estimation algorithm", 1, AvOptionFlags.Encoding | AvOptionFlags.Video, 0, 2, null, new EnumValueCollection
             {
-                {0, "zero", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {1, "epzs", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
-                {2, "xone", null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam},
+                {0, "zero", null, AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {1, "epzs", null, AvOptionFlags.Encoding | AvOptionFlags.Video},
+                {2, "xone", null, AvOptionFlags.Encoding | AvOptionFlags.Video},
             }},
-            {"mepc", "Motion estimation bitrate penalty compensation (1.0 = 256)", 256, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue},
-            {"mepre", "pre motion estimation", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, int.MinValue, int.MaxValue},
-            {"intra_penalty", "Penalty for intra blocks in block decision", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0},
+            {"mepc", "Motion estimation bitrate penalty compensation (1.0 = 256)", 256, AvOptionFlags.Encoding | AvOptionFlags.Video, int.MinValue, int.MaxValue},
+            {"mepre", "pre motion estimation", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, int.MinValue, int.MaxValue},
+            {"intra_penalty", "Penalty for intra blocks in block decision", 0, AvOptionFlags.Encoding | AvOptionFlags.Video, 0},
         }
         ;
 

@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
+using Emby.Ffmpeg.Model.Attributes;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Containers;
 using Emby.Media.Model.Types;
 
 namespace Emby.Ffmpeg.Lib.VideoEncoders
@@ -45,7 +47,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly HardwareDevice[] ConstHwDevices =
         {
-            HardwareDevice.Cuda,
+            HardwareDevice.cuda,
         };
 
         /// <summary>
@@ -54,16 +56,16 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.bgr0, Endian.Unspecified),
-            new PixelFormat(ColorFormats.bgra, Endian.Unspecified),
-            new PixelFormat(ColorFormats.cuda, Endian.Unspecified),
+            PixelFormat.bgr0,
+            PixelFormat.bgra,
+            PixelFormat.cuda,
             PixelFormat.no_alpha420p16le,
             PixelFormat.no_alpha444p16le,
-            new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
-            new PixelFormat(ColorFormats.p010, Endian.LittleEndian),
-            new PixelFormat(ColorFormats.rgb0, Endian.Unspecified),
-            new PixelFormat(ColorFormats.x2bgr10, Endian.LittleEndian),
-            new PixelFormat(ColorFormats.x2rgb10, Endian.LittleEndian),
+            PixelFormat.nv12,
+            PixelFormat.p010le,
+            PixelFormat.rgb0,
+            PixelFormat.x2bgr10le,
+            PixelFormat.x2rgb10le,
         };
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class drawbox : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
 
         private const string ConstKey = "drawbox";
         private const string ConstDescription = "Draw a colored box on the input video";
@@ -118,7 +118,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class drawgraph : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
 
         private const string ConstKey = "drawgraph";
         private const string ConstDescription = "Draw a graph using input video metadata";
@@ -130,7 +130,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// The output pin offers only RGB24, whatever format the input arrives in, so downstream
         /// filters always receive RGB24 frames from this filter.
         /// </summary>
-        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new[] { ColorFormats.rgb24 }) };
+        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new[] { ColorFormats.RGB24 }) };
         private const bool ConstSliceThreading = false;
         private const bool ConstTimeline = false;
         private const bool ConstCommands = false;

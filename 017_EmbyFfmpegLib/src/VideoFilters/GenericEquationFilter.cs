@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Static Properties
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
         /// <summary>
         /// "geq" is FFmpeg's filter name. The class name differs, so only this key reaches the

@@ -1,4 +1,5 @@
 using Emby.Ffmpeg.Common;
+using Emby.Ffmpeg.Model.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -6,7 +7,9 @@ using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
 using System;
 using System.ComponentModel;
+using Emby.Media.Model.Extensions;
 using Emby.Media.Model.Enums;
+using Media.Info;
 using Emby.Ffmpeg.Model.Options.Indexers;
 namespace Emby.Ffmpeg.Lib.VideoFilters {
     /// <summary>
@@ -15,11 +18,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
     /// </summary>
     [Serializable]
     public sealed class PosterizeElbg : VideoFilterBase {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VIDEO_PARAM|AvOptionFlags.FILTERING_PARAM;
         private const string ConstKey = "elbg";
         private const string ConstDescription = "Apply posterize effect, using the ELBG algorithm";
-        private static readonly InputPin[] ConstInputs = new InputPin[]{new VideoInputPin("default", 0, new[]{ColorFormats.bgra,ColorFormats.gray, })};
-        private static readonly OutputPin[] ConstOutputs = new OutputPin[]{new VideoOutputPin("default", 0, new[]{ColorFormats.bgra,ColorFormats.gray, })};
+        private static readonly InputPin[] ConstInputs = new InputPin[]{new VideoInputPin("default", 0, new[]{ColorFormats.Rgb32,ColorFormats.Gray8, })};
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[]{new VideoOutputPin("default", 0, new[]{ColorFormats.Rgb32,ColorFormats.Gray8, })};
         private const bool ConstSliceThreading = false;
         private const bool ConstTimeline = false;
         private const bool ConstCommands = false;

@@ -16,7 +16,7 @@ public sealed class remap : VideoFilterBase
     /// Both option definitions and their listed values use this constant, so a change here alters
     /// the flags of all of them.
     /// </summary>
-    const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+    const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
     const String ConstKey = "remap";
     const String ConstDescription = "Remap pixels";
     /// <summary>

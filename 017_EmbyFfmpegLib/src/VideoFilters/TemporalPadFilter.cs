@@ -12,7 +12,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters;
 [Serializable]
 public sealed class TemporalPadFilter : VideoFilterBase
 {
-  private const Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.VideoParam | Ffmpeg.Model.Enums.AvOptionFlags.Filtering;
+  private const Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Ffmpeg.Model.Enums.AvOptionFlags.Video | Ffmpeg.Model.Enums.AvOptionFlags.Filtering;
   private const string ConstKey = "tpad";
   private const string ConstDescription = "Temporarily pad video frames";
   private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, AllColorFormats) };

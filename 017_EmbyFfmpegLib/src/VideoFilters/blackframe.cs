@@ -26,8 +26,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         #region Class Fields
 
         const AvOptionFlags ConstFlags1 =
-                AvOptionFlags.VideoParam |
-                AvOptionFlags.Filtering;
+                AvOptionFlags.Video |
+                AvOptionFlags.Filter;
 
         /// <summary>
         /// The same string is the AVClass of every option below; keep the two equal.

@@ -31,8 +31,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         #region Class Fields
 
         const AvOptionFlags ConstFlags1 =
-                AvOptionFlags.VideoParam |
-                AvOptionFlags.Filtering;
+                AvOptionFlags.Video |
+                AvOptionFlags.Filter;
 
         /// <summary>
         /// This name is also the AVClass on every option below; keep them equal.

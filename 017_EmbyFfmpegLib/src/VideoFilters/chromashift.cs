@@ -44,7 +44,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         #region FFmpeg Filter Properties
 
         private const AvOptionFlags
-            ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+            ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
 
         private const string
             ConstKey = "chromashift";

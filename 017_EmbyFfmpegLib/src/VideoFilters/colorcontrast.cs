@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         ///     AvOptionFlags flags
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filter;
 
         /// <summary>
         ///     Filter ffmpeg key

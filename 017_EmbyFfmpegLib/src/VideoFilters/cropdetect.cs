@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Private Fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
         private const string ConstKey = "cropdetect";
         private const string ConstDescription = "Auto-detect crop size";
         private const bool ConstSliceThreading = false;
@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoInputPin(
                 name: "default",
-                index: 0,
+                threadCount: 0,
                 colorFormats: AllColorFormats)
         };
 
@@ -45,7 +45,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoOutputPin(
                 name: "default",
-                index: 0,
+                threadCount: 0,
                 colorFormats: AllColorFormats)
         };
 

@@ -1,5 +1,7 @@
 using System.Drawing;
+using Emby.Ffmpeg.Model.Features.Filters.DynamicAttributes;
 using Emby.Ffmpeg.Common;
+using Emby.Ffmpeg.Model.Options.Data;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;

@@ -1,3 +1,4 @@
+using Emby.Ffmpeg.Model.Features.Filters.DynamicAttributes;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Enums;

@@ -1,3 +1,5 @@
+using Emby.Ffmpeg.Model.Features.Filters.DynamicAttributes;
+using Emby.Ffmpeg.Model.Options.Data;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;

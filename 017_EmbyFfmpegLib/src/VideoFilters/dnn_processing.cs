@@ -9,6 +9,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     using Emby.Ffmpeg.Model.Options;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
+    using Emby.Ffmpeg.Model.Options.Definitions.EnumDefinitionTypes;
+    using Emby.Ffmpeg.Model.Options.Property.Types;
 
     using Emby.Media.Model.Enums;
 
@@ -28,7 +30,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
         private const string ConstKey = "dnn_processing";
 
@@ -43,7 +45,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoInputPin(
                     "default",
                     0,
-                    new ColorFormats[] { ColorFormats.rgb24, ColorFormats.bgr24, ColorFormats.grayf32 })
+                    new ColorFormats[] { ColorFormats.Rgb24, ColorFormats.Bgr24, ColorFormats.Grayf32 })
             };
 
         private static readonly OutputPin[] ConstOutputs =
@@ -51,7 +53,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoOutputPin(
                     "default",
                     0, 
-                    new ColorFormats[] { ColorFormats.rgb24, ColorFormats.bgr24, ColorFormats.grayf32 })
+                    new ColorFormats[] { ColorFormats.Rgb24, ColorFormats.Bgr24, ColorFormats.Grayf32 })
             };
 
         private const bool ConstSliceThreading = false;

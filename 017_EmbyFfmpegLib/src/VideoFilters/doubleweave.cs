@@ -9,6 +9,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     using Emby.Ffmpeg.Model.Options;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Options.Definitions;
+    using Emby.Ffmpeg.Model.Options.Definitions.EnumDefinitionTypes;
+    using Emby.Ffmpeg.Model.Options.Property.Types;
 
     using Emby.Media.Model.Enums;
 
@@ -23,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Constants
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
         private const string ConstKey = "doubleweave";
 
@@ -37,7 +39,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoInputPin(
                     "default",
                     0,
-                    new ColorFormats[] { ColorFormats.gray, ColorFormats.gray9, ColorFormats.gray9 })
+                    new ColorFormats[] { ColorFormats.Gray8, ColorFormats.Gray9, ColorFormats.Gray9 })
             };
 
         private static readonly OutputPin[] ConstOutputs =
@@ -45,7 +47,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new VideoOutputPin(
                     "default",
                     0, 
-                    new ColorFormats[] { ColorFormats.gray, ColorFormats.gray9, ColorFormats.gray9 })
+                    new ColorFormats[] { ColorFormats.Gray8, ColorFormats.Gray9, ColorFormats.Gray9 })
             };
 
         /// <summary>

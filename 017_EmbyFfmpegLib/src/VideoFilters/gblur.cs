@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Static Properties
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
         /// <summary>
         /// Must match FFmpeg's filter name exactly, since this key is what appears on the command

@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Static Properties
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
         private const string ConstKey = "gradfun";
 

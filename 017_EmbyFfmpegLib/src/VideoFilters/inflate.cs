@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using Emby.Ffmpeg.Model.Extensions;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using Emby.Ffmpeg.Model.Extensions;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
@@ -57,8 +58,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection 
         { 
-		    new OptionDefInt("scan", "Scanning mode", 0, true, 0, 1, ConstFlags1, (int)scanEnum.TopFieldFirst, new OptionDefConstant("tff", (int)scanEnum.TopFieldFirst, description: "Top field first"), new OptionDefConstant("bff", (int)scanEnum.BottomFieldFirst, description: "Bottom field first")),
-		    new OptionDefInt("lowpass", "Set vertical low-pass filter", 1, true, 0, 2, ConstFlags1, (int)lowpassEnum.linear, new OptionDefConstant("off", (int)lowpassEnum.off, description: "Disable vertical low-pass filter"), new OptionDefConstant("linear", (int)lowpassEnum.linear, description: "Linear vertical low-pass filter"), new OptionDefConstant("complex", (int)lowpassEnum.complex, description: "Complex vertical low-pass filter"))
+		    new OptionDefInt("scan", "Scanning mode", 0, true, 0, 1, ConstFlags1, (int)scanEnum.TopFieldFirst, new OptionDefConstant("tff", (int)scanEnum.TopFieldFirst, descr: "Top field first"), new OptionDefConstant("bff", (int)scanEnum.BottomFieldFirst, descr: "Bottom field first")),
+		    new OptionDefInt("lowpass", "Set vertical low-pass filter", 1, true, 0, 2, ConstFlags1, (int)lowpassEnum.linear, new OptionDefConstant("off", (int)lowpassEnum.off, descr: "Disable vertical low-pass filter"), new OptionDefConstant("linear", (int)lowpassEnum.linear, descr: "Linear vertical low-pass filter"), new OptionDefConstant("complex", (int)lowpassEnum.complex, descr: "Complex vertical low-pass filter"))
         };
 
 		public interlace() : base(ConstKey, ConstDescription, ConstInputs, ConstOutputs, 

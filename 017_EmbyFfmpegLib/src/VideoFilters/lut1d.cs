@@ -2,7 +2,9 @@ using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
+using Emby.Ffmpeg.Model.Features.Filters.Definitions;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
+using Emby.Ffmpeg.Model.Features.Filters.Pins.TypeConstraints;
 using Emby.Ffmpeg.Model.Options.Collections;
 
 // GENERATOR: define --> VideoFilter --> [{"Key":"lut1d","Name":"Adjust colors using a 1D LUT"},{"Description":"Set 1D LUT file name","Key":"file","Name":"file","ValueType":"String"},{"DefaultValue":1,"Description":"Select interpolation mode","Key":"interp","Name":"interp","ValueType":"Int","Values":[{"Description":"Use values from the nearest defined points","Name":"nearest"},{"Description":"Use values from the linear interpolation","Name":"linear"},{"Description":"Use values from the cosine interpolation","Name":"cosine"},{"Description":"Use values from the cubic interpolation","Name":"cubic"},{"Description":"Use values from the spline interpolation","Name":"spline"}]}]

@@ -2,7 +2,9 @@ using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
+using Emby.Ffmpeg.Model.Features.Filters.Definitions;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
+using Emby.Ffmpeg.Model.Features.Filters.Pins.TypeConstraints;
 using Emby.Ffmpeg.Model.Options.Collections;
 
 // GENERATOR: define --> VideoFilter --> [{"Key":"lut2","Name":"Compute and apply a lookup table from two video inputs"},{"Description":"Set component #0 expression","Key":"c0","Name":"c0","ValueType":"String"},{"Description":"Set component #1 expression","Key":"c1","Name":"c1","ValueType":"String"},{"Description":"Set component #2 expression","Key":"c2","Name":"c2","ValueType":"String"},{"Description":"Set component #3 expression","Key":"c3","Name":"c3","ValueType":"String"},{"DefaultValue":0,"Description":"Set output depth","Key":"d","Name":"d","ValueType":"Int"}]

@@ -2,7 +2,9 @@ using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
+using Emby.Ffmpeg.Model.Features.Filters.Definitions;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
+using Emby.Ffmpeg.Model.Features.Filters.Pins.TypeConstraints;
 using Emby.Ffmpeg.Model.Options.Collections;
 
 // GENERATOR: define --> VideoFilter --> [{"Key":"lut3d","Name":"Adjust colors using a 3D LUT"},{"Description":"Set 3D LUT file name","Key":"file","Name":"file","ValueType":"String"},{"DefaultValue":1,"Description":"When to process CLUT","Key":"clut","Name":"clut","ValueType":"Int","Values":[{"Description":"Process only first CLUT, ignore rest","Name":"first"},{"Description":"Process all CLUTs","Name":"all"}]},{"DefaultValue":2,"Description":"Select interpolation mode","Key":"interp","Name":"interp","ValueType":"Int","Values":[{"Description":"Use values from the nearest defined points","Name":"nearest"},{"Description":"Interpolate values using the 8 points defining a cube","Name":"trilinear"},{"Description":"Interpolate values using a tetrahedron","Name":"tetrahedral"},{"Description":"Interpolate values using a pyramid","Name":"pyramid"},{"Description":"Interpolate values using a prism","Name":"prism"}]}]

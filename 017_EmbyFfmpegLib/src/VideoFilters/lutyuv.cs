@@ -2,7 +2,9 @@ using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
+using Emby.Ffmpeg.Model.Features.Filters.Definitions;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
+using Emby.Ffmpeg.Model.Features.Filters.Pins.TypeConstraints;
 using Emby.Ffmpeg.Model.Options.Collections;
 
 // GENERATOR: define --> VideoFilter --> [{"Key":"lutyuv","Name":"Compute and apply a lookup table to the YUV input video"},{"Description":"Set component #0 expression","Key":"c0","Name":"c0","ValueType":"String"},{"Description":"Set component #1 expression","Key":"c1","Name":"c1","ValueType":"String"},{"Description":"Set component #2 expression","Key":"c2","Name":"c2","ValueType":"String"},{"Description":"Set component #3 expression","Key":"c3","Name":"c3","ValueType":"String"},{"Description":"Set Y expression","Key":"y","Name":"y","ValueType":"String"},{"Description":"Set U expression","Key":"u","Name":"u","ValueType":"String"},{"Description":"Set V expression","Key":"v","Name":"v","ValueType":"String"},{"Description":"Set R expression","Key":"r","Name":"r","ValueType":"String"},{"Description":"Set G expression","Key":"g","Name":"g","ValueType":"String"},{"Description":"Set B expression","Key":"b","Name":"b","ValueType":"String"},{"Description":"Set A expression","Key":"a","Name":"a","ValueType":"String"}]

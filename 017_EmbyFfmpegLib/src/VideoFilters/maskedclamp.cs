@@ -2,7 +2,9 @@ using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
+using Emby.Ffmpeg.Model.Features.Filters.Definitions;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
+using Emby.Ffmpeg.Model.Features.Filters.Pins.TypeConstraints;
 using Emby.Ffmpeg.Model.Options.Collections;
 
 // GENERATOR: define --> VideoFilter --> [{"Key":"maskedclamp","Name":"Clamp first stream with second stream and third stream"},{"DefaultValue":0,"Description":"Set undershoot","Key":"undershoot","Name":"undershoot","ValueType":"Int"},{"DefaultValue":0,"Description":"Set overshoot","Key":"overshoot","Name":"overshoot","ValueType":"Int"},{"DefaultValue":15,"Description":"Set planes","Key":"planes","Name":"planes","ValueType":"Int"}]

@@ -2,7 +2,9 @@ using System;
 using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
+using Emby.Ffmpeg.Model.Features.Filters.Definitions;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
+using Emby.Ffmpeg.Model.Features.Filters.Pins.TypeConstraints;
 using Emby.Ffmpeg.Model.Options.Collections;
 
 // GENERATOR: define --> VideoFilter --> [{"Key":"maskedmin","Name":"Apply filtering with minimum difference of two streams"},{"DefaultValue":15,"Description":"Set planes","Key":"planes","Name":"planes","ValueType":"Int"}]

@@ -21,117 +21,117 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class negate : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 =  AvOptionFlags.VideoParam  | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 =  AvOptionFlags.Video  | AvOptionFlags.Filtering;
         private const string ConstKey        =  "negate";
         private const string ConstDescription = "Negate input video";
         private static readonly InputPin[]  ConstInputs  = 
         {
             new VideoInputPin("default", 0, new []
             {
-                ColorFormats.abgr
-          ,  ColorFormats.argb
-          ,  ColorFormats.bgra
-          ,  ColorFormats.bgr0
-          ,  ColorFormats.gray
-          ,  ColorFormats.gray16
-          ,  ColorFormats.gray16
-          ,  ColorFormats.grayf32
-          ,  ColorFormats.grayf32
-          ,  ColorFormats.ya8
-          ,  ColorFormats.rgba
-          ,  ColorFormats.rgb0
-          ,  ColorFormats.ya16
-          ,  ColorFormats.ya16
-          ,  ColorFormats.yuv410p
-          ,  ColorFormats.yuv410p
-          ,  ColorFormats.yuv411p
-          ,  ColorFormats.yuv411p
-          ,  ColorFormats.yuv420p
-          ,  ColorFormats.yuv420p
-          ,  ColorFormats.yuv420p
-          ,  ColorFormats.yuv420p
-          ,  ColorFormats.yuv420p10
-          ,  ColorFormats.yuv420p10
-          ,  ColorFormats.yuv420p12
-          ,  ColorFormats.yuv420p12
-          ,  ColorFormats.yuv420p14
-          ,  ColorFormats.yuv420p14
-          ,  ColorFormats.yuv420p9
-          ,  ColorFormats.yuv420p9
-          ,  ColorFormats.yuv422p
-          ,  ColorFormats.yuv422p10
-          ,  ColorFormats.yuv422p10
-          ,  ColorFormats.yuv422p12
-          ,  ColorFormats.yuv422p12
-          ,  ColorFormats.yuv422p14
-          ,  ColorFormats.yuv422p14
-          ,  ColorFormats.yuv422p16
-          ,  ColorFormats.yuv422p16
-          ,  ColorFormats.yuv422p9
-          ,  ColorFormats.yuv422p9
-          ,  ColorFormats.yuv440p
-          ,  ColorFormats.yuv440p
-          ,  ColorFormats.yuv444p
-          ,  ColorFormats.yuv444p
-          ,  ColorFormats.yuv444p10
-          ,  ColorFormats.yuv444p10
-          ,  ColorFormats.yuv444p12
-          ,  ColorFormats.yuv444p12
-          ,  ColorFormats.yuv444p14
-          ,  ColorFormats.yuv444p14
-          ,  ColorFormats.yuv444p16
-          ,  ColorFormats.yuv444p16
-          ,  ColorFormats.yuv444p9
-          ,  ColorFormats.yuv444p9
-          ,  ColorFormats.yuvj422p
-          ,  ColorFormats.yuvj440p
-          ,  ColorFormats.yuva420p
-          ,  ColorFormats.yuva420p10
-          ,  ColorFormats.yuva420p10
-          ,  ColorFormats.yuva420p16
-          ,  ColorFormats.yuva420p16
-          ,  ColorFormats.yuva420p9
-          ,  ColorFormats.yuva420p9
-          ,  ColorFormats.yuva422p10
-          ,  ColorFormats.yuva422p10
-          ,  ColorFormats.yuva422p16
-          ,  ColorFormats.yuva422p16
-          ,  ColorFormats.yuva422p9
-          ,  ColorFormats.yuva422p9
-          ,  ColorFormats.yuva444p10
-          ,  ColorFormats.yuva444p10
-          ,  ColorFormats.yuva444p16
-          ,  ColorFormats.yuva444p16
-          ,  ColorFormats.yuva444p9
-          ,  ColorFormats.yuva444p9
-          ,  ColorFormats.gbrp10
-          ,  ColorFormats.gbrp10
-          ,  ColorFormats.gbrp12
-          ,  ColorFormats.gbrp12
-          ,  ColorFormats.gbrp14
-          ,  ColorFormats.gbrp14
-          ,  ColorFormats.gbrp16
-          ,  ColorFormats.gbrp16
-          ,  ColorFormats.gbrpf32
-          ,  ColorFormats.gbrpf32
-          ,  ColorFormats.gbrp9
-          ,  ColorFormats.gbrp9
-          ,  ColorFormats.gbrap10
-          ,  ColorFormats.gbrap10
-          ,  ColorFormats.gbrap12
-          ,  ColorFormats.gbrap12
-          ,  ColorFormats.gbrap16
-          ,  ColorFormats.gbrap16
-          ,  ColorFormats.gbrapf32
-          ,  ColorFormats.gbrapf32
-          ,  ColorFormats.gbrap
+                ColorFormats.Abgr
+          ,  ColorFormats.Argb
+          ,  ColorFormats.Bgra
+          ,  ColorFormats.Bgr0
+          ,  ColorFormats.Gray
+          ,  ColorFormats.Gray16Be
+          ,  ColorFormats.Gray16Le
+          ,  ColorFormats.Grayf32Be
+          ,  ColorFormats.Grayf32Le
+          ,  ColorFormats.Gray8A
+          ,  ColorFormats.Rgba
+          ,  ColorFormats.Rgb0
+          ,  ColorFormats.Ya16Be
+          ,  ColorFormats.Ya16Le
+          ,  ColorFormats.Yuv410P
+          ,  ColorFormats.Yuv410P
+          ,  ColorFormats.Yuv411P
+          ,  ColorFormats.Yuv411P
+          ,  ColorFormats.Yuv420P
+          ,  ColorFormats.Yuv420P
+          ,  ColorFormats.Yuv420P
+          ,  ColorFormats.Yuv420P
+          ,  ColorFormats.Yuv420P10Be
+          ,  ColorFormats.Yuv420P10Le
+          ,  ColorFormats.Yuv420P12Be
+          ,  ColorFormats.Yuv420P12Le
+          ,  ColorFormats.Yuv420P14Be
+          ,  ColorFormats.Yuv420P14Le
+          ,  ColorFormats.Yuv420P9Be
+          ,  ColorFormats.Yuv420P9Le
+          ,  ColorFormats.Yuv422P
+          ,  ColorFormats.Yuv422P10Be
+          ,  ColorFormats.Yuv422P10Le
+          ,  ColorFormats.Yuv422P12Be
+          ,  ColorFormats.Yuv422P12Le
+          ,  ColorFormats.Yuv422P14Be
+          ,  ColorFormats.Yuv422P14Le
+          ,  ColorFormats.Yuv422P16Be
+          ,  ColorFormats.Yuv422P16Le
+          ,  ColorFormats.Yuv422P9Be
+          ,  ColorFormats.Yuv422P9Le
+          ,  ColorFormats.Yuv440P
+          ,  ColorFormats.Yuv440P
+          ,  ColorFormats.Yuv444P
+          ,  ColorFormats.Yuv444P
+          ,  ColorFormats.Yuv444P10Be
+          ,  ColorFormats.Yuv444P10Le
+          ,  ColorFormats.Yuv444P12Be
+          ,  ColorFormats.Yuv444P12Le
+          ,  ColorFormats.Yuv444P14Be
+          ,  ColorFormats.Yuv444P14Le
+          ,  ColorFormats.Yuv444P16Be
+          ,  ColorFormats.Yuv444P16Le
+          ,  ColorFormats.Yuv444P9Be
+          ,  ColorFormats.Yuv444P9Le
+          ,  ColorFormats.Yuvj422P
+          ,  ColorFormats.Yuvj440P
+          ,  ColorFormats.Yuva420P
+          ,  ColorFormats.Yuva420P10Be
+          ,  ColorFormats.Yuva420P10Le
+          ,  ColorFormats.Yuva420P16Be
+          ,  ColorFormats.Yuva420P16Le
+          ,  ColorFormats.Yuva420P9Be
+          ,  ColorFormats.Yuva420P9Le
+          ,  ColorFormats.Yuva422P10Be
+          ,  ColorFormats.Yuva422P10Le
+          ,  ColorFormats.Yuva422P16Be
+          ,  ColorFormats.Yuva422P16Le
+          ,  ColorFormats.Yuva422P9Be
+          ,  ColorFormats.Yuva422P9Le
+          ,  ColorFormats.Yuva444P10Be
+          ,  ColorFormats.Yuva444P10Le
+          ,  ColorFormats.Yuva444P16Be
+          ,  ColorFormats.Yuva444P16Le
+          ,  ColorFormats.Yuva444P9Be
+          ,  ColorFormats.Yuva444P9Le
+          ,  ColorFormats.Gbrp10Be
+          ,  ColorFormats.Gbrp10Le
+          ,  ColorFormats.Gbrp12Be
+          ,  ColorFormats.Gbrp12Le
+          ,  ColorFormats.Gbrp14Be
+          ,  ColorFormats.Gbrp14Le
+          ,  ColorFormats.Gbrp16Be
+          ,  ColorFormats.Gbrp16Le
+          ,  ColorFormats.Gbrpf32Be
+          ,  ColorFormats.Gbrpf32Le
+          ,  ColorFormats.Gbrp9Be
+          ,  ColorFormats.Gbrp9Le
+          ,  ColorFormats.Gbrap10Be
+          ,  ColorFormats.Gbrap10Le
+          ,  ColorFormats.Gbrap12Be
+          ,  ColorFormats.Gbrap12Le
+          ,  ColorFormats.Gbrap16Be
+          ,  ColorFormats.Gbrap16Le
+          ,  ColorFormats.Gbrapf32Be
+          ,  ColorFormats.Gbrapf32Le
+          ,  ColorFormats.Gbrap
             })
         };
         private static readonly OutputPin[] ConstOutputs =
         {
             new VideoOutputPin("default", 0, new[]
             {
-                ColorFormats.Unknown
+                ColorFormats.None
             })
         };
         private const bool ConstSliceThreading = true;

@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
         /// <summary>
         /// Passed to the base constructor as the first argument. The class name itself is never
         /// used as the key.
@@ -36,14 +36,14 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs =
         {
-            new VideoInputPin ( colorFormats: new ColorFormats[]
+            new VideoInputPin ( videoFormats: new ColorFormats[]
             {
             } )
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new VideoOutputPin ( colorFormats: new ColorFormats[]
+            new VideoOutputPin ( videoFormats: new ColorFormats[]
             {
             } )
         };

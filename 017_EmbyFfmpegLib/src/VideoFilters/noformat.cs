@@ -22,20 +22,20 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     {
         #region Fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
         private const string ConstKey = "noformat";
         private const string ConstDescription = "Force libavfilter not to use any of the specified pixel formats for the input to the next filter";
 
         private static readonly InputPin[] ConstInputs =
         {
-            new VideoInputPin ( colorFormats: new ColorFormats[]
+            new VideoInputPin ( videoFormats: new ColorFormats[]
             {
             } )
         };
 
         private static readonly OutputPin[] ConstOutputs =
         {
-            new VideoOutputPin ( colorFormats: new ColorFormats[]
+            new VideoOutputPin ( videoFormats: new ColorFormats[]
             {
             } )
         };
@@ -61,7 +61,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             // already set when the instance constructor passes it to the base.
             var def = new OptionDefCollection
             {
-                new OptionDefString ( key: "pix_fmts", description: "A '|'-separated list of pixel formats", @default: null, flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering )
+                new OptionDefString ( key: "pix_fmts", description: "A '|'-separated list of pixel formats", @default: null, flags: AvOptionFlags.Video | AvOptionFlags.Filtering )
             };
 
             OptionDefinitions = def;

@@ -6,6 +6,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     using Emby.Ffmpeg.Model.Features.Filters;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
     using Emby.Ffmpeg.Model.Options.Collections;
+    using Emby.Ffmpeg.Model.Options.Types;
     using System.ComponentModel;
 
     /// <summary>
@@ -45,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// The flags1
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
 
         /// <summary>
         /// If true the threading is slice and not frame

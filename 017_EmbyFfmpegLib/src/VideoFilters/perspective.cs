@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class perspective : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video;
         private const string ConstKey = "perspective";
         private const string ConstDescription = "Correct the perspective of video";
         private static readonly InputPin[] ConstInputs = new InputPin[]
@@ -55,87 +55,87 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 description: "set top left x coordinate",
                 defaultValue: null,
                 "0",
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video),
             new OptionDefString(
                 key: "y0",
                 description: "set top left y coordinate",
                 defaultValue: null,
                 "0",
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video),
             new OptionDefString(
                 key: "x1",
                 description: "set top right x coordinate",
                 defaultValue: null,
                 "W",
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video),
             new OptionDefString(
                 key: "y1",
                 description: "set top right y coordinate",
                 defaultValue: null,
                 "0",
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video),
             new OptionDefString(
                 key: "x2",
                 description: "set bottom left x coordinate",
                 defaultValue: null,
                 "0",
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video),
             new OptionDefString(
                 key: "y2",
                 description: "set bottom left y coordinate",
                 defaultValue: null,
                 "H",
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video),
             new OptionDefString(
                 key: "x3",
                 description: "set bottom right x coordinate",
                 defaultValue: null,
                 "W",
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video),
             new OptionDefString(
                 key: "y3",
                 description: "set bottom right y coordinate",
                 defaultValue: null,
                 "H",
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video),
             new OptionDefEnum(
                 key: "interpolation",
                 description: "set interpolation",
                 defaultValue: (int)interpolationEnum.linear,
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam,
-                min: 0,
-                max: 1,
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video,
+                minimum: 0,
+                maximum: 1,
                 unit: null,
                 values: new EnumValueCollection
                 {
-                    { (Int32)interpolationEnum.linear, "linear", "the linear value", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
-                    { (Int32)interpolationEnum.cubic, "cubic", "the cubic value", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
+                    { (Int32)interpolationEnum.linear, "linear", "the linear value", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
+                    { (Int32)interpolationEnum.cubic, "cubic", "the cubic value", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
                 }),
             new OptionDefEnum(
                 key: "sense",
                 description: "specify the sense of the coordinates",
                 defaultValue: (int)senseEnum.source,
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam,
-                min: 0,
-                max: 1,
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video,
+                minimum: 0,
+                maximum: 1,
                 unit: null,
                 values: new EnumValueCollection
                 {
-                    { (Int32)senseEnum.source, "source", "specify locations in source to send to corners in destination", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
-                    { (Int32)senseEnum.destination, "destination", "specify locations in destination to send corners of source", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam },
+                    { (Int32)senseEnum.source, "source", "specify locations in source to send to corners in destination", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
+                    { (Int32)senseEnum.destination, "destination", "specify locations in destination to send corners of source", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video },
                 }),
             new OptionDefEnum(
                 key: "eval",
                 description: "specify when to evaluate expressions",
                 defaultValue: (int)evalEnum.init,
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
-                min: 0,
-                max: 1,
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video | AvOptionFlags.Param,
+                minimum: 0,
+                maximum: 1,
                 unit: null,
                 values: new EnumValueCollection
                 {
-                    { (Int32)evalEnum.init, "init", "eval expressions once during initialization", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                    { (Int32)evalEnum.frame, "frame", "eval expressions per-frame", AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                    { (Int32)evalEnum.init, "init", "eval expressions once during initialization", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video | AvOptionFlags.Param },
+                    { (Int32)evalEnum.frame, "frame", "eval expressions per-frame", AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video | AvOptionFlags.Param },
                 }),
         };
 

@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class photosensitivity : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video;
         private const string ConstKey = "photosensitivity";
         private const string ConstDescription = "Filter out photosensitive epilepsy seizure-inducing flashes";
         /// <summary>
@@ -27,16 +27,16 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             new VideoInputPin("default", 0, new[]
             {
-                ColorFormats.rgb24,
-                ColorFormats.bgr24,
+                ColorFormats.RGB24,
+                ColorFormats.BGR24,
             }),
         };
         private static readonly OutputPin[] ConstOutputs = new OutputPin[]
         {
             new VideoOutputPin("default", 0, new[]
             {
-                ColorFormats.rgb24,
-                ColorFormats.bgr24,
+                ColorFormats.RGB24,
+                ColorFormats.BGR24,
             }),
         };
         private const Boolean ConstSliceThreading = false;
@@ -62,43 +62,43 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 key: "frames",
                 description: "set how many frames to use",
                 defaultValue: 30,
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam,
-                min: 2,
-                max: 240),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video,
+                minimum: 2,
+                maximum: 240),
             new OptionDefInt(
                 key: "f",
                 description: "set how many frames to use",
                 defaultValue: 30,
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam,
-                min: 2,
-                max: 240),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video,
+                minimum: 2,
+                maximum: 240),
             new OptionDefFloat(
                 key: "threshold",
                 description: "set detection threshold factor (lower is stricter)",
                 defaultValue: 1,
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam,
-                min: 0.1,
-                max: Single.MaxValue),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video,
+                minimum: 0.1,
+                maximum: Single.MaxValue),
             new OptionDefFloat(
                 key: "t",
                 description: "set detection threshold factor (lower is stricter)",
                 defaultValue: 1,
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam,
-                min: 0.1,
-                max: Single.MaxValue),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video,
+                minimum: 0.1,
+                maximum: Single.MaxValue),
             new OptionDefInt(
                 key: "skip",
                 description: "set pixels to skip when sampling frames",
                 defaultValue: 1,
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam,
-                min: 1,
-                max: 1024),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video,
+                minimum: 1,
+                maximum: 1024),
             new OptionDefBool(
                 key: "bypass",
                 description: "leave frames unchanged",
                 defaultValue: false,
                 defaultValueIsFalse: "False",
-                flags: AvOptionFlags.Filtering | AvOptionFlags.Runtime | AvOptionFlags.VideoParam),
+                flags: AvOptionFlags.OR | AvOptionFlags.Runtime | AvOptionFlags.Video),
         };
 
         /// <summary>

@@ -1,10 +1,12 @@
 namespace Emby.Ffmpeg.Lib.VideoFilters;
 
+using Emby.Ffmpeg.Lib.VideoFilters.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Ffmpeg.Model.Options.Enums;
 using Emby.Media.Model.Enums;
 using System;
 using System.ComponentModel;
@@ -18,7 +20,7 @@ public sealed class pixelize : VideoFilterBase
     /// <summary>
     /// The const flags1.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
     /// <summary>
     /// The const key.
@@ -40,28 +42,28 @@ public sealed class pixelize : VideoFilterBase
             index: 0,
             colorFormats: new[]
                               {
-                                  ColorFormats.rgb24,
-                                  ColorFormats.bgr24,
-                                  ColorFormats.argb,
-                                  ColorFormats.rgba,
-                                  ColorFormats.abgr,
-                                  ColorFormats.bgra,
-                                  ColorFormats.yuv444p,
-                                  ColorFormats.yuv422p,
-                                  ColorFormats.yuv422p10,
-                                  ColorFormats.yuv422p9,
-                                  ColorFormats.yuv420p,
-                                  ColorFormats.yuv420p10,
-                                  ColorFormats.yuv420p9,
-                                  ColorFormats.gbrp,
-                                  ColorFormats.gray,
-                                  ColorFormats.yuv411p,
-                                  ColorFormats.yuv410p,
-                                  ColorFormats.yuvj444p,
-                                  ColorFormats.yuvj440p,
-                                  ColorFormats.yuvj422p,
-                                  ColorFormats.yuvj420p,
-                                  ColorFormats.yuvj411p,
+                                  ColorFormats.Rgb24,
+                                  ColorFormats.Bgr24,
+                                  ColorFormats.Argb,
+                                  ColorFormats.Rgba,
+                                  ColorFormats.Abgr,
+                                  ColorFormats.Bgra,
+                                  ColorFormats.Yuv444p,
+                                  ColorFormats.Yuv422p,
+                                  ColorFormats.Yuv422p10le,
+                                  ColorFormats.Yuv422p9le,
+                                  ColorFormats.Yuv420p,
+                                  ColorFormats.Yuv420p10le,
+                                  ColorFormats.Yuv420p9le,
+                                  ColorFormats.Gbrp,
+                                  ColorFormats.Gray,
+                                  ColorFormats.Yuv411p,
+                                  ColorFormats.Yuv410p,
+                                  ColorFormats.Yuvj444p,
+                                  ColorFormats.Yuvj440p,
+                                  ColorFormats.Yuvj422p,
+                                  ColorFormats.Yuvj420p,
+                                  ColorFormats.Yuvj411p,
                               }),
     };
 
@@ -95,7 +97,7 @@ public sealed class pixelize : VideoFilterBase
     /// Initializes a new instance of the <see cref="pixelize"/> class.
     /// </summary>
     public pixelize()
-        : base(key: ConstKey, description: ConstDescription, inputs: ConstInputs, outputs: ConstOutputs, sliceThreading: ConstSliceThreading, timeline: ConstTimeline, commands: ConstCommands, optionDefinitions: OptionDefinitions)
+        : base(name: ConstKey, description: ConstDescription, inputPins: ConstInputs, outputPins: ConstOutputs, supportSliceThreading: ConstSliceThreading, supportTimelineEditing: ConstTimeline, acceptsCommands: ConstCommands, optionDefinitions: OptionDefinitions)
     {
     }
 
@@ -104,14 +106,14 @@ public sealed class pixelize : VideoFilterBase
     /// </summary>
     public static OptionDefCollection OptionDefinitions { get; } = new ()
     {
-            new OptionDefInt(key: "width", description: "set block width",  defaultValue: 16, flags: ConstFlags1, min: 1, max: 256),
-            new OptionDefInt(key: "w", description: "set block width",  defaultValue: 16, flags: ConstFlags1, min: 1, max: 256),
-            new OptionDefInt(key: "height", description: "set block height",  defaultValue: 16, flags: ConstFlags1, min: 1, max: 256),
-            new OptionDefInt(key: "h", description: "set block height",  defaultValue: 16, flags: ConstFlags1, min: 1, max: 256),
-            new OptionDefInt(key: "mode", description: "set the pixelize mode",  defaultValue: 0, flags: ConstFlags1, min: 0, max: 2, unit: "mode"),
-            new OptionDefInt(key: "m", description: "set the pixelize mode",  defaultValue: 0, flags: ConstFlags1, min: 0, max: 2, unit: "mode"),
-            new OptionDefString(key: "planes", description: "set what planes to filter",  defaultValue: null, flags: ConstFlags1),
-            new OptionDefString(key: "p", description: "set what planes to filter",  defaultValue: null, flags: ConstFlags1),
+            new OptionDefInt(name: "width", description: "set block width",  defaultValue: 16, flags: ConstFlags1, min: 1, max: 256),
+            new OptionDefInt(name: "w", description: "set block width",  defaultValue: 16, flags: ConstFlags1, min: 1, max: 256),
+            new OptionDefInt(name: "height", description: "set block height",  defaultValue: 16, flags: ConstFlags1, min: 1, max: 256),
+            new OptionDefInt(name: "h", description: "set block height",  defaultValue: 16, flags: ConstFlags1, min: 1, max: 256),
+            new OptionDefInt(name: "mode", description: "set the pixelize mode",  defaultValue: 0, flags: ConstFlags1, min: 0, max: 2, unit: "mode"),
+            new OptionDefInt(name: "m", description: "set the pixelize mode",  defaultValue: 0, flags: ConstFlags1, min: 0, max: 2, unit: "mode"),
+            new OptionDefString(name: "planes", description: "set what planes to filter",  defaultValue: null, flags: ConstFlags1),
+            new OptionDefString(name: "p", description: "set what planes to filter",  defaultValue: null, flags: ConstFlags1),
     };
 
     /// <summary>

@@ -1,10 +1,12 @@
 namespace Emby.Ffmpeg.Lib.VideoFilters;
 
+using Emby.Ffmpeg.Lib.VideoFilters.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Ffmpeg.Model.Options.Enums;
 using System;
 using System.ComponentModel;
 
@@ -17,7 +19,7 @@ public sealed class pixscope : VideoFilterBase
     /// <summary>
     /// The const flags1.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
     /// <summary>
     /// The const key.
@@ -39,10 +41,10 @@ public sealed class pixscope : VideoFilterBase
             index: 0,
             colorFormats: new[]
                               {
-                                  Emby.Media.Model.Enums.ColorFormats.argb,
-                                  Emby.Media.Model.Enums.ColorFormats.rgba,
-                                  Emby.Media.Model.Enums.ColorFormats.abgr,
-                                  Emby.Media.Model.Enums.ColorFormats.bgra,
+                                  Emby.Media.Model.Enums.ColorFormats.Argb,
+                                  Emby.Media.Model.Enums.ColorFormats.Rgba,
+                                  Emby.Media.Model.Enums.ColorFormats.Abgr,
+                                  Emby.Media.Model.Enums.ColorFormats.Bgra,
                               }),
     };
 
@@ -76,7 +78,7 @@ public sealed class pixscope : VideoFilterBase
     /// Initializes a new instance of the <see cref="pixscope"/> class.
     /// </summary>
     public pixscope()
-        : base(key: ConstKey, description: ConstDescription, inputs: ConstInputs, outputs: ConstOutputs, sliceThreading: ConstSliceThreading, timeline: ConstTimeline, commands: ConstCommands, optionDefinitions: OptionDefinitions)
+        : base(name: ConstKey, description: ConstDescription, inputPins: ConstInputs, outputPins: ConstOutputs, supportSliceThreading: ConstSliceThreading, supportTimelineEditing: ConstTimeline, acceptsCommands: ConstCommands, optionDefinitions: OptionDefinitions)
     {
     }
 
@@ -85,13 +87,13 @@ public sealed class pixscope : VideoFilterBase
     /// </summary>
     public static OptionDefCollection OptionDefinitions { get; } = new ()
     {
-            new OptionDefFloat(key: "x", description: "set scope x offset",  defaultValue: 0.5f, flags: ConstFlags1, min: 0f, max: 1f),
-            new OptionDefFloat(key: "y", description: "set scope y offset",  defaultValue: 0.5f, flags: ConstFlags1, min: 0f, max: 1f),
-            new OptionDefInt(key: "w", description: "set scope width",  defaultValue: 7, flags: ConstFlags1, min: 1, max: 128),
-            new OptionDefInt(key: "h", description: "set scope height",  defaultValue: 7, flags: ConstFlags1, min: 1, max: 128),
-            new OptionDefFloat(key: "o", description: "set window opacity",  defaultValue: 0.5f, flags: ConstFlags1, min: 0f, max: 1f),
-            new OptionDefFloat(key: "wx", description: "set window x offset",  defaultValue: -1f, flags: ConstFlags1, min: -1f, max: 32767f),
-            new OptionDefFloat(key: "wy", description: "set window y offset",  defaultValue: -1f, flags: ConstFlags1, min: -1f, max: 32767f),
+            new OptionDefFloat(name: "x", description: "set scope x offset",  defaultValue: 0.5f, flags: ConstFlags1, min: 0f, max: 1f),
+            new OptionDefFloat(name: "y", description: "set scope y offset",  defaultValue: 0.5f, flags: ConstFlags1, min: 0f, max: 1f),
+            new OptionDefInt(name: "w", description: "set scope width",  defaultValue: 7, flags: ConstFlags1, min: 1, max: 128),
+            new OptionDefInt(name: "h", description: "set scope height",  defaultValue: 7, flags: ConstFlags1, min: 1, max: 128),
+            new OptionDefFloat(name: "o", description: "set window opacity",  defaultValue: 0.5f, flags: ConstFlags1, min: 0f, max: 1f),
+            new OptionDefFloat(name: "wx", description: "set window x offset",  defaultValue: -1f, flags: ConstFlags1, min: -1f, max: 32767f),
+            new OptionDefFloat(name: "wy", description: "set window y offset",  defaultValue: -1f, flags: ConstFlags1, min: -1f, max: 32767f),
     };
 
     /// <summary>

@@ -1,10 +1,12 @@
 namespace Emby.Ffmpeg.Lib.VideoFilters;
 
+using Emby.Ffmpeg.Lib.VideoFilters.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Ffmpeg.Model.Options.Enums;
 using Emby.Media.Model.Enums;
 using System;
 using System.ComponentModel;
@@ -18,7 +20,7 @@ public sealed class pp : VideoFilterBase
     /// <summary>
     /// The const flags1.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
     /// <summary>
     /// The const key.
@@ -40,16 +42,16 @@ public sealed class pp : VideoFilterBase
             index: 0,
             colorFormats: new[]
                               {
-                                  ColorFormats.yuv444p,
-                                  ColorFormats.yuv422p,
-                                  ColorFormats.yuv420p,
-                                  ColorFormats.gbrp,
-                                  ColorFormats.gray,
-                                  ColorFormats.yuv411p,
-                                  ColorFormats.yuv410p,
-                                  ColorFormats.yuvj444p,
-                                  ColorFormats.yuvj422p,
-                                  ColorFormats.yuvj420p,
+                                  ColorFormats.Yuv444p,
+                                  ColorFormats.Yuv422p,
+                                  ColorFormats.Yuv420p,
+                                  ColorFormats.Gbrp,
+                                  ColorFormats.Gray,
+                                  ColorFormats.Yuv411p,
+                                  ColorFormats.Yuv410p,
+                                  ColorFormats.Yuvj444p,
+                                  ColorFormats.Yuvj422p,
+                                  ColorFormats.Yuvj420p,
                               }),
     };
 
@@ -83,7 +85,7 @@ public sealed class pp : VideoFilterBase
     /// Initializes a new instance of the <see cref="pp"/> class.
     /// </summary>
     public pp()
-        : base(key: ConstKey, description: ConstDescription, inputs: ConstInputs, outputs: ConstOutputs, sliceThreading: ConstSliceThreading, timeline: ConstTimeline, commands: ConstCommands, optionDefinitions: OptionDefinitions)
+        : base(name: ConstKey, description: ConstDescription, inputPins: ConstInputs, outputPins: ConstOutputs, supportSliceThreading: ConstSliceThreading, supportTimelineEditing: ConstTimeline, acceptsCommands: ConstCommands, optionDefinitions: OptionDefinitions)
     {
     }
 
@@ -92,7 +94,7 @@ public sealed class pp : VideoFilterBase
     /// </summary>
     public static OptionDefCollection OptionDefinitions { get; } = new ()
     {
-            new OptionDefString(key: "subfilters", description: "set postprocess subfilters",  defaultValue: null, flags: ConstFlags1),
+            new OptionDefString(name: "subfilters", description: "set postprocess subfilters",  defaultValue: null, flags: ConstFlags1),
     };
 
     /// <summary>

@@ -1,10 +1,12 @@
 namespace Emby.Ffmpeg.Lib.VideoFilters;
 
+using Emby.Ffmpeg.Lib.VideoFilters.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Ffmpeg.Model.Options.Enums;
 using Emby.Media.Model.Enums;
 using System;
 using System.ComponentModel;
@@ -18,7 +20,7 @@ public sealed class pp7 : VideoFilterBase
     /// <summary>
     /// The const flags1.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
     /// <summary>
     /// The const key.
@@ -40,14 +42,14 @@ public sealed class pp7 : VideoFilterBase
             index: 0,
             colorFormats: new[]
                               {
-                                  ColorFormats.yuv444p,
-                                  ColorFormats.yuv422p,
-                                  ColorFormats.yuv420p,
-                                  ColorFormats.yuv411p,
-                                  ColorFormats.yuv410p,
-                                  ColorFormats.yuvj444p,
-                                  ColorFormats.yuvj422p,
-                                  ColorFormats.yuvj420p,
+                                  ColorFormats.Yuv444p,
+                                  ColorFormats.Yuv422p,
+                                  ColorFormats.Yuv420p,
+                                  ColorFormats.Yuv411p,
+                                  ColorFormats.Yuv410p,
+                                  ColorFormats.Yuvj444p,
+                                  ColorFormats.Yuvj422p,
+                                  ColorFormats.Yuvj420p,
                               }),
     };
 
@@ -81,7 +83,7 @@ public sealed class pp7 : VideoFilterBase
     /// Initializes a new instance of the <see cref="pp7"/> class.
     /// </summary>
     public pp7()
-        : base(key: ConstKey, description: ConstDescription, inputs: ConstInputs, outputs: ConstOutputs, sliceThreading: ConstSliceThreading, timeline: ConstTimeline, commands: ConstCommands, optionDefinitions: OptionDefinitions)
+        : base(name: ConstKey, description: ConstDescription, inputPins: ConstInputs, outputPins: ConstOutputs, supportSliceThreading: ConstSliceThreading, supportTimelineEditing: ConstTimeline, acceptsCommands: ConstCommands, optionDefinitions: OptionDefinitions)
     {
     }
 
@@ -90,8 +92,8 @@ public sealed class pp7 : VideoFilterBase
     /// </summary>
     public static OptionDefCollection OptionDefinitions { get; } = new ()
     {
-            new OptionDefInt(key: "qp", description: "force a constant quantizer parameter",  defaultValue: 0, flags: ConstFlags1, min: 0, max: 63),
-            new OptionDefInt(key: "mode", description: "set thresholding mode",  defaultValue: 2, flags: ConstFlags1, min: 0, max: 2, unit: "mode"),
+            new OptionDefInt(name: "qp", description: "force a constant quantizer parameter",  defaultValue: 0, flags: ConstFlags1, min: 0, max: 63),
+            new OptionDefInt(name: "mode", description: "set thresholding mode",  defaultValue: 2, flags: ConstFlags1, min: 0, max: 2, unit: "mode"),
     };
 
     /// <summary>

@@ -1,10 +1,12 @@
 namespace Emby.Ffmpeg.Lib.VideoFilters;
 
+using Emby.Ffmpeg.Lib.VideoFilters.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Ffmpeg.Model.Options.Enums;
 using Emby.Media.Model.Enums;
 using System;
 using System.ComponentModel;
@@ -18,7 +20,7 @@ public sealed class prewitt_opencl : VideoFilterBase
     /// <summary>
     /// The const flags1.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
     /// <summary>
     /// The const key.
@@ -40,7 +42,7 @@ public sealed class prewitt_opencl : VideoFilterBase
             index: 0,
             colorFormats: new[]
                               {
-                                  ColorFormats.opencl,
+                                  ColorFormats.Opencl,
                               }),
     };
 
@@ -54,7 +56,7 @@ public sealed class prewitt_opencl : VideoFilterBase
             index: 0,
             colorFormats: new[]
                               {
-                                  ColorFormats.opencl,
+                                  ColorFormats.Opencl,
                               }),
     };
 
@@ -77,7 +79,7 @@ public sealed class prewitt_opencl : VideoFilterBase
     /// Initializes a new instance of the <see cref="prewitt_opencl"/> class.
     /// </summary>
     public prewitt_opencl()
-        : base(key: ConstKey, description: ConstDescription, inputs: ConstInputs, outputs: ConstOutputs, sliceThreading: ConstSliceThreading, timeline: ConstTimeline, commands: ConstCommands, optionDefinitions: OptionDefinitions)
+        : base(name: ConstKey, description: ConstDescription, inputPins: ConstInputs, outputPins: ConstOutputs, supportSliceThreading: ConstSliceThreading, supportTimelineEditing: ConstTimeline, acceptsCommands: ConstCommands, optionDefinitions: OptionDefinitions)
     {
     }
 

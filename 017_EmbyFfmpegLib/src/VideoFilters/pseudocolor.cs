@@ -1,10 +1,12 @@
 namespace Emby.Ffmpeg.Lib.VideoFilters;
 
+using Emby.Ffmpeg.Lib.VideoFilters.Common;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Ffmpeg.Model.Options.Enums;
 using Emby.Media.Model.Enums;
 using System;
 using System.ComponentModel;
@@ -18,7 +20,7 @@ public sealed class pseudocolor : VideoFilterBase
     /// <summary>
     /// The const flags1.
     /// </summary>
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
     /// <summary>
     /// The const key.
@@ -40,14 +42,14 @@ public sealed class pseudocolor : VideoFilterBase
             index: 0,
             colorFormats: new[]
                               {
-                                  ColorFormats.gray,
-                                  ColorFormats.gray10,
-                                  ColorFormats.gray12,
-                                  ColorFormats.gray9,
-                                  ColorFormats.gray14,
-                                  ColorFormats.gray14,
-                                  ColorFormats.gray16,
-                                  ColorFormats.gray16,
+                                  ColorFormats.Gray,
+                                  ColorFormats.Gray10le,
+                                  ColorFormats.Gray12le,
+                                  ColorFormats.Gray9le,
+                                  ColorFormats.Gray14be,
+                                  ColorFormats.Gray14le,
+                                  ColorFormats.Gray16be,
+                                  ColorFormats.Gray16le,
                               }),
     };
 
@@ -61,16 +63,16 @@ public sealed class pseudocolor : VideoFilterBase
             index: 0,
             colorFormats: new[]
                               {
-                                  ColorFormats.gbrp,
-                                  ColorFormats.gbrp9,
-                                  ColorFormats.gbrp10,
-                                  ColorFormats.gbrp12,
-                                  ColorFormats.gbrp14,
-                                  ColorFormats.gbrp16,
-                                  ColorFormats.gbrap,
-                                  ColorFormats.gbrap10,
-                                  ColorFormats.gbrap12,
-                                  ColorFormats.gbrap16,
+                                  ColorFormats.Gbrp,
+                                  ColorFormats.Gbrp9le,
+                                  ColorFormats.Gbrp10le,
+                                  ColorFormats.Gbrp12le,
+                                  ColorFormats.Gbrp14le,
+                                  ColorFormats.Gbrp16le,
+                                  ColorFormats.Gbrap,
+                                  ColorFormats.Gbrap10le,
+                                  ColorFormats.Gbrap12le,
+                                  ColorFormats.Gbrap16le,
                               }),
     };
 
@@ -93,7 +95,7 @@ public sealed class pseudocolor : VideoFilterBase
     /// Initializes a new instance of the <see cref="pseudocolor"/> class.
     /// </summary>
     public pseudocolor()
-        : base(key: ConstKey, description: ConstDescription, inputs: ConstInputs, outputs: ConstOutputs, sliceThreading: ConstSliceThreading, timeline: ConstTimeline, commands: ConstCommands, optionDefinitions: OptionDefinitions)
+        : base(name: ConstKey, description: ConstDescription, inputPins: ConstInputs, outputPins: ConstOutputs, supportSliceThreading: ConstSliceThreading, supportTimelineEditing: ConstTimeline, acceptsCommands: ConstCommands, optionDefinitions: OptionDefinitions)
     {
     }
 
@@ -102,15 +104,15 @@ public sealed class pseudocolor : VideoFilterBase
     /// </summary>
     public static OptionDefCollection OptionDefinitions { get; } = new ()
     {
-            new OptionDefString(key: "c0", description: "set component #0 expression",  defaultValue: null, flags: ConstFlags1),
-            new OptionDefString(key: "c1", description: "set component #1 expression",  defaultValue: null, flags: ConstFlags1),
-            new OptionDefString(key: "c2", description: "set component #2 expression",  defaultValue: null, flags: ConstFlags1),
-            new OptionDefString(key: "c3", description: "set component #3 expression",  defaultValue: null, flags: ConstFlags1),
-            new OptionDefInt(key: "index", description: "set component as base",  defaultValue: 0, flags: ConstFlags1, min: 0, max: 3),
-            new OptionDefInt(key: "i", description: "set component as base",  defaultValue: 0, flags: ConstFlags1, min: 0, max: 3),
-            new OptionDefInt(key: "preset", description: "set preset",  defaultValue: -1, flags: ConstFlags1, min: -1, max: 14, unit: "preset"),
-            new OptionDefInt(key: "p", description: "set preset",  defaultValue: -1, flags: ConstFlags1, min: -1, max: 14, unit: "preset"),
-            new OptionDefFloat(key: "opacity", description: "set pseudocolor opacity",  defaultValue: 1f, flags: ConstFlags1, min: 0f, max: 1f),
+            new OptionDefString(name: "c0", description: "set component #0 expression",  defaultValue: null, flags: ConstFlags1),
+            new OptionDefString(name: "c1", description: "set component #1 expression",  defaultValue: null, flags: ConstFlags1),
+            new OptionDefString(name: "c2", description: "set component #2 expression",  defaultValue: null, flags: ConstFlags1),
+            new OptionDefString(name: "c3", description: "set component #3 expression",  defaultValue: null, flags: ConstFlags1),
+            new OptionDefInt(name: "index", description: "set component as base",  defaultValue: 0, flags: ConstFlags1, min: 0, max: 3),
+            new OptionDefInt(name: "i", description: "set component as base",  defaultValue: 0, flags: ConstFlags1, min: 0, max: 3),
+            new OptionDefInt(name: "preset", description: "set preset",  defaultValue: -1, flags: ConstFlags1, min: -1, max: 14, unit: "preset"),
+            new OptionDefInt(name: "p", description: "set preset",  defaultValue: -1, flags: ConstFlags1, min: -1, max: 14, unit: "preset"),
+            new OptionDefFloat(name: "opacity", description: "set pseudocolor opacity",  defaultValue: 1f, flags: ConstFlags1, min: 0f, max: 1f),
     };
 
     /// <summary>

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Every option in this filter carries this same pair of flags, marking it as a video
         /// parameter that is set on a filter.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AV_OPT_FLAG_VIDEO_PARAM | AvOptionFlags.AV_OPT_FLAG_FILTERING_PARAM;
         /// <summary>
         /// The key names the filter in the graph, so it has to match the FFmpeg filter name
         /// exactly.

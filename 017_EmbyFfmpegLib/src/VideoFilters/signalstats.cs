@@ -16,11 +16,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
     [Serializable]
     public sealed class signalstats : Ffmpeg.Model.Features.Filters.VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering |  AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering |  AvOptionFlags.Video;
         private const string ConstKey = "signalstats";
         private const string ConstDescription = "Generate statistics from video analysis";
-        private static readonly InputPin[] ConstInputs = {new VideoInputPin("default", 0, ColorFormats.yuyv422)};
-        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, ColorFormats.yuyv422)};
+        private static readonly InputPin[] ConstInputs = {new VideoInputPin("default", 0, ColorFormats.Yuv2)};
+        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, ColorFormats.Yuv2)};
         private const bool ConstSliceThreading = true;
         private const bool ConstTimeline = false;
         private const bool ConstCommands = false;

@@ -19,12 +19,12 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// sample_rate and channels carry the Audio flag because they describe the produced audio.
         /// The remaining options carry the Video flag.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
-        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Filtering |  AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Audio | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Filtering |  AvOptionFlags.Video;
         private const string ConstKey = "spectrumsynth";
         private const string ConstDescription = "Convert input spectrum videos to audio output";
-        private static readonly InputPin[] ConstInputs = {new VideoInputPin("default", 0, ColorFormats.Unknown)};
-        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, ColorFormats.Unknown)};
+        private static readonly InputPin[] ConstInputs = {new VideoInputPin("default", 0, ColorFormats.Yuv3)};
+        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, ColorFormats.Yuv3)};
         private const bool ConstSliceThreading = false;
         private const bool ConstTimeline = false;
         private const bool ConstCommands = false;

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
   {
     #region Constants and fields
 
-    private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+    private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
     /// <summary>
     ///   The constant key.
@@ -40,8 +40,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                                                          0,
                                                          new[]
                                                          {
-                                                           ColorFormats.nv12,
-                                                           ColorFormats.yuv420p
+                                                           ColorFormats.NV12,
+                                                           ColorFormats.YUV420P
                                                          })
                                                      };
 
@@ -56,8 +56,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                                                            0,
                                                            new[]
                                                            {
-                                                             ColorFormats.nv12,
-                                                             ColorFormats.yuv420p
+                                                             ColorFormats.NV12,
+                                                             ColorFormats.YUV420P
                                                            })
                                                        };
 
@@ -109,36 +109,36 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                     "in",
                     "set input format",
                     18,
-                    AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                    AvOptionFlags.Video | AvOptionFlags.Filtering,
                     16,
                     32,
                     null,
                     new EnumValueCollection
                     {
-                      { 24, "ab2l", "above below half height left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 24, "tb2l", "above below half height left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 25, "ab2r", "above below half height right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 25, "tb2r", "above below half height right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 22, "abl", "above below left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 22, "tbl", "above below left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 23, "abr", "above below right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 23, "tbr", "above below right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 26, "al", "alternating frames left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 27, "ar", "alternating frames right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                      { 24, "ab2l", "above below half height left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 24, "tb2l", "above below half height left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 25, "ab2r", "above below half height right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 25, "tb2r", "above below half height right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 22, "abl", "above below left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 22, "tbl", "above below left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 23, "abr", "above below right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 23, "tbr", "above below right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 26, "al", "alternating frames left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 27, "ar", "alternating frames right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
                       {
                         20, "sbs2l", "side by side half width left first",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         21, "sbs2r", "side by side half width right first",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
-                      { 18, "sbsl", "side by side left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 19, "sbsr", "side by side right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 16, "irl", "interleave rows left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 17, "irr", "interleave rows right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 30, "icl", "interleave columns left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 31, "icr", "interleave columns right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
+                      { 18, "sbsl", "side by side left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 19, "sbsr", "side by side right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 16, "irl", "interleave rows left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 17, "irr", "interleave rows right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 30, "icl", "interleave columns left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 31, "icr", "interleave columns right first", AvOptionFlags.Video | AvOptionFlags.Filtering }
                     }));
 
       // The default 3 is "arcd" and must stay equal to DefaultValue(3) on OutputFormat. The bounds
@@ -148,115 +148,115 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                     "out",
                     "set output format",
                     3,
-                    AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
+                    AvOptionFlags.Video | AvOptionFlags.Filtering,
                     0,
                     32,
                     null,
                     new EnumValueCollection
                     {
-                      { 24, "ab2l", "above below half height left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 24, "tb2l", "above below half height left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 25, "ab2r", "above below half height right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 25, "tb2r", "above below half height right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 22, "abl", "above below left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 22, "tbl", "above below left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 23, "abr", "above below right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 23, "tbr", "above below right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                      { 24, "ab2l", "above below half height left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 24, "tb2l", "above below half height left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 25, "ab2r", "above below half height right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 25, "tb2r", "above below half height right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 22, "abl", "above below left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 22, "tbl", "above below left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 23, "abr", "above below right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 23, "tbr", "above below right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
                       {
                         6, "agmc", "anaglyph green magenta color",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         7, "agmd", "anaglyph green magenta dubois",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         4, "agmg", "anaglyph green magenta gray",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         5, "agmh", "anaglyph green magenta half color",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
-                      { 26, "al", "alternating frames left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 27, "ar", "alternating frames right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                      { 26, "al", "alternating frames left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 27, "ar", "alternating frames right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
                       {
                         12, "arbg", "anaglyph red blue gray",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         2, "arcc", "anaglyph red cyan color",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         3, "arcd", "anaglyph red cyan dubois",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         0, "arcg", "anaglyph red cyan gray",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         1, "arch", "anaglyph red cyan half color",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         13, "argg", "anaglyph red green gray",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         10, "aybc", "anaglyph yellow blue color",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         11, "aybd", "anaglyph yellow blue dubois",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         8, "aybg", "anaglyph yellow blue gray",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         9, "aybh", "anaglyph yellow blue half color",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
-                      { 16, "irl", "interleave rows left first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 17, "irr", "interleave rows right first", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 14, "ml", "mono left", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
-                      { 15, "mr", "mono right", AvOptionFlags.VideoParam | AvOptionFlags.Filtering },
+                      { 16, "irl", "interleave rows left first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 17, "irr", "interleave rows right first", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 14, "ml", "mono left", AvOptionFlags.Video | AvOptionFlags.Filtering },
+                      { 15, "mr", "mono right", AvOptionFlags.Video | AvOptionFlags.Filtering },
                       {
                         20, "sbs2l", "side by side half width left first",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         21, "sbs2r", "side by side half width right first",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         18, "sbsl", "side by side left first",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         19, "sbsr", "side by side right first",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         28, "chl", "checkerboard left first",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         29, "chr", "checkerboard right first",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         30, "icl", "interleave columns left first",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
                       {
                         31, "icr", "interleave columns right first",
-                        AvOptionFlags.VideoParam | AvOptionFlags.Filtering
+                        AvOptionFlags.Video | AvOptionFlags.Filtering
                       },
-                      { 32, "hdmi", "HDMI frame pack", AvOptionFlags.VideoParam | AvOptionFlags.Filtering }
+                      { 32, "hdmi", "HDMI frame pack", AvOptionFlags.Video | AvOptionFlags.Filtering }
                     }));
 
       // Assigned once here, because the getter-only property cannot be set anywhere else. The

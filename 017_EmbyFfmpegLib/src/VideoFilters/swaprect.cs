@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Every option definition below takes this flag set, so changing it changes the flags of
         /// all six options at once.
         /// </summary>
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = ((Emby.Ffmpeg.Model.Enums.AvOptionFlags)((Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering)));
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = ((Emby.Ffmpeg.Model.Enums.AvOptionFlags)((Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering)));
         /// <summary>
         /// The base class receives this as the filter name; it has to stay equal to the name given
         /// in the class summary.

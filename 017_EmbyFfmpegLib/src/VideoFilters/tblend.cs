@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// All fifteen option definitions below share this flag set, so changing it changes every
         /// mode, expression and opacity option together.
         /// </summary>
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = ((Emby.Ffmpeg.Model.Enums.AvOptionFlags)((Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering)));
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = ((Emby.Ffmpeg.Model.Enums.AvOptionFlags)((Emby.Ffmpeg.Model.Enums.AvOptionFlags.Video | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering)));
         /// <summary>
         /// The base class receives this as the filter name; it has to stay equal to the name in the
         /// class summary.

@@ -9,7 +9,10 @@ using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Filters;
 using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Constants;
 using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Ffmpeg.Model.Options.Custom;
+using Emby.Ffmpeg.Model.Reports;
 
 /// <summary>
 /// Convert 360 projection of video.
@@ -35,7 +38,7 @@ public sealed class v360 : VideoFilterBase
 	/// Those entries do not read this constant, so changing the flags for the options means editing
 	/// the entries themselves.
 	/// </summary>
-	private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+	private const AvOptionFlags ConstFlags1 = AvOptionFlags.Video | AvOptionFlags.Filtering;
 
 	/// <summary>
 	/// This is the FFmpeg filter name, matching the class name. The constructor passes "v360" as a
@@ -83,42 +86,42 @@ public sealed class v360 : VideoFilterBase
 	/// Gets the option definitions for the v360 filter.
 	/// </summary>
 	public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
-		.Add(new AvOptionDef("input", new AvOption(AvOptionType.Int, "set input projection", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: inputEnum.equirect, Enum.GetValues(typeof(inputEnum)).Cast<inputEnum>().Select(x => (object)x), constants: new DefConstants(typeof(inputEnum))))
-		.Add(new AvOptionDef("output", new AvOption(AvOptionType.Int, "set output projection", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: outputEnum.Cubemap3x2, Enum.GetValues(typeof(outputEnum)).Cast<outputEnum>().Select(x => (object)x), constants: new DefConstants(typeof(outputEnum))))
-		.Add(new AvOptionDef("interp", new AvOption(AvOptionType.Int, "set interpolation method", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: interpEnum.linear, Enum.GetValues(typeof(interpEnum)).Cast<interpEnum>().Select(x => (object)x), constants: new DefConstants(typeof(interpEnum))))
-		.Add(new AvOptionDef("w", new AvOption(AvOptionType.Int, "output width", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0, min: 0, max: 16384))
-		.Add(new AvOptionDef("h", new AvOption(AvOptionType.Int, "output height", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0, min: 0, max: 16384))
-		.Add(new AvOptionDef("in_stereo", new AvOption(AvOptionType.Int, "input stereo format", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: in_stereoEnum.TwoDMono, Enum.GetValues(typeof(in_stereoEnum)).Cast<in_stereoEnum>().Select(x => (object)x), constants: new DefConstants(typeof(in_stereoEnum))))
-		.Add(new AvOptionDef("out_stereo", new AvOption(AvOptionType.Int, "output stereo format", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: out_stereoEnum.TwoDMono, Enum.GetValues(typeof(out_stereoEnum)).Cast<out_stereoEnum>().Select(x => (object)x), constants: new DefConstants(typeof(out_stereoEnum))))
-		.Add(new AvOptionDef("in_forder", new AvOption(AvOptionType.String, "input cubemap face order", AvOptionFlags.VideoParam | AvOptionFlags.Filtering)))
-		.Add(new AvOptionDef("out_forder", new AvOption(AvOptionType.String, "output cubemap face order", AvOptionFlags.VideoParam | AvOptionFlags.Filtering)))
-		.Add(new AvOptionDef("in_frot", new AvOption(AvOptionType.String, "input cubemap face rotation", AvOptionFlags.VideoParam | AvOptionFlags.Filtering)))
-		.Add(new AvOptionDef("out_frot", new AvOption(AvOptionType.String, "output cubemap face rotation", AvOptionFlags.VideoParam | AvOptionFlags.Filtering)))
-		.Add(new AvOptionDef("in_pad", new AvOption(AvOptionType.Float, "percent input cubemap pads", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0.000000, min: 0.000000, max: 1.000000))
-		.Add(new AvOptionDef("out_pad", new AvOption(AvOptionType.Float, "percent output cubemap pads", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0.000000, min: 0.000000, max: 1.000000))
-		.Add(new AvOptionDef("fin_pad", new AvOption(AvOptionType.Int, "fixed input cubemap pads", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0, min: 0, max: 100))
-		.Add(new AvOptionDef("fout_pad", new AvOption(AvOptionType.Int, "fixed output cubemap pads", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0, min: 0, max: 100))
-		.Add(new AvOptionDef("yaw", new AvOption(AvOptionType.Float, "yaw rotation", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0.000000, min: -360.000000, max: 360.000000))
-		.Add(new AvOptionDef("pitch", new AvOption(AvOptionType.Float, "pitch rotation", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0.000000, min: -360.000000, max: 360.000000))
-		.Add(new AvOptionDef("roll", new AvOption(AvOptionType.Float, "roll rotation", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0.000000, min: -360.000000, max: 360.000000))
-		.Add(new AvOptionDef("rorder", new AvOption(AvOptionType.String, "rotation order", AvOptionFlags.VideoParam | AvOptionFlags.Filtering)))
-		.Add(new AvOptionDef("h_fov", new AvOption(AvOptionType.Float, "output horizontal field of view", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 90.000000, min: 0.000000, max: 360.000000))
-		.Add(new AvOptionDef("v_fov", new AvOption(AvOptionType.Float, "output vertical field of view", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 45.000000, min: 0.000000, max: 360.000000))
-		.Add(new AvOptionDef("d_fov", new AvOption(AvOptionType.Float, "output diagonal field of view", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0.000000, min: 0.000000, max: 362.000000))
-		.Add(new AvOptionDef("h_flip", new AvOption(AvOptionType.Bool, "flip out video horizontally", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: false))
-		.Add(new AvOptionDef("v_flip", new AvOption(AvOptionType.Bool, "flip out video vertically", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: false))
-		.Add(new AvOptionDef("d_flip", new AvOption(AvOptionType.Bool, "flip out video indepth", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: false))
-		.Add(new AvOptionDef("ih_flip", new AvOption(AvOptionType.Bool, "flip in video horizontally", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: false))
-		.Add(new AvOptionDef("iv_flip", new AvOption(AvOptionType.Bool, "flip in video vertically", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: false))
-		.Add(new AvOptionDef("in_trans", new AvOption(AvOptionType.Bool, "transpose video input", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: false))
-		.Add(new AvOptionDef("out_trans", new AvOption(AvOptionType.Bool, "transpose video output", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: false))
-		.Add(new AvOptionDef("ih_fov", new AvOption(AvOptionType.Float, "input horizontal field of view", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0.000000, min: 0.000000, max: 360.000000))
-		.Add(new AvOptionDef("iv_fov", new AvOption(AvOptionType.Float, "input vertical field of view", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0.000000, min: 0.000000, max: 360.000000))
-		.Add(new AvOptionDef("id_fov", new AvOption(AvOptionType.Float, "input diagonal field of view", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0.000000, min: 0.000000, max: 360.000000))
-		.Add(new AvOptionDef("h_offset", new AvOption(AvOptionType.Float, "output horizontal off-axis offset", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0.000000, min: -1.000000, max: 1.000000))
-		.Add(new AvOptionDef("v_offset", new AvOption(AvOptionType.Float, "output vertical off-axis offset", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: 0.000000, min: -1.000000, max: 1.000000))
-		.Add(new AvOptionDef("alpha_mask", new AvOption(AvOptionType.Bool, "build mask in alpha plane", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: false))
-		.Add(new AvOptionDef("reset_rot", new AvOption(AvOptionType.Bool, "reset rotation", AvOptionFlags.VideoParam | AvOptionFlags.Filtering), defValue: false))
+		.Add(new AvOptionDef("input", new AvOption(AvOptionType.Int, "set input projection", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: inputEnum.equirect, Enum.GetValues(typeof(inputEnum)).Cast<inputEnum>().Select(x => (object)x), constants: new DefConstants(typeof(inputEnum))))
+		.Add(new AvOptionDef("output", new AvOption(AvOptionType.Int, "set output projection", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: outputEnum.Cubemap3x2, Enum.GetValues(typeof(outputEnum)).Cast<outputEnum>().Select(x => (object)x), constants: new DefConstants(typeof(outputEnum))))
+		.Add(new AvOptionDef("interp", new AvOption(AvOptionType.Int, "set interpolation method", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: interpEnum.linear, Enum.GetValues(typeof(interpEnum)).Cast<interpEnum>().Select(x => (object)x), constants: new DefConstants(typeof(interpEnum))))
+		.Add(new AvOptionDef("w", new AvOption(AvOptionType.Int, "output width", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0, min: 0, max: 16384))
+		.Add(new AvOptionDef("h", new AvOption(AvOptionType.Int, "output height", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0, min: 0, max: 16384))
+		.Add(new AvOptionDef("in_stereo", new AvOption(AvOptionType.Int, "input stereo format", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: in_stereoEnum.TwoDMono, Enum.GetValues(typeof(in_stereoEnum)).Cast<in_stereoEnum>().Select(x => (object)x), constants: new DefConstants(typeof(in_stereoEnum))))
+		.Add(new AvOptionDef("out_stereo", new AvOption(AvOptionType.Int, "output stereo format", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: out_stereoEnum.TwoDMono, Enum.GetValues(typeof(out_stereoEnum)).Cast<out_stereoEnum>().Select(x => (object)x), constants: new DefConstants(typeof(out_stereoEnum))))
+		.Add(new AvOptionDef("in_forder", new AvOption(AvOptionType.String, "input cubemap face order", AvOptionFlags.Video | AvOptionFlags.Filtering)))
+		.Add(new AvOptionDef("out_forder", new AvOption(AvOptionType.String, "output cubemap face order", AvOptionFlags.Video | AvOptionFlags.Filtering)))
+		.Add(new AvOptionDef("in_frot", new AvOption(AvOptionType.String, "input cubemap face rotation", AvOptionFlags.Video | AvOptionFlags.Filtering)))
+		.Add(new AvOptionDef("out_frot", new AvOption(AvOptionType.String, "output cubemap face rotation", AvOptionFlags.Video | AvOptionFlags.Filtering)))
+		.Add(new AvOptionDef("in_pad", new AvOption(AvOptionType.Float, "percent input cubemap pads", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0.000000, min: 0.000000, max: 1.000000))
+		.Add(new AvOptionDef("out_pad", new AvOption(AvOptionType.Float, "percent output cubemap pads", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0.000000, min: 0.000000, max: 1.000000))
+		.Add(new AvOptionDef("fin_pad", new AvOption(AvOptionType.Int, "fixed input cubemap pads", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0, min: 0, max: 100))
+		.Add(new AvOptionDef("fout_pad", new AvOption(AvOptionType.Int, "fixed output cubemap pads", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0, min: 0, max: 100))
+		.Add(new AvOptionDef("yaw", new AvOption(AvOptionType.Float, "yaw rotation", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0.000000, min: -360.000000, max: 360.000000))
+		.Add(new AvOptionDef("pitch", new AvOption(AvOptionType.Float, "pitch rotation", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0.000000, min: -360.000000, max: 360.000000))
+		.Add(new AvOptionDef("roll", new AvOption(AvOptionType.Float, "roll rotation", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0.000000, min: -360.000000, max: 360.000000))
+		.Add(new AvOptionDef("rorder", new AvOption(AvOptionType.String, "rotation order", AvOptionFlags.Video | AvOptionFlags.Filtering)))
+		.Add(new AvOptionDef("h_fov", new AvOption(AvOptionType.Float, "output horizontal field of view", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 90.000000, min: 0.000000, max: 360.000000))
+		.Add(new AvOptionDef("v_fov", new AvOption(AvOptionType.Float, "output vertical field of view", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 45.000000, min: 0.000000, max: 360.000000))
+		.Add(new AvOptionDef("d_fov", new AvOption(AvOptionType.Float, "output diagonal field of view", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0.000000, min: 0.000000, max: 362.000000))
+		.Add(new AvOptionDef("h_flip", new AvOption(AvOptionType.Bool, "flip out video horizontally", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: false))
+		.Add(new AvOptionDef("v_flip", new AvOption(AvOptionType.Bool, "flip out video vertically", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: false))
+		.Add(new AvOptionDef("d_flip", new AvOption(AvOptionType.Bool, "flip out video indepth", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: false))
+		.Add(new AvOptionDef("ih_flip", new AvOption(AvOptionType.Bool, "flip in video horizontally", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: false))
+		.Add(new AvOptionDef("iv_flip", new AvOption(AvOptionType.Bool, "flip in video vertically", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: false))
+		.Add(new AvOptionDef("in_trans", new AvOption(AvOptionType.Bool, "transpose video input", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: false))
+		.Add(new AvOptionDef("out_trans", new AvOption(AvOptionType.Bool, "transpose video output", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: false))
+		.Add(new AvOptionDef("ih_fov", new AvOption(AvOptionType.Float, "input horizontal field of view", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0.000000, min: 0.000000, max: 360.000000))
+		.Add(new AvOptionDef("iv_fov", new AvOption(AvOptionType.Float, "input vertical field of view", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0.000000, min: 0.000000, max: 360.000000))
+		.Add(new AvOptionDef("id_fov", new AvOption(AvOptionType.Float, "input diagonal field of view", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0.000000, min: 0.000000, max: 360.000000))
+		.Add(new AvOptionDef("h_offset", new AvOption(AvOptionType.Float, "output horizontal off-axis offset", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0.000000, min: -1.000000, max: 1.000000))
+		.Add(new AvOptionDef("v_offset", new AvOption(AvOptionType.Float, "output vertical off-axis offset", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: 0.000000, min: -1.000000, max: 1.000000))
+		.Add(new AvOptionDef("alpha_mask", new AvOption(AvOptionType.Bool, "build mask in alpha plane", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: false))
+		.Add(new AvOptionDef("reset_rot", new AvOption(AvOptionType.Bool, "reset rotation", AvOptionFlags.Video | AvOptionFlags.Filtering), defValue: false))
 	;
 	#endregion
 

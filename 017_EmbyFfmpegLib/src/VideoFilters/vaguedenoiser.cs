@@ -5,6 +5,8 @@ using Emby.Ffmpeg.Model.Features.Filters.Pins;
 using Emby.Ffmpeg.Model.Options;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Indexers;
+using Emby.Ffmpeg.Model.Options.Utilities;
+using Emby.Ffmpeg.Model.Utilities;
 
 // ReSharper disable All
 namespace Emby.Ffmpeg.Lib.VideoFilters

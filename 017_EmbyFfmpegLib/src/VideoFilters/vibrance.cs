@@ -3,6 +3,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
     using System.ComponentModel;
     using Emby.Ffmpeg.Model.Features.Filters;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
+    using Emby.Ffmpeg.Model.Malformed;
     using Emby.Ffmpeg.Model.Options;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Enums;
@@ -17,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
 
         #region Fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
         private const string ConstKey = "vibrance";
         private const string ConstDescription = "Boost or alter saturation";
         private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, AllColorFormats) };

@@ -3,6 +3,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
     using System.ComponentModel;
     using Emby.Ffmpeg.Model.Features.Filters;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
+    using Emby.Ffmpeg.Model.Malformed;
     using Emby.Ffmpeg.Model.Options;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Enums;
@@ -17,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
 
         #region Fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
         private const string ConstKey = "vidstabdetect";
         private const string ConstDescription = "Extract relative transformations, pass 1 of 2 for stabilization (see vidstabtransform for pass 2)";
         private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, AllColorFormats) };
@@ -45,12 +46,12 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(
             new OptionDef[] {
                 new OptionDef("result", "Path to the file used to write the transforms", AvOptionType.String, ConstFlags1),
-                new OptionDef("shakiness", "How shaky is the video and how quick is the camera? 1: little (fast) 10: very strong/quick (slow)", AvOptionType.Int, ConstFlags1, defaultValue: 5, Ranges: new[] { "1", "10"} ),
-                new OptionDef("accuracy", "(>=shakiness) 1: low 15: high (slow)", AvOptionType.Int, ConstFlags1, defaultValue: 15, Ranges: new[] { "1", "15"} ),
-                new OptionDef("stepsize", "Region around minimum is scanned with 1 pixel resolution", AvOptionType.Int, ConstFlags1, defaultValue: 6, Ranges: new[] { "1", "32"} ),
-                new OptionDef("mincontrast", "Below this contrast a field is discarded (0-1)", AvOptionType.Double, ConstFlags1, defaultValue: 0.25, Ranges: new[] { "0.0", "1.0"} ),
-                new OptionDef("show", "0: draw nothing; 1,2: show fields and transforms", AvOptionType.Int, ConstFlags1, defaultValue: 0, Ranges: new[] { "0", "2"} ),
-                new OptionDef("tripod", "Virtual tripod mode (if >0): motion is compared to a reference reference frame (frame # is the value)", AvOptionType.Int, ConstFlags1, defaultValue: 0, Ranges: new[] { "0", null} ),
+                new OptionDef("shakiness", "How shaky is the video and how quick is the camera? 1: little (fast) 10: very strong/quick (slow)", AvOptionType.Int, ConstFlags1, DefaultValue: 5, Ranges: new[] { "1", "10"} ),
+                new OptionDef("accuracy", "(>=shakiness) 1: low 15: high (slow)", AvOptionType.Int, ConstFlags1, DefaultValue: 15, Ranges: new[] { "1", "15"} ),
+                new OptionDef("stepsize", "Region around minimum is scanned with 1 pixel resolution", AvOptionType.Int, ConstFlags1, DefaultValue: 6, Ranges: new[] { "1", "32"} ),
+                new OptionDef("mincontrast", "Below this contrast a field is discarded (0-1)", AvOptionType.Double, ConstFlags1, DefaultValue: 0.25, Ranges: new[] { "0.0", "1.0"} ),
+                new OptionDef("show", "0: draw nothing; 1,2: show fields and transforms", AvOptionType.Int, ConstFlags1, DefaultValue: 0, Ranges: new[] { "0", "2"} ),
+                new OptionDef("tripod", "Virtual tripod mode (if >0): motion is compared to a reference reference frame (frame # is the value)", AvOptionType.Int, ConstFlags1, DefaultValue: 0, Ranges: new[] { "0", null} ),
             }
         );
 

@@ -3,6 +3,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
     using System.ComponentModel;
     using Emby.Ffmpeg.Model.Features.Filters;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
+    using Emby.Ffmpeg.Model.Malformed;
     using Emby.Ffmpeg.Model.Options;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Enums;
@@ -17,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
 
         #region Fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
         private const string ConstKey = "vidstabtransform";
         private const string ConstDescription = "Transform the frames, pass 2 of 2 for stabilization (see vidstabdetect for pass 1)";
         private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, AllColorFormats) };
@@ -45,17 +46,17 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(
             new OptionDef[] {
                 new OptionDef("input", "Set path to the file storing the transforms", AvOptionType.String, ConstFlags1),
-                new OptionDef("smoothing", "Set number of frames*2 + 1 used for lowpass filtering", AvOptionType.Int, ConstFlags1, defaultValue: 15, Ranges: new[] { "0", null} ),
-                new OptionDef("optalgo", "Set camera path optimization algo", AvOptionType.Int, ConstFlags1, defaultValue: 0, Ranges: new[] { "0", "2"} , Vals: new [] { ("opt", 0, "Global optimization"), ("gauss", 1, "Gaussian kernel"), ("avg", 2, "Simple averaging on motion") } ),
-                new OptionDef("maxshift", "Set maximal number of pixels to translate image", AvOptionType.Int, ConstFlags1, defaultValue: -1, Ranges: new[] { "-1", null} ),
-                new OptionDef("maxangle", "Set maximal angle in rad to rotate image", AvOptionType.Double, ConstFlags1, defaultValue: -1, Ranges: new[] { "-1", null} ),
-                new OptionDef("crop", "Set cropping mode", AvOptionType.Int, ConstFlags1, defaultValue: 0, Ranges: new[] { "0", "1"} , Vals: new [] { ("keep", 0, "Keep border"), ("black", 1, "Black border") } ),
-                new OptionDef("invert", "Invert transforms", AvOptionType.Int, ConstFlags1, defaultValue: 0, Ranges: new[] { "0", "1"} ),
-                new OptionDef("relative", "Consider transforms as relative", AvOptionType.Int, ConstFlags1, defaultValue: 1, Ranges: new[] { "0", "1"} ),
-                new OptionDef("zoom", "Set percentage to zoom (>0: zoom in, <0: zoom out", AvOptionType.Double, ConstFlags1, defaultValue: 0, Ranges: new string[] { null, null} ),
-                new OptionDef("optzoom", "Set optimal zoom (0: nothing, 1: optimal static zoom, 2: optimal dynamic zoom)", AvOptionType.Int, ConstFlags1, defaultValue: 1, Ranges: new[] { "0", "2"} ),
-                new OptionDef("zoomspeed", "For adative zoom: percent to zoom maximally each frame", AvOptionType.Double, ConstFlags1, defaultValue: 0.25, Ranges: new[] { "0.0", "5.0"} ),
-                new OptionDef("interpol", "Set type of interpolation", AvOptionType.Int, ConstFlags1, defaultValue: 2, Vals: new [] { ("no", 0, "No interpolation"), ("linear", 1, "Linear (horizontal)"), ("bilinear", 2, "Bi-linear"), ("bicubic", 3, "Bi-cubic") } ),
+                new OptionDef("smoothing", "Set number of frames*2 + 1 used for lowpass filtering", AvOptionType.Int, ConstFlags1, DefaultValue: 15, Ranges: new[] { "0", null} ),
+                new OptionDef("optalgo", "Set camera path optimization algo", AvOptionType.Int, ConstFlags1, DefaultValue: 0, Ranges: new[] { "0", "2"} , Vals: new [] { ("opt", 0, "Global optimization"), ("gauss", 1, "Gaussian kernel"), ("avg", 2, "Simple averaging on motion") } ),
+                new OptionDef("maxshift", "Set maximal number of pixels to translate image", AvOptionType.Int, ConstFlags1, DefaultValue: -1, Ranges: new[] { "-1", null} ),
+                new OptionDef("maxangle", "Set maximal angle in rad to rotate image", AvOptionType.Double, ConstFlags1, DefaultValue: -1, Ranges: new[] { "-1", null} ),
+                new OptionDef("crop", "Set cropping mode", AvOptionType.Int, ConstFlags1, DefaultValue: 0, Ranges: new[] { "0", "1"} , Vals: new [] { ("keep", 0, "Keep border"), ("black", 1, "Black border") } ),
+                new OptionDef("invert", "Invert transforms", AvOptionType.Int, ConstFlags1, DefaultValue: 0, Ranges: new[] { "0", "1"} ),
+                new OptionDef("relative", "Consider transforms as relative", AvOptionType.Int, ConstFlags1, DefaultValue: 1, Ranges: new[] { "0", "1"} ),
+                new OptionDef("zoom", "Set percentage to zoom (>0: zoom in, <0: zoom out", AvOptionType.Double, ConstFlags1, DefaultValue: 0, Ranges: new string[] { null, null} ),
+                new OptionDef("optzoom", "Set optimal zoom (0: nothing, 1: optimal static zoom, 2: optimal dynamic zoom)", AvOptionType.Int, ConstFlags1, DefaultValue: 1, Ranges: new[] { "0", "2"} ),
+                new OptionDef("zoomspeed", "For adative zoom: percent to zoom maximally each frame", AvOptionType.Double, ConstFlags1, DefaultValue: 0.25, Ranges: new[] { "0.0", "5.0"} ),
+                new OptionDef("interpol", "Set type of interpolation", AvOptionType.Int, ConstFlags1, DefaultValue: 2, Vals: new [] { ("no", 0, "No interpolation"), ("linear", 1, "Linear (horizontal)"), ("bilinear", 2, "Bi-linear"), ("bicubic", 3, "Bi-cubic") } ),
                 new OptionDef("tripod", "Enable virtual tripod mode (same as relative=0:smoothing=0)", AvOptionType.Bool, ConstFlags1),
                 new OptionDef("debug", "Enable debug mode and writer global motions information to file", AvOptionType.Bool, ConstFlags1),
             }

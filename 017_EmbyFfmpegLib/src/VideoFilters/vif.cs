@@ -2,6 +2,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
     using System;
     using Emby.Ffmpeg.Model.Features.Filters;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
+    using Emby.Ffmpeg.Model.Malformed;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Enums;
 

@@ -3,6 +3,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
     using System.ComponentModel;
     using Emby.Ffmpeg.Model.Features.Filters;
     using Emby.Ffmpeg.Model.Features.Filters.Pins;
+    using Emby.Ffmpeg.Model.Malformed;
     using Emby.Ffmpeg.Model.Options;
     using Emby.Ffmpeg.Model.Options.Collections;
     using Emby.Ffmpeg.Model.Enums;
@@ -18,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
 
         #region Fields
 
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
         private const string ConstKey = "vignette";
         private const string ConstDescription = "Make or reverse a vignette effect";
         private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, AllColorFormats) };
@@ -49,13 +50,13 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(
             new OptionDef[] {
-                new OptionDef("angle", "Set lens angle", AvOptionType.String, ConstFlags1, defaultValue: "PI/5", Aliases: new [] { "a" }, Vals: new [] { ("forward", 0, "The forward value"), ("backward", 1, "The backward value") } ),
+                new OptionDef("angle", "Set lens angle", AvOptionType.String, ConstFlags1, DefaultValue: "PI/5", Aliases: new [] { "a" }, Vals: new [] { ("forward", 0, "The forward value"), ("backward", 1, "The backward value") } ),
                 new OptionDef("x0", "Set circle center position on x-axis", AvOptionType.String, ConstFlags1),
                 new OptionDef("y0", "Set circle center position on y-axis", AvOptionType.String, ConstFlags1),
-                new OptionDef("mode", "Set forward/backward mode", AvOptionType.Int, ConstFlags1, defaultValue: 0, Ranges: new[] { "0", "1"} , Vals: new [] { ("forward", 0, "The forward value"), ("backward", 1, "The backward value") } ),
-                new OptionDef("eval", "Specify when to evaluate expressions", AvOptionType.Int, ConstFlags1, defaultValue: 0, Vals: new [] { ("init", 0, "Eval expressions once during initialization"), ("frame", 1, "Eval expressions for each frame") } ),
-                new OptionDef("dither", "Set dithering", AvOptionType.Bool, ConstFlags1, defaultValue: "true"),
-                new OptionDef("aspect", "Set aspect ratio", AvOptionType.Rational, ConstFlags1, defaultValue: 1, Ranges: new[] { "0.000000", "100.000000"} ),
+                new OptionDef("mode", "Set forward/backward mode", AvOptionType.Int, ConstFlags1, DefaultValue: 0, Ranges: new[] { "0", "1"} , Vals: new [] { ("forward", 0, "The forward value"), ("backward", 1, "The backward value") } ),
+                new OptionDef("eval", "Specify when to evaluate expressions", AvOptionType.Int, ConstFlags1, DefaultValue: 0, Vals: new [] { ("init", 0, "Eval expressions once during initialization"), ("frame", 1, "Eval expressions for each frame") } ),
+                new OptionDef("dither", "Set dithering", AvOptionType.Bool, ConstFlags1, DefaultValue: "true"),
+                new OptionDef("aspect", "Set aspect ratio", AvOptionType.Rational, ConstFlags1, DefaultValue: 1, Ranges: new[] { "0.000000", "100.000000"} ),
             }
         );
 

@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
     [Serializable]
     public sealed class zoompan : VideoFilterBase
     {
-        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.FilteringParam;
         private const string ConstKey = @"zoompan";
         private const string ConstDescription = @"Apply Zoom & Pan effect";
         /// <summary>

@@ -1,9 +1,11 @@
 namespace Emby.Ffmpeg.Lib.VideoFilters;
 using Ffmpeg.Model.Enums;
 using Ffmpeg.Model.Features.Filters;
+using Ffmpeg.Model.Features.Filters.Collections;
 using Ffmpeg.Model.Features.Filters.Pins;
 using Ffmpeg.Model.Options;
 using Ffmpeg.Model.Options.Collections;
+using Ffmpeg.Model.Options.Containers;
 using System;
 
 /// <summary>

@@ -67,12 +67,12 @@ namespace Emby.Ffmpeg.Tests.VideoEncoders
         /// Every apng option carries both the encoding and video flags, so the definitions share
         /// this one constant.
         /// </summary>
-        private const AvOptionFlags ConstOptionFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstOptionFlags1 = AvOptionFlags.EncodingParam | AvOptionFlags.VideoParam;
         private const string ConstKey = "apng";
         private const string ConstDescription = "APNG (Animated Portable Network Graphics) image";
         private static readonly HardwareDevice[] ConstHwDevices =
         {
-            HardwareDevice.V4l2m2m
+            HardwareDevice.v4l2m2m
         };
 
         /// <summary>
