@@ -68,7 +68,7 @@ public sealed class VideoEncoderH264Qsv : VideoEncoderH264Base, IQsvCodec
     public override IReadOnlyList<SecondaryFrameworks> CompatibleDecoderFrameworks => new List<SecondaryFrameworks>
     {
         SecondaryFrameworks.QuickSync,
-        SecondaryFrameworks.D3d11va,
+        SecondaryFrameworks.DxVa,
         SecondaryFrameworks.D3d11va,
         SecondaryFrameworks.VaApi,
         SecondaryFrameworks.NvEncDec
@@ -305,7 +305,7 @@ public sealed class VideoEncoderH264Qsv : VideoEncoderH264Base, IQsvCodec
             // Direct3D contexts use the Windows device setup. Every other framework, including an
             // unset one, goes through the VA device setup.
             if (codec.CodecDeviceInfo.HardwareContextFramework ==
-                SecondaryFrameworks.D3d11va
+                SecondaryFrameworks.DxVa
                 || codec.CodecDeviceInfo.HardwareContextFramework ==
                 SecondaryFrameworks.D3d11va)
             {
