@@ -41,11 +41,21 @@ namespace MediaBrowser.ServerCore
             }
         }
 
+        /// <summary>Removes the items and writes the library once, when one was there.</summary>
         public void DeleteItems(long[] ids)
         {
-            foreach (var item in ids.Select(GetItemById).Where(i => i != null))
+            lock (_lock)
             {
-                DeleteItem(item);
+                var removed = false;
+                foreach (var id in ids)
+                {
+                    removed |= _items.Remove(id);
+                }
+
+                if (removed)
+                {
+                    Save();
+                }
             }
         }
 
