@@ -1,7 +1,7 @@
 // Stand-in for the server core: the refresh of an item. The metadata providers fill the item's fields and ids; a video
 // or audio file is probed through the media probe; the local image file providers and the remote image providers
 // fill its images (remote ones are downloaded through the provider and saved under the data folder), each image
-// sized by the image encoder; a video with no primary image gets one extracted from its file. Then the item is saved.
+// sized by the image encoder; a video with no primary image gets one extracted from its file. Then the library is saved.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -43,26 +43,46 @@ namespace MediaBrowser.ServerCore
         /// </summary>
         public Func<string, string, CancellationToken, Task<bool>> ImageExtractor { get; set; }
 
-        /// <summary>Refreshes the item, then (when recursive) its children, each before its own children.</summary>
+        /// <summary>
+        /// Refreshes the item, then (when recursive) its children, each before its own children; then the library is
+        /// saved once (also when a refresh failed or was cancelled), not once for each item.
+        /// </summary>
         public async Task RefreshItem(BaseItem item, MetadataRefreshOptions options, bool recursive, CancellationToken cancellationToken)
         {
-            if (item.InternalId > 0)
+            var library = _host.Resolve<ILibraryManager>();
+            var refreshed = false;
+            async Task Refresh(BaseItem current)
             {
-                await RefreshItem(item, options, cancellationToken).ConfigureAwait(false);
+                if (current.InternalId > 0)
+                {
+                    refreshed = true;
+                    await RefreshItem(current, options, library, cancellationToken).ConfigureAwait(false);
+                }
+
+                if (recursive && current is Folder folder)
+                {
+                    foreach (var child in library.GetItemList(new InternalItemsQuery { Parent = folder }))
+                    {
+                        await Refresh(child).ConfigureAwait(false);
+                    }
+                }
             }
 
-            if (recursive && item is Folder folder)
+            try
             {
-                foreach (var child in _host.Resolve<ILibraryManager>().GetItemList(new InternalItemsQuery { Parent = folder }))
+                await Refresh(item).ConfigureAwait(false);
+            }
+            finally
+            {
+                if (refreshed)
                 {
-                    await RefreshItem(child, options, true, cancellationToken).ConfigureAwait(false);
+                    library.UpdateItem(item);
                 }
             }
         }
 
-        public async Task RefreshItem(BaseItem item, MetadataRefreshOptions options, CancellationToken cancellationToken)
+        private async Task RefreshItem(BaseItem item, MetadataRefreshOptions options, ILibraryManager library, CancellationToken cancellationToken)
         {
-            var library = _host.Resolve<ILibraryManager>();
             var libraryOptions = library.GetLibraryOptions(item);
             var directoryService = new DirectoryService(_fileSystem);
             if (options.MetadataRefreshMode >= MetadataRefreshMode.Default && !item.IsLocked)
@@ -84,8 +104,6 @@ namespace MediaBrowser.ServerCore
             {
                 await RefreshImages(item, libraryOptions, directoryService, options, cancellationToken).ConfigureAwait(false);
             }
-
-            library.UpdateItem(item);
         }
 
         private static string GetMediaType(BaseItem item)
