@@ -25,6 +25,7 @@ namespace MediaBrowser.ServerCore
         private readonly List<Assembly> _assemblies = new List<Assembly>();
         private static readonly List<Type> CoreClasses = GetTypes(typeof(ServerHost).Assembly).Where(IsCreatableClass).ToList();
         private List<Type> _partClasses = new List<Type>();
+        private readonly ConcurrentDictionary<Type, Type[]> _exportTypes = new ConcurrentDictionary<Type, Type[]>();
         private readonly List<IServerEntryPoint> _entryPoints = new List<IServerEntryPoint>();
         private readonly StreamWriter _logFile;
         private readonly ThreadLocal<HashSet<Type>> _creating = new ThreadLocal<HashSet<Type>>(() => new HashSet<Type>());
@@ -101,6 +102,7 @@ namespace MediaBrowser.ServerCore
         {
             _assemblies.AddRange(assemblies.Distinct());
             _partClasses = _assemblies.SelectMany(GetTypes).Where(IsCreatableClass).ToList();
+            _exportTypes.Clear();
         }
 
         public T Resolve<T>() => (T)Resolve(typeof(T));
@@ -150,9 +152,10 @@ namespace MediaBrowser.ServerCore
             return created == null ? null : _exports.GetOrAdd(type, created);
         }
 
+        /// <summary>The part classes that implement the type, found once for each type (Resolve asks on every request).</summary>
         public IEnumerable<Type> GetExportTypes(Type type)
         {
-            return _partClasses.Where(type.IsAssignableFrom);
+            return _exportTypes.GetOrAdd(type, t => _partClasses.Where(t.IsAssignableFrom).ToArray());
         }
 
         private static bool IsCreatableClass(Type t) => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && t.GetConstructors().Length > 0;
