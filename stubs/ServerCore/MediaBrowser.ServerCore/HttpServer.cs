@@ -152,10 +152,8 @@ namespace MediaBrowser.ServerCore
         /// <summary>The sign-in stand-in: [Authenticated] routes need a known access token, admin roles an administrator.</summary>
         private void CheckAccess(RouteInfo route, HttpRequestInfo request)
         {
-            var authenticated = route.RequestType.GetCustomAttribute<AuthenticatedAttribute>(true)
-                ?? route.Method.GetCustomAttribute<AuthenticatedAttribute>(true)
-                ?? route.ServiceType.GetCustomAttribute<AuthenticatedAttribute>(true);
-            if (authenticated == null || route.RequestType.GetCustomAttribute<UnauthenticatedAttribute>(true) != null)
+            var authenticated = route.Authenticated;
+            if (authenticated == null)
             {
                 return;
             }
@@ -369,6 +367,8 @@ namespace MediaBrowser.ServerCore
                 RequestType = requestType;
                 ServiceType = serviceType;
                 Method = method;
+                Authenticated = requestType.GetCustomAttribute<UnauthenticatedAttribute>(true) != null ? null
+                    : requestType.GetCustomAttribute<AuthenticatedAttribute>(true) ?? method.GetCustomAttribute<AuthenticatedAttribute>(true) ?? serviceType.GetCustomAttribute<AuthenticatedAttribute>(true);
                 Literal = Regex.Replace(path, "{[^}]*}", string.Empty).Length;
                 var pattern = Regex.Replace(Regex.Escape(path.TrimEnd('/')), @"\\{(\w+)(\*?)}", m => m.Groups[2].Value == "*" ? "(?<" + m.Groups[1].Value + ">.*)" : "(?<" + m.Groups[1].Value + ">[^/]+?)");
                 Pattern = new Regex("^" + pattern + "/?$", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
@@ -383,6 +383,9 @@ namespace MediaBrowser.ServerCore
             public Type ServiceType { get; }
 
             public MethodInfo Method { get; }
+
+            /// <summary>The route's sign-in requirement, read once from its request, method or service; null for an anonymous route.</summary>
+            public AuthenticatedAttribute Authenticated { get; }
 
             public int Literal { get; }
 
