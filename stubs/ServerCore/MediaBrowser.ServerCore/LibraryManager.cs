@@ -240,6 +240,7 @@ namespace MediaBrowser.ServerCore
 
             var excludedViews = query.ExcludeUserViewIdStrings ?? Array.Empty<string>();
             var now = DateTimeOffset.UtcNow;
+            var usedTags = new Lazy<HashSet<string>>(() => new HashSet<string>(AllItems().SelectMany(i => i.Tags), StringComparer.OrdinalIgnoreCase));
             items = items.Where(i =>
                 (query.User == null || IsAllowed(i, query.User))
                 && (query.CollectionTypes.Length == 0 || GetCollectionFolders(i).OfType<CollectionFolder>().Any(f => query.CollectionTypes.Contains(f.CollectionType, StringComparer.OrdinalIgnoreCase)))
@@ -267,7 +268,7 @@ namespace MediaBrowser.ServerCore
                 && (!query.IsFolder.HasValue || (i is Folder) == query.IsFolder.Value)
                 && (!query.IsUnaired.HasValue || (i.PremiereDate.HasValue && i.PremiereDate > DateTimeOffset.UtcNow) == query.IsUnaired.Value)
                 && (!query.IsLocked.HasValue || i.IsLocked == query.IsLocked.Value)
-                && (!query.IsDeadTag.HasValue || IsDeadTag(i) == query.IsDeadTag.Value));
+                && (!query.IsDeadTag.HasValue || IsDeadTag(i, usedTags) == query.IsDeadTag.Value));
             return Order(items, query.OrderBy, query.User);
         }
 

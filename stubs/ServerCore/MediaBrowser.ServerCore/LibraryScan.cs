@@ -2,6 +2,7 @@
 // each of its items (the provider manager's refresh, each folder before what it holds), then runs the parts'
 // post-scan tasks over it, one after the other; and the clean-up members those tasks call.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -61,9 +62,10 @@ namespace MediaBrowser.ServerCore
 
         public bool IsVideoFile(ReadOnlySpan<char> path) => MimeTypes.GetMimeType(path).StartsWith("video/", StringComparison.Ordinal);
 
-        private bool IsDeadTag(BaseItem item)
+        /// <summary>A tag that no item carries; the tags in use are gathered once for a query, not once for each tag.</summary>
+        private static bool IsDeadTag(BaseItem item, Lazy<HashSet<string>> usedTags)
         {
-            return item is Tag && !AllItems().Any(i => i.Tags.Contains(item.Name, StringComparer.OrdinalIgnoreCase));
+            return item is Tag && !usedTags.Value.Contains(item.Name);
         }
     }
 }
