@@ -2,6 +2,7 @@
 // each of its items (the provider manager's refresh, each folder before what it holds), then runs the parts'
 // post-scan tasks over it, one after the other; and the clean-up members those tasks call.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -41,19 +42,30 @@ namespace MediaBrowser.ServerCore
             }
         }
 
+        /// <summary>Removes the items and writes the library once, when one was there.</summary>
         public void DeleteItems(long[] ids)
         {
-            foreach (var item in ids.Select(GetItemById).Where(i => i != null))
+            lock (_lock)
             {
-                DeleteItem(item);
+                var removed = false;
+                foreach (var id in ids)
+                {
+                    removed |= _items.Remove(id);
+                }
+
+                if (removed)
+                {
+                    Save();
+                }
             }
         }
 
         public bool IsVideoFile(ReadOnlySpan<char> path) => MimeTypes.GetMimeType(path).StartsWith("video/", StringComparison.Ordinal);
 
-        private bool IsDeadTag(BaseItem item)
+        /// <summary>A tag that no item carries; the tags in use are gathered once for a query, not once for each tag.</summary>
+        private static bool IsDeadTag(BaseItem item, Lazy<HashSet<string>> usedTags)
         {
-            return item is Tag && !AllItems().Any(i => i.Tags.Contains(item.Name, StringComparer.OrdinalIgnoreCase));
+            return item is Tag && !usedTags.Value.Contains(item.Name);
         }
     }
 }
