@@ -58,17 +58,17 @@ namespace Emby.TV.Dtv.Model.Sections
                 // The bytes before the pointer end the section already begun.
                 if (synced)
                 {
-                    pending.AddRange(payload.Slice(1, pointer).ToArray());
+                    pending.AddRange(payload.Slice(1, pointer));
                     ReadSections();
                 }
 
                 pending.Clear();
-                pending.AddRange(payload.Slice(1 + pointer).ToArray());
+                pending.AddRange(payload.Slice(1 + pointer));
                 synced = true;
             }
             else if (synced)
             {
-                pending.AddRange(payload.ToArray());
+                pending.AddRange(payload);
             }
 
             if (synced)

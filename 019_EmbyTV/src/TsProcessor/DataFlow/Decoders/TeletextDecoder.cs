@@ -66,12 +66,12 @@ namespace Emby.TV.TsProcessor.DataFlow.Decoders
                 if (tsPacket.PesHeader is { } header)
                 {
                     pts = header.HasPts ? header.Pts : pts;
-                    pesData.AddRange(tsPacket.PayloadSpan.ToArray());
+                    pesData.AddRange(tsPacket.PayloadSpan);
                 }
             }
             else if (pesData.Count > 0)
             {
-                pesData.AddRange(tsPacket.PayloadSpan.ToArray());
+                pesData.AddRange(tsPacket.PayloadSpan);
             }
         }
 

@@ -64,12 +64,12 @@ namespace Emby.TV.TsProcessor.DataFlow.Decoders
                 CheckSplitPoint(tsPacket, packetGroup, packetIndex);
                 if (tsPacket.PesHeader != null)
                 {
-                    pesPayload.AddRange(tsPacket.PayloadSpan.ToArray());
+                    pesPayload.AddRange(tsPacket.PayloadSpan);
                 }
             }
             else if (pesPayload.Count > 0)
             {
-                pesPayload.AddRange(tsPacket.PayloadSpan.ToArray());
+                pesPayload.AddRange(tsPacket.PayloadSpan);
             }
         }
 
