@@ -9,8 +9,8 @@ namespace Emby.TV.Dtv.Model.Packets
         public const ushort AtscPsipPid = PidType.AtscPsipPid;
 
         /// <summary>The system clock, 27 MHz.</summary>
-        public const ulong Hz27M = 27000000;
+        public const ulong Hz27M = Common.Constants.SystemClockFrequency;
 
-        public const int TsPacketLength = 188;
+        public const int TsPacketLength = Common.Constants.DefaultPacketSize;
     }
 }

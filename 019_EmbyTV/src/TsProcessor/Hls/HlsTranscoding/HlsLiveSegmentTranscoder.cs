@@ -27,8 +27,8 @@ namespace Emby.TV.TsProcessor.Hls.HlsTranscoding
     /// </summary>
     public class HlsLiveSegmentTranscoder : CommonBase, IDisposable
     {
-        private const int PacketLength = 188;
-        private const ulong PtsHz = 90000;
+        private const int PacketLength = TsConstants.TsPacketLength;
+        private const ulong PtsHz = Dtv.Model.Common.Constants.SystemClockSubFrequency;
 
         private readonly HlsSegmentHub sourceHub;
         private readonly HlsSegmentHub targetHub;
