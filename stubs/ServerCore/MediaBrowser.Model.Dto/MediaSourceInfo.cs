@@ -76,13 +76,6 @@ namespace MediaBrowser.Model.Dto
         }
 
         /// <summary>Sets Bitrate, when it is not known, to the sum of the streams' known bit rates.</summary>
-        public void InferTotalBitrate()
-        {
-            var total = MediaStreams.Where(s => s.BitRate.HasValue).Sum(s => s.BitRate.Value);
-            if (!Bitrate.HasValue && total > 0)
-            {
-                Bitrate = total;
-            }
-        }
+        public void InferTotalBitrate() => InferTotalBitrate(false);
     }
 }
