@@ -1,6 +1,5 @@
 // Stand-in for the server core: a description read from a resource class.
 using System;
-using System.Reflection;
 
 namespace MediaBrowser.Model.LocalizationAttributes
 {
@@ -8,15 +7,8 @@ namespace MediaBrowser.Model.LocalizationAttributes
     public class DescriptionLAttribute : global::System.ComponentModel.DescriptionAttribute
     {
         public DescriptionLAttribute(string resourceKey, Type resourceType)
-            : base(GetText(resourceKey, resourceType))
+            : base(ResourceText.Get(resourceKey, resourceType))
         {
-        }
-
-        /// <summary>The text of a resource class's static property, else the key itself.</summary>
-        internal static string GetText(string resourceKey, Type resourceType)
-        {
-            var property = resourceType?.GetProperty(resourceKey, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-            return property?.GetValue(null) as string ?? resourceKey;
         }
     }
 }
