@@ -55,22 +55,25 @@ namespace MediaBrowser.Controller.Api
             var options = new DtoOptions();
             if (request is IHasDtoOptions hasDtoOptions)
             {
-                options.Fields = BaseItemsRequest.Split(hasDtoOptions.Fields)
-                    .Select(i => Enum.TryParse(i, true, out ItemFields field) ? (ItemFields?)field : null)
-                    .Where(i => i.HasValue)
-                    .Select(i => i.Value)
-                    .ToArray();
+                options.Fields = ParseEnums<ItemFields>(hasDtoOptions.Fields);
                 options.EnableImages = hasDtoOptions.EnableImages ?? true;
                 options.EnableUserData = hasDtoOptions.EnableUserData ?? true;
                 options.ImageTypeLimit = hasDtoOptions.ImageTypeLimit ?? int.MaxValue;
-                options.ImageTypes = BaseItemsRequest.Split(hasDtoOptions.EnableImageTypes)
-                    .Select(i => Enum.TryParse(i, true, out ImageType type) ? (ImageType?)type : null)
-                    .Where(i => i.HasValue)
-                    .Select(i => i.Value)
-                    .ToArray();
+                options.ImageTypes = ParseEnums<ImageType>(hasDtoOptions.EnableImageTypes);
             }
 
             return options;
+        }
+
+        /// <summary>The members named in a comma- or pipe-separated list, ignoring case; names that are none are left out.</summary>
+        private static T[] ParseEnums<T>(string value)
+            where T : struct, Enum
+        {
+            return BaseItemsRequest.Split(value)
+                .Select(i => Enum.TryParse(i, true, out T member) ? (T?)member : null)
+                .Where(i => i.HasValue)
+                .Select(i => i.Value)
+                .ToArray();
         }
 
         /// <summary>The HTTP server writes the result as JSON.</summary>
