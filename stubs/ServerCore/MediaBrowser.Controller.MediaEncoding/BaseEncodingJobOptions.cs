@@ -114,13 +114,7 @@ namespace MediaBrowser.Controller.MediaEncoding
 
         public IEnumerable<RequestedStreamInfo> GetAudioStreams()
         {
-            var indexes = ParseIndexes(AudioStreamIndexes).ToList();
-            if (indexes.Count == 0 && AudioStreamIndex.HasValue && AudioStreamIndex.Value >= 0)
-            {
-                indexes.Add(AudioStreamIndex.Value);
-            }
-
-            return indexes.Select(i => new RequestedStreamInfo
+            return GetIndexes(AudioStreamIndexes, AudioStreamIndex).Select(i => new RequestedStreamInfo
             {
                 Index = i,
                 Bitrate = AudioBitRate,
@@ -133,19 +127,21 @@ namespace MediaBrowser.Controller.MediaEncoding
 
         public IEnumerable<RequestedStreamInfo> GetSubtitleStreams()
         {
-            var indexes = ParseIndexes(SubtitleStreamIndexes).ToList();
-            if (indexes.Count == 0 && SubtitleStreamIndex.HasValue && SubtitleStreamIndex.Value >= 0)
-            {
-                indexes.Add(SubtitleStreamIndex.Value);
-            }
-
-            return indexes.Select(i => new RequestedStreamInfo { Index = i, SubtitleDeliveryMethod = SubtitleMethod });
+            return GetIndexes(SubtitleStreamIndexes, SubtitleStreamIndex).Select(i => new RequestedStreamInfo { Index = i, SubtitleDeliveryMethod = SubtitleMethod });
         }
 
-        private static IEnumerable<int> ParseIndexes(string value)
+        /// <summary>The comma-separated indexes; with none, the single index when it is set and not negative.</summary>
+        private static List<int> GetIndexes(string indexes, int? index)
         {
-            return (value ?? string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries)
-                .Select(i => int.Parse(i, CultureInfo.InvariantCulture));
+            var list = (indexes ?? string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries)
+                .Select(i => int.Parse(i, CultureInfo.InvariantCulture))
+                .ToList();
+            if (list.Count == 0 && index.HasValue && index.Value >= 0)
+            {
+                list.Add(index.Value);
+            }
+
+            return list;
         }
     }
 }
