@@ -22,7 +22,7 @@ namespace MediaBrowser.Controller.Entities.TV
         }
 
         /// <summary>The parent series, or the series of the parent season.</summary>
-        public Series Series => GetParent() as Series ?? (GetParent() as Season)?.Series;
+        public Series Series => GetParent() switch { Series series => series, Season season => season.Series, _ => null };
 
         public bool ContainsEpisodeNumber(int number)
         {
