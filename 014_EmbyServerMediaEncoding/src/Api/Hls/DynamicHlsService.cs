@@ -60,9 +60,8 @@ namespace Emby.Server.MediaEncoding.Api.Hls
             var file = string.Equals(request.PlaylistId, "subs", StringComparison.OrdinalIgnoreCase)
                 ? Path.GetFileNameWithoutExtension(HlsPlaylistGenerator.GetSubtitleVariantPlaylistPath(FileSystem, job.Path, request.CurrentSubtitleStreamIndex)) + "_" + request.SegmentId + "." + request.SegmentContainer
                 : request.SegmentId + "." + request.SegmentContainer;
-            var directory = Path.GetFullPath(FileSystem.GetDirectoryName(job.Path)) + Path.DirectorySeparatorChar;
-            var segmentPath = Path.GetFullPath(Path.Combine(directory, file));
-            if (!segmentPath.StartsWith(directory, StringComparison.Ordinal) || !File.Exists(segmentPath))
+            var segmentPath = VideoHlsService.GetSegmentPathInDirectory(FileSystem.GetDirectoryName(job.Path), file);
+            if (!File.Exists(segmentPath))
             {
                 throw new ResourceNotFoundException("Segment not found: " + file);
             }

@@ -78,7 +78,7 @@ namespace Emby.Server.MediaEncoding.Api.Hls
         /// Resolves file inside directory and rejects anything that ends up outside it, e.g.
         /// "../x.ts", as not found.
         /// </summary>
-        private static string GetSegmentPathInDirectory(string directory, string file)
+        internal static string GetSegmentPathInDirectory(string directory, string file)
         {
             var baseDirectory = Path.GetFullPath(directory);
             // The trailing separator stops "/tmp/abc" from matching the sibling "/tmp/abcd/x.ts"
