@@ -10,10 +10,8 @@ using MediaBrowser.Controller;
 using MediaBrowser.Controller.Configuration;
 using MediaBrowser.Controller.Library;
 using MediaBrowser.Controller.MediaEncoding;
-using MediaBrowser.Model.Dto;
 using MediaBrowser.Model.Entities;
 using MediaBrowser.Model.Logging;
-using MediaBrowser.Model.MediaInfo;
 
 namespace Emby.Server.MediaEncoding.Encoder
 {
@@ -55,15 +53,7 @@ namespace Emby.Server.MediaEncoding.Encoder
         public async Task<EncodingJobInfo> Start(EncodingJobOptions options, IProgress<double> progress, CancellationToken cancellationToken)
         {
             var item = LibraryManager.GetItemById(options.Id) ?? throw new ResourceNotFoundException(ResourceExceptionType.Item, options.Id);
-            var mediaSource = new MediaSourceInfo
-            {
-                Id = options.Id,
-                Path = item.Path,
-                Protocol = MediaProtocol.File,
-                Container = string.IsNullOrEmpty(item.Container) ? Path.GetExtension(item.Path ?? string.Empty).TrimStart('.') : item.Container,
-                MediaStreams = item.MediaStreams.ToList(),
-                RunTimeTicks = item.RunTimeTicks,
-            };
+            var mediaSource = EncodingHelpers.GetFileMediaSource(item, options.Id);
 
             var state = new EncodingJobInfo(Logger, MediaSourceManager, TranscodingJobType.Progressive)
             {

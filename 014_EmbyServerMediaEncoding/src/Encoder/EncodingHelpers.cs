@@ -16,6 +16,7 @@ using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 using Emby.Server.MediaEncoding.Codecs.Common.Helpers;
 using Emby.Server.MediaEncoding.Configuration;
+using MediaBrowser.Controller.Entities;
 using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Model.Dlna;
 using MediaBrowser.Model.Dto;
@@ -638,6 +639,23 @@ public static class EncodingHelpers
         return subtitleStreamIndexes.Split(',', StringSplitOptions.RemoveEmptyEntries)
             .Select(i => int.Parse(i, NumberStyles.Integer, CultureInfo.InvariantCulture))
             .ToArray();
+    }
+
+    /// <summary>
+    /// The media source of a library item's own file: its container is the item's, else the
+    /// file's extension.
+    /// </summary>
+    public static MediaSourceInfo GetFileMediaSource(BaseItem item, string id)
+    {
+        return new MediaSourceInfo
+        {
+            Id = id,
+            Path = item.Path,
+            Protocol = MediaProtocol.File,
+            Container = string.IsNullOrEmpty(item.Container) ? Path.GetExtension(item.Path ?? string.Empty).TrimStart('.') : item.Container,
+            MediaStreams = item.MediaStreams.ToList(),
+            RunTimeTicks = item.RunTimeTicks,
+        };
     }
 
     public static void AttachMediaSourceInfo(

@@ -15,9 +15,7 @@ using MediaBrowser.Controller.Library;
 using MediaBrowser.Controller.MediaEncoding;
 using MediaBrowser.Controller.Net;
 using MediaBrowser.Model.Configuration;
-using MediaBrowser.Model.Dto;
 using MediaBrowser.Model.IO;
-using MediaBrowser.Model.MediaInfo;
 using MediaBrowser.Model.Serialization;
 
 namespace Emby.Server.MediaEncoding.Api.Hls
@@ -186,15 +184,8 @@ namespace Emby.Server.MediaEncoding.Api.Hls
         protected async Task<StreamState> GetState(StreamRequest request, AuthorizationInfo authInfo, int index, bool isVideoRequest, CancellationToken cancellationToken)
         {
             var item = LibraryManager.GetItemById(request.Id) ?? throw new ResourceNotFoundException(ResourceExceptionType.Item, request.Id);
-            var mediaSource = await MediaSourceManager.GetLiveMediaSource(item, cancellationToken).ConfigureAwait(false) ?? new MediaSourceInfo
-            {
-                Id = string.IsNullOrEmpty(request.MediaSourceId) ? request.Id : request.MediaSourceId,
-                Path = item.Path,
-                Protocol = MediaProtocol.File,
-                Container = string.IsNullOrEmpty(item.Container) ? Path.GetExtension(item.Path ?? string.Empty).TrimStart('.') : item.Container,
-                MediaStreams = item.MediaStreams.ToList(),
-                RunTimeTicks = item.RunTimeTicks,
-            };
+            var mediaSource = await MediaSourceManager.GetLiveMediaSource(item, cancellationToken).ConfigureAwait(false)
+                ?? EncodingHelpers.GetFileMediaSource(item, string.IsNullOrEmpty(request.MediaSourceId) ? request.Id : request.MediaSourceId);
 
             var state = new StreamState(Logger, MediaSourceManager, TranscodingJobType.Hls)
             {
