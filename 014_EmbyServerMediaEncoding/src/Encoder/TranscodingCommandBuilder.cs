@@ -602,12 +602,6 @@ namespace Emby.Server.MediaEncoding.Encoder
         }
 
         /// <summary>
-        /// Find a suitable video decoder.
-        /// </summary>
-        /// <param name="state">The encoding state.</param>
-        /// <param name="videoEncoder">The video encoder.</param>
-        /// <returns>The video decoder found.</returns>
-        /// <summary>
         /// Hardware decoding needs the licence, and a container that ffmpeg reads with a demuxer of
         /// its own (not the image and raw-stream containers that EncodingHelpers.GetInputFormat
         /// leaves without an input format).
@@ -618,6 +612,12 @@ namespace Emby.Server.MediaEncoding.Encoder
                 && codecManager.AllowHardwareAcceleration(CancellationToken.None).GetAwaiter().GetResult();
         }
 
+        /// <summary>
+        /// Find a suitable video decoder.
+        /// </summary>
+        /// <param name="state">The encoding state.</param>
+        /// <param name="videoEncoder">The video encoder.</param>
+        /// <returns>The video decoder found.</returns>
         private ConfiguredVideoDecoder? FindVideoDecoder(EncodingJobInfo state, ConfiguredVideoEncoder? videoEncoder)
         {
             // For stream copy, no real decoder is chosen; the configuration is a placeholder.
