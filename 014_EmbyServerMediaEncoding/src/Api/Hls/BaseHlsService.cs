@@ -84,7 +84,7 @@ namespace Emby.Server.MediaEncoding.Api.Hls
             }
 
             var job = EncodingManager.GetTranscodingJob(request.PlaySessionId);
-            if (job is null || job.HasExited)
+            if (job is null)
             {
                 state ??= await GetState(request, AuthorizationContext?.GetAuthorizationInfo(Request), 0, true, cancellationToken).ConfigureAwait(false);
                 var encodingOptions = ServerApplicationHost.Resolve<MediaBrowser.Controller.Configuration.IServerConfigurationManager>().GetEncodingOptions();
