@@ -35,14 +35,14 @@ namespace Tests.EmbyServerMediaEncoding
             this.server = server;
         }
 
-        /// <summary>A two-second file made by ffmpeg from a test pattern and sine tones; the arguments pick streams and codecs.</summary>
-        private static string MakeMedia(string fileName, string arguments)
+        /// <summary>A two-second (or longer) file made by ffmpeg from a test pattern and sine tones; the arguments pick streams and codecs.</summary>
+        private static string MakeMedia(string fileName, string arguments, int seconds = 2)
         {
             var folder = Directory.CreateTempSubdirectory("media").FullName;
             File.WriteAllText(Path.Combine(folder, "sub.srt"), "1\n00:00:00,000 --> 00:00:01,500\nHello there\n\n");
             var path = Path.Combine(folder, fileName);
-            Tool.Run("ffmpeg", "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=25 -f lavfi -i sine=frequency=440:duration=2 -f lavfi -i sine=frequency=880:duration=2 "
-                + "-i \"" + Path.Combine(folder, "sub.srt") + "\" " + arguments + " -t 2 \"" + path + "\"");
+            Tool.Run("ffmpeg", "-v error -f lavfi -i testsrc=duration=" + seconds + ":size=320x240:rate=25 -f lavfi -i sine=frequency=440:duration=" + seconds + " -f lavfi -i sine=frequency=880:duration=" + seconds + " "
+                + "-i \"" + Path.Combine(folder, "sub.srt") + "\" " + arguments + " -t " + seconds + " \"" + path + "\"");
             return path;
         }
 
@@ -153,18 +153,30 @@ namespace Tests.EmbyServerMediaEncoding
         [Fact]
         public async Task MasterPlaylistSubtitlesAreSegmentsOfTheMainTranscode()
         {
-            var id = await AddItem(MakeMedia("hls-subtitles.mkv", "-map 0:v -map 1:a -map 3 -c:v mpeg4 -c:a ac3 -c:s srt"));
+            var id = await AddItem(MakeMedia("hls-subtitles.mkv", "-map 0:v -map 1:a -map 3 -c:v mpeg4 -c:a ac3 -c:s srt", seconds: 8));
             using var client = server.Client(ServerFixture.AdminToken);
-            var url = "/Videos/" + id + "/master.m3u8?VideoCodec=h264&AudioCodec=aac&MaxWidth=160&SubtitleStreamIndex=2&SubtitleMethod=Hls&ManifestSubtitles=vtt&PlaySessionId=hls-subs";
+            var url = "/Videos/" + id + "/master.m3u8?VideoCodec=h264&AudioCodec=aac&MaxWidth=160&SegmentLength=2&SubtitleStreamIndex=2&SubtitleMethod=Hls&ManifestSubtitles=vtt&FillEmptySubtitleSegments=true&PlaySessionId=hls-subs";
             var master = await GetPlaylist(client, url);
             var mainUrl = master.Split('\n').Select(l => l.Trim()).Last(l => l.Length > 0 && !l.StartsWith('#'));
-            await GetPlaylist(client, "/Videos/" + id + "/" + mainUrl);
+            // The transcode is let finish, so that each subtitle segment that ffmpeg writes is there.
+            var deadline = DateTime.UtcNow.AddSeconds(60);
+            while (!(await GetPlaylist(client, "/Videos/" + id + "/" + mainUrl)).Contains("#EXT-X-ENDLIST") && DateTime.UtcNow < deadline)
+            {
+                await Task.Delay(200);
+            }
 
             var subtitlesUrl = "/Videos/" + id + "/" + master.Split("URI=\"")[1].Split('"')[0];
-            var vtt = System.Text.Encoding.UTF8.GetString(await GetFirstSegment(client, subtitlesUrl, await GetPlaylist(client, subtitlesUrl)));
+            var playlist = await GetPlaylist(client, subtitlesUrl);
+            var vtt = System.Text.Encoding.UTF8.GetString(await GetFirstSegment(client, subtitlesUrl, playlist));
 
             Assert.StartsWith("WEBVTT", vtt);
             Assert.Contains("Hello there", vtt);
+            // ffmpeg writes no segment after the last cue: the listed ones are filled with an empty document; a missing
+            // media segment is not found.
+            var last = playlist.Split('\n').Select(l => l.Trim()).Last(l => l.Length > 0 && !l.StartsWith('#'));
+            Assert.DoesNotContain("hls1/subs/0.vtt", last);
+            Assert.Equal("WEBVTT", (await client.GetStringAsync(new Uri(new Uri(client.BaseAddress, subtitlesUrl), last))).Trim());
+            Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync(new Uri(new Uri(client.BaseAddress, "/Videos/" + id + "/" + mainUrl), mainUrl.Replace("main.m3u8", "hls1/main/99.ts")))).StatusCode);
         }
 
         [Fact]
@@ -186,7 +198,7 @@ namespace Tests.EmbyServerMediaEncoding
         [Fact]
         public async Task AudioStreamGivesAnMp3()
         {
-            var id = await AddItem(MakeMedia("tone.mp3", "-map 1:a -c:a libmp3lame"), isAudio: true);
+            var id = await AddItem(MakeMedia("tone.flac", "-map 1:a -c:a flac"), isAudio: true);
             var api = new Emby.ApiClient.Api.AudioServiceApi(Named.Client(server));
 
             var response = await api.Call<object>(nameof(api.GetAudioByIdStreamByContainer), new { id, container = "mp3", audioCodec = "mp3" });
@@ -194,6 +206,9 @@ namespace Tests.EmbyServerMediaEncoding
             Assert.True(response.IsSuccessful, response.Content);
             Assert.Equal("audio/mpeg", response.ContentType);
             Assert.Equal("mp3", AudioOf(Probe(response.RawBytes, ".mp3")).GetProperty("codec_name").GetString());
+            // Without a container the stream is the encoder's default, mp3, and its codec follows from it.
+            using var client = server.Client(ServerFixture.AdminToken);
+            Assert.Equal("mp3", AudioOf(Probe(await client.GetByteArrayAsync("/Audio/" + id + "/stream"), ".mp3")).GetProperty("codec_name").GetString());
         }
 
         [Fact]

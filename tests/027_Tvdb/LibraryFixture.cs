@@ -40,6 +40,8 @@ namespace Tests.TvdbPlugin
             var data = Directory.CreateDirectory(Path.Combine(DataPath, "data")).FullName;
             MakeImage(Path.Combine(data, "collections", "Heroes [boxset]", "poster.png"), 60, 90);
             MakeImage(Path.Combine(data, "collections", "Heroes [boxset]", "backdrop.jpg"), 160, 90);
+            MakeImage(Path.Combine(data, "collections", "Heroes [boxset]", "backdrop2.png"), 80, 45);
+            MakeImage(Path.Combine(data, "collections", "Heroes [boxset]", "logo.png"), 40, 20);
             File.WriteAllText(Path.Combine(data, "library.json"), JsonSerializer.Serialize(new object[]
             {
                 new { Type = "CollectionFolder", InternalId = 1, Name = "TV", CollectionType = "tvshows" },

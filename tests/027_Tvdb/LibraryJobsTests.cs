@@ -101,11 +101,15 @@ namespace Tests.TvdbPlugin
         {
             await Refresh("40");
 
-            var images = _fixture.Item(40).ImageInfos.ToDictionary(i => i.Type);
-            Assert.Equal(new[] { ImageType.Primary, ImageType.Backdrop }.OrderBy(t => t), images.Keys.OrderBy(t => t));
-            Assert.Equal((60, 90), (images[ImageType.Primary].Width, images[ImageType.Primary].Height));
+            // Every local backdrop, in the provider's order; one image of each other type.
+            var images = _fixture.Item(40).ImageInfos;
+            Assert.Equal(
+                new[] { (ImageType.Primary, 60, 90), (ImageType.Backdrop, 160, 90), (ImageType.Backdrop, 80, 45), (ImageType.Logo, 40, 20) },
+                images.Select(i => (i.Type, i.Width, i.Height)));
+            Assert.Equal(4, _fixture.Reloaded(40).ImageInfos.Length);
             using var client = _fixture.Client();
             Assert.Equal((160, 90), SizeOf(await client.GetByteArrayAsync("/Items/40/Images/Backdrop")));
+            Assert.Equal((80, 45), SizeOf(await client.GetByteArrayAsync("/Items/40/Images/Backdrop/1")));
 
             // The second collection has no image: its movies' primary images make its collage (a 2x2 poster grid).
             Assert.Empty(_fixture.Item(50).ImageInfos);

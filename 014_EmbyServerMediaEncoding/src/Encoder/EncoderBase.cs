@@ -62,7 +62,8 @@ namespace Emby.Server.MediaEncoding.Encoder
                 Progress = progress ?? new Progress<double>(),
             };
 
-            var container = string.IsNullOrEmpty(options.Container) ? DefaultContainer : options.Container;
+            // The codecs are inferred from the request's container, so the default goes there too.
+            var container = options.Container = string.IsNullOrEmpty(options.Container) ? DefaultContainer : options.Container;
             state.OutputContainer = container;
             state.OutputVideoCodec = string.IsNullOrEmpty(options.VideoCodec) ? "h264" : options.VideoCodec;
             EncodingHelpers.AttachMediaSourceInfo(state, mediaSource, null, FfmpegManager);

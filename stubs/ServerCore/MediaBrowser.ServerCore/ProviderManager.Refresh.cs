@@ -202,7 +202,8 @@ namespace MediaBrowser.ServerCore
 
         /// <summary>
         /// Keeps the images whose files are there (all go when they are to be replaced), then adds each missing type
-        /// from the local files, then from the remote providers; a video with none gets a primary image from its file.
+        /// from the local files (all their backdrops, one image of each other type), then from the remote providers; a
+        /// video with none gets a primary image from its file.
         /// </summary>
         private async Task RefreshImages(BaseItem item, LibraryOptions libraryOptions, IDirectoryService directoryService, MetadataRefreshOptions options, CancellationToken cancellationToken)
         {
@@ -212,7 +213,7 @@ namespace MediaBrowser.ServerCore
                 foreach (var provider in _host.GetExports<ILocalImageFileProvider>().Where(p => p.Supports(item)))
                 {
                     var local = Run(provider, () => Task.FromResult(provider.GetImages(item, libraryOptions, directoryService))).Result ?? new List<LocalImageInfo>();
-                    images.AddRange(local.Where(l => images.All(i => i.Type != l.Type)).GroupBy(l => l.Type).Select(g => new ItemImageInfo { Path = g.First().FileInfo.FullName, Type = g.Key }).ToList());
+                    images.AddRange(local.Where(l => images.All(i => i.Type != l.Type)).GroupBy(l => l.Type).SelectMany(g => g.Key == ImageType.Backdrop ? g : g.Take(1)).Select(l => new ItemImageInfo { Path = l.FileInfo.FullName, Type = l.Type }).ToList());
                 }
 
                 foreach (var provider in _providers.Value.Images.OfType<IRemoteImageProviderWithOptions>().Where(p => p.Supports(item)))

@@ -56,21 +56,22 @@ namespace Emby.Server.MediaEncoding.Api.Hls
             var (streamRequest, _, _) = CreateRequestFromPlaySessionId(request);
             var job = EncodingManager.GetTranscodingJob(streamRequest.PlaySessionId);
             // The subtitle playlist's segments (hls1/subs/N.vtt) are those that ffmpeg writes beside
-            // the job's playlist for the subtitle stream, e.g. main_s2_N.vtt.
+            // the job's playlist for the subtitle stream, e.g. main_s2_N.vtt; ffmpeg writes none after the last cue,
+            // so a missing one goes to GetSubtitleSegmentText, which fills it when asked.
             var file = string.Equals(request.PlaylistId, "subs", StringComparison.OrdinalIgnoreCase)
                 ? Path.GetFileNameWithoutExtension(HlsPlaylistGenerator.GetSubtitleVariantPlaylistPath(FileSystem, job.Path, request.CurrentSubtitleStreamIndex)) + "_" + request.SegmentId + "." + request.SegmentContainer
                 : request.SegmentId + "." + request.SegmentContainer;
             var segmentPath = VideoHlsService.GetSegmentPathInDirectory(FileSystem.GetDirectoryName(job.Path), file);
-            if (!File.Exists(segmentPath))
-            {
-                throw new ResourceNotFoundException("Segment not found: " + file);
-            }
-
             if (!string.IsNullOrEmpty(streamRequest.ManifestSubtitles)
                 && string.Equals(HlsPlaylistGenerator.GetFileExtensionFromSegmentFormat(streamRequest.ManifestSubtitles), Path.GetExtension(file), StringComparison.OrdinalIgnoreCase))
             {
                 var text = await GetSubtitleSegmentText(FileSystem, segmentPath, 0, streamRequest.ManifestSubtitles, streamRequest.VttTimestampMap, streamRequest.FillEmptySubtitleSegments, Request.CancellationToken).ConfigureAwait(false);
                 return ResultFactory.GetResult(Request, text.AsSpan(), MimeTypes.GetMimeType(segmentPath));
+            }
+
+            if (!File.Exists(segmentPath))
+            {
+                throw new ResourceNotFoundException("Segment not found: " + file);
             }
 
             return await ResultFactory.GetStaticFileResult(Request, new StaticFileResultOptions { Path = segmentPath, FileShare = FileShareMode.ReadWrite }).ConfigureAwait(false);
