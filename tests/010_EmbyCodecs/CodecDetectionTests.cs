@@ -85,6 +85,8 @@ namespace Tests.EmbyCodecs
             { "{\"vaencdec\":[" + VaGpu + "]}", new[] { "Decoder h264_vaapi", "Encoder h264_vaapi" } },
             // The second Intel GPU (device id 0x46) is on the Linux blacklist and gives no codecs.
             { "{\"qsvencdec\":[" + Gpu(QsvGpu, 0, 0x9a49) + "," + Gpu(QsvGpu, 1, 0x46) + "]}", new[] { "Decoder h264_qsv", "Encoder h264_qsv" } },
+            // A decoder listed without profiles is made with none, and the device's encoder still follows.
+            { "{\"qsvencdec\":[" + Gpu(QsvGpu, 0, 0x9a49).Replace("\"Decoders\":[{\"CodecName\":\"h264\",\"Profiles\":[{\"ProfileName\":\"MFX_PROFILE_AVC_MAIN\"}]}]", "\"Decoders\":[{\"CodecName\":\"h264\"}]") + "]}", new[] { "Decoder h264_qsv", "Encoder h264_qsv" } },
         };
 
         [Theory]

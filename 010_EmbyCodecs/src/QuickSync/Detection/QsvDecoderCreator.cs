@@ -44,7 +44,7 @@ namespace Emby.Codecs.QuickSync.Detection
         {
             VideoMediaTypes mediaType = CodecHelper.ParseVideoMediaType(decoderInfo.CodecName);
             QsvCodecInfo codecInfo = new QsvCodecInfo($"QuickSync {deviceInfo.Name} - {mediaType.GetDescription()}", deviceInfo, CreateVideoCodecCommands());
-            VideoDecoderBase vd = CreateVideoDecoder(mediaType, codecInfo, decoderInfo.Profiles?.ToList());
+            VideoDecoderBase vd = CreateVideoDecoder(mediaType, codecInfo, decoderInfo.Profiles?.ToList() ?? new List<Profile>());
             if (vd != null)
             {
                 vd.MinWidth = decoderInfo.MinWidth;
