@@ -91,7 +91,7 @@ namespace Emby.Codecs.QuickSync.Detection
             where T : struct, Enum
         {
             List<T> profileEnumList = new List<T>();
-            foreach (Profile profile in profileList)
+            foreach (Profile profile in profileList ?? Enumerable.Empty<Profile>())
             {
                 if (profileMap.ContainsKey(profile.ProfileName))
                 {
