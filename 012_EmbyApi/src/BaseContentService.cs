@@ -154,6 +154,7 @@ namespace Emby.Api
             // lone music video library reduces Movie, Episode, MusicVideo and Video to MusicVideo.
             // Libraries with no collection type still allow Movie and Episode. No types are
             // dropped if any parent lacks a collection type.
+            var includeItemTypeCountBeforePruning = includeItemTypes.Length;
             if (parents.Length > 0)
             {
                 if (parents.All(i => i is IHasCollectionType))
@@ -181,7 +182,7 @@ namespace Emby.Api
             }
 
             // If pruning left nothing to match, the result is empty rather than unfiltered.
-            if (mediaTypes.Length == 0 && includeItemTypes.Length == 0)
+            if (mediaTypes.Length == 0 && includeItemTypes.Length == 0 && includeItemTypeCountBeforePruning > 0)
             {
                 return new QueryResult<BaseItem>();
             }
