@@ -87,6 +87,10 @@ namespace Emby.Api.Subtitles
                         await Task.Delay(100, cancellationToken).ConfigureAwait(false);
                     }
                 }
+
+                // Copies whatever was written after the last pass, once the job has completed.
+                await _streamHelper.CopyToAsync(inputStream, outputStream, 81920, 20, cancellationToken)
+                    .ConfigureAwait(false);
             }
         }
     }
