@@ -263,7 +263,8 @@ public class LibVipsImageProcessor : IImageEncoder, ISupportsImageData
                 if (item.Orientation is not null
                     && item.Orientation != ImageOrientation.TopLeft)
                 {
-                    var rotated = image.Autorot();
+                    using var buffered = image.CopyMemory();
+                    var rotated = buffered.Autorot();
                     image.Dispose();
                     image = rotated;
                 }
@@ -478,7 +479,7 @@ public class LibVipsImageProcessor : IImageEncoder, ISupportsImageData
         return new Tuple<NetVips.Image, ImageSize, ImageOrientation?>(
             LoadThumbnail(path, width2, height2,
                 options.Width > 0 || options.Height > 0 ? NetVips.Enums.Size.Both : NetVips.Enums.Size.Down,
-                !autoOrient), size, orientation);
+                autoOrient), size, orientation);
     }
 
     public string EncodeImage(string inputPath, string outputPath, bool autoOrient, ImageOrientation? orientation, int quality, ImageProcessingOptions options, ImageFormat outputFormat)

@@ -69,6 +69,27 @@ namespace Tests.EmbyDrawingLibVips
             Assert.Equal(input, _encoder.EncodeImage(input, Path.Combine(_dir, "x.jpg"), true, null, 90, same, ImageFormat.Jpg));
         }
 
+        [Theory]
+        [InlineData(true, 67, 100)]
+        [InlineData(false, 150, 100)]
+        public void EncodeImage_TurnsAnExifRotatedPhotoOnlyWhenAsked(bool autoOrient, int width, int height)
+        {
+            // Stored 300x200 with EXIF orientation 6: upright it is 200x300.
+            var input = Path.Combine(_dir, "rotated.jpg");
+            using (var black = NetVips.Image.Black(300, 200))
+            using (var image = black.NewFromImage(200, 40, 40).Mutate(m => m.Set(GValue.GIntType, "orientation", 6)))
+            {
+                image.Jpegsave(input);
+            }
+
+            var output = Path.Combine(_dir, "upright.jpg");
+            var options = new ImageProcessingOptions { Image = new ItemImageInfo { Path = input }, MaxWidth = 150 };
+
+            Assert.Equal(output, _encoder.EncodeImage(input, output, autoOrient, ImageOrientation.RightTop, 90, options, ImageFormat.Jpg));
+            var (size, _) = _encoder.GetImageSize(output);
+            Assert.Equal(((double)width, (double)height), (size.Width, size.Height));
+        }
+
         [Fact]
         public void CreateImageCollage_SquareFillsColumnByColumn()
         {
@@ -96,6 +117,25 @@ namespace Tests.EmbyDrawingLibVips
             Assert.Equal((1000, 600), (rowImage.Width, rowImage.Height));
             // The fourth slot starts at x 753, 235 wide, from y 7, 420 high.
             Assert.True(rowImage.Getpoint(870, 200)[0] > 240);
+        }
+
+        [Fact]
+        public void CreateImageCollage_TakesAnExifRotatedPhoto()
+        {
+            // A camera photo stored 2000x1500 with EXIF orientation 6, as the library's refresh records it.
+            var input = Path.Combine(_dir, "camera.jpg");
+            using (var black = NetVips.Image.Black(2000, 1500))
+            using (var image = black.NewFromImage(255, 0, 0).Mutate(m => m.Set(GValue.GIntType, "orientation", 6)))
+            {
+                image.Jpegsave(input);
+            }
+
+            var output = Path.Combine(_dir, "collage", "rotated.png");
+            var images = new[] { new ItemImageInfo { Path = input, Orientation = ImageOrientation.RightTop } };
+            _encoder.CreateImageCollage(new ImageCollageOptions { Width = 400, Height = 400, OutputPath = output, Images = images });
+
+            using var collage = NetVips.Image.NewFromFile(output);
+            Assert.True(collage.Getpoint(100, 100)[0] > 240);
         }
 
         [Fact]

@@ -88,7 +88,8 @@ namespace MediaBrowser.ServerCore
             if (!File.Exists(output))
             {
                 // The encoder answers with the original file when it needs no change.
-                output = _imageProcessor.ImageEncoder.EncodeImage(image.Path, output, false, image.Orientation, quality, options, format);
+                // Photos are served upright; the encoder leaves one that is already upright as it is.
+                output = _imageProcessor.ImageEncoder.EncodeImage(image.Path, output, true, image.Orientation, quality, options, format);
             }
 
             return _resultFactory.GetStaticFileResult(null, new StaticFileResultOptions { Path = output });
