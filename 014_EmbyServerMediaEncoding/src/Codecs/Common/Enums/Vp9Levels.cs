@@ -101,7 +101,7 @@ namespace Emby.Server.MediaEncoding.Codecs.Common.Enums
 
         [Ordinal(62)]
         [Description("Level 6.2 (Main)")]
-        [MaxBitRateK(48000.0)]
+        [MaxBitRateK(480000.0)]
         [MaxResAndRate(8192, 4352, 120.0)]
         Vp9Level62 = 13
     }
