@@ -24,7 +24,7 @@ namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Decoders
     /// </summary>
     public abstract class VideoDecoderBase : VideoCodecBase
     {
-        private IReadOnlyList<ColorFormats> supportedColorFormats = new List<ColorFormats>();
+        private IReadOnlyList<ColorFormats> supportedColorFormats;
 
         public abstract Ffmpeg.Model.Features.Decoders.VideoDecoderBase CreateFfmpegDecoder();
 
