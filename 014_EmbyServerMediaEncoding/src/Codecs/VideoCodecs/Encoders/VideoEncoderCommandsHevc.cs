@@ -53,7 +53,7 @@ public abstract class VideoEncoderCommandsHevc : VideoEncoderCommandsBase
                 .OrderBy(e => e.GetOrdinal()).ToList();
         }
 
-        return selectedProfiles.FirstOrDefault();
+        return selectedProfiles.Select(e => (HevcProfiles?)e).FirstOrDefault();
     }
 
     /// <summary>
