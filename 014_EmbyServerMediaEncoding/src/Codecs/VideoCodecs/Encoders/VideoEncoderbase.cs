@@ -22,7 +22,7 @@ namespace Emby.Server.MediaEncoding.Codecs.VideoCodecs.Encoders;
 /// </summary>
 public abstract class VideoEncoderBase : VideoCodecBase
 {
-    private IReadOnlyList<ColorFormats>? supportedColorFormats = new List<ColorFormats>();
+    private IReadOnlyList<ColorFormats>? supportedColorFormats;
 
     /// <summary>
     /// Initializes a new instance of the <see cref="VideoEncoderBase"/> class.
