@@ -8,6 +8,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using Emby.Server.MediaEncoding.Configuration;
 using Emby.Server.MediaEncoding.Configuration.Subtitles;
+using Emby.Server.MediaEncoding.Configuration.Subtitles.Enums;
+using Emby.Server.MediaEncoding.Configuration.Subtitles.OptionGroups;
 using Emby.Server.MediaEncoding.Configuration.ToneMapping;
 using Emby.Web.GenericEdit;
 using MediaBrowser.Controller.Configuration;
@@ -113,6 +115,15 @@ namespace Tests.EmbyServerMediaEncoding
             diagnosticOptions.ThrottleOptions.LogThrottleProcessing = true;
             diagnostics.SetOptions(diagnosticOptions);
             Assert.True(diagnostics.GetEncodingDiagnosticOptions().ThrottleOptions.LogThrottleProcessing);
+        }
+
+        [Fact]
+        public void TextModWordListsAreCountedBySemicolons()
+        {
+            static bool HasErrors(string replace, string replacement) => new SubtitleOptionsTextMod { TextModMode = SubtitleTextModModes.ReplaceWords, ReplaceWords = replace, ReplacementWords = replacement }.Validate().HasErrors;
+
+            Assert.False(HasErrors("colour;theatre", "color;theater"));
+            Assert.True(HasErrors("colour;theatre", "color"));
         }
 
         private static StringContent Json(string json) => new StringContent(json, Encoding.UTF8, "application/json");

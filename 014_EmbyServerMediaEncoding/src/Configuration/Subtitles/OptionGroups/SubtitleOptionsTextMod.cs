@@ -107,10 +107,10 @@ namespace Emby.Server.MediaEncoding.Configuration.Subtitles.OptionGroups
                     }
                     else
                     {
-                        // Items are counted by splitting on commas, and empty items count too. So
-                        // "a,,b" is three items and needs three replacement items.
-                        int replaceItems = ReplaceWords!.Split(',').Length;
-                        if (string.IsNullOrWhiteSpace(ReplacementWords) || ReplacementWords!.Split(',').Length != replaceItems)
+                        // Items are counted by splitting on semicolons, and empty items count too. So
+                        // "a;;b" is three items and needs three replacement items.
+                        int replaceItems = ReplaceWords!.Split(';').Length;
+                        if (string.IsNullOrWhiteSpace(ReplacementWords) || ReplacementWords!.Split(';').Length != replaceItems)
                         {
                             context.AddValidationError(nameof(ReplacementWords), Resources.SubtitleOptionsTextMod_Validate_Please_enter_an_equal_number_of_replacement_words__separated_by_semicolon_);
                         }
