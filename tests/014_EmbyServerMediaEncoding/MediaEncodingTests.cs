@@ -118,6 +118,19 @@ namespace Tests.EmbyServerMediaEncoding
         }
 
         [Fact]
+        public void RejectedSubtitleOptionsAreNotKept()
+        {
+            var subtitles = server.Host.Resolve<IEncodingSubtitleOptionsManager>();
+            var before = subtitles.GetSubtitleOptions().AllowAssToText;
+
+            // A form without its closed-caption group fails validation, so the save is refused.
+            var rejected = new SubtitleOptions { AllowAssToText = !before, SubtitleOptionsClosedCaptions = null };
+            Assert.ThrowsAny<Exception>(() => subtitles.SetOptions(rejected));
+
+            Assert.Equal(before, subtitles.GetSubtitleOptions().AllowAssToText);
+        }
+
+        [Fact]
         public void TextModWordListsAreCountedBySemicolons()
         {
             static bool HasErrors(string replace, string replacement) => new SubtitleOptionsTextMod { TextModMode = SubtitleTextModModes.ReplaceWords, ReplaceWords = replace, ReplacementWords = replacement }.Validate().HasErrors;

@@ -78,15 +78,16 @@ public sealed class SubtitleOptionsManager : IEncodingSubtitleOptionsManager
 
         // Throws InvalidCastException for any other IEditableObject. This instance replaces the
         // cached one.
-        options = (SubtitleOptions)subtitleOptions;
+        var newOptions = (SubtitleOptions)subtitleOptions;
 
         var optionsVisibility = GetSubtitleOptionsVisibility();
         // Coercion and visibility come before saving, so the stored settings never enable
         // unsupported OCR and validation can read OptionsVisibility.
-        CoerceOptionValues(optionsVisibility, options);
-        options.SetVisibility(optionsVisibility);
+        CoerceOptionValues(optionsVisibility, newOptions);
+        newOptions.SetVisibility(optionsVisibility);
 
-        SaveSubtitleOptions(options);
+        SaveSubtitleOptions(newOptions);
+        options = newOptions;
 
         // Checked after coercion, so a download starts only when OCR is both requested and
         // supported.
