@@ -94,6 +94,7 @@ public sealed class StateTrackingFilterBuilder : FilterBuilderBase, IStateTracki
 
         // This source has no decoder, so the log title shows only the stream specifier.
         sourceName = string.Format(CultureInfo.InvariantCulture, "[{0}]", chainInput.GetStreamSpecifier());
+        stepsList = log.VideoPipelineInfo;
         SetState(initialState);
     }
 
