@@ -41,10 +41,10 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Subtitles
         public static bool SupportsSubtitleConversionTo(this SubtitleStream subtitleStream, SubtitleMediaTypes? toCodec)
         {
             // both types must be textual subtitles if converting, it passes through bitmap subtitles.
-            if (!toCodec.HasValue || !subtitleStream.IsTextSubtitleStream())
+            if (!toCodec.HasValue || !subtitleStream.IsTextSubtitleStream() || !IsTextFormat(toCodec))
             {
-                // Only the source stream is tested for being text. A graphic source or a missing
-                // target always returns false.
+                // Both the source stream and the target are tested for being text. A graphic source,
+                // a graphic target or a missing target always returns false.
                 return false;
             }
 
