@@ -119,6 +119,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                     {
                         var deinterlaceFilter = new deinterlace_qsv();
                         deinterlaceFilter.mode = deinterlace_qsv.modeEnum.advanced;
+                        EnsureHardwareContext(filterBuilder);
                         filterBuilder.Append(deinterlaceFilter);
                     }
                 }
@@ -136,6 +137,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                         var scaleFilter = new scale_qsv();
                         scaleFilter.Width = scalingDemand.Width;
                         scaleFilter.Height = scalingDemand.Height;
+                        EnsureHardwareContext(filterBuilder);
                         filterBuilder.Append(scaleFilter);
                     }
                 }
@@ -253,7 +255,7 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
                                     // overlay_qsv or the encoder.
                                     vppFilterTop.format = ColorFormats.vaapi_vld.ToString();
 
-                                    if (videoDecoder.Codec.CodecDeviceInfo.ApiVersion == new Version("1.255"))
+                                    if (videoDecoder.Codec.CodecDeviceInfo?.ApiVersion == new Version("1.255"))
                                     {
                                         vppFilterTop.async_depth = 8;
                                     }
