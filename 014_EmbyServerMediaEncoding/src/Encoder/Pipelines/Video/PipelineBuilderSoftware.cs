@@ -315,6 +315,8 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
         {
             // A ToneMapSizeLimit of 0 turns the resolution cap off completely.
             if (demands.Get<ColorConversionDemand>()?.IsToneMappingDesired == true
+                && ToneMapOptions.EnableSoftwareToneMapping
+                && FfmpegManager.FfmpegCapabilities.VideoFilters.ContainsKey("supertonemap")
                 && ToneMapOptions.SoftwareToneMapOptions.ToneMapSizeLimit != 0)
             {
                 var maxHeight = (int)ToneMapOptions.SoftwareToneMapOptions.ToneMapSizeLimit;
