@@ -169,7 +169,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                     scaleVaapiFilter.h = scalingDemand.Height;
                 }
 
-                if (colorConversionDemand != null)
+                if (colorConversionDemand != null && inHardwareSteps.Any(e => e.Demand is ColorConversionDemand))
                 {
                     if (colorConversionDemand.OutputColorFormat.HasValue)
                     {
