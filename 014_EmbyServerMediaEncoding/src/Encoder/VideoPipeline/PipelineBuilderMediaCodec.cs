@@ -106,15 +106,18 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline
                             {
                                 var res = new System.Drawing.Size(scaleToWidth, scaleToHeight);
                                 // Only the NDK H.264 and HEVC encoders get the size. For any other
-                                // encoder a hardware scaling step has no effect.
+                                // encoder the software scaling filter is used instead.
                                 if (outputVideoStream.Encoder is h264_mediacodecndk h264 )
                                 {
                                     h264.mediacodec_output_size = res;
                                 }
-
-                                if (outputVideoStream.Encoder is hevc_mediacodecndk hevc)
+                                else if (outputVideoStream.Encoder is hevc_mediacodecndk hevc)
                                 {
                                     hevc.mediacodec_output_size = res;
+                                }
+                                else
+                                {
+                                    AddSoftwareScalingFilter(filterBuilder, scalingDemand);
                                 }
                             }
                         }
