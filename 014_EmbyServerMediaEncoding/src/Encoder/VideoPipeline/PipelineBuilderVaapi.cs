@@ -112,10 +112,10 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline
                 tonemap_vaapi? toneMapVaapi = null;
                 EnsureHardwareContext(filterBuilder);
 
-                // Values come from the demands list, not from the steps, so a demand whose step
-                // runs in software is still folded in here when another hardware step exists.
-                ScalingDemand? scalingDemand = demands.Get<ScalingDemand>();
-                ColorConversionDemand? colorConversionDemand = demands.Get<ColorConversionDemand>();
+                // Values come from the hardware steps only, so a demand whose step runs in
+                // software is left to the software loop below.
+                ScalingDemand? scalingDemand = swfConvertersInHardware.Select(e => e.Demand).OfType<ScalingDemand>().FirstOrDefault();
+                ColorConversionDemand? colorConversionDemand = swfConvertersInHardware.Select(e => e.Demand).OfType<ColorConversionDemand>().FirstOrDefault();
                 if (scalingDemand is not null)
                 {
                     scaleVaapi = new scale_vaapi();
