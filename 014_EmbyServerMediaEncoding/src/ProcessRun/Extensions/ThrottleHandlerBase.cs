@@ -32,9 +32,9 @@ namespace Emby.Server.MediaEncoding.ProcessRun.Extensions
             this.commandHandler = commandHandler;
             this.checkIntervalMs = checkIntervalMs;
 
-            // Starts as true, so the capability check in TimerCallback runs only if
-            // IsThrottleSupported is later set to null.
-            IsThrottleSupported = true;
+            // Starts as null, so the capability check in TimerCallback runs on the first
+            // tick.
+            IsThrottleSupported = null;
         }
 
         protected abstract int CalculateThrottle(EncodingJobInfo jobInfo);
