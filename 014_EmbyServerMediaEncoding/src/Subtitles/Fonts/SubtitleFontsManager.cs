@@ -125,7 +125,7 @@ public sealed class SubtitleFontsManager : ISubtitleFontsManager
                 && attachmentStream.AttachmentSize is > 0
                 && this.fontStore.TryGetFont(attachmentStream.FileName, attachmentStream.AttachmentSize.Value, out var subtitleFont))
             {
-                var fileSavePath = Path.Combine(targetDir, subtitleFont.FontName);
+                var fileSavePath = Path.Combine(targetDir, Path.GetFileName(subtitleFont.FontName));
                 try
                 {
                     fileSystem.CopyFile(subtitleFont.FullPath, fileSavePath, true);
@@ -194,7 +194,7 @@ public sealed class SubtitleFontsManager : ISubtitleFontsManager
                         fontNameParts.Insert(fontNameParts.Count - 1, attachmentStream.AttachmentSize.Value.ToString("D", CultureInfo.InvariantCulture));
 
                         var filePath = string.Join('.', fontNameParts);
-                        var fileSavePath = Path.Combine(this.subtitleFontsPath, filePath);
+                        var fileSavePath = Path.Combine(this.subtitleFontsPath, Path.GetFileName(filePath));
                         try
                         {
                             await RunExtraction(attachmentStream, mediaSource.Path, mediaSource.Protocol, fileSavePath, cancellationToken).ConfigureAwait(false);
