@@ -78,6 +78,22 @@ namespace Tests.EmbyServerMediaEncoding
         }
 
         [Fact]
+        public void PaddedProgressLineMovesALiveJob()
+        {
+            // ffmpeg pads its progress values ("fps= 25"); a live source has no runtime, so the report rests on the frame rate.
+            var state = new StreamState(new NullLogger(), null, TranscodingJobType.Hls)
+            {
+                Request = new StreamRequest(),
+                TranscodingJob = new TranscodingJob("play2", "dev2", "/tmp/hls2/live.m3u8", TranscodingJobType.Hls),
+            };
+            var reader = new Emby.Server.MediaEncoding.Unified.Ffmpeg.ProcessRunExtensions.TranscodingStateReader(state, server.Host.Resolve<IFfmpegManager>().FfmpegCapabilities, new Emby.ProcessRun.Extensions.ProcessCpuMonitor(new NullLogger()), null);
+
+            reader.OnErrorDataReceived("frame=   50 fps= 25 q=-1.0 size=     256kB time=00:00:02.00 bitrate=1048.6kbits/s speed=1.01x");
+
+            Assert.Equal(TimeSpan.FromSeconds(2).Ticks, state.TranscodingJob.TranscodingPositionTicks);
+        }
+
+        [Fact]
         public async Task LivePlaylistAndSegmentsAreServed()
         {
             var id = await AddTestMovie(server);

@@ -123,7 +123,7 @@ namespace Emby.Server.MediaEncoding.Unified.Ffmpeg.ProcessRunExtensions
 
                 // Splitting on both space and '=' turns "fps=22377 q=31.0" into key, value, key,
                 // value.
-                int count = memSpan.SplitAny(span, SplitChars, StringSplitOptions.TrimEntries);
+                int count = memSpan.SplitAny(span, SplitChars, StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries);
 
                 // Stops one short of the end because each key needs a following value. A
                 // successful parse increments i past that value.
