@@ -248,10 +248,17 @@ namespace Emby.Server.Implementations.LiveTv.TunerHosts.Hauppauge
             process.Start();
 
             string url = null;
-            // Blocks until the helper prints a non-blank line. If the helper exits without output,
-            // ReadLine returns null and this keeps looping on empty strings.
-            while (string.IsNullOrWhiteSpace(url = (process.StandardOutput.ReadLine() ?? string.Empty).Trim()))
+            string line;
+            // Blocks until the helper prints a non-blank line. If the helper closes its output
+            // first, ReadLine returns null and the request fails.
+            while ((line = process.StandardOutput.ReadLine()) != null && string.IsNullOrWhiteSpace(url = line.Trim()))
             {
+            }
+
+            if (line == null)
+            {
+                WaitForExit(process);
+                throw new InvalidOperationException("Hauppauge helper closed its output without a stream path.");
             }
 
             // The helper reports failure as a line containing "error" instead of a path, which is
@@ -355,8 +362,8 @@ namespace Emby.Server.Implementations.LiveTv.TunerHosts.Hauppauge
 
         public async Task<List<TunerHostInfo>> DiscoverDevices(int discoveryDurationMs, CancellationToken cancellationToken)
         {
-            // A null result, from empty or invalid XML, makes the loop below throw.
-            var result = await GetClientMessageFromStdOut<List<TunerHostInfo>>("GetBoards", cancellationToken).ConfigureAwait(false);
+            // A null result, from empty or invalid XML, is treated as no boards found.
+            var result = await GetClientMessageFromStdOut<List<TunerHostInfo>>("GetBoards", cancellationToken).ConfigureAwait(false) ?? new List<TunerHostInfo>();
 
             foreach (TunerHostInfo info in result)
             {
