@@ -47,7 +47,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
 
         private static readonly SampleFormats[] ConstSampleFormats =
         {
-            SampleFormats.Int16
+            SampleFormats.S16
         };
 
         private static readonly ChannelLayouts[] ConstChannelLayouts =
