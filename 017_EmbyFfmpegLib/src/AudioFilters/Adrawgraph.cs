@@ -66,8 +66,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             definitions.Add(new OptionDefString("fg4", "set 4th foreground color expression", null, ConstFlags1));
             definitions.Add(new OptionDefColor("bg", "set background color", null, ConstFlags1));
             // By default the graph covers the range from -1 to 1.
-            definitions.Add(new OptionDefFloat("min", "set minimal value", -1, ConstFlags1, int.MinValue, int.MinValue));
-            definitions.Add(new OptionDefFloat("max", "set maximal value", 1, ConstFlags1, int.MinValue, int.MinValue));
+            definitions.Add(new OptionDefFloat("min", "set minimal value", -1, ConstFlags1, int.MinValue, int.MaxValue));
+            definitions.Add(new OptionDefFloat("max", "set maximal value", 1, ConstFlags1, int.MinValue, int.MaxValue));
 
             var modeValues = new EnumValueCollection();
             modeValues.Add(0, "bar", "draw bars", ConstFlags1);
