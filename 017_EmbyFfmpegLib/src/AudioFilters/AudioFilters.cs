@@ -346,12 +346,17 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         private const string ConstKey = "amultiply";
         private const string ConstDescription = "Multiply two audio streams";
         
-        private const string ConstInput1Name = "default";
+        private const string ConstInput1Name = "multiply0";
+        private const string ConstInput2Name = "multiply1";
         private static readonly InputPin[] ConstInputs =
         {
             new AudioInputPin(
                 ConstInput1Name,
                 0,
+                AllSampleFormats),
+            new AudioInputPin(
+                ConstInput2Name,
+                1,
                 AllSampleFormats),
         };
 
