@@ -25,7 +25,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 
         static readonly InputPin[] ConstInputs = new InputPin[]
         {
-             new AudioInputPin("default"),
+             new AudioInputPin("crossfade0"),
+             new AudioInputPin("crossfade1", 1),
         };
 
         static readonly OutputPin[] ConstOutputs = new OutputPin[]
