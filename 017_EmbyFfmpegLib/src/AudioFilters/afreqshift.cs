@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefDouble("shift", "set frequency shift", 0.00000000000000, ConstFlags1, -2147480000.00000000000000, System.Int32.MinValue),
+            new OptionDefDouble("shift", "set frequency shift", 0.00000000000000, ConstFlags1, -2147480000.00000000000000, System.Int32.MaxValue),
             new OptionDefDouble("level", "set output level", 1.00000000000000, ConstFlags1, 0.00000000000000, 1.00000000000000),
             new OptionDefInt("order", "set filter order", 8, ConstFlags1, 1, 16),
         };
