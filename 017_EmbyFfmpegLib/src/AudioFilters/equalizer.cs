@@ -527,6 +527,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
             new OptionDefInt("blocksize", "set the block size", 0, ConstFlags1 | AvOptionFlags.ReadOnly, 0, 32768, null, null, false),
+            new OptionDefInt("b", "set the block size", 0, ConstFlags1 | AvOptionFlags.ReadOnly, 0, 32768, null, null, false),
             new OptionDefInt("precision", "set filtering precision", -1, ConstFlags1, -1, 3, null, null, false),
             new OptionDefInt("r", "set filtering precision", -1, ConstFlags1, -1, 3, null, null, false),
             new OptionDefInt("transform", "set transform type", 0, ConstFlags1, 0, 6, null, null, false),
