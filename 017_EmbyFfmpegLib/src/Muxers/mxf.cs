@@ -39,7 +39,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 		{
 			ConstExtensions = new string[] { ConstKey };
 			ConstVideoCodec = VideoMediaTypes.mpeg2video;
-			ConstAudioCodec = AudioMediaTypes.pcm_s24le;
+			ConstAudioCodec = AudioMediaTypes.pcm_s16le;
 			ConstSubtitleCodec = null;
 			OptionDefCollection optionDefCollection = new OptionDefCollection();
 			// This is a second name for the same collection, so both adds land in one list:
