@@ -85,7 +85,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
             formats.Add(2, "colon", "speaker: text", ConstFlags1);
             formats.Add(3, "plain", "speaker text", ConstFlags1);
             // Default 0 puts the speaker name in square brackets, as in "[speaker] text".
-            optionDefinitions.Add(new OptionDefEnum("format", "speaker name formatting", 0, ConstFlags1, 0, 2, null, formats));
+            optionDefinitions.Add(new OptionDefEnum("format", "speaker name formatting", 0, ConstFlags1, 0, 3, null, formats));
 
             optionDefinitions.Add(new OptionDefBool("line_break", "insert line break", false, "False", ConstFlags1));
             optionDefinitions.Add(new OptionDefString("style", "ass type name or style code", null, ConstFlags1));
