@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstDescription = "Uncompressed 4:2:2 10-bit";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.FrameThreads | GeneralCaps.Experimental;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.FrameThreads;
 
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Slice | ThreadingCaps.Frame;
 
@@ -36,7 +36,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         public static OptionDefCollection OptionDefinitions { get; }
 
         public v210()
-            : base("v210", "Uncompressed 4:2:2 10-bit", GeneralCaps.FrameThreads | GeneralCaps.Experimental, ThreadingCaps.Slice | ThreadingCaps.Frame, ConstHwDevices, ConstPixelFormats, OptionDefinitions)
+            : base("v210", "Uncompressed 4:2:2 10-bit", GeneralCaps.FrameThreads, ThreadingCaps.Slice | ThreadingCaps.Frame, ConstHwDevices, ConstPixelFormats, OptionDefinitions)
         {
         }
 
