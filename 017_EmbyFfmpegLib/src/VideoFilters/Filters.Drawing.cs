@@ -154,8 +154,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             new OptionDefString("m4", "set 4th metadata key", null, ConstFlags1),
             new OptionDefString("fg4", "set 4th foreground color expression", null, ConstFlags1),
             new OptionDefColor("bg", "set background color", null, ConstFlags1),
-            new OptionDefFloat("min", "set minimal value", -1F, ConstFlags1, Int32.MinValue, Int32.MinValue),
-            new OptionDefFloat("max", "set maximal value", 1F, ConstFlags1, Int32.MinValue, Int32.MinValue),
+            new OptionDefFloat("min", "set minimal value", -1F, ConstFlags1, Int32.MinValue, Int32.MaxValue),
+            new OptionDefFloat("max", "set maximal value", 1F, ConstFlags1, Int32.MinValue, Int32.MaxValue),
             new OptionDefEnum("mode", "set graph mode", 2, ConstFlags1, 0, 2, null, new EnumValueCollection
             {
                 { 0, "bar", "draw bars", ConstFlags1 },
