@@ -23,7 +23,7 @@ public sealed class PsnrFilter : VideoFilterBase
     /// The pin arrays are static and shared by every instance. An element changed through one
     /// instance shows in all of them.
     /// </summary>
-    static readonly InputPin[] ConstInputs = [new VideoInputPin("default", 0, AllColorFormats)];
+    static readonly InputPin[] ConstInputs = [new VideoInputPin("main", 0, AllColorFormats), new VideoInputPin("reference", 1, AllColorFormats)];
     static readonly OutputPin[] ConstOutputs = [new VideoOutputPin("default", 0, AllColorFormats)];
     /// <summary>
     /// These three flags go to the base constructor by position, after the pins. They are all
