@@ -23,7 +23,7 @@ public sealed class remap : VideoFilterBase
     /// The format values 0 for color and 1 for gray must match formatEnum, since the format
     /// property casts between the two directly.
     /// </summary>
-    static readonly InputPin[] ConstInputs = [new VideoInputPin("default", 0, AllColorFormats)];
+    static readonly InputPin[] ConstInputs = [new VideoInputPin("source", 0, AllColorFormats), new VideoInputPin("xmap", 1, AllColorFormats), new VideoInputPin("ymap", 2, AllColorFormats)];
     static readonly OutputPin[] ConstOutputs = [new VideoOutputPin("default", 0, AllColorFormats)];
     /// <summary>
     /// Slice threading is declared. The base constructor takes these Booleans by position, so keep
