@@ -94,7 +94,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blackframe",
                 DefaultValueFormatted = "32",
                 Description = "Threshold below which a pixel value is considered black",
-                Flags = (AvOptionFlags)35,
+                Flags = ConstFlags1,
                 Max = 255D,
                 MinVersion = 302057472U
             }
