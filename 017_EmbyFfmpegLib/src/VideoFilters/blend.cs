@@ -44,7 +44,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         static readonly InputPin[] ConstInputs =
         {
 
-            new InputPin(DefaultPinName, MediaTypes.Video)
+            new InputPin("top", MediaTypes.Video),
+            new InputPin("bottom", MediaTypes.Video)
         };
 
         static readonly OutputPin[] ConstOutputs =
