@@ -56,14 +56,14 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             odf.Add(new OptionDefString("3m", "set matrix for 4th plane", null, ConstFlags1));
             // rdiv defaults to 1 here. The DefaultValue(1) attributes on the rdiv properties
             // repeat that value, so a change must be made in both places.
-            odf.Add(new OptionDefFloat("0rdiv", "set rdiv for 1nd plane", 1, ConstFlags1, 0, int.MinValue));
-            odf.Add(new OptionDefFloat("1rdiv", "set rdiv for 2nd plane", 1, ConstFlags1, 0, int.MinValue));
-            odf.Add(new OptionDefFloat("2rdiv", "set rdiv for 3rd plane", 1, ConstFlags1, 0, int.MinValue));
-            odf.Add(new OptionDefFloat("3rdiv", "set rdiv for 4th plane", 1, ConstFlags1, 0, int.MinValue));
-            odf.Add(new OptionDefFloat("0bias", "set bias for 1st plane", 0, ConstFlags1, 0, int.MinValue));
-            odf.Add(new OptionDefFloat("1bias", "set bias for 2nd plane", 0, ConstFlags1, 0, int.MinValue));
-            odf.Add(new OptionDefFloat("2bias", "set bias for 3rd plane", 0, ConstFlags1, 0, int.MinValue));
-            odf.Add(new OptionDefFloat("3bias", "set bias for 4th plane", 0, ConstFlags1, 0, int.MinValue));
+            odf.Add(new OptionDefFloat("0rdiv", "set rdiv for 1nd plane", 1, ConstFlags1, 0, int.MaxValue));
+            odf.Add(new OptionDefFloat("1rdiv", "set rdiv for 2nd plane", 1, ConstFlags1, 0, int.MaxValue));
+            odf.Add(new OptionDefFloat("2rdiv", "set rdiv for 3rd plane", 1, ConstFlags1, 0, int.MaxValue));
+            odf.Add(new OptionDefFloat("3rdiv", "set rdiv for 4th plane", 1, ConstFlags1, 0, int.MaxValue));
+            odf.Add(new OptionDefFloat("0bias", "set bias for 1st plane", 0, ConstFlags1, 0, int.MaxValue));
+            odf.Add(new OptionDefFloat("1bias", "set bias for 2nd plane", 0, ConstFlags1, 0, int.MaxValue));
+            odf.Add(new OptionDefFloat("2bias", "set bias for 3rd plane", 0, ConstFlags1, 0, int.MaxValue));
+            odf.Add(new OptionDefFloat("3bias", "set bias for 4th plane", 0, ConstFlags1, 0, int.MaxValue));
             OptionDefinitions = odf;
         }
         #endregion Variables
