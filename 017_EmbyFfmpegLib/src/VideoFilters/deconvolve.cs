@@ -10,7 +10,7 @@ using System;
 namespace Emby.Ffmpeg.Lib.VideoFilters
 {
     /// <summary>
-    /// Deconvolution filter declared with one input pin and one output pin. Slice threading is on,
+    /// Deconvolution filter declared with two input pins and one output pin. Slice threading is on,
     /// while timeline and commands are off.
     /// </summary>
     [Serializable]
@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         const string ConstKey = "deconvolve";
         const string ConstDescription = "Deconvolve first video stream with second video stream";
-        static readonly InputPin[] ConstInputs = new InputPin[] { InputPin.Default };
+        static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("main", 0), new VideoInputPin("impulse", 1) };
         static readonly OutputPin[] ConstOutputs = new OutputPin[] { OutputPin.Default };
         const bool ConstSliceThreading = true;
         const bool ConstTimeline = false;
