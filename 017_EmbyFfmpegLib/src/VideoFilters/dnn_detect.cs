@@ -89,7 +89,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
                                                                            {
-                                                                               new OptionDefInt("dnn_backend", "DNN backend", 2, ConstFlags1, 1, 1),
+                                                                               new OptionDefInt("dnn_backend", "DNN backend", 2, ConstFlags1, int.MinValue, int.MaxValue),
                                                                                new OptionDefString("model", "path to model file", string.Empty, ConstFlags1),
                                                                                new OptionDefString("input", "input name of the model", string.Empty, ConstFlags1),
                                                                                new OptionDefString("output", "output name of the model", string.Empty, ConstFlags1),
