@@ -48,7 +48,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection(new OptionDefBase[]
             {
                 new OptionDefString("hint", "set hint file", null, ConstFlags1),
-                new OptionDefInt("mode", "set hint mode", 0, ConstFlags1, 0, 1),
+                new OptionDefInt("mode", "set hint mode", 0, ConstFlags1, 0, 2),
             });
 
         #region Parameters
@@ -74,7 +74,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public modeEnum? mode
         {
             // The nullable cast maps a stored 0 to absolute and a stored 1 to relative, and null
-            // stays null. The definition bounds the stored integer to 0..1, with 0 as the default.
+            // stays null. The definition bounds the stored integer to 0..2, with 0 as the default.
             get => (modeEnum?)Options.Int["mode"];
             // The setter writes the enum's underlying number, so assigning relative stores 1.
             set => Options.Int["mode"] = (int?)value;
