@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 		private const string ConstKey = "hysteresis";
 		private const string ConstDescription = "Grow first stream into second stream by connecting components";
 
-		private static readonly InputPin[] ConstInputs = { new VideoInputPin() };
+		private static readonly InputPin[] ConstInputs = { new VideoInputPin("base", 0), new VideoInputPin("alt", 1) };
 		private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin() };
 
 		private const bool ConstSliceThreading = false;
