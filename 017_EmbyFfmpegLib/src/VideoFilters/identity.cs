@@ -13,7 +13,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 		private const string ConstKey = "identity";
 		private const string ConstDescription = "Calculate the Identity between two video streams";
 
-		private static readonly InputPin[] ConstInputs = { new VideoInputPin() };
+		private static readonly InputPin[] ConstInputs = { new VideoInputPin("main", 0), new VideoInputPin("reference", 1) };
 		private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin() };
 
 		/// <summary>
