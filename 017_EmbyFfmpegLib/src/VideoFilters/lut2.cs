@@ -31,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private const string ConstDescription = "Compute and apply a lookup table from two video inputs";
 
-        private static readonly InputPin[] ConstInputs = { new InputPin("default", MediaType.Video, false) };
+        private static readonly InputPin[] ConstInputs = { new InputPin("srcx", MediaType.Video, false), new InputPin("srcy", MediaType.Video, false) };
         private static readonly OutputPin[] ConstOutputs = { new OutputPin("default", MediaType.Video, PinTypeConstraints.OutputDefault) };
 
         /// <summary>
