@@ -138,7 +138,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             OptionDefCollection optionDefinitions = new OptionDefCollection();
 
             //threshold
-            optionDefinitions.Add(new OptionDefInt(nameof(threshold), "Set threshold", 1, ConstFlags1, 1, 5));
+            optionDefinitions.Add(new OptionDefInt(nameof(threshold), "Set threshold", 1, ConstFlags1, 0, ushort.MaxValue));
             //planes
             optionDefinitions.Add(new OptionDefInt(nameof(planes), "Set planes", 15, ConstFlags1)); //no limits, default 15
 
@@ -164,7 +164,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         #region Indexed Property
 
         /// <summary>
-        /// Keep DefaultValue equal to the default of 1 registered above, within the range 1 to 5.
+        /// Keep DefaultValue equal to the default of 1 registered above, within the range 0 to 65535.
         /// The indexer key is a literal while the registered name comes from nameof, so renaming
         /// the property breaks the match.
         /// </summary>
