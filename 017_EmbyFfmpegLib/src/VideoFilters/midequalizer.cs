@@ -15,7 +15,7 @@ using System.ComponentModel;
 namespace Emby.Ffmpeg.Lib.VideoFilters
 {
     /// <summary>
-    /// Typed description of the FFmpeg "midequalizer" filter, with one video input and one output.
+    /// Typed description of the FFmpeg "midequalizer" filter, with two video inputs and one output.
     /// OptionDefinitions is empty, so "planes" is reached only by name through the Options store,
     /// and its default of 15 appears only in the attribute.
     /// </summary>
@@ -39,7 +39,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private const string ConstDescription = "Apply Midway Equalization";
         private static readonly InputPin[] ConstInputs =
         {
-            new VideoInputPin("default", 0, AllColorFormats)
+            new VideoInputPin("in0", 0, AllColorFormats),
+            new VideoInputPin("in1", 1, AllColorFormats)
         };
         private static readonly OutputPin[] ConstOutputs =
         {
