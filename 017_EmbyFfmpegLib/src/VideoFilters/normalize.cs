@@ -82,7 +82,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 // blackpt and whitept are Color options with a null default and no numeric range,
                 // so Min and Max are both 0. smoothing accepts any non-negative int, since its Max
                 // is int.MaxValue (2147483647), with 0 as default. independence runs 0 to 1 and
-                // strength 0 to 3, and both default to 1.00.
+                // strength 0 to 1, and both default to 1.00.
                 Name = nameof(blackpt),
                 Description = "Output color to which darkest input color is mapped",
                 Type = OptionTypes.Color,
@@ -144,7 +144,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 Type = OptionTypes.Float,
                 AvOptionType = AvOptionType.Float,
                 Min = 0.00,
-                Max = 3.00,
+                Max = 1.00,
                 DefaultValue = 1.00,
                 MainUnit = true,
                 InPin = 0,
@@ -202,7 +202,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         }
 
         /// <summary>
-        /// Bounded 0 through 3 with default 1; per the description, 0 gives no effect.
+        /// Bounded 0 through 1 with default 1; per the description, 0 gives no effect.
         /// </summary>
         [Description("Strength of filter, from no effect to full normalization")]
         [DefaultValue(1)]
