@@ -68,6 +68,19 @@ namespace Tests.EmbyFfmpeg
             Assert.Equal("-i in.ts -map 0:v:0 -c:v:0 libx264 -tune:v:0 zerolatency -mpegts_flags resend_headers+initial_discontinuity -f mpegts out.ts", command.BuildCommandLine());
         }
 
+        [Fact]
+        public void ComparisonFilterReadsTheReferenceOnItsSecondInput()
+        {
+            var command = CreateCommand(PathEscapingStyle.Posix, "main.mkv", out var main);
+            command.Options.y = false;
+            var reference = command.AddInput(new InputStreamContainer(new StreamBase[] { new VideoStream() }) { Url = "ref.mkv" });
+            var comparison = command.Filters.AddFilter(new ssim(), main.Video0);
+            command.Connect(reference.Video0, comparison.Inputs[1]);
+            command.AddOutput("-", null, new Emby.Ffmpeg.Lib.Muxers.@null()).MapInputStream(comparison.OutputPin0, new libx264());
+
+            Assert.Equal("-i main.mkv -i ref.mkv -filter_complex \"[0:v:0][1:v:0]ssim[f0]\" -map \"[f0]\" -c:v:0 libx264 -f null -", command.BuildCommandLine());
+        }
+
         [Theory]
         [InlineData(PathEscapingStyle.Posix, "/media/My \"Movie\" $1.mkv", "\"/media/My \\\"Movie\\\" \\$1.mkv\"")]
         [InlineData(PathEscapingStyle.Shell, "/media/It's here.mkv", "'/media/It'\\''s here.mkv'")]

@@ -21,12 +21,13 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private const string ConstKey = "ssim";
         private const string ConstDescription = "Calculate the SSIM between two video streams";
         /// <summary>
-        /// One default video pin at index 0 on each side, each taking every format in
-        /// AllColorFormats.
+        /// Two video input pins (main at index 0, reference at index 1) and one default
+        /// output pin at index 0, each taking every format in AllColorFormats.
         /// </summary>
         private static readonly InputPin[] ConstInputs = new InputPin[]
         {
-            new VideoInputPin("default", 0,AllColorFormats)
+            new VideoInputPin("main", 0,AllColorFormats),
+            new VideoInputPin("reference", 1,AllColorFormats)
         };
         private static readonly OutputPin[] ConstOutputs = new OutputPin[]
         {
