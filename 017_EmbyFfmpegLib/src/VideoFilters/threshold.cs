@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "threshold";
         private const string ConstDescription = "Threshold first video stream using other video streams";
-        private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, new ColorFormats[] { }) };
+        private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, new ColorFormats[] { }), new VideoInputPin("threshold", 1, new ColorFormats[] { }), new VideoInputPin("min", 2, new ColorFormats[] { }), new VideoInputPin("max", 3, new ColorFormats[] { }) };
         private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new ColorFormats[] { }) };
         private const bool ConstSliceThreading = true;
         private const bool ConstTimeline = true;
