@@ -44,12 +44,12 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         };
 
         /// <summary>
-        /// Unlike vaguedenoiser, frames may be split across slice threads. There is no timeline
-        /// support, so the filter cannot be enabled by time. Runtime commands are not accepted.
+        /// Unlike vaguedenoiser, frames may be split across slice threads. There is timeline
+        /// support, so the filter can be enabled by time. Runtime commands are not accepted.
         /// </summary>
         private const bool ConstSliceThreading = true;
 
-        private const bool ConstTimeline = false;
+        private const bool ConstTimeline = true;
 
         private const bool ConstCommands = false;
 
