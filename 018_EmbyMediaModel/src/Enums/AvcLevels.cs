@@ -183,7 +183,7 @@ namespace Emby.Media.Model.Enums
         [MaxResAndRate(4096, 2304, 26.7)]
         [MaxResAndRate(4096, 2160, 28.5)]
         [MaxResAndRate(4096, 2048, 30)]
-        [MaxResAndRate(3840, 2106, 31.7)]
+        [MaxResAndRate(3840, 2160, 31.7)]
         [MaxResAndRate(2560, 1920, 51.2)]
         [MaxResAndRate(1920, 1080, 120.5)]
         [MaxBitRateK(240000)]
