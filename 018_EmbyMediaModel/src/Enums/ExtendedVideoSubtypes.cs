@@ -23,7 +23,7 @@ namespace Emby.Media.Model.Enums
         /// 11000 is ExtendedVideoTypes.Hdr10Plus (110) times 100, with subtype code 0.
         /// </summary>
         [Description("HDR 10+")]
-        [VideoMediaType(VideoMediaTypes.h264)]
+        [VideoMediaType(VideoMediaTypes.hevc)]
         [HdrBaseFormats(HdrBaseFormats.Hdr10)]
         Hdr10Plus0 = 11000,
 
