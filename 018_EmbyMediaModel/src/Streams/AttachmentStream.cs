@@ -26,12 +26,15 @@ namespace Emby.Media.Model.Streams
 		}
 
 		/// <summary>
-		/// The base copies the shared fields, and only the attachment type is copied here.
+		/// The base copies the shared fields, and the attachment fields are copied here.
 		/// </summary>
 		public AttachmentStream(AttachmentStream source)
 			: base(source)
 		{
 			AttachmentType = source.AttachmentType;
+			AttachmentSize = source.AttachmentSize;
+			FileName = source.FileName;
+			MimeType = source.MimeType;
 		}
 
 		public override string CodecName => AttachmentType.ToString();
