@@ -44,11 +44,13 @@ namespace Emby.Media.Model.Streams {
 			DurationTs = source.DurationTs;
 			IsDefault = source.IsDefault;
 			IsForced = source.IsForced;
+			IsHearingImpaired = source.IsHearingImpaired;
 			Title = source.Title;
 			DisplayTitle = source.DisplayTitle;
 			Language = source.Language;
 			Comment = source.Comment;
 			ParsingErrors = source.ParsingErrors;
+			SideDataJson = source.SideDataJson;
 			IsExternal = source.IsExternal;
 			// AllTags is created by its initializer before this body runs, so Add is safe here.
 			// Rebuilding each tag keeps edits to the clone's tags off the source.
