@@ -20,6 +20,8 @@ namespace Emby.Media.Model.Streams {
         /// </summary>
         public VideoStream(VideoStream source) : base(source) {
 			VideoCodec = source.VideoCodec;
+			ExtendedVideoType = source.ExtendedVideoType;
+			ExtendedVideoSubtype = source.ExtendedVideoSubtype;
 			ColorTransfer = source.ColorTransfer;
 			ColorPrimaries = source.ColorPrimaries;
 			ColorSpace = source.ColorSpace;
