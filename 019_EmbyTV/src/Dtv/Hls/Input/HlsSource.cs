@@ -401,9 +401,9 @@ namespace Emby.TV.Dtv.Hls.Input
             if (this.startSegment > 0)
             {
                 // For a positive startSegment, that many leading segments are dropped. With 10
-                // segments and startSegment 3, 7 are kept. Past the end by more than one, only the
+                // segments and startSegment 3, 7 are kept. At or past the end, only the
                 // last segment is kept.
-                if (skipSegments + 1 < this.startSegment)
+                if (skipSegments <= this.startSegment)
                 {
                     this.logger.Warn("Playlist has only {0} segments, starting at last one", skipSegments);
                     skipSegments = 1;
