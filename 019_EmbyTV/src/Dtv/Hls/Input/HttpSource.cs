@@ -66,7 +66,7 @@ namespace Emby.TV.Dtv.Hls.Input
             int retries = 0;
 
             // retries counts consecutive failures. With reconnectionAttempts 2, connections are
-            // tried at counts 0, 1 and 2, and the third failure is rethrown.
+            // tried at counts 0, 1 and 2, and the third failure is logged and ends the loop.
             while (retries <= this.reconnectionAttempts && !cancellationToken.IsCancellationRequested)
             {
                 try
@@ -88,7 +88,7 @@ namespace Emby.TV.Dtv.Hls.Input
                         retries = 0;
                     }
                 }
-                catch (OperationCanceledException)
+                catch (OperationCanceledException) when (cancellationToken.IsCancellationRequested)
                 {
                     break;
                 }
@@ -96,7 +96,8 @@ namespace Emby.TV.Dtv.Hls.Input
                 {
                     if (retries >= this.reconnectionAttempts)
                     {
-                        throw;
+                        this.logger.ErrorException("Error copying live stream, giving up.", ex);
+                        break;
                     }
                     this.logger.ErrorException("Error copying live stream, will keep trying.", ex);
                 }
