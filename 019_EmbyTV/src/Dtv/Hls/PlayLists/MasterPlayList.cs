@@ -211,9 +211,11 @@ namespace Emby.TV.Dtv.Hls.PlayLists
                             break;
                         case Tag.VERSION:
                         { //EXT-X-VERSION:<n> MUST quote "this tag" as {#EXT-X-VERSION:<n>}//For single variant stream (without alternate video / subtitle) emit only with 3 or higher. 
-                            if (!Strict || int.TryParse(data.ToString(), out var ver))
+                            var parsed = int.TryParse(data.ToString(), out var ver);
+                            if (parsed)
+                                Version = ver;
+                            if (!Strict || parsed)
                                 break; //Tag has valid version specified
-                            Version = ver;
                             Logger.Error("Invalid HLS playlist version: {0}", LoadedContent[lineIndex]);
                             IsValid = false;
                             break;
