@@ -86,7 +86,7 @@ namespace Emby.TV.Dtv.Hls.PlayLists
       sb.AppendLine();
       sb.Append("#");
       sb.Append(Constants.TagNamesRev[Tag.VERSION]);
-      sb.AppendFormat("{0:D}", Version);
+      sb.AppendFormat(":{0:D}", Version);
       sb.AppendLine();
 
       foreach (var entry in entries)
