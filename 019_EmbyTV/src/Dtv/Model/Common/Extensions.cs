@@ -157,11 +157,11 @@ public static class Extensions
 
 /// <summary>
 /// Sorts by a property through Comparer&lt;PropertyType&gt;.Default, resolved by reflection from
-/// the property type given to the constructor.
+/// the type of the current sort property.
 /// </summary>
 public class PropertyComparer<T> : IComparer<T>
 {
-    private readonly System.Collections.IComparer comparer;
+    private System.Collections.IComparer comparer;
     private PropertyDescriptor propertyDescriptor;
     private int reverse;
 
@@ -189,6 +189,8 @@ public class PropertyComparer<T> : IComparer<T>
     private void SetPropertyDescriptor(PropertyDescriptor descriptor)
     {
         this.propertyDescriptor = descriptor;
+        Type comparerForPropertyType = typeof(Comparer<>).MakeGenericType(descriptor.PropertyType);
+        this.comparer = (System.Collections.IComparer)comparerForPropertyType.InvokeMember("Default", BindingFlags.Static | BindingFlags.Public | BindingFlags.GetProperty, null, null, null);
     }
 
     private void SetListSortDirection(ListSortDirection direction)
