@@ -23,7 +23,7 @@ namespace Emby.TV.Dtv.Model.Tuning.TypeConverters
 				// Separators and unit suffixes are removed before parsing, so "11,778,000 Hz"
 				// produced by ConvertTo reads back as 11778000. Any other leftover text makes
 				// long.Parse throw FormatException.
-				str = str.RemoveAndTrim(new[] { ".", ",", ";", ":", "khz", "kHz", "KHz", "hz", "Hz", "HZ" });
+				str = str.RemoveAndTrim(new[] { ".", ",", ";", ":", CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "khz", "kHz", "KHz", "hz", "Hz", "HZ" });
 				return long.Parse(str);
 			}
 			return base.ConvertFrom(context, culture, value);
