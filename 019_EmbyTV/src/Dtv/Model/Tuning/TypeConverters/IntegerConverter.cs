@@ -27,6 +27,8 @@ namespace Emby.TV.Dtv.Model.Tuning.TypeConverters
             if (stringValue != null)
             {
                 //remove any thousand or decimal separators
+                var groupSeparator = NumberFormatInfo.CurrentInfo.NumberGroupSeparator;
+                if (!String.IsNullOrEmpty(groupSeparator)) stringValue = stringValue.Replace(groupSeparator, String.Empty);
                 stringValue = StringExtensions.RemoveAndTrim(stringValue, ".",",", ";", ":");
                 // Removing the separators joins all digits, so "6,900" and "6.900" both give 6900,
                 // and "12,5" gives 125. Parse throws FormatException on an empty or non-numeric
