@@ -334,10 +334,11 @@ namespace Emby.LiveTV.Listings.Gracenote
                 {
                     var root = await _jsonSerializer.DeserializeFromStreamAsync<GracenoteProgram[]>(response).ConfigureAwait(false);
 
-                    // ToProgramInfo returns null for airings without program details, so the list
-                    // can contain null entries.
+                    // ToProgramInfo returns null for airings without program details; those
+                    // entries are dropped from the list.
                     return root
                         .Select(i => ToProgramInfo(i, channelId))
+                        .Where(i => i != null)
                         .ToList();
                 }
             }
