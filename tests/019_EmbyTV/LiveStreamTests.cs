@@ -134,6 +134,26 @@ namespace Tests.EmbyTV
         }
 
         [Fact]
+        public async Task HlsPlaylist_WithATagBetweenEachDurationAndItsUri_IsFetched()
+        {
+            var playlist = Make("index.m3u8", "-f lavfi -i testsrc=size=64x48:rate=25 -t 9 -c:v libx264 -g 25 -f hls -hls_time 2 -hls_list_size 0 -hls_playlist_type vod");
+            var dir = Path.GetDirectoryName(playlist);
+            // A date-time tag may stand between a segment's #EXTINF and its URI.
+            var text = string.Join("\n", File.ReadAllLines(playlist).SelectMany(l => l.StartsWith("#EXTINF:") ? new[] { l, "#EXT-X-PROGRAM-DATE-TIME:2024-01-01T00:00:00.000Z" } : new[] { l }));
+            using var listener = Serve(async context =>
+            {
+                var name = Path.GetFileName(context.Request.Url.AbsolutePath);
+                context.Response.ContentType = name.EndsWith(".m3u8") ? "application/vnd.apple.mpegurl" : "video/mp2t";
+                await context.Response.OutputStream.WriteAsync(name == "index.m3u8" ? System.Text.Encoding.UTF8.GetBytes(text) : await File.ReadAllBytesAsync(Path.Combine(dir, name)));
+                context.Response.Close();
+            }, out var url);
+
+            var stream = await _liveTv.OpenLiveStream(new MediaSourceInfo { Path = url + "index.m3u8", Protocol = MediaProtocol.Http, IsInfiniteStream = true }, false, CancellationToken.None);
+            await WaitFor(() => ((ISegmentedLiveStream)stream).GetSegments().Count >= 2);
+            await _liveTv.CloseLiveStream(stream.UniqueId);
+        }
+
+        [Fact]
         public async Task GrowingRecording_IsServedAsTheLocalStream()
         {
             var file = Av("rec.ts", "libx264", 2);

@@ -200,6 +200,7 @@ namespace Emby.LiveTV.TunerHosts
             long currentSequence = 0;
             // A discontinuity marks only the next segment actually added, then it is cleared.
             bool pendingDiscontinuity = false;
+            bool awaitingSegmentUri = false;
 
             for (var i = 0; i < lines.Count; i++)
             {
@@ -207,17 +208,22 @@ namespace Emby.LiveTV.TunerHosts
 
                 if (line.StartsWith("#EXTINF:", StringComparison.OrdinalIgnoreCase))
                 {
+                    // The URI is the next line that is not a tag, so tags between #EXTINF and
+                    // the URI are still handled by the branches below.
+                    awaitingSegmentUri = true;
+                }
+                else if (awaitingSegmentUri && !line.StartsWith("#", StringComparison.Ordinal))
+                {
                     // The URI line is consumed. If it is blank or missing, no segment is added,
                     // the sequence number does not advance, and any pending discontinuity carries
                     // over to the next segment.
-                    i++;
-                    var nextLine = lines.ElementAtOrDefault(i);
-                    if (!string.IsNullOrEmpty(nextLine))
+                    awaitingSegmentUri = false;
+                    if (!string.IsNullOrEmpty(line))
                     {
                         var segment = new HlsSegmentInfo
                         {
                             Url = ConvertRelativePathToFulPathIfNeeded(
-                                nextLine.Trim(),
+                                line,
                                 playlistUrl,
                                 playlistProtocol),
                             EncryptionInfo = encryptionInfo,
