@@ -154,6 +154,17 @@ namespace Tests.EmbyTV
         }
 
         [Fact]
+        public void ReconnectLimit_CountsAttemptsAtTheSameInstant()
+        {
+            var limit = new LimitingRetryHandler { { TimeSpan.FromMinutes(5), 2 } };
+            var now = DateTimeOffset.UtcNow;
+            limit.RegisterAttempt(now);
+            limit.RegisterAttempt(now);
+            Assert.False(limit.IsRetryAllowed(out var message));
+            Assert.Contains("2 retries", message);
+        }
+
+        [Fact]
         public async Task GrowingRecording_IsServedAsTheLocalStream()
         {
             var file = Av("rec.ts", "libx264", 2);

@@ -15,7 +15,7 @@ namespace Emby.LiveTV.TunerHosts
     {
         private readonly object lockObject = new object();
         /// <summary>
-        /// Keyed by timestamp, so registering two attempts at the same instant makes Add throw.
+        /// Keyed by timestamp; an attempt at an instant already present is moved forward by one tick.
         /// </summary>
         private readonly SortedDictionary<DateTimeOffset, string> retryHistory
             = new SortedDictionary<DateTimeOffset, string>();
@@ -91,6 +91,11 @@ namespace Emby.LiveTV.TunerHosts
         {
             lock (lockObject)
             {
+                while (retryHistory.ContainsKey(time))
+                {
+                    time = time.AddTicks(1);
+                }
+
                 retryHistory.Add(time, retryAttemptInfo);
             }
         }
