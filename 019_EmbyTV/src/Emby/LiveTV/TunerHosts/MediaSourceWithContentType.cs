@@ -16,6 +16,7 @@ public sealed class MediaSourceWithContentType : MediaSourceInfo
         if (clone is MediaSourceWithContentType clone2)
         {
             ContentType = clone2.ContentType;
+            IsSegmentedHls = clone2.IsSegmentedHls;
         }
     }
 
