@@ -69,7 +69,7 @@ namespace Emby.LiveTV.TunerHosts
             // Viewers get a local API address keyed by UniqueId rather than the file path.
             MediaSource.Path = _appHost.GetLocalApiUrl("127.0.0.1") + "/LiveTv/LiveStreamFiles/" + UniqueId +
                                "/stream.ts";
-            MediaSource.Protocol = MediaProtocol.File;
+            MediaSource.Protocol = MediaProtocol.Http;
             MediaSource.IsRemote = false;
             MediaSource.RequiresLooping = false;
             MediaSource.SupportsDirectPlay = false;
