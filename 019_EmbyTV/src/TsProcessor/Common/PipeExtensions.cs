@@ -1,3 +1,4 @@
+using System;
 using System.Buffers;
 using System.IO.Pipelines;
 using System.Threading;
@@ -10,8 +11,11 @@ namespace Emby.TV.TsProcessor.Common {
 		/// was cancelled first. Callers must check the length and still call AdvanceTo.
 		/// </summary>
 		public static ValueTask<ReadResult> Buffer(this PipeReader reader, long count, CancellationToken ct) {
-			if ((reader.TryRead(out var result)) && result.Buffered(count)) {
-				return new ValueTask<ReadResult>(result);
+			if (reader.TryRead(out var result)) {
+				if (result.Buffered(count)) {
+					return new ValueTask<ReadResult>(result);
+				}
+				reader.AdvanceTo(result.Buffer.Start, result.Buffer.End);
 			}
 			return BufferAsync(reader, count, ct);
 		}
@@ -35,6 +39,10 @@ namespace Emby.TV.TsProcessor.Common {
 		public static async ValueTask CopyTo(this PipeReader reader, PipeWriter writer, long count, CancellationToken ct) {
 			while (count > 0) {
 				var readResult = await reader.ReadAsync(ct).ConfigureAwait(false);
+				if (readResult.IsCompleted && readResult.Buffer.IsEmpty) {
+					reader.AdvanceTo(readResult.Buffer.Start);
+					throw new InvalidOperationException("Pipe completed before all bytes were copied.");
+				}
 				var readBuffer = readResult.Buffer.First;
 				if (readBuffer.Length > count) {
 					readBuffer = readBuffer[..(int)count];
