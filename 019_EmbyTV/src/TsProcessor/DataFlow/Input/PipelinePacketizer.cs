@@ -256,7 +256,6 @@ namespace Emby.TV.TsProcessor.DataFlow.Input
                 // byte forward and the loop searches again.
                 if (tsPacket.SyncByte != Constants.SyncByte)
                 {
-                    returnPackets.RemoveLast();
                     isSynced = false;
                     decodingContext.Counters.InputReSyncCounter++;
                     reader.Advance(1);
