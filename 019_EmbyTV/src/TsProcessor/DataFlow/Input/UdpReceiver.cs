@@ -44,7 +44,7 @@ namespace Emby.TV.TsProcessor.DataFlow.Input
         {
             try
             {
-                udpClient = new UdpClient(new IPEndPoint(IPAddress.Loopback, this.Port));
+                udpClient = new UdpClient(new IPEndPoint(this.ipPAddress, this.Port));
             }
             catch (Exception ex)
             {
@@ -108,7 +108,7 @@ namespace Emby.TV.TsProcessor.DataFlow.Input
                     // 770,048 bytes (4096 packets) have accumulated.
                     if (dataBuffered >= DefaultBufferSize)
                     {
-                        writer.FlushAsync(cancellationToken);
+                        writer.FlushAsync(cancellationToken).AsTask().GetAwaiter().GetResult();
                         dataBuffered = 0;
                     }
                 }
