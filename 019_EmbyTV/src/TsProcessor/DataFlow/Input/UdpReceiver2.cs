@@ -132,7 +132,7 @@ namespace Emby.TV.TsProcessor.DataFlow.Input
                     // the data.
                     if (dataBuffered >= DefaultBufferSize)
                     {
-                        writer.FlushAsync(cancellationToken);
+                        writer.FlushAsync(cancellationToken).AsTask().GetAwaiter().GetResult();
                         dataBuffered = 0;
                     }
                 }
