@@ -170,9 +170,17 @@ public class OutputHubBlock : IOutputBlock, IOutputBlockFailureSource
 
         if (initialOutputBlocks != null)
         {
+            var alreadyRegistered = RegisteredOutputs.Select(e => e.OutputBlock).ToList();
             foreach (var outputBlock in initialOutputBlocks)
             {
-                AddOutputBlock(outputBlock);
+                if (!alreadyRegistered.Contains(outputBlock))
+                {
+                    AddOutputBlock(outputBlock);
+                }
+                else if (!outputBlock.IsOpen)
+                {
+                    outputBlock.OpenOutput();
+                }
             }
         }
     }
