@@ -11,8 +11,7 @@ using Microsoft.Win32.SafeHandles;
 namespace Emby.TV.TsProcessor.DataFlow.Output
 {
     /// <summary>
-    /// Writes each batch with one gathered positional write at a tracked offset, bypassing the
-    /// system cache.
+    /// Writes each batch with one gathered positional write at a tracked offset.
     /// </summary>
     public class RandomAccessWriter : IFileWriter
     {
@@ -69,7 +68,7 @@ namespace Emby.TV.TsProcessor.DataFlow.Output
                 }
             }
 
-            var handleOptions = NoBuffering | FileOptions.Asynchronous;
+            var handleOptions = FileOptions.Asynchronous;
             // Create truncates the file; other processes may read while recording.
             fileHandle = File.OpenHandle(targetFileName, FileMode.Create, FileAccess.Write, FileShare.Read, handleOptions);
             return Task.CompletedTask;
