@@ -428,6 +428,8 @@ namespace Emby.TV.TsProcessor.DataFlow.Transforms
                 if (packet.VideoSplitPoint is not null)
                 {
                     var output = new TsPacketGroup(this.pendingInitialPackets.Count - packetIndex);
+                    output.AddRange(this.patWriter.CreatePackets(this.programDecodingContext.ReplacementPat!));
+                    output.AddRange(this.pmtWriter.CreatePackets(this.programDecodingContext.ReplacementPmt!));
                     for (var outputIndex = packetIndex; outputIndex < this.pendingInitialPackets.Count; outputIndex++)
                     {
                         output.Add(this.pendingInitialPackets[outputIndex]);
@@ -646,7 +648,10 @@ namespace Emby.TV.TsProcessor.DataFlow.Transforms
             if (this.decodingContext.ProgramMapTables.TryGetValue(this.programDecodingContext.ProgramPmtPid, out var serviceProgramMapTable))
             {
                 var table = (ProgramMapTable)serviceProgramMapTable.Clone();
-                table.PcrPid = this.videoPid;
+                if (this.videoPid != 0)
+                {
+                    table.PcrPid = this.videoPid;
+                }
                 table.EsStreams.RemoveAll(e => !this.programDecodingContext.AllowedPesPids.Contains(e.ElementaryPid));
 
                 this.programDecodingContext.ReplacementPmt = table;
