@@ -80,7 +80,7 @@ namespace Emby.TV.TsProcessor.Decoding.Video.H264
 
                     continue;
                 }
-                else if (b != 1)
+                else if (b != 1 || zeroCount < ZeroHeaderRequirements)
                 {
                     zeroCount = 0;
                 }
