@@ -58,7 +58,9 @@ namespace Tests.EmbyTV
         [InlineData("libx264", VideoMediaTypes.h264)]
         [InlineData("libx265", VideoMediaTypes.hevc)]
         [InlineData("mpeg2video", VideoMediaTypes.mpeg2video)]
-        public async Task FindsVideoInfoAndSplitPoints(string encoder, VideoMediaTypes codec)
+        // Field-coded: the picture is 16 macroblock rows, cropped by 4 units of 4 rows each.
+        [InlineData("libx264 -flags +ildct+ilme", VideoMediaTypes.h264, true)]
+        public async Task FindsVideoInfoAndSplitPoints(string encoder, VideoMediaTypes codec, bool interlaced = false)
         {
             var context = NewContext();
             var program = new ProgramDecodingContext(new ProgramFilterOptions());
@@ -69,7 +71,7 @@ namespace Tests.EmbyTV
             var video = program.VideoStreamInfo;
             Assert.Equal(codec, video.VideoCodec);
             Assert.Equal((320, 240), (video.VideoSize.Value.Width, video.VideoSize.Value.Height));
-            Assert.False(video.IsInterlaced);
+            Assert.Equal(interlaced, video.IsInterlaced);
             Assert.NotNull(program.LatestSplitPoint);
             // A key frame a second: split points one second apart.
             Assert.InRange(program.AverageGopDuration.TotalSeconds, 0.9, 1.1);

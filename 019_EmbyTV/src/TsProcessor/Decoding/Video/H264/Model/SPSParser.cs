@@ -426,11 +426,12 @@ namespace Emby.TV.TsProcessor.Decoding.Video.H264.Model
             }
 
             // The size is the macroblock grid minus cropping, with each crop offset counted as two
-            // pixels. For example, 120 macroblocks wide gives 1920. With frame_mbs_only_flag 1, 68
-            // map units high and a bottom crop of 4, the height is 1088 - 8 = 1080. With the flag
-            // at 0, 34 units are doubled to 1088 rows.
+            // pixels, or four rows vertically when frame_mbs_only_flag is 0. For example, 120
+            // macroblocks wide gives 1920. With frame_mbs_only_flag 1, 68 map units high and a
+            // bottom crop of 4, the height is 1088 - 8 = 1080. With the flag at 0, 34 units are
+            // doubled to 1088 rows.
             var widthPx = (picWidthInMbsMinus1 + 1) * 16 - frameCropLeftOffset * 2 - frameCropRightOffset * 2;
-            var heightPx = (2 - frameMbsFlag) * (picHeightInMapUnitsMinus1 + 1) * 16L - frameCropTopOffset * 2 - frameCropBottomOffset * 2;
+            var heightPx = (2 - frameMbsFlag) * (picHeightInMapUnitsMinus1 + 1) * 16L - frameCropTopOffset * 2 * (2 - frameMbsFlag) - frameCropBottomOffset * 2 * (2 - frameMbsFlag);
 
             vsi.IsInterlaced = frameMbsFlag == 0;
             vsi.VideoSize = new Resolution((int)widthPx, (int)heightPx);
