@@ -101,10 +101,10 @@ public class H265Parser : IVideoParser
                 zeroCount = 0;
                 continue; // skip number 3 in 0x000001
             }
-            else if (b != 0x01)
+            else if (b != 0x01 || zeroCount < ZeroHeaderRequirements)
             {
-                // 0x01 is excluded so it can still close a start code below; any other byte ends
-                // the zero run.
+                // 0x01 after enough zeros is excluded so it can still close a start code below; any
+                // other byte ends the zero run.
                 zeroCount = 0;
             }
 
