@@ -57,8 +57,8 @@ internal struct HrdParameters
         // One pass per sub-layer; zero sub-layers reads nothing.
         for (uint i = 0; i < maxNumSubLayers; i++)
         {
-            _ = reader.ReadBitBool(); // fixed_pic_rate_general_flag
-            int fixed_pic_rate_within_cvs_flag = 0;
+            bool fixed_pic_rate_general_flag = reader.ReadBitBool();
+            int fixed_pic_rate_within_cvs_flag = fixed_pic_rate_general_flag || reader.ReadBitBool() ? 1 : 0;
 
             bool low_delay_hrd_flag = false;
             if (fixed_pic_rate_within_cvs_flag != 0)
