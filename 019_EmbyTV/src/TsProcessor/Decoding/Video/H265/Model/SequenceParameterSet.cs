@@ -205,7 +205,7 @@ public readonly struct SequenceParameterSet
 
         if (reader.ReadBitBool()) //long_term_ref_pics_present_flag
         {
-            if (reader.ReadGolomb() > 0) //num_long_term_ref_pics_sps
+            for (uint lt = reader.ReadGolomb(); lt > 0; lt--) //num_long_term_ref_pics_sps
             {
                 reader.SkipBits(log2_max_pic_order_cnt_lsb); //lt_ref_pic_poc_lsb_sps[i]
                 reader.SkipBits(1); //used_by_curr_pic_lt_sps_flag[i]
@@ -235,11 +235,11 @@ public readonly struct SequenceParameterSet
             }
         } 
 
-        if (reader.ReadBit() != 0) //overscan_info_present_flag
+        if (vui_parameters_present_flag && reader.ReadBit() != 0) //overscan_info_present_flag
         {
             _ = reader.ReadBit(); // overscan_appropriate_flag
         }
-        if (reader.ReadBit() != 0) //video_signal_type_present_flag 
+        if (vui_parameters_present_flag && reader.ReadBit() != 0) //video_signal_type_present_flag 
         {
             video_format = (sbyte)reader.ReadInt(3);
             video_full_range_flag = reader.ReadBit();
@@ -264,22 +264,25 @@ public readonly struct SequenceParameterSet
             transfer_characteristics = default;
             matrix_coefficients = default;
         }
-        if (reader.ReadBit() != 0) //chroma_location_info_present_flag
+        if (vui_parameters_present_flag && reader.ReadBit() != 0) //chroma_location_info_present_flag
         {
             _ = reader.ReadGolomb(); // chroma_sample_loc_type_top_field
             _ = reader.ReadGolomb(); // chroma_sample_loc_type_bottom_field
         }
-        _ = reader.ReadBit(); // neutral_chroma_indication_flag
-        _ = reader.ReadBit(); // field_seq_flag
-        _ = reader.ReadBit(); // frame_field_info_present_flag
-        if (reader.ReadBitBool()) //default_display_window_flag
+        if (vui_parameters_present_flag)
+        {
+            _ = reader.ReadBit(); // neutral_chroma_indication_flag
+            _ = reader.ReadBit(); // field_seq_flag
+            _ = reader.ReadBit(); // frame_field_info_present_flag
+        }
+        if (vui_parameters_present_flag && reader.ReadBitBool()) //default_display_window_flag
         {
             _ = reader.ReadGolomb(); // def_disp_win_left_offset
             _ = reader.ReadGolomb(); // def_disp_win_right_offset
             _ = reader.ReadGolomb(); // def_disp_win_top_offset
             _ = reader.ReadGolomb(); // def_disp_win_bottom_offset
         }
-        if (reader.ReadBitBool()) //vui_timing_info_present_flag default 0
+        if (vui_parameters_present_flag && reader.ReadBitBool()) //vui_timing_info_present_flag default 0
         {
             numUnitsInTick = (int)reader.ReadInt(32); //e.g. 1000 units of time (clock ticks) in 30,000ths/sec (asuming 30fps || 60fields) 
             timeScale = (int)reader.ReadInt(32);
