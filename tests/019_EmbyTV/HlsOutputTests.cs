@@ -15,6 +15,9 @@ using Emby.TV.TsProcessor.DataFlow.Transforms;
 using Emby.TV.TsProcessor.Hls.Clients;
 using Emby.TV.TsProcessor.Hls.Enums;
 using Emby.TV.TsProcessor.Hls.HlsTranscoding;
+using Emby.TV.TsProcessor.Hls.Renditions;
+using Emby.TV.TsProcessor.Hls.Segments;
+using Emby.TV.TsProcessor.Hls.Segments.IO;
 using Emby.TV.TsProcessor.Runners;
 using MediaBrowser.Controller.Base;
 using MediaBrowser.Controller.Channels;
@@ -101,6 +104,23 @@ namespace Tests.EmbyTV
             runner.Cancel();
             ffmpeg.Kill();
             output.Dispose();
+        }
+
+        [Fact]
+        public void EachRenditionOfASegmentGetsItsOwnFile()
+        {
+            var program = new ProgramDecodingContext(new ProgramFilterOptions()) { ProgramPmtPid = 0x1000 };
+            var files = new SegmentFileManager(new HlsOutputOptions { TargetFolder = Directory.CreateTempSubdirectory("r019").FullName });
+            var segment = new HlsSourceSegment(7, System.TimeSpan.FromSeconds(1), new Luid(1), Logger);
+            segment.InitializeOutput(files, new HlsRenditionList { new HlsRendition(0, program), new HlsRendition(1, program) });
+
+            var packet = new byte[188];
+            packet[0] = 0x47;
+            packet[1] = 0x01;
+            segment.WritePacket(new Emby.TV.Dtv.Model.Packets.TsPacket(packet, 1));
+            segment.Finish();
+
+            Assert.Equal(new long[] { 188, 188 }, Directory.GetFiles(files.SegmentFolderPath).Select(f => new FileInfo(f).Length));
         }
     }
 }

@@ -10,9 +10,9 @@ namespace Emby.TV.TsProcessor.Hls.Segments.IO
     {
         private const string SegmentFolderSuffix = "segments";
         /// <summary>
-        /// Example: segment 42 gives "s_00042.ts".
+        /// Example: segment 42 of rendition 1 gives "s_00042_1.ts".
         /// </summary>
-        private const string SegmentFileNamePattern = "s_{0:D5}.ts";
+        private const string SegmentFileNamePattern = "s_{0:D5}_{1}.ts";
 
         private readonly HlsOutputOptions hlsOutputOptions;
 
