@@ -76,6 +76,7 @@ namespace Emby.Web.GenericUI.Control.PageHosts
 
             if (currentUIView != null && !currentUIView.IsInSequence)
             {
+                currentUIView.UIViewInfoChanged -= CurrentUIViewOnUIViewInfoChanged;
                 await currentUIView.Cancel().ConfigureAwait(false);
                 currentUIView = null;
             }
