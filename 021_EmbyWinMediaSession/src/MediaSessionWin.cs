@@ -162,6 +162,10 @@ namespace Emby.WinMediaSession
         private void SessionSourceStateChanged(object sender, PlayStateEventArgs e)
         {
             EnsureInit();
+            if (systemMediaControls == null)
+            {
+                return;
+            }
             // Ignored media types still close the overlay via an empty state rather than leaving
             // stale content.
             if (e.PlayState?.NowPlayingItem?.MediaType == "Video" && ignoreVideo)
@@ -183,6 +187,10 @@ namespace Emby.WinMediaSession
         private Task SessionSourceTimeUpdate(object sender, TimeUpdateEventArgs e)
         {
             EnsureInit();
+            if (systemMediaControls == null)
+            {
+                return Task.CompletedTask;
+            }
             // Closed means nothing is shown, so timeline updates would only revive a cleared
             // overlay.
             if (systemMediaControls.PlaybackStatus == MediaPlaybackStatus.Closed)
