@@ -160,7 +160,7 @@ namespace Emby.Web.GenericEdit.Factory
                         }
                         else
                         {
-                            var childEditors = CreateEditors(editObject, descriptor.GetChildProperties(),
+                            var childEditors = CreateEditors(descriptor.GetValue(editObject), descriptor.GetChildProperties(),
                                 groupParentId, options, editorFactory, conditions, postbackActions);
                             childEditor = editorFactory.CreateEditorGroup(descriptor, parentId, options, childEditors, null);
                         }
