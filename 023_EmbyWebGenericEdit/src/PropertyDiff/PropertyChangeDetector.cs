@@ -61,9 +61,9 @@ namespace Emby.Web.GenericEdit.PropertyDiff
                 var effectiveType = Nullable.GetUnderlyingType(descriptor.PropertyType) ?? descriptor.PropertyType;
                 var typeCode = Type.GetTypeCode(effectiveType);
 
-                // Only a non-primitive type that exposes sub-properties counts as a child object.
-                // Any other object is compared as a single value with Equals.
-                bool isChildObject = typeCode == TypeCode.Object && (descriptor.GetChildProperties()?.Count ?? 0) > 0;
+                // Only a non-primitive reference type that exposes sub-properties counts as a child object.
+                // Any other object or struct is compared as a single value with Equals.
+                bool isChildObject = typeCode == TypeCode.Object && !effectiveType.IsValueType && (descriptor.GetChildProperties()?.Count ?? 0) > 0;
 
                 // A little convolution for NonBrowsable, because black list serializing from old emby code usually 
                 // didn't set [Browsable(fase)]
