@@ -500,7 +500,7 @@ namespace Emby.WinInteropPlayer.Features.PlaylistControl
                 imgUrl = await urlProvider
                     .GetSeriesImageUrl<string>(item, imgOptions)
                     .ConfigureAwait(false);
-                if (imgUrl?.Length > 0)
+                if (imgUrl?.Length > 0 && imgUrl != "undefined")
                     return imgUrl;
             }
 
