@@ -295,9 +295,11 @@ public abstract class WinTransportControllerBase : WinPlayerFeatureBase, ITransp
     }
 
     protected override void OnDisconnect(MediaPlayer player) {
-        SyncTiming(player);
+        if (player.PlaybackSession is not null) {
+            SyncTiming(player);
 
-        SyncTiming(player);
+            SyncTiming(player);
+        }
 
         // The session can be null at disconnect, so session handlers are removed only when it
         // exists.
