@@ -100,6 +100,7 @@ public class WinTransportControllerVideo : WinTransportControllerBase
                 if (options.IsHlsStream() && options.MediaSource.RunTimeTicks is null or <= 0)
                 {
                     await PlayWithWinMedia(options);
+                    this.isPlayMethodActive = false;
                     return;
                 }
 
@@ -142,9 +143,10 @@ public class WinTransportControllerVideo : WinTransportControllerBase
                 throw;
             }
         }
-        finally
+        catch
         {
             this.isPlayMethodActive = false;
+            throw;
         }
 
         try
@@ -765,12 +767,12 @@ public class WinTransportControllerVideo : WinTransportControllerBase
             Height = 200
         };
 
-        // Episodes prefer the series image at height 200. An empty or null result falls back to
-        // the item's own image.
+        // Episodes prefer the series image at height 200. An empty, null or "undefined" result
+        // falls back to the item's own image.
         if (item.Type == "Episode")
         {
             string url = await urlProvider.GetSeriesImageUrl<string>(item, imgOptions).ConfigureAwait(false);
-            if (url?.Length > 0)
+            if (url?.Length > 0 && url != "undefined")
             {
                 return url;
             }
