@@ -215,9 +215,9 @@ namespace Tvdb
             var id = searchInfo.SeriesProviderIds[MetadataProviders.Tvdb.ToString()];
 
             var seasonNumber = searchInfo.ParentIndexNumber;
-            // Absolute order is matched against season 1, in line with how GetMetadata folds
-            // season numbers.
-            if (searchInfo.SeriesDisplayOrder == SeriesDisplayOrder.Absolute)
+            // Absolute order is matched against season 1, except for specials in season 0, in line
+            // with how GetMetadata folds season numbers.
+            if (searchInfo.SeriesDisplayOrder == SeriesDisplayOrder.Absolute && seasonNumber != 0)
             {
                 seasonNumber = 1;
             }
