@@ -119,6 +119,11 @@ namespace Tvdb
                     throw;
                 }
 
+                if (personData == null)
+                {
+                    return result;
+                }
+
                 var item = new Person();
 
                 result.HasMetadata = true;
