@@ -112,6 +112,7 @@ namespace Tvdb
             {
                 // Series data is always fetched with the default display order, whatever the
                 // caller's order; the season type is not used for the series file itself.
+                var queriedById = result.QueriedById;
                 result = await FetchSeriesData(
                     providerIds[MetadataProviders.Tvdb.ToString()], 
                     TvdbEpisodeProvider.GetSeasonType(SeriesDisplayOrder.Default),
@@ -121,6 +122,7 @@ namespace Tvdb
                     cancellationToken).ConfigureAwait(false);
 
                 // Item is null only when EnsureSeriesInfo returned null, such as for a 404.
+                result.QueriedById = queriedById;
                 result.HasMetadata = result.Item != null;
             }
 
