@@ -97,9 +97,11 @@ namespace Tvdb
 
             if (IsValidSeries(seriesProviderIds))
             {
+                var queriedById = result.QueriedById;
                 result = await FetchSeriesData(seriesProviderIds[MetadataProviders.Tvdb.ToString()], EntryPoint.Instance.ConvertToTvdbLanguages(info), info.MetadataCountryCode, options.DirectoryService, cancellationToken).ConfigureAwait(false);
                 // A series that returned 404 gives a result with a null Item, so HasMetadata is
                 // false.
+                result.QueriedById = queriedById;
                 result.HasMetadata = result.Item != null;
             }
 
