@@ -113,6 +113,7 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
         {
             this.log = log;
             states = new();
+            this.stepsList = log.VideoPipelineInfo;
             SetState(initialState);
         }
 
