@@ -267,10 +267,10 @@ public class PipelineBuilderSoftware : PipelineBuilderBase
     /// <inheritdoc />
     protected override ProcessingPlan CreateProcessingPlan(DemandsList demands, VideoDecoderBase videoDecoder, VideoEncoderBase videoEncoder, IList<Type> processingOrder)
     {
-        // The cap depends only on the demand and the size limit. It is applied before the enable,
-        // licensing and filter checks in SetupVideoPipeline, so output is capped even when tone
-        // mapping is later skipped.
+        // The cap applies only when software tone mapping is enabled and its filter is present.
         if ((demands.Get<ColorConversionDemand>()?.IsToneMappingDesired ?? false) &&
+            ToneMapOptions.EnableSoftwareToneMapping &&
+            FfmpegManager.FfmpegCapabilities.VideoFilters!.ContainsKey("supertonemap") &&
             ToneMapOptions.SoftwareToneMapOptions.ToneMapSizeLimit != VideoSize.any)
         {
             // configure the scaling demands here to match the tone mapping options
