@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.Filtering | AvOptionFlags.VideoParam;
         private const string ConstKey = "convolve";
         private const string ConstDescription = "Convolve first video stream with second video stream";
-        private static readonly InputPin[] ConstInputs = {new VideoInputPin()};
+        private static readonly InputPin[] ConstInputs = {new VideoInputPin("main", 0), new VideoInputPin("impulse", 1)};
         private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin()};
         private const bool ConstSliceThreading = true;
         /// <summary>
