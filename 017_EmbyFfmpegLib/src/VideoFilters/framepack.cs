@@ -21,9 +21,10 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private const string ConstKey = "framepack";
         private const string ConstDescription = "Generate a frame packed stereoscopic video";
         /// <summary>
-        /// A single "default" video input and output at index 0, accepting every color format.
+        /// Video inputs "left" and "right" and a single "default" video output, accepting every
+        /// color format.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("default", 0, AllColorFormats) };
+        private static readonly InputPin[] ConstInputs = new InputPin[] { new VideoInputPin("left", 0, AllColorFormats), new VideoInputPin("right", 1, AllColorFormats) };
         private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new VideoOutputPin("default", 0, AllColorFormats) };
         /// <summary>
         /// Passed to the base constructor: no slice threading, timeline support or runtime
