@@ -31,7 +31,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private const string ConstDescription = "Clamp first stream with second stream and third stream";
 
-        private static readonly InputPin[] ConstInputs = { new InputPin("default", MediaType.Video, false) };
+        private static readonly InputPin[] ConstInputs = { new InputPin("base", MediaType.Video, false), new InputPin("dark", MediaType.Video, false), new InputPin("bright", MediaType.Video, false) };
         private static readonly OutputPin[] ConstOutputs = { new OutputPin("default", MediaType.Video, PinTypeConstraints.OutputDefault) };
 
         /// <summary>
