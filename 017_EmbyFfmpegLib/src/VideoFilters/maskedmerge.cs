@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private const string ConstDescription = "Merge first stream with second stream using third stream as mask";
 
-        private static readonly InputPin[] ConstInputs = { new InputPin("default", MediaType.Video, false) };
+        private static readonly InputPin[] ConstInputs = { new InputPin("base", MediaType.Video, false), new InputPin("overlay", MediaType.Video, false), new InputPin("mask", MediaType.Video, false) };
         private static readonly OutputPin[] ConstOutputs = { new OutputPin("default", MediaType.Video, PinTypeConstraints.OutputDefault) };
 
         private const bool ConstSliceThreading = true;
