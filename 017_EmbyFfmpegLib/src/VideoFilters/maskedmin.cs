@@ -32,7 +32,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private const string ConstDescription = "Apply filtering with minimum difference of two streams";
 
-        private static readonly InputPin[] ConstInputs = { new InputPin("default", MediaType.Video, false) };
+        private static readonly InputPin[] ConstInputs = { new InputPin("source", MediaType.Video, false), new InputPin("filter1", MediaType.Video, false), new InputPin("filter2", MediaType.Video, false) };
         private static readonly OutputPin[] ConstOutputs = { new OutputPin("default", MediaType.Video, PinTypeConstraints.OutputDefault) };
 
         private const bool ConstSliceThreading = true;
