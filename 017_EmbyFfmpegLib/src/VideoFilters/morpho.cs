@@ -38,7 +38,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
           ,  ColorFormats.yuv440p
           ,  ColorFormats.yuvj440p
           ,  ColorFormats.yuva420p
-            })
+            }),
+            new VideoInputPin("structure", 1)
         };
         /// <summary>
         /// Lists the same formats, in the same order, as the input pin; keep the two lists in step
