@@ -27,7 +27,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private static readonly InputPin[]  ConstInputs  = 
         {
-            new VideoInputPin("default", 0, new []
+            new VideoInputPin("main", 0, new []
             {
                 ColorFormats.gray
           ,  ColorFormats.yuv420p
@@ -92,7 +92,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
           ,  ColorFormats.ya16
           ,  ColorFormats.ya16
           ,  ColorFormats.ya8
-            })
+            }),
+            new VideoInputPin("reference", 1)
         };
         /// <summary>
         /// Lists only ColorFormats.None, unlike filters whose output pin repeats the input list.
