@@ -55,7 +55,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ConstInputs = new InputPin[]
             {
                 #region Planar
-                new VideoInputPin("default", 0, new ColorFormats[]
+                new VideoInputPin("source", 0, new ColorFormats[]
                 {
                     #region 4:1:1
                     ColorFormats.yuv411p,        // Yuv411p   8 bits, [YUV]       planar YUV 4:1:1, 12bpp, (1 Cr & Cb sample per 4x1 Y samples)
@@ -88,7 +88,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                     ColorFormats.gray,
 
                     #endregion 
-                })
+                }),
+                new VideoInputPin("reference", 1)
                 #endregion
             };
 
