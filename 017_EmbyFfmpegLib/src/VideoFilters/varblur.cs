@@ -31,7 +31,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 FilterThreading = true,
                 DynamicTimeline = false,
                 DynamicProcessing = false
-            }
+            },
+            new InputPin(MediaType.Video) { Name = "radius", FilterThreading = true, DynamicTimeline = false, DynamicProcessing = false }
         };
 
         private static readonly OutputPin[] ConstOutputs = new OutputPin[]
