@@ -60,8 +60,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		{
 			new OptionDefString("gain", "set gain curve", null, AvOptionFlags.AudioParam | AvOptionFlags.Filtering),
 			new OptionDefString("gain_entry", "set gain entry", null, AvOptionFlags.AudioParam | AvOptionFlags.Filtering),
-			new OptionDefDouble("delay", "set delay", 0.01, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.0, -2147483648.0),
-			new OptionDefDouble("accuracy", "set accuracy", 5.0, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.0, -2147483648.0),
+			new OptionDefDouble("delay", "set delay", 0.01, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.0, 1e10),
+			new OptionDefDouble("accuracy", "set accuracy", 5.0, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0.0, 1e10),
 			new OptionDefEnum("wfunc", "set window function", 1, AvOptionFlags.AudioParam | AvOptionFlags.Filtering, 0, 9, null, new EnumValueCollection
 			{
 				{
