@@ -47,8 +47,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             new OptionDefFloat("cr", "Set chroma radius", -0.9F, ConstFlags1, -0.9F, 5),
             new OptionDefFloat("chroma_strength", "Set chroma strength", -2, ConstFlags1, -2, 1),
             new OptionDefFloat("cs", "Set chroma strength", -2, ConstFlags1, -2, 1),
-            new OptionDefInt("chroma_threshold", "Set chroma threshold", -31, ConstFlags1, -30, 30),
-            new OptionDefInt("ct", "Set chroma threshold", -31, ConstFlags1, -30, 30)
+            new OptionDefInt("chroma_threshold", "Set chroma threshold", -31, ConstFlags1, -31, 30),
+            new OptionDefInt("ct", "Set chroma threshold", -31, ConstFlags1, -31, 30)
         };
 
 
