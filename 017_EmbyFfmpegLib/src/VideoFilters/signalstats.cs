@@ -43,7 +43,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 new OptionDefFlags.Item("vrep", "analyze video lines for vertical line repetition"), 
                 new OptionDefFlags.Item("brng", "analyze for pixels outside of broadcast range")
             }),
-            new OptionDefInt("out", "Set video filter", -1, ConstFlags1, 0, 2, new[]
+            new OptionDefInt("out", "Set video filter", -1, ConstFlags1, -1, 2, new[]
             {
                 new OptionDefInt.Item((int) outEnum.tout, "tout", "highlight pixels that depict temporal outliers"), 
                 new OptionDefInt.Item((int) outEnum.vrep, "vrep", "highlight video lines that depict vertical line repetition"), 
