@@ -132,9 +132,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
 
             , new OptionDefInt(nameof(@force_divisible_by), @"Enforce that the output resolution is divisible by a defined integer when force_original_aspect_ratio is used", 1, ConstFlags1, 1, 256)
 
-            , new OptionDefDouble(nameof(@param0), @"Scaler param 0", 123456, ConstFlags1, -4, 10)
+            , new OptionDefDouble(nameof(@param0), @"Scaler param 0", 123456, ConstFlags1, -2147483648, 2147483647)
 
-            , new OptionDefDouble(nameof(@param1), @"Scaler param 1", 123456, ConstFlags1, -4, 10)
+            , new OptionDefDouble(nameof(@param1), @"Scaler param 1", 123456, ConstFlags1, -2147483648, 2147483647)
 
             , new OptionDefEnum(@"eval", @"Specify when to evaluate expressions", 0, ConstFlags1, default, default, null,
                 new EnumValueCollection
