@@ -516,7 +516,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
             new OptionDefBool("cbr", "Use cbr encoding mode", null, "false", AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
             new OptionDefBool("2pass", "Use 2pass encoding mode", null, null, AvOptionFlags.Encoding | AvOptionFlags.VideoParam),
             new OptionDefEnum("gpu", "Selects which NVENC capable GPU to use. First GPU is 0, second is 1, and so on.", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, type: typeof(gpuEnum)),
-            new OptionDefInt("delay", "Delay frame output by the given amount of frames", 2147483647, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, 3),
+            new OptionDefInt("delay", "Delay frame output by the given amount of frames", 2147483647, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, 2147483647),
             new OptionDefInt("aq-strength", "When Spatial AQ is enabled, this field is used to specify AQ strength. AQ strength scale is from 1 (low) - 15 (aggressive)", 8, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 1, 15),
             new OptionDefInt("cq", "Set target quality level (0 to 51, 0 means automatic) for constant quality mode in VBR rate control", 0, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, 0, 51),
             new OptionDefInt("init_qpP", "Initial QP value for P frame", -1, AvOptionFlags.Encoding | AvOptionFlags.VideoParam, -1, 51),
