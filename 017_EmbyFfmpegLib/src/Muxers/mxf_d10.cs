@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			// its own.
 			ConstExtensions = new string[0];
 			ConstVideoCodec = VideoMediaTypes.mpeg2video;
-			ConstAudioCodec = AudioMediaTypes.pcm_s24le;
+			ConstAudioCodec = AudioMediaTypes.pcm_s16le;
 			ConstSubtitleCodec = null;
 			OptionDefCollection optionDefCollection = new OptionDefCollection();
 			// Added first, so it leads the collection. -1 is both the default and the minimum, and
