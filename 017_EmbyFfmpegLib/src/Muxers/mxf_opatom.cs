@@ -39,7 +39,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			ConstExtensions = new string[] { "mxf" };
 			// The default video codec here is dvvideo, where the other MXF muxers use mpeg2video.
 			ConstVideoCodec = VideoMediaTypes.dvvideo;
-			ConstAudioCodec = AudioMediaTypes.pcm_s24le;
+			ConstAudioCodec = AudioMediaTypes.pcm_s16le;
 			ConstSubtitleCodec = null;
 			OptionDefCollection optionDefCollection = new OptionDefCollection();
 			// Added first. The upper bound 2147483647 is int.MaxValue, and the default 25 must
