@@ -194,7 +194,7 @@ namespace Emby.TV.Dtv.Hls.Input
 
                             break;
                         }
-                        catch (OperationCanceledException)
+                        catch (OperationCanceledException) when (cancellationToken.IsCancellationRequested)
                         {
                             throw;
                         }
