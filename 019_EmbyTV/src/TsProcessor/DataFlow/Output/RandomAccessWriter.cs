@@ -15,12 +15,6 @@ namespace Emby.TV.TsProcessor.DataFlow.Output
     /// </summary>
     public class RandomAccessWriter : IFileWriter
     {
-        /// <summary>
-        /// Unbuffered I/O usually needs sector-aligned sizes and offsets; packet sizes like 188 may
-        /// not meet that, so check before changing.
-        /// </summary>
-        private const FileOptions NoBuffering = (FileOptions)0x20000000;
-
         private readonly DecodingContext decodingContext;
         private readonly string targetFileName;
         private readonly bool overwriteExisting;
