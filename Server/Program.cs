@@ -92,7 +92,7 @@ namespace MediaServer
             var imageProcessor = host.Register(new ImageProcessor());
             imageProcessor.ImageEncoder = (IImageEncoder)host.CreateInstance(typeof(Emby.Drawing.LibVips.LibVipsImageProcessor));
 
-            // A refresh extracts a video's still image through 014's image extraction runner.
+            // A refresh extracts a video's still image through Emby.Server.MediaEncoding's image extraction runner.
             ((ProviderManager)host.Resolve<IProviderManager>()).ImageExtractor = async (file, arguments, cancellationToken) =>
             {
                 using var runner = new Emby.Server.MediaEncoding.Unified.Ffmpeg.ImageExtractRunner("ImageExtract", null, host, host.LogManager.GetLogger("ImageExtract"), file);

@@ -1,4 +1,4 @@
-// Stand-in for the UnRAR command-line tool, as 015's archive route runs it: UnRAR p [-switches] <archive> [<file>...]
+// Stand-in for the UnRAR command-line tool, as Emby.Server.Implementations's archive route runs it: UnRAR p [-switches] <archive> [<file>...]
 // prints the named files of the archive (all its files when none is named) to standard output, read with SharpCompress.
 // Switches (-inul: no messages) are taken and ignored: the stand-in prints no messages. Exit codes as the tool's:
 // 0 done, 2 the archive can't be read, 7 a wrong command line, 10 no file matched.

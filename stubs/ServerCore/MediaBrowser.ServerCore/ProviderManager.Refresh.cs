@@ -39,7 +39,7 @@ namespace MediaBrowser.ServerCore
 
         /// <summary>
         /// Runs ffmpeg with the arguments for a still image of the file and tells whether it succeeded; the start hands
-        /// it 014's image extraction runner.
+        /// it Emby.Server.MediaEncoding's image extraction runner.
         /// </summary>
         public Func<string, string, CancellationToken, Task<bool>> ImageExtractor { get; set; }
 
