@@ -4,7 +4,7 @@ namespace Emby.Codecs.Dxva.Mappings;
 
 /// <summary>
 /// The DXVA decoder modes (decoder profiles) that drivers report, each with its profile GUID:
-/// the GUIDs of <see cref="DecoderGuids2" />, and those of the VP8, VP9 and AV1 modes.
+/// the GUIDs of <see cref="DecoderGuids" />, and those of the VP8, VP9 and AV1 modes.
 /// </summary>
 public enum DecoderIds
 {

@@ -4,7 +4,7 @@ namespace Emby.Codecs.Dxva.Mappings {
     /// <summary>
     /// Decoder profile identifiers that the graphics driver reports for each DXVA2 decoding mode.
     /// </summary>
-    public static class DecoderGuids2 {
+    public static class DecoderGuids {
         /// <summary>
         /// The fields are static but writable, so assigning one changes it for every caller; treat
         /// them as constants.
