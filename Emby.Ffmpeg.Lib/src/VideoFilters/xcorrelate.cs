@@ -32,12 +32,12 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// The inputs.
         /// </summary>
-        private static readonly InputPin[] ConstInputs;
+        private static readonly InputPin[] ConstInputs = { new VideoInputPin("primary", 0), new VideoInputPin("secondary", 1) };
 
         /// <summary>
         /// The outputs.
         /// </summary>
-        private static readonly OutputPin[] ConstOutputs;
+        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0) };
 
         /// <summary>
         /// The constant slice threading.
