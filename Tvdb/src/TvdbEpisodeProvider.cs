@@ -655,12 +655,12 @@ namespace Tvdb
             // The languageless key and the per-language key differ by the language suffix, so the
             // two kinds of lists never overwrite each other. A null result from a 404 is passed to
             // the cache as well.
-            var cacheKey2 = "tvdb-seasonepisodes-" + id + "-" + seasonType;
-            if (!directoryService.TryGetFromCache(cacheKey2, out EpisodesData cachedResult))
+            var cacheKey = "tvdb-seasonepisodes-" + id + "-" + seasonType;
+            if (!directoryService.TryGetFromCache(cacheKey, out EpisodesData cachedResult))
             {
                 cachedResult = await FetchMainResult(id, seasonType, cancellationToken).ConfigureAwait(false);
 
-                directoryService.AddOrUpdateCache(cacheKey2, cachedResult);
+                directoryService.AddOrUpdateCache(cacheKey, cachedResult);
             }
 
             return cachedResult;
@@ -674,12 +674,12 @@ namespace Tvdb
             }
 
             // One list per series, order and language.
-            var cacheKey2 = "tvdb-seasonepisodes-" + id + "-" + seasonType + "-" + language;
-            if (!directoryService.TryGetFromCache(cacheKey2, out EpisodesData cachedResult))
+            var cacheKey = "tvdb-seasonepisodes-" + id + "-" + seasonType + "-" + language;
+            if (!directoryService.TryGetFromCache(cacheKey, out EpisodesData cachedResult))
             {
                 cachedResult = await FetchMainResult(id, seasonType, language, cancellationToken).ConfigureAwait(false);
 
-                directoryService.AddOrUpdateCache(cacheKey2, cachedResult);
+                directoryService.AddOrUpdateCache(cacheKey, cachedResult);
             }
 
             return cachedResult;

@@ -224,11 +224,11 @@ namespace Tvdb
         public static TvdbSeason GetTvdbSeason(SeasonInfo id, SeriesOrderInfo seriesOrderInfo, SeriesData seriesData, ILogger logger)
         {
             //if we have a tvdbid we can short cut this
-            if (id.ProviderIds.TryGetValue(MetadataProviders.Tvdb.ToString(), out var tmp))
+            if (id.ProviderIds.TryGetValue(MetadataProviders.Tvdb.ToString(), out var seasonId))
             {
                 // A known season id takes priority over any custom order. If that id is missing
                 // from the series data the result is null, with no retry by number.
-                return GetSeason(seriesData, tmp);
+                return GetSeason(seriesData, seasonId);
             }
 
             var customOrderProviderKey = seriesOrderInfo?.ProviderKey;

@@ -120,15 +120,15 @@ namespace Tvdb
             // as they are.
             if (searchInfo.EpisodeAirDate is DateTimeOffset episodeAirDate && foundByName)
             {
-                var temp = new List<RemoteSearchResult>();
+                var airedResults = new List<RemoteSearchResult>();
                 foreach (var item in results)
                 {
                     if (await AiredWithin(item, episodeAirDate, searchInfo, directoryService, cancellationToken).ConfigureAwait(false))
                     {
-                        temp.Add(item);
+                        airedResults.Add(item);
                     }
                 }
-                results = temp;
+                results = airedResults;
             }
 
             return results;

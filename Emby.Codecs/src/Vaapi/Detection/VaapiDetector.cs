@@ -71,10 +71,10 @@ internal sealed class VaapiDetector : IDisposable
 
                 if (detectDevice.Encoders != null)
                 {
-                    var creator2 = new VaapiEncoderCreator(logger, device, codecList);
+                    var encoderCreator = new VaapiEncoderCreator(logger, device, codecList);
                     var aggregatedEncoders = CodecAggregator.AggregateEncoders(detectDevice.Encoders);
                     foreach (var encoderInfo in aggregatedEncoders)
-                        creator2.CreateCodec(encoderInfo);
+                        encoderCreator.CreateCodec(encoderInfo);
                 }
 
                 // A device is recorded only after both its decoders and its encoders are created.

@@ -163,20 +163,19 @@ namespace Emby.Server.MediaEncoding.Unified.Ffmpeg
             // Left empty when neither a level nor timestamps apply, and then no -loglevel option
             // is added.
             var logLevelValue = string.Empty;
-            var diagnosticOptions1 = diagnosticOptions;
 
             //// Diagnostic Options that can copy and paste directly into the ffmpeg command line argument string.
             //// Uses case invariant compare, compares entire string.
-            if (diagnosticOptions1.CommandLineOptions.SearchText.IsNotEmpty() &&
-                StringHelper.ContainsIgnoreCase(commandLineArgs, diagnosticOptions1.CommandLineOptions.SearchText))
+            if (diagnosticOptions.CommandLineOptions.SearchText.IsNotEmpty() &&
+                StringHelper.ContainsIgnoreCase(commandLineArgs, diagnosticOptions.CommandLineOptions.SearchText))
             {
                 originalCommandLine = commandLineArgs;
 
                 // Replaces every occurrence, ignoring case. Both versions are kept for
                 // LogCommandLineChange.
                 commandLineArgs = commandLineArgs.Replace(
-                    diagnosticOptions1.CommandLineOptions.SearchText,
-                    diagnosticOptions1.CommandLineOptions.ReplaceText,
+                    diagnosticOptions.CommandLineOptions.SearchText,
+                    diagnosticOptions.CommandLineOptions.ReplaceText,
                     StringComparison.OrdinalIgnoreCase);
 
                 modifiedCommandLine = commandLineArgs;
@@ -189,10 +188,10 @@ namespace Emby.Server.MediaEncoding.Unified.Ffmpeg
                 modifiedCommandLine = null;
             }
 
-            if (diagnosticOptions1.TranscodingLogLevel != FfmpegLogLevel.None)
+            if (diagnosticOptions.TranscodingLogLevel != FfmpegLogLevel.None)
             {
                 // The enum name is lowercased for ffmpeg, e.g. Debug becomes "debug".
-                logLevelValue = diagnosticOptions1.TranscodingLogLevel.ToString().ToLowerInvariant();
+                logLevelValue = diagnosticOptions.TranscodingLogLevel.ToString().ToLowerInvariant();
             }
 
             if (FfmpegCapabilities.SupportsLogTimeStamps)

@@ -104,11 +104,11 @@ public class WinTransportControllerAudio : WinTransportControllerBase {
             }
         }
 
-        var item2 = options.Item ?? options.Items.FirstOrDefault();
+        var playingItem = options.Item ?? options.Items.FirstOrDefault();
 
         if (!options.IsSecondaryPlayback) {
             RaiseStarted(new PlaybackStartInfo {
-                Item = item2,
+                Item = playingItem,
             });
         }
 

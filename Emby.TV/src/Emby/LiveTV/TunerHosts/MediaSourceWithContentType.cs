@@ -11,12 +11,12 @@ public sealed class MediaSourceWithContentType : MediaSourceInfo
     public MediaSourceWithContentType(MediaSourceInfo clone)
         : base(clone)
     {
-        // ContentType is copied only from another MediaSourceWithContentType; otherwise it stays
-        // null.
-        if (clone is MediaSourceWithContentType clone2)
+        // ContentType and IsSegmentedHls are copied only from another MediaSourceWithContentType;
+        // otherwise they stay null and false.
+        if (clone is MediaSourceWithContentType withContentType)
         {
-            ContentType = clone2.ContentType;
-            IsSegmentedHls = clone2.IsSegmentedHls;
+            ContentType = withContentType.ContentType;
+            IsSegmentedHls = withContentType.IsSegmentedHls;
         }
     }
 
