@@ -53,7 +53,7 @@ public abstract class VideoEncoderCommandsHevc : VideoEncoderCommandsBase
                 .OrderBy(e => e.GetOrdinal()).ToList();
         }
 
-        return selectedProfiles.Select(e => (HevcProfiles?)e).FirstOrDefault();
+        return selectedProfiles.Count > 0 ? selectedProfiles[0] : null;
     }
 
     /// <summary>

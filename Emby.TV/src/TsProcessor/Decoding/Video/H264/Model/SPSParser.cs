@@ -431,7 +431,7 @@ namespace Emby.TV.TsProcessor.Decoding.Video.H264.Model
             // bottom crop of 4, the height is 1088 - 8 = 1080. With the flag at 0, 34 units are
             // doubled to 1088 rows.
             var widthPx = (picWidthInMbsMinus1 + 1) * 16 - frameCropLeftOffset * 2 - frameCropRightOffset * 2;
-            var heightPx = (2 - frameMbsFlag) * (picHeightInMapUnitsMinus1 + 1) * 16L - frameCropTopOffset * 2 * (2 - frameMbsFlag) - frameCropBottomOffset * 2 * (2 - frameMbsFlag);
+            var heightPx = (2 - frameMbsFlag) * ((picHeightInMapUnitsMinus1 + 1) * 16L - frameCropTopOffset * 2 - frameCropBottomOffset * 2);
 
             vsi.IsInterlaced = frameMbsFlag == 0;
             vsi.VideoSize = new Resolution((int)widthPx, (int)heightPx);
