@@ -25,7 +25,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// A raw flag number cast to GeneralCaps and passed on unchanged. Edit it as a whole value.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = (GeneralCaps)130;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Empty arrays, not null, are passed for rates, formats and layouts.
         /// </summary>

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstKey = "libopus";
         private const string ConstDescription = "libopus Opus";
         private const GeneralCaps ConstGeneralCaps = (GeneralCaps)130;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[0];
         /// <summary>
         /// Float is listed before 16-bit integer, and the base receives the order as written.

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// here, so don't copy it across.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = (GeneralCaps)170;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// No rates, formats or layouts are declared; empty arrays, not null, go to the base.
         /// </summary>

@@ -21,7 +21,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// by several decoders here.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = (GeneralCaps)136;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Empty arrays, not null, are passed for rates, formats and layouts.
         /// </summary>

@@ -20,8 +20,8 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// A raw flag number cast to GeneralCaps. It is smaller than the 130 used by several
         /// decoders here, so copy it with care.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)2;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[0];
         /// <summary>
         /// Only planar 16-bit output is declared. Rates and layouts stay empty arrays, never null.

@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// A raw flag number cast to GeneralCaps and passed unchanged to the base.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = (GeneralCaps)130;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[0];
         /// <summary>
         /// No formats, rates or layouts are declared; empty arrays, not null, go to the base.

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstKey = "mp2";
         private const string ConstDescription = "MP2 (MPEG audio layer 2)";
         private const GeneralCaps ConstGeneralCaps = (GeneralCaps)130;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[0];
         /// <summary>
         /// Planar 16-bit is listed before packed 16-bit, and the base receives the order as

@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         private const string ConstKey = "mp2float";
         private const string ConstDescription = "MP2 (MPEG audio layer 2)";
         private const GeneralCaps ConstGeneralCaps = (GeneralCaps)130;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[0];
         /// <summary>
         /// Planar float is listed before packed float, mirroring the planar-first order in mp2.

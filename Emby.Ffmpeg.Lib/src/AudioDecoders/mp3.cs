@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         /// A raw flag number cast to GeneralCaps. It is the same value the mp1 and mp2 entries use.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = (GeneralCaps)130;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly SampleRates[] ConstSampleRates = new SampleRates[0];
         /// <summary>
         /// Planar 16-bit is listed before packed 16-bit. Rates and layouts stay empty arrays, never

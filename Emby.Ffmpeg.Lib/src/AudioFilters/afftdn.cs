@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Every option definition and every named enum value in this class uses this one flag
         /// value.
         /// </summary>
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags)65544;
+        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Emby.Ffmpeg.Model.Enums.AvOptionFlags.AudioParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering;
         private const string ConstKey = "afftdn";
         private const string ConstDescription = "Denoise audio samples using FFT";
         private static readonly InputPin[] ConstInputs;

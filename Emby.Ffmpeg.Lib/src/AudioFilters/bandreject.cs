@@ -14,7 +14,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     [Serializable]
     public sealed class bandreject : AudioFilterBase
     {
-        const AvOptionFlags ConstFlags1 = (AvOptionFlags)65544;
+        const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         const string ConstKey = @"bandreject";
         const string ConstDescription = @"Apply a two-pole Butterworth band-reject filter";
         static readonly InputPin[] ConstInputs;

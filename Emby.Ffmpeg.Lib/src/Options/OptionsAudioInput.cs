@@ -18,49 +18,49 @@ namespace Emby.Ffmpeg.Lib.Options
         /// Used by the "flags" and "debug" definitions, the bitexact flag value, dump_separator and
         /// max_pixels. Changing it changes all of them at once.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)59;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Subtitles;
 
         /// <summary>
         /// Used for drop_changed, for every err_detect value and the err_detect option itself, for
         /// both debug values, and for lowres and refcounted_frames.
         /// </summary>
-        private const AvOptionFlags ConstFlags2 = (AvOptionFlags)26;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Decoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam;
 
         /// <summary>
         /// Used by ar, ac and channel_layout.
         /// </summary>
-        private const AvOptionFlags ConstFlags3 = (AvOptionFlags)11;
+        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Encoding | AvOptionFlags.Decoding | AvOptionFlags.AudioParam;
 
         /// <summary>
         /// Used by strict and all five of its enum values, and by threads and ticks_per_frame.
         /// </summary>
-        private const AvOptionFlags ConstFlags4 = (AvOptionFlags)27;
+        private const AvOptionFlags ConstFlags4 = AvOptionFlags.Encoding | AvOptionFlags.Decoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam;
 
         /// <summary>
         /// Used by request_channel_layout and request_sample_fmt, so request_channel_layout carries
         /// different flags from channel_layout.
         /// </summary>
-        private const AvOptionFlags ConstFlags5 = (AvOptionFlags)10;
+        private const AvOptionFlags ConstFlags5 = AvOptionFlags.Decoding | AvOptionFlags.AudioParam;
 
         /// <summary>
         /// Used only by codec_whitelist.
         /// </summary>
-        private const AvOptionFlags ConstFlags6 = (AvOptionFlags)58;
+        private const AvOptionFlags ConstFlags6 = AvOptionFlags.Decoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Subtitles;
 
         /// <summary>
         /// Zero, so "an", its only user, carries no option flags.
         /// </summary>
-        private const AvOptionFlags ConstFlags7 = 0;
+        private const AvOptionFlags ConstFlags7 = AvOptionFlags.None;
 
         /// <summary>
         /// Used only by acodec.
         /// </summary>
-        private const AvOptionFlags ConstFlags8 = (AvOptionFlags)32776;
+        private const AvOptionFlags ConstFlags8 = AvOptionFlags.AudioParam | AvOptionFlags.Runtime;
 
         /// <summary>
         /// Used by sample_fmt and guess_layout_max.
         /// </summary>
-        private const AvOptionFlags ConstFlags9 = (AvOptionFlags)229384;
+        private const AvOptionFlags ConstFlags9 = AvOptionFlags.AudioParam | AvOptionFlags.Runtime | AvOptionFlags.Filtering | AvOptionFlags.Deprecated;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="OptionsAudioInput"/> class.

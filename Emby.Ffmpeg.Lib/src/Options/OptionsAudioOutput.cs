@@ -19,32 +19,32 @@ namespace Emby.Ffmpeg.Lib.Options
         /// Several options use the same constant, so changing one value changes every definition
         /// that refers to it.
         /// </summary>
-        private const AvOptionFlags constFlags1 = (AvOptionFlags)25;
+        private const AvOptionFlags constFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam;
 
-        private const AvOptionFlags constFlags2 = (AvOptionFlags)9;
+        private const AvOptionFlags constFlags2 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam;
 
-        private const AvOptionFlags constFlags3 = (AvOptionFlags)59;
+        private const AvOptionFlags constFlags3 = AvOptionFlags.Encoding | AvOptionFlags.Decoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Subtitles;
 
-        private const AvOptionFlags constFlags4 = (AvOptionFlags)11;
+        private const AvOptionFlags constFlags4 = AvOptionFlags.Encoding | AvOptionFlags.Decoding | AvOptionFlags.AudioParam;
 
-        private const AvOptionFlags constFlags5 = (AvOptionFlags)27;
+        private const AvOptionFlags constFlags5 = AvOptionFlags.Encoding | AvOptionFlags.Decoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam;
 
-        private const AvOptionFlags constFlags6 = (AvOptionFlags)98360;
+        private const AvOptionFlags constFlags6 = AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Subtitles | AvOptionFlags.Runtime | AvOptionFlags.Filtering;
 
-        private const AvOptionFlags constFlags7 = (AvOptionFlags)32776;
+        private const AvOptionFlags constFlags7 = AvOptionFlags.AudioParam | AvOptionFlags.Runtime;
 
         /// <summary>
         /// Only the "an" definition uses this constant, and that option carries no value.
         /// </summary>
         private const AvOptionFlags constFlags8 = 0;
 
-        private const AvOptionFlags constFlags9 = (AvOptionFlags)229400;
+        private const AvOptionFlags constFlags9 = AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Runtime | AvOptionFlags.Filtering | AvOptionFlags.Deprecated;
 
-        private const AvOptionFlags constFlags10 = (AvOptionFlags)163848;
+        private const AvOptionFlags constFlags10 = AvOptionFlags.AudioParam | AvOptionFlags.Runtime | AvOptionFlags.Deprecated;
 
-        private const AvOptionFlags constFlags11 = (AvOptionFlags)229384;
+        private const AvOptionFlags constFlags11 = AvOptionFlags.AudioParam | AvOptionFlags.Runtime | AvOptionFlags.Filtering | AvOptionFlags.Deprecated;
 
-        private const AvOptionFlags constFlags12 = (AvOptionFlags)229432;
+        private const AvOptionFlags constFlags12 = AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Subtitles | AvOptionFlags.Runtime | AvOptionFlags.Filtering | AvOptionFlags.Deprecated;
 
         /// <summary>
         ///     Initializes a new instance of the <see cref="OptionsAudioOutput" /> class.

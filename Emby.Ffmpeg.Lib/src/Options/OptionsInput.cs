@@ -20,16 +20,16 @@ namespace Emby.Ffmpeg.Lib.Options
         /// definition that uses it. To change a single option, add a new constant instead of
         /// altering a shared one.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = (AvOptionFlags) 3;
-        private const AvOptionFlags ConstFlags2 = (AvOptionFlags) 2;
-        private const AvOptionFlags ConstFlags3 = (AvOptionFlags) 32768;
-        private const AvOptionFlags ConstFlags4 = (AvOptionFlags) 0;
-        private const AvOptionFlags ConstFlags5 = (AvOptionFlags) 32784;
-        private const AvOptionFlags ConstFlags6 = (AvOptionFlags) 32776;
-        private const AvOptionFlags ConstFlags7 = (AvOptionFlags) 32800;
-        private const AvOptionFlags ConstFlags8 = (AvOptionFlags) 163840;
-        private const AvOptionFlags ConstFlags9 = (AvOptionFlags) 163856;
-        private const AvOptionFlags ConstFlags10 = (AvOptionFlags) 163848;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Decoding;
+        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Runtime;
+        private const AvOptionFlags ConstFlags4 = AvOptionFlags.None;
+        private const AvOptionFlags ConstFlags5 = AvOptionFlags.VideoParam | AvOptionFlags.Runtime;
+        private const AvOptionFlags ConstFlags6 = AvOptionFlags.AudioParam | AvOptionFlags.Runtime;
+        private const AvOptionFlags ConstFlags7 = AvOptionFlags.Subtitles | AvOptionFlags.Runtime;
+        private const AvOptionFlags ConstFlags8 = AvOptionFlags.Runtime | AvOptionFlags.Deprecated;
+        private const AvOptionFlags ConstFlags9 = AvOptionFlags.VideoParam | AvOptionFlags.Runtime | AvOptionFlags.Deprecated;
+        private const AvOptionFlags ConstFlags10 = AvOptionFlags.AudioParam | AvOptionFlags.Runtime | AvOptionFlags.Deprecated;
 
         /// <summary>
         /// Runs once per type, before the first instance is built or any static member is read.

@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.Options
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding;
         private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding;
         private const AvOptionFlags ConstFlags3 = AvOptionFlags.Encoding;
-        private const AvOptionFlags ConstFlags4 = 0;
+        private const AvOptionFlags ConstFlags4 = AvOptionFlags.None;
         /// <summary>
         /// ConstFlags5 to ConstFlags11 tag stream-specific muxing options by adding the video,
         /// audio or subtitle parameter bit, plus the Expert bit where it appears.

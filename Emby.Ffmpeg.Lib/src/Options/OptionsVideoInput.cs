@@ -21,56 +21,56 @@ namespace Emby.Ffmpeg.Lib.Options
 		/// Shared by the "flags" and "debug" options, the "bitexact" value, "dump_separator" and
 		/// "max_pixels"; changing this changes all of them at once.
 		/// </summary>
-		private const AvOptionFlags ConstFlags1 = (AvOptionFlags)59;
+		private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.Decoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Subtitles;
 		/// <summary>
 		/// The most widely shared set. It covers most flag values, "bug", "ec", the three skip_*
 		/// enums and their values, skip_top, skip_bottom, apply_cropping, skip_alpha, hwaccel_flags
 		/// and extra_hw_frames. Edit it only if all of these should change together.
 		/// </summary>
-		private const AvOptionFlags ConstFlags2 = (AvOptionFlags)18;
+		private const AvOptionFlags ConstFlags2 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
 		/// <summary>
 		/// Shared by "idct", the color and chroma enums, "field_order", the "gray" and "low_delay"
 		/// values, and both thread_type values.
 		/// </summary>
-		private const AvOptionFlags ConstFlags3 = (AvOptionFlags)19;
+		private const AvOptionFlags ConstFlags3 = AvOptionFlags.Encoding | AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
 		/// <summary>
 		/// Shared by "err_detect" and all its values, "lowres", "refcounted_frames", and the
 		/// "drop_changed", "thread_ops" and "nomc" values.
 		/// </summary>
-		private const AvOptionFlags ConstFlags4 = (AvOptionFlags)26;
+		private const AvOptionFlags ConstFlags4 = AvOptionFlags.Decoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam;
 		/// <summary>
 		/// Shared by "flags2", "strict" and its values, "threads", "ticks_per_frame" and the
 		/// thread_type option itself; the thread_type values use ConstFlags3 instead.
 		/// </summary>
-		private const AvOptionFlags ConstFlags5 = (AvOptionFlags)27;
+		private const AvOptionFlags ConstFlags5 = AvOptionFlags.Encoding | AvOptionFlags.Decoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam;
 		/// <summary>
 		/// Used only by codec_whitelist.
 		/// </summary>
-		private const AvOptionFlags ConstFlags6 = (AvOptionFlags)58;
+		private const AvOptionFlags ConstFlags6 = AvOptionFlags.Decoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Subtitles;
 		/// <summary>
 		/// Used only by "r".
 		/// </summary>
-		private const AvOptionFlags ConstFlags7 = (AvOptionFlags)98320;
+		private const AvOptionFlags ConstFlags7 = AvOptionFlags.VideoParam | AvOptionFlags.Runtime | AvOptionFlags.Filtering;
 		/// <summary>
 		/// Used only by "s".
 		/// </summary>
-		private const AvOptionFlags ConstFlags8 = (AvOptionFlags)98352;
+		private const AvOptionFlags ConstFlags8 = AvOptionFlags.VideoParam | AvOptionFlags.Subtitles | AvOptionFlags.Runtime | AvOptionFlags.Filtering;
 		/// <summary>
 		/// Used only by "vn" and "dn".
 		/// </summary>
-		private const AvOptionFlags ConstFlags9 = (AvOptionFlags)0;
+		private const AvOptionFlags ConstFlags9 = AvOptionFlags.None;
 		/// <summary>
 		/// Used only by vcodec.
 		/// </summary>
-		private const AvOptionFlags ConstFlags10 = (AvOptionFlags)32784;
+		private const AvOptionFlags ConstFlags10 = AvOptionFlags.VideoParam | AvOptionFlags.Runtime;
 		/// <summary>
 		/// Shared by pix_fmt, top, hwaccel, hwaccel_device, hwaccel_output_format and autorotate.
 		/// </summary>
-		private const AvOptionFlags ConstFlags11 = (AvOptionFlags)229392;
+		private const AvOptionFlags ConstFlags11 = AvOptionFlags.VideoParam | AvOptionFlags.Runtime | AvOptionFlags.Filtering | AvOptionFlags.Deprecated;
 		/// <summary>
 		/// Used only by vtag.
 		/// </summary>
-		private const AvOptionFlags ConstFlags12 = (AvOptionFlags)163856;
+		private const AvOptionFlags ConstFlags12 = AvOptionFlags.VideoParam | AvOptionFlags.Runtime | AvOptionFlags.Deprecated;
 
 		/// <summary>
 		/// Every instance receives the same static OptionDefinitions object. The values set through

@@ -21,20 +21,20 @@ namespace Emby.Ffmpeg.Lib.Options
         /// a named AvOptionFlags member. Keep every number exactly as written, since nothing in
         /// this class gives the values a name.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)25;
-        private const AvOptionFlags ConstFlags2 = (AvOptionFlags)17;
-        private const AvOptionFlags ConstFlags3 = (AvOptionFlags)59;
-        private const AvOptionFlags ConstFlags4 = (AvOptionFlags)19;
-        private const AvOptionFlags ConstFlags5 = (AvOptionFlags)27;
-        private const AvOptionFlags ConstFlags6 = (AvOptionFlags)98360;
-        private const AvOptionFlags ConstFlags7 = (AvOptionFlags)98320;
-        private const AvOptionFlags ConstFlags8 = (AvOptionFlags)98352;
-        private const AvOptionFlags ConstFlags9 = (AvOptionFlags)0;
-        private const AvOptionFlags ConstFlags10 = (AvOptionFlags)32784;
-        private const AvOptionFlags ConstFlags11 = (AvOptionFlags)229400;
-        private const AvOptionFlags ConstFlags12 = (AvOptionFlags)229392;
-        private const AvOptionFlags ConstFlags13 = (AvOptionFlags)163856;
-        private const AvOptionFlags ConstFlags14 = (AvOptionFlags)229432;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags2 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags3 = AvOptionFlags.Encoding | AvOptionFlags.Decoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Subtitles;
+        private const AvOptionFlags ConstFlags4 = AvOptionFlags.Encoding | AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags5 = AvOptionFlags.Encoding | AvOptionFlags.Decoding | AvOptionFlags.AudioParam | AvOptionFlags.VideoParam;
+        private const AvOptionFlags ConstFlags6 = AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Subtitles | AvOptionFlags.Runtime | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags7 = AvOptionFlags.VideoParam | AvOptionFlags.Runtime | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags8 = AvOptionFlags.VideoParam | AvOptionFlags.Subtitles | AvOptionFlags.Runtime | AvOptionFlags.Filtering;
+        private const AvOptionFlags ConstFlags9 = AvOptionFlags.None;
+        private const AvOptionFlags ConstFlags10 = AvOptionFlags.VideoParam | AvOptionFlags.Runtime;
+        private const AvOptionFlags ConstFlags11 = AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Runtime | AvOptionFlags.Filtering | AvOptionFlags.Deprecated;
+        private const AvOptionFlags ConstFlags12 = AvOptionFlags.VideoParam | AvOptionFlags.Runtime | AvOptionFlags.Filtering | AvOptionFlags.Deprecated;
+        private const AvOptionFlags ConstFlags13 = AvOptionFlags.VideoParam | AvOptionFlags.Runtime | AvOptionFlags.Deprecated;
+        private const AvOptionFlags ConstFlags14 = AvOptionFlags.AudioParam | AvOptionFlags.VideoParam | AvOptionFlags.Subtitles | AvOptionFlags.Runtime | AvOptionFlags.Filtering | AvOptionFlags.Deprecated;
 
         /// <summary>
         /// Lists all the option definitions of FFmpeg's AVOptions

@@ -10,11 +10,11 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
 	public sealed class rtmpe
 		: OutputProtocolBase
 	{
-		private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags)3;
+		private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding;
 		
-		private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags2 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags)1;
+		private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags2 = Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding;
 		
-		private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags3 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2;
+		private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags3 = Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding;
 		
 		private const string ConstKey = "rtmpe";
 		
@@ -40,29 +40,29 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
 		/// </summary>
 		public static Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection OptionDefinitions { get; } = new Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection
 {
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_app", "Name of application to connect to on the RTMP server", null, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)3),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_buffer", "Set buffer time in milliseconds. The default is 3000.", (int?)3000, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)3, (int?)0, (int?)int.MaxValue),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_conn", "Append arbitrary AMF data to the Connect message", null, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)3),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_flashver", "Version of the Flash plugin used to run the SWF player.", null, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)3),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_flush_interval", "Number of packets flushed in the same request (RTMPT only).", (int?)10, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)1, (int?)0, (int?)int.MaxValue),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("rtmp_live", "Specify that the media is a live stream.", (int?)(-2), (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2, (int?)int.MinValue, (int?)int.MaxValue, null, new Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_app", "Name of application to connect to on the RTMP server", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_buffer", "Set buffer time in milliseconds. The default is 3000.", (int?)3000, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)0, (int?)int.MaxValue),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_conn", "Append arbitrary AMF data to the Connect message", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_flashver", "Version of the Flash plugin used to run the SWF player.", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_flush_interval", "Number of packets flushed in the same request (RTMPT only).", (int?)10, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding, (int?)0, (int?)int.MaxValue),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("rtmp_live", "Specify that the media is a live stream.", (int?)(-2), Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)int.MinValue, (int?)int.MaxValue, null, new Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection
 {
-	{ -2, "any", "both", (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2 },
-	{ -1, "live", "live stream", (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2 },
-	{ 0, "recorded", "recorded stream", (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2 },
+	{ -2, "any", "both", Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding },
+	{ -1, "live", "live stream", Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding },
+	{ 0, "recorded", "recorded stream", Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding },
 }),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_pageurl", "URL of the web page in which the media was embedded. By default no value will be sent.", null, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_playpath", "Stream identifier to play or to publish", null, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)3),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_subscribe", "Name of live stream to subscribe to. Defaults to rtmp_playpath.", null, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefBinary("rtmp_swfhash", "SHA256 hash of the decompressed SWF file (32 bytes).", null, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_swfsize", "Size of the decompressed SWF file, required for SWFVerification.", (int?)0, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2, (int?)0, (int?)int.MaxValue),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_swfurl", "URL of the SWF player. By default no value will be sent", null, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)3),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_swfverify", "URL to player swf file, compute hash/size automatically.", null, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_tcurl", "URL of the target stream. Defaults to proto://host[:port]/app.", null, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)3),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_listen", "Listen for incoming rtmp connections", (int?)0, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2, (int?)int.MinValue, (int?)int.MaxValue),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("listen", "Listen for incoming rtmp connections", (int?)0, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2, (int?)int.MinValue, (int?)int.MaxValue),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("tcp_nodelay", "Use TCP_NODELAY to disable Nagle's algorithm", (int?)0, (Emby.Ffmpeg.Model.Enums.AvOptionFlags)3, (int?)0, (int?)1),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("timeout", "Maximum timeout (in seconds) to wait for incoming connections. -1 is infinite. Implies -rtmp_listen 1", (int?)(-1), (Emby.Ffmpeg.Model.Enums.AvOptionFlags)2, (int?)int.MinValue, (int?)int.MaxValue),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_pageurl", "URL of the web page in which the media was embedded. By default no value will be sent.", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_playpath", "Stream identifier to play or to publish", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_subscribe", "Name of live stream to subscribe to. Defaults to rtmp_playpath.", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefBinary("rtmp_swfhash", "SHA256 hash of the decompressed SWF file (32 bytes).", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_swfsize", "Size of the decompressed SWF file, required for SWFVerification.", (int?)0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)0, (int?)int.MaxValue),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_swfurl", "URL of the SWF player. By default no value will be sent", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_swfverify", "URL to player swf file, compute hash/size automatically.", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_tcurl", "URL of the target stream. Defaults to proto://host[:port]/app.", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_listen", "Listen for incoming rtmp connections", (int?)0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)int.MinValue, (int?)int.MaxValue),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("listen", "Listen for incoming rtmp connections", (int?)0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)int.MinValue, (int?)int.MaxValue),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("tcp_nodelay", "Use TCP_NODELAY to disable Nagle's algorithm", (int?)0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)0, (int?)1),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("timeout", "Maximum timeout (in seconds) to wait for incoming connections. -1 is infinite. Implies -rtmp_listen 1", (int?)(-1), Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)int.MinValue, (int?)int.MaxValue),
 };
 
 		[Description("Name of application to connect to on the RTMP server")]

@@ -18,8 +18,8 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering;
         private const string ConstKey = "libaribb24";
         private const string ConstDescription = "libaribb24 ARIB STD-B24 caption decoder";
-        private const GeneralCaps ConstGeneralCaps = 0;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         public libaribb24()
             : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, OptionDefinitions)

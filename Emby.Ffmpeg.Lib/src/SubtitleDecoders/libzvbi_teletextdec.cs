@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
         private const string ConstKey = "libzvbi_teletextdec";
         private const string ConstDescription = "Libzvbi DVB teletext decoder";
         private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         public libzvbi_teletextdec()
             : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, OptionDefinitions)

@@ -14,8 +14,8 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
     {
         private const string ConstKey = "microdvd";
         private const string ConstDescription = "MicroDVD subtitle";
-        private const GeneralCaps ConstGeneralCaps = 0;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         public microdvd()
             : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, OptionDefinitions)

@@ -17,8 +17,8 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering;
         private const string ConstKey = "mov_text";
         private const string ConstDescription = "3GPP Timed Text subtitle";
-        private const GeneralCaps ConstGeneralCaps = 0;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         public mov_text()
             : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, OptionDefinitions)

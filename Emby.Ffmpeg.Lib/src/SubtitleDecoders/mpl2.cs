@@ -13,8 +13,8 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
     {
         private const string ConstKey = "mpl2";
         private const string ConstDescription = "MPL2 subtitle";
-        private const GeneralCaps ConstGeneralCaps = 0;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         public mpl2()
             : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, OptionDefinitions)

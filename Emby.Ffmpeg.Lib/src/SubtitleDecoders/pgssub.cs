@@ -14,8 +14,8 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering;
         private const string ConstKey = "pgssub";
         private const string ConstDescription = "HDMV Presentation Graphic Stream subtitles";
-        private const GeneralCaps ConstGeneralCaps = 0;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         public pgssub()
             : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, OptionDefinitions)

@@ -14,8 +14,8 @@ namespace Emby.Ffmpeg.Lib.SubtitleDecoders
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.Subtitles | AvOptionFlags.Decoding | AvOptionFlags.Filtering;
         private const string ConstKey = "pjs";
         private const string ConstDescription = "PJS subtitle";
-        private const GeneralCaps ConstGeneralCaps = 0;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         public pjs()
             : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, OptionDefinitions)

@@ -12,8 +12,8 @@ public sealed class sami : SubtitleDecoderBase
 {
     private const string ConstKey = "sami";
     private const string ConstDescription = "SAMI subtitle";
-    private const GeneralCaps ConstGeneralCaps = 0;
-    private const ThreadingCaps ConstThreadingCaps = 0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
     public sami()
         : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, OptionDefinitions)

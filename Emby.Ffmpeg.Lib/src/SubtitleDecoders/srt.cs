@@ -12,8 +12,8 @@ public sealed class srt : SubtitleDecoderBase
 {
     private const string ConstKey = "srt";
     private const string ConstDescription = "SubRip subtitle";
-    private const GeneralCaps ConstGeneralCaps = 0;
-    private const ThreadingCaps ConstThreadingCaps = 0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
     public srt()
         : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, OptionDefinitions)

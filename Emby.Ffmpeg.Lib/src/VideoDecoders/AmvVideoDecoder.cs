@@ -26,10 +26,10 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private const string ConstDescription = "AMV Video";
 
         /// <summary>Defines the ConstGeneralCaps.</summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)2;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
         /// <summary>Defines the ConstThreadingCaps.</summary>
-        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps)0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>Defines the ConstHwDevices.</summary>
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];

@@ -26,10 +26,10 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private const string ConstDescription = "Apple Intermediate Codec";
 
         /// <summary>Defines the ConstGeneralCaps.</summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)1026;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.ChannelConf;
 
         /// <summary>Defines the ConstThreadingCaps.</summary>
-        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps)1;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.Frame;
 
         /// <summary>Defines the ConstHwDevices.</summary>
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];

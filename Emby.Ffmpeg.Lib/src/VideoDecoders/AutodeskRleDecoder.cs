@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// caps are zero.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         public AutodeskRleDecoder() : base(ConstKey,
                              ConstDescription,

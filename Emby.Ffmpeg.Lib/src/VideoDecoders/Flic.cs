@@ -17,9 +17,9 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstDescription = "Autodesk Animator Flic video";
 
-        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = (Emby.Ffmpeg.Model.Enums.GeneralCaps)2;
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1;
 
-        private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = (Emby.Ffmpeg.Model.Enums.ThreadingCaps)0;
+        private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = Emby.Ffmpeg.Model.Enums.ThreadingCaps.None;
 
         /// <summary>
         /// Both arrays are static and zero-length, so every instance hands the base class the same
@@ -39,7 +39,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// this decoder has no tunable options.
         /// </summary>
         public flic()
-            : base("flic", "Autodesk Animator Flic video", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>((Emby.Ffmpeg.Model.Enums.GeneralCaps)2), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>((Emby.Ffmpeg.Model.Enums.ThreadingCaps)0), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
+            : base("flic", "Autodesk Animator Flic video", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>(Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>(Emby.Ffmpeg.Model.Enums.ThreadingCaps.None), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
         {
         }
     }

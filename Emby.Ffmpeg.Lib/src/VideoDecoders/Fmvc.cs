@@ -17,9 +17,9 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstDescription = "FM Screen Capture Codec";
 
-        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = (Emby.Ffmpeg.Model.Enums.GeneralCaps)2;
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1;
 
-        private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = (Emby.Ffmpeg.Model.Enums.ThreadingCaps)0;
+        private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = Emby.Ffmpeg.Model.Enums.ThreadingCaps.None;
 
         /// <summary>
         /// Both arrays are zero-length, not null, so the base class always receives an empty
@@ -39,7 +39,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// above.
         /// </summary>
         public fmvc()
-            : base("fmvc", "FM Screen Capture Codec", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>((Emby.Ffmpeg.Model.Enums.GeneralCaps)2), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>((Emby.Ffmpeg.Model.Enums.ThreadingCaps)0), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
+            : base("fmvc", "FM Screen Capture Codec", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>(Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>(Emby.Ffmpeg.Model.Enums.ThreadingCaps.None), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
         {
         }
     }

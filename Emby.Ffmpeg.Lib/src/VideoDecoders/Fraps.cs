@@ -20,9 +20,9 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// 1026 is 1024 + 2, and threading value 1 is the only nonzero threading caps in this group
         /// of decoders; the base call passes both again as literals.
         /// </summary>
-        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = (Emby.Ffmpeg.Model.Enums.GeneralCaps)1026;
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1 | Emby.Ffmpeg.Model.Enums.GeneralCaps.ChannelConf;
 
-        private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = (Emby.Ffmpeg.Model.Enums.ThreadingCaps)1;
+        private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = Emby.Ffmpeg.Model.Enums.ThreadingCaps.Frame;
 
         private static readonly Emby.Ffmpeg.Model.Enums.HardwareDevice[] ConstHwDevices = new Emby.Ffmpeg.Model.Enums.HardwareDevice[0];
 
@@ -40,7 +40,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Options are the shared, empty static collection.
         /// </summary>
         public fraps()
-            : base("fraps", "Fraps", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>((Emby.Ffmpeg.Model.Enums.GeneralCaps)1026), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>((Emby.Ffmpeg.Model.Enums.ThreadingCaps)1), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
+            : base("fraps", "Fraps", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>(Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1 | Emby.Ffmpeg.Model.Enums.GeneralCaps.ChannelConf), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>(Emby.Ffmpeg.Model.Enums.ThreadingCaps.Frame), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
         {
         }
     }

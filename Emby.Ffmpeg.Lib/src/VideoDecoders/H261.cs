@@ -16,9 +16,9 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
 
         private const string ConstDescription = "H.261";
 
-        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = (Emby.Ffmpeg.Model.Enums.GeneralCaps)2;
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1;
 
-        private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = (Emby.Ffmpeg.Model.Enums.ThreadingCaps)0;
+        private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = Emby.Ffmpeg.Model.Enums.ThreadingCaps.None;
 
         /// <summary>
         /// Both arrays are empty, so this entry declares no hardware devices and no pixel formats.
@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// the options collection is shared and empty.
         /// </summary>
         public h261()
-            : base("h261", "H.261", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>((Emby.Ffmpeg.Model.Enums.GeneralCaps)2), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>((Emby.Ffmpeg.Model.Enums.ThreadingCaps)0), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
+            : base("h261", "H.261", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>(Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>(Emby.Ffmpeg.Model.Enums.ThreadingCaps.None), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
         {
         }
     }

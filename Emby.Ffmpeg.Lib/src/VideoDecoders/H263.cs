@@ -25,9 +25,9 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Caps value 11, threading 0 and hardware device 13 are all shared with h263p; the
         /// constructor passes 11 and 0 again as literals.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)11;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DrawHorizBand | GeneralCaps.DR1 | GeneralCaps.Truncated;
 
-        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps)0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly HardwareDevice[] ConstHwDevices = new Emby.Ffmpeg.Model.Enums.HardwareDevice[1]{(Emby.Ffmpeg.Model.Enums.HardwareDevice)13};
 
@@ -36,8 +36,8 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats = new Emby.Media.Model.Types.PixelFormat[2]
         {
-            new Emby.Media.Model.Types.PixelFormat((Emby.Media.Model.Enums.ColorFormats)84, (Emby.Media.Model.Enums.Endian)0),
-            new Emby.Media.Model.Types.PixelFormat((Emby.Media.Model.Enums.ColorFormats)1, (Emby.Media.Model.Enums.Endian)0)
+            new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.cuda, Emby.Media.Model.Enums.Endian.Unspecified),
+            new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.yuv420p, Emby.Media.Model.Enums.Endian.Unspecified)
         };
 
         //
@@ -49,7 +49,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Options are the static, shared and empty collection.
         /// </summary>
         public h263()
-            : base("h263", "H.263 / H.263-1996, H.263+ / H.263-1998 / H.263 version 2", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>((Emby.Ffmpeg.Model.Enums.GeneralCaps)11), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>((Emby.Ffmpeg.Model.Enums.ThreadingCaps)0), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
+            : base("h263", "H.263 / H.263-1996, H.263+ / H.263-1998 / H.263 version 2", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>(Emby.Ffmpeg.Model.Enums.GeneralCaps.DrawHorizBand | Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1 | Emby.Ffmpeg.Model.Enums.GeneralCaps.Truncated), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>(Emby.Ffmpeg.Model.Enums.ThreadingCaps.None), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
         {
         }
     }

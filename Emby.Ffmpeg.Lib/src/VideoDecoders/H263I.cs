@@ -21,9 +21,9 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Caps value 3 matches flv, and the constructor passes 3 again as a literal, so change
         /// both together.
         /// </summary>
-        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = (Emby.Ffmpeg.Model.Enums.GeneralCaps)3;
+        private const Emby.Ffmpeg.Model.Enums.GeneralCaps ConstGeneralCaps = Emby.Ffmpeg.Model.Enums.GeneralCaps.DrawHorizBand | Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1;
 
-        private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = (Emby.Ffmpeg.Model.Enums.ThreadingCaps)0;
+        private const Emby.Ffmpeg.Model.Enums.ThreadingCaps ConstThreadingCaps = Emby.Ffmpeg.Model.Enums.ThreadingCaps.None;
 
         private static readonly Emby.Ffmpeg.Model.Enums.HardwareDevice[] ConstHwDevices = new Emby.Ffmpeg.Model.Enums.HardwareDevice[0];
 
@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats = new Emby.Media.Model.Types.PixelFormat[1]
         {
-            new Emby.Media.Model.Types.PixelFormat((Emby.Media.Model.Enums.ColorFormats)1, (Emby.Media.Model.Enums.Endian)0)
+            new Emby.Media.Model.Types.PixelFormat(Emby.Media.Model.Enums.ColorFormats.yuv420p, Emby.Media.Model.Enums.Endian.Unspecified)
         };
 
         //
@@ -45,7 +45,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// Options are the static, shared and empty collection.
         /// </summary>
         public h263i()
-            : base("h263i", "Intel H.263", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>((Emby.Ffmpeg.Model.Enums.GeneralCaps)3), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>((Emby.Ffmpeg.Model.Enums.ThreadingCaps)0), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
+            : base("h263i", "Intel H.263", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>(Emby.Ffmpeg.Model.Enums.GeneralCaps.DrawHorizBand | Emby.Ffmpeg.Model.Enums.GeneralCaps.DR1), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>(Emby.Ffmpeg.Model.Enums.ThreadingCaps.None), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
         {
         }
     }

@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         #region Fields
 
         /// <summary>Defines the ConstFlags1.</summary>
-        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)18;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
 
         /// <summary>Defines the ConstKey.</summary>
         private const string ConstKey = "av1";
@@ -46,7 +46,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private const GeneralCaps ConstGeneralCaps = (GeneralCaps)2050;
 
         /// <summary>Defines the ConstThreadingCaps.</summary>
-        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps)0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>Defines the ConstHwDevices.</summary>
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];

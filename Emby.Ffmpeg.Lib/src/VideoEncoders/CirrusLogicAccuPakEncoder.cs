@@ -29,7 +29,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// DR1 is the only capability flag, and no threading flags are set.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
-        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps)0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];
         
         /// <summary>

@@ -28,8 +28,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Both casts from 0 declare no capability flags and no threading flags at all.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)0;
-        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps)0;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];
         
         /// <summary>

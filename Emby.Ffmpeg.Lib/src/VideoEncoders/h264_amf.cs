@@ -138,7 +138,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// This flag value is shared only by the three QP definitions; every other definition uses
         /// 0.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)17;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
 
         /// <summary>
         /// Passed to the base as the encoder's key. It equals the class name.
@@ -147,9 +147,9 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 
         private const string ConstDescription = "AMD AMF H.264 Encoder";
 
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)16394;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Truncated | GeneralCaps.ParamChange;
 
-        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps)0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// DirectX is the only hardware device listed for this encoder.
@@ -169,30 +169,30 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefEnum("usage", "Encoder Usage", 0, (AvOptionFlags)0, null, null, null, new EnumValueCollection { { 0, "transcoding", "Generic Transcoding", (AvOptionFlags)0 }, { 1, "ultralowlatency", "The ultralowlatency value", (AvOptionFlags)0 }, { 2, "lowlatency", "The lowlatency value", (AvOptionFlags)0 }, { 3, "webcam", "Webcam", (AvOptionFlags)0 } }),
-            new OptionDefEnum("profile", "Profile", 77, (AvOptionFlags)0, null, null, null, new EnumValueCollection { { 77, "main", "The main value", (AvOptionFlags)0 }, { 100, "high", "The high value", (AvOptionFlags)0 }, { 256, "constrained_baseline", "The constrained_baseline value", (AvOptionFlags)0 }, { 257, "constrained_high", "The constrained_high value", (AvOptionFlags)0 } }),
-            new OptionDefEnum("level", "Profile Level", 0, (AvOptionFlags)0, null, null, null, new EnumValueCollection { { 0, "auto", "The auto value", (AvOptionFlags)0 }, { 10, "1.0", "The 1.0 value", (AvOptionFlags)0 }, { 11, "1.1", "The 1.1 value", (AvOptionFlags)0 }, { 12, "1.2", "The 1.2 value", (AvOptionFlags)0 }, { 13, "1.3", "The 1.3 value", (AvOptionFlags)0 }, { 20, "2.0", "The 2.0 value", (AvOptionFlags)0 }, { 21, "2.1", "The 2.1 value", (AvOptionFlags)0 }, { 22, "2.2", "The 2.2 value", (AvOptionFlags)0 }, { 30, "3.0", "The 3.0 value", (AvOptionFlags)0 }, { 31, "3.1", "The 3.1 value", (AvOptionFlags)0 }, { 32, "3.2", "The 3.2 value", (AvOptionFlags)0 }, { 40, "4.0", "The 4.0 value", (AvOptionFlags)0 }, { 41, "4.1", "The 4.1 value", (AvOptionFlags)0 }, { 42, "4.2", "The 4.2 value", (AvOptionFlags)0 }, { 50, "5.0", "The 5.0 value", (AvOptionFlags)0 }, { 51, "5.1", "The 5.1 value", (AvOptionFlags)0 }, { 52, "5.2", "The 5.2 value", (AvOptionFlags)0 }, { 60, "6.0", "The 6.0 value", (AvOptionFlags)0 }, { 61, "6.1", "The 6.1 value", (AvOptionFlags)0 }, { 62, "6.2", "The 6.2 value", (AvOptionFlags)0 } }),
-            new OptionDefEnum("quality", "Quality Preference", 1, (AvOptionFlags)0, null, null, null, new EnumValueCollection { { 1, "speed", "Prefer Speed", (AvOptionFlags)0 }, { 0, "balanced", "Balanced", (AvOptionFlags)0 }, { 2, "quality", "Prefer Quality", (AvOptionFlags)0 } }),
-            new OptionDefEnum("rc", "Rate Control Method", -1, (AvOptionFlags)0, null, null, null, new EnumValueCollection { { 0, "cqp", "Constant Quantization Parameter", (AvOptionFlags)0 }, { 1, "cbr", "Constant Bitrate", (AvOptionFlags)0 }, { 2, "vbr_peak", "Peak Contrained Variable Bitrate", (AvOptionFlags)0 }, { 3, "vbr_latency", "Latency Constrained Variable Bitrate", (AvOptionFlags)0 } }),
-            new OptionDefBool("enforce_hrd", "Enforce HRD", false, (AvOptionFlags)0),
-            new OptionDefBool("filler_data", "Filler Data Enable", false, (AvOptionFlags)0),
-            new OptionDefBool("vbaq", "Enable VBAQ", false, (AvOptionFlags)0),
-            new OptionDefBool("frame_skipping", "Rate Control Based Frame Skip", false, (AvOptionFlags)0),
+            new OptionDefEnum("usage", "Encoder Usage", 0, AvOptionFlags.None, null, null, null, new EnumValueCollection { { 0, "transcoding", "Generic Transcoding", AvOptionFlags.None }, { 1, "ultralowlatency", "The ultralowlatency value", AvOptionFlags.None }, { 2, "lowlatency", "The lowlatency value", AvOptionFlags.None }, { 3, "webcam", "Webcam", AvOptionFlags.None } }),
+            new OptionDefEnum("profile", "Profile", 77, AvOptionFlags.None, null, null, null, new EnumValueCollection { { 77, "main", "The main value", AvOptionFlags.None }, { 100, "high", "The high value", AvOptionFlags.None }, { 256, "constrained_baseline", "The constrained_baseline value", AvOptionFlags.None }, { 257, "constrained_high", "The constrained_high value", AvOptionFlags.None } }),
+            new OptionDefEnum("level", "Profile Level", 0, AvOptionFlags.None, null, null, null, new EnumValueCollection { { 0, "auto", "The auto value", AvOptionFlags.None }, { 10, "1.0", "The 1.0 value", AvOptionFlags.None }, { 11, "1.1", "The 1.1 value", AvOptionFlags.None }, { 12, "1.2", "The 1.2 value", AvOptionFlags.None }, { 13, "1.3", "The 1.3 value", AvOptionFlags.None }, { 20, "2.0", "The 2.0 value", AvOptionFlags.None }, { 21, "2.1", "The 2.1 value", AvOptionFlags.None }, { 22, "2.2", "The 2.2 value", AvOptionFlags.None }, { 30, "3.0", "The 3.0 value", AvOptionFlags.None }, { 31, "3.1", "The 3.1 value", AvOptionFlags.None }, { 32, "3.2", "The 3.2 value", AvOptionFlags.None }, { 40, "4.0", "The 4.0 value", AvOptionFlags.None }, { 41, "4.1", "The 4.1 value", AvOptionFlags.None }, { 42, "4.2", "The 4.2 value", AvOptionFlags.None }, { 50, "5.0", "The 5.0 value", AvOptionFlags.None }, { 51, "5.1", "The 5.1 value", AvOptionFlags.None }, { 52, "5.2", "The 5.2 value", AvOptionFlags.None }, { 60, "6.0", "The 6.0 value", AvOptionFlags.None }, { 61, "6.1", "The 6.1 value", AvOptionFlags.None }, { 62, "6.2", "The 6.2 value", AvOptionFlags.None } }),
+            new OptionDefEnum("quality", "Quality Preference", 1, AvOptionFlags.None, null, null, null, new EnumValueCollection { { 1, "speed", "Prefer Speed", AvOptionFlags.None }, { 0, "balanced", "Balanced", AvOptionFlags.None }, { 2, "quality", "Prefer Quality", AvOptionFlags.None } }),
+            new OptionDefEnum("rc", "Rate Control Method", -1, AvOptionFlags.None, null, null, null, new EnumValueCollection { { 0, "cqp", "Constant Quantization Parameter", AvOptionFlags.None }, { 1, "cbr", "Constant Bitrate", AvOptionFlags.None }, { 2, "vbr_peak", "Peak Contrained Variable Bitrate", AvOptionFlags.None }, { 3, "vbr_latency", "Latency Constrained Variable Bitrate", AvOptionFlags.None } }),
+            new OptionDefBool("enforce_hrd", "Enforce HRD", false, AvOptionFlags.None),
+            new OptionDefBool("filler_data", "Filler Data Enable", false, AvOptionFlags.None),
+            new OptionDefBool("vbaq", "Enable VBAQ", false, AvOptionFlags.None),
+            new OptionDefBool("frame_skipping", "Rate Control Based Frame Skip", false, AvOptionFlags.None),
             new OptionDefInt("qp_i", "Quantization Parameter for I-Frame", -1, ConstFlags1),
             new OptionDefInt("qp_p", "Quantization Parameter for P-Frame", -1, ConstFlags1),
             new OptionDefInt("qp_b", "Quantization Parameter for B-Frame", -1, ConstFlags1),
-            new OptionDefBool("preanalysis", "Pre-Analysis Mode", false, (AvOptionFlags)0),
-            new OptionDefInt("max_au_size", "Maximum Access Unit Size for rate control (in bits)", 0, (AvOptionFlags)0),
-            new OptionDefInt("header_spacing", "Header Insertion Spacing", -1, (AvOptionFlags)0),
-            new OptionDefInt("bf_delta_qp", "B-Picture Delta QP", 4, (AvOptionFlags)0),
-            new OptionDefBool("bf_ref", "Enable Reference to B-Frames", true, (AvOptionFlags)0),
-            new OptionDefInt("bf_ref_delta_qp", "Reference B-Picture Delta QP", 4, (AvOptionFlags)0),
-            new OptionDefInt("intra_refresh_mb", "Intra Refresh MBs Number Per Slot in Macroblocks", 0, (AvOptionFlags)0),
-            new OptionDefEnum("coder", "Coding Type", 0, (AvOptionFlags)0, null, null, null, new EnumValueCollection { { 0, "auto", "Automatic", (AvOptionFlags)0 }, { 1, "cabac", "Context Adaptive Binary Arithmetic Coding", (AvOptionFlags)0 }, { 2, "cavlc", "Context Adaptive Variable-Length Coding", (AvOptionFlags)0 } }),
-            new OptionDefBool("me_half_pel", "Enable ME Half Pixel", true, (AvOptionFlags)0),
-            new OptionDefBool("me_quarter_pel", "Enable ME Quarter Pixel", true, (AvOptionFlags)0),
-            new OptionDefBool("aud", "Inserts AU Delimiter NAL unit", false, (AvOptionFlags)0),
-            new OptionDefBool("log_to_dbg", "Enable AMF logging to debug output", false, (AvOptionFlags)0)
+            new OptionDefBool("preanalysis", "Pre-Analysis Mode", false, AvOptionFlags.None),
+            new OptionDefInt("max_au_size", "Maximum Access Unit Size for rate control (in bits)", 0, AvOptionFlags.None),
+            new OptionDefInt("header_spacing", "Header Insertion Spacing", -1, AvOptionFlags.None),
+            new OptionDefInt("bf_delta_qp", "B-Picture Delta QP", 4, AvOptionFlags.None),
+            new OptionDefBool("bf_ref", "Enable Reference to B-Frames", true, AvOptionFlags.None),
+            new OptionDefInt("bf_ref_delta_qp", "Reference B-Picture Delta QP", 4, AvOptionFlags.None),
+            new OptionDefInt("intra_refresh_mb", "Intra Refresh MBs Number Per Slot in Macroblocks", 0, AvOptionFlags.None),
+            new OptionDefEnum("coder", "Coding Type", 0, AvOptionFlags.None, null, null, null, new EnumValueCollection { { 0, "auto", "Automatic", AvOptionFlags.None }, { 1, "cabac", "Context Adaptive Binary Arithmetic Coding", AvOptionFlags.None }, { 2, "cavlc", "Context Adaptive Variable-Length Coding", AvOptionFlags.None } }),
+            new OptionDefBool("me_half_pel", "Enable ME Half Pixel", true, AvOptionFlags.None),
+            new OptionDefBool("me_quarter_pel", "Enable ME Quarter Pixel", true, AvOptionFlags.None),
+            new OptionDefBool("aud", "Inserts AU Delimiter NAL unit", false, AvOptionFlags.None),
+            new OptionDefBool("log_to_dbg", "Enable AMF logging to debug output", false, AvOptionFlags.None)
         };
 
         /// <summary>

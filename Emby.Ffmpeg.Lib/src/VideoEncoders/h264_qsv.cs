@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Encoding;
         const string ConstKey = "h264_qsv";
         const string ConstDescription = "H.264 / AVC / MPEG-4 AVC / MPEG-4 part 10 (Intel Quick Sync Video acceleration)";
-        const GeneralCaps ConstGeneralCaps = (GeneralCaps)32776;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.Truncated | GeneralCaps.OtherThreads;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Static readonly fixes only the reference. Changing an element alters the device list for

@@ -28,9 +28,9 @@ private  const  string ConstKey =  "hap";
 
 private  const  string ConstDescription =  "Vidvox Hap";
 
-private  const  GeneralCaps ConstGeneralCaps = ((GeneralCaps) 1024);
+private  const  GeneralCaps ConstGeneralCaps = (GeneralCaps.ChannelConf);
 
-private  const  ThreadingCaps ConstThreadingCaps = ((ThreadingCaps) 2);
+private  const  ThreadingCaps ConstThreadingCaps = (ThreadingCaps.Slice);
 
 private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[]{};
 private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[]{new PixelFormat(Emby.Media.Model.Enums.ColorFormats.rgba, Emby.Media.Model.Enums.Endian.LittleEndian)};

@@ -24,9 +24,9 @@ private  const  string ConstKey =  "hevc_amf";
 
 private  const  string ConstDescription =  "AMD AMF HEVC encoder";
 
-private  const  GeneralCaps ConstGeneralCaps = ((GeneralCaps) 16394);
+private  const  GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.Truncated | GeneralCaps.ParamChange);
 
-private  const  ThreadingCaps ConstThreadingCaps = ((ThreadingCaps) 0);
+private  const  ThreadingCaps ConstThreadingCaps = (ThreadingCaps.None);
 
 /// <summary>
 /// Both lists are empty, so unlike hap this type passes no hardware devices and no pixel formats to

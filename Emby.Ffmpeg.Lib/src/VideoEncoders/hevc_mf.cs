@@ -30,12 +30,12 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// The capability bits are given as a raw mask instead of named flags and are passed to the
         /// base class unchanged.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps) 32778;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Truncated | GeneralCaps.OtherThreads;
         
         /// <summary>
         /// Zero means no threading capability flags are set.
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps) 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         
         /// <summary>
         /// The list is empty but not null, so the base class always receives an array even though

@@ -50,7 +50,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// encoder at end of stream to get the last packets. No threading capability is advertised.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.Hardware;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// Static and shared by all instances; the constructor hands this same collection to the

@@ -22,15 +22,15 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Every option definition and enum value in this class uses this one flag set.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)17;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         private static readonly OptionDefCollection ConstMembers;
         /// <summary>
         /// This is the encoder key passed to the base class. The lowercase class name matches it.
         /// </summary>
         private const string ConstKey = @"libx264";
         private const string ConstDescription = @"libx264 H.264 / AVC / MPEG-4 AVC / MPEG-4 part 10";
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)1034;
-        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps)0;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Truncated | GeneralCaps.ChannelConf;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// This array is empty rather than null, so the base class receives a device list with no
         /// entries.
@@ -41,21 +41,21 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// with a byte order.
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats = {
-            new PixelFormat((ColorFormats)1, (Endian)0),
-            new PixelFormat((ColorFormats)13, (Endian)0),
-            new PixelFormat((ColorFormats)5, (Endian)0),
-            new PixelFormat((ColorFormats)14, (Endian)0),
-            new PixelFormat((ColorFormats)6, (Endian)0),
-            new PixelFormat((ColorFormats)15, (Endian)0),
-            new PixelFormat((ColorFormats)24, (Endian)0),
-            new PixelFormat((ColorFormats)73, (Endian)0),
-            new PixelFormat((ColorFormats)25, (Endian)0),
-            new PixelFormat((ColorFormats)51, (Endian)2),
-            new PixelFormat((ColorFormats)52, (Endian)2),
-            new PixelFormat((ColorFormats)54, (Endian)2),
-            new PixelFormat((ColorFormats)74, (Endian)2),
-            new PixelFormat((ColorFormats)9, (Endian)0),
-            new PixelFormat((ColorFormats)116, (Endian)2)
+            new PixelFormat(ColorFormats.yuv420p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuvj420p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv422p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuvj422p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv444p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuvj444p, Endian.Unspecified),
+            new PixelFormat(ColorFormats.nv12, Endian.Unspecified),
+            new PixelFormat(ColorFormats.nv16, Endian.Unspecified),
+            new PixelFormat(ColorFormats.nv21, Endian.Unspecified),
+            new PixelFormat(ColorFormats.yuv420p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv422p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.yuv444p10, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.nv20, Endian.LittleEndian),
+            new PixelFormat(ColorFormats.gray, Endian.Unspecified),
+            new PixelFormat(ColorFormats.gray10, Endian.LittleEndian)
         };
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// <summary>
 		/// Three pixel formats, all with Endian 0.
 		/// </summary>
-		private static readonly PixelFormat[]    ConstPixelFormats  = new PixelFormat[]{new PixelFormat((ColorFormats)0x58, (Endian)0), new PixelFormat((ColorFormats)0x4, (Endian)0), new PixelFormat((ColorFormats)0x3, (Endian)0)};
+		private static readonly PixelFormat[]    ConstPixelFormats  = new PixelFormat[]{new PixelFormat((ColorFormats)0x58, Endian.Unspecified), new PixelFormat((ColorFormats)0x4, Endian.Unspecified), new PixelFormat((ColorFormats)0x3, Endian.Unspecified)};
 		#region Option Definitions
 		public static OptionDefCollection OptionDefinitions
 		{

@@ -22,11 +22,11 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// 0 means no general capability bits are set.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = 0;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
         /// <summary>
         /// 0 means no threading capability bits are set.
         /// </summary>
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// No hardware devices are listed, so an empty array is passed to the base.

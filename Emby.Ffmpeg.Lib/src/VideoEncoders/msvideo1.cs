@@ -18,10 +18,10 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders {
     private const string ConstDescription = "Microsoft Video-1";
 
     /// <summary>Defines the <see cref="ConstGeneralCaps" /></summary>
-    private const GeneralCaps ConstGeneralCaps = 0;
+    private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
 
     /// <summary>Defines the <see cref="ConstThreadingCaps" /></summary>
-    private const ThreadingCaps ConstThreadingCaps = 0;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
     /// <summary>Defines the <see cref="ConstHwDevices" /></summary>
     private static readonly HardwareDevice[] ConstHwDevices = {};

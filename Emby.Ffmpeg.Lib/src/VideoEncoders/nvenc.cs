@@ -291,7 +291,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders {
                                                  GeneralCaps.Hardware;
 
     /// <summary>Defines the <see cref="ConstThreadingCaps" /></summary>
-    private const ThreadingCaps ConstThreadingCaps = 0;
+    private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
     /// <summary>Defines the <see cref="ConstHwDevices" /></summary>
     private static readonly HardwareDevice[] ConstHwDevices = {};

@@ -20,8 +20,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Raw GeneralCaps value handed unchanged to the base constructor. It is not built from
         /// named members here, so find which members it combines before editing the number.
         /// </summary>
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)16392;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Truncated | GeneralCaps.ParamChange;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices;
         private static readonly PixelFormat[] ConstPixelFormats;
 

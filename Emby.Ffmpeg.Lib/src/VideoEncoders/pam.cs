@@ -14,8 +14,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
 		private const string ConstKey = "pam";
 		private const string ConstDescription = "PAM (Portable AnyMap) image";
-		private const GeneralCaps ConstGeneralCaps = (GeneralCaps)2;
-		private const ThreadingCaps ConstThreadingCaps = 0;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
 		/// <summary>
 		/// An empty array rather than null, so code enumerating this encoder's hardware devices

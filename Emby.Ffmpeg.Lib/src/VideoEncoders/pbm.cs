@@ -14,8 +14,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
     {
 		private const string ConstKey = "pbm";
 		private const string ConstDescription = "PBM (Portable BitMap) image";
-		private const GeneralCaps ConstGeneralCaps = (GeneralCaps)2;
-		private const ThreadingCaps ConstThreadingCaps = 0;
+		private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
+		private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
 		/// <summary>
 		/// Empty rather than null, as in pam. This image encoder names no hardware device.

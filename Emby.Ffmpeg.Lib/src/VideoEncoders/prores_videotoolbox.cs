@@ -47,7 +47,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// end of stream. No threading capability is advertised.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.Hardware;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {

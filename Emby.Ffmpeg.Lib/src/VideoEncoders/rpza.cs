@@ -15,8 +15,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.Encoding | AvOptionFlags.VideoParam;
         private const string ConstKey = "rpza";
         private const string ConstDescription = "QuickTime video (RPZA)";
-        private const GeneralCaps ConstGeneralCaps = 0;
-        private const ThreadingCaps ConstThreadingCaps = 0;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         private static readonly HardwareDevice[] ConstHwDevices;
         private static readonly PixelFormat[] ConstPixelFormats;
 

@@ -72,7 +72,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blackframe",
                 DefaultValueFormatted = "98",
                 Description = "Percentage of the pixels that have to be below the threshold for the frame to be considered black",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 Max = 100D,
                 MinVersion = 56029747U
             },
@@ -83,7 +83,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blackframe",
                 DefaultValueFormatted = "32",
                 Description = "Threshold below which a pixel value is considered black",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 Max = 255D,
                 MinVersion = 56029747U
             },

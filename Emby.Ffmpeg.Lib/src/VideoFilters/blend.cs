@@ -83,7 +83,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "0",
                 Description = "Set component #0 blend mode",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 Choices = new[]
                 {
                     new ChoiceOption("addition", "The addition value", 1M)
@@ -221,7 +221,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "0",
                 Description = "Set component #1 blend mode",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 Choices = new[]
                 {
                     new ChoiceOption("addition", "The addition value", 1M)
@@ -359,7 +359,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "0",
                 Description = "Set component #2 blend mode",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 Choices = new[]
                 {
                     new ChoiceOption("addition", "The addition value", 1M)
@@ -497,7 +497,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "0",
                 Description = "Set component #3 blend mode",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 Choices = new[]
                 {
                     new ChoiceOption("addition", "The addition value", 1M)
@@ -635,7 +635,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "-1",
                 Description = "Set blend mode for all components",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 Choices = new[]
                 {
                     new ChoiceOption("addition", "The addition value", 1M)
@@ -773,7 +773,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "",
                 Description = "Set color component #0 expression",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 MinVersion = 56029747U
             },
 
@@ -783,7 +783,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "",
                 Description = "Set color component #1 expression",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 MinVersion = 56029747U
             },
 
@@ -793,7 +793,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "",
                 Description = "Set color component #2 expression",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 MinVersion = 56029747U
             },
 
@@ -803,7 +803,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "",
                 Description = "Set color component #3 expression",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 MinVersion = 56029747U
             },
 
@@ -813,7 +813,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "",
                 Description = "Set expression for all color components",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 MinVersion = 56029747U
             },
 
@@ -823,7 +823,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "1",
                 Description = "Set color component #0 opacity",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 Max = 1.7976931348623157E+308D,
                 Min = 0D
             },
@@ -834,7 +834,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "1",
                 Description = "Set color component #1 opacity",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 Max = 1.7976931348623157E+308D,
                 Min = 0D
             },
@@ -845,7 +845,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "1",
                 Description = "Set color component #2 opacity",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 Max = 1.7976931348623157E+308D,
                 Min = 0D
             },
@@ -856,7 +856,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "1",
                 Description = "Set color component #3 opacity",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 Max = 1.7976931348623157E+308D,
                 Min = 0D
             },
@@ -867,7 +867,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 AVClass = "blend",
                 DefaultValueFormatted = "1",
                 Description = "Set opacity for all color components",
-                Flags = (AvOptionFlags)65552,
+                Flags = AvOptionFlags.VideoParam | AvOptionFlags.Filtering,
                 Max = 1.7976931348623157E+308D,
                 Min = 0D
             }

@@ -27,12 +27,12 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         private static readonly InputPin[] ConstInputs = new InputPin[1]
         {
-       new VideoInputPin("default", 0, new ColorFormats[] { (ColorFormats)124 })
+       new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.opencl })
         };
 
         private static readonly OutputPin[] ConstOutputs = new OutputPin[1]
         {
-       new VideoOutputPin("default", 0, new ColorFormats[] { (ColorFormats)124 })
+       new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.opencl })
         };
 
         private const bool ConstSliceThreading = false;

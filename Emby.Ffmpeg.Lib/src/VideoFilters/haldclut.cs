@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         /// Shared flag set applied to both option definitions below.
         /// </summary>
-        const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = (Emby.Ffmpeg.Model.Enums.AvOptionFlags)65552;
+        const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = Emby.Ffmpeg.Model.Enums.AvOptionFlags.VideoParam | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Filtering;
         
         const string ConstKey = "haldclut";
         

@@ -148,15 +148,15 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         }
         #endregion
 
-        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)65552;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         private const string ConstKey = "supertonemap_opencl";
         private const string ConstDescription = "perform HDR to SDR conversion with tonemapping";
         /// <summary>
         /// Both pins list the same single color format, so upstream must supply it and downstream
         /// receives it unchanged at the pin level.
         /// </summary>
-        private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, new[] { (ColorFormats)124 }) };
-        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new[] { (ColorFormats)124 }) };
+        private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, new[] { ColorFormats.opencl }) };
+        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new[] { ColorFormats.opencl }) };
         /// <summary>
         /// Slice threading, timeline and commands are all declared off and passed to the base as
         /// they are.
@@ -179,64 +179,64 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
-            new OptionDefEnum("tonemap", "tonemap algorithm selection", 0, (AvOptionFlags)65552, 0, 6, null, new EnumValueCollection
+            new OptionDefEnum("tonemap", "tonemap algorithm selection", 0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 6, null, new EnumValueCollection
                 {
-                    {0, "none", null, (AvOptionFlags)65552},
-                    {1, "linear", null, (AvOptionFlags)65552},
-                    {2, "gamma", null, (AvOptionFlags)65552},
-                    {3, "clip", null, (AvOptionFlags)65552},
-                    {4, "reinhard", null, (AvOptionFlags)65552},
-                    {5, "hable", null, (AvOptionFlags)65552},
-                    {6, "mobius", null, (AvOptionFlags)65552},
+                    {0, "none", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {1, "linear", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {2, "gamma", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {3, "clip", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {4, "reinhard", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {5, "hable", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {6, "mobius", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
                 }),
-            new OptionDefEnum("transfer", "set transfer characteristic", 1, (AvOptionFlags)65552, -1, 2147483647, null, new EnumValueCollection
+            new OptionDefEnum("transfer", "set transfer characteristic", 1, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, -1, 2147483647, null, new EnumValueCollection
                 {
-                    {1, "bt709", null, (AvOptionFlags)65552},
-                    {14, "bt2020", null, (AvOptionFlags)65552},
+                    {1, "bt709", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {14, "bt2020", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
                 }),
-            new OptionDefEnum("t", "set transfer characteristic", 1, (AvOptionFlags)65552, -1, 2147483647, null, new EnumValueCollection
+            new OptionDefEnum("t", "set transfer characteristic", 1, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, -1, 2147483647, null, new EnumValueCollection
                 {
-                    {1, "bt709", null, (AvOptionFlags)65552},
-                    {14, "bt2020", null, (AvOptionFlags)65552},
+                    {1, "bt709", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {14, "bt2020", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
                 }),
-            new OptionDefEnum("matrix", "set colorspace matrix", -1, (AvOptionFlags)65552, -1, 2147483647, null, new EnumValueCollection
+            new OptionDefEnum("matrix", "set colorspace matrix", -1, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, -1, 2147483647, null, new EnumValueCollection
                 {
-                    {1, "bt709", null, (AvOptionFlags)65552},
-                    {9, "bt2020", null, (AvOptionFlags)65552},
+                    {1, "bt709", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {9, "bt2020", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
                 }),
-            new OptionDefEnum("m", "set colorspace matrix", -1, (AvOptionFlags)65552, -1, 2147483647, null, new EnumValueCollection
+            new OptionDefEnum("m", "set colorspace matrix", -1, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, -1, 2147483647, null, new EnumValueCollection
                 {
-                    {1, "bt709", null, (AvOptionFlags)65552},
-                    {9, "bt2020", null, (AvOptionFlags)65552},
+                    {1, "bt709", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {9, "bt2020", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
                 }),
-            new OptionDefEnum("primaries", "set color primaries", -1, (AvOptionFlags)65552, -1, 2147483647, null, new EnumValueCollection
+            new OptionDefEnum("primaries", "set color primaries", -1, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, -1, 2147483647, null, new EnumValueCollection
                 {
-                    {1, "bt709", null, (AvOptionFlags)65552},
-                    {9, "bt2020", null, (AvOptionFlags)65552},
+                    {1, "bt709", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {9, "bt2020", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
                 }),
-            new OptionDefEnum("p", "set color primaries", -1, (AvOptionFlags)65552, -1, 2147483647, null, new EnumValueCollection
+            new OptionDefEnum("p", "set color primaries", -1, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, -1, 2147483647, null, new EnumValueCollection
                 {
-                    {1, "bt709", null, (AvOptionFlags)65552},
-                    {9, "bt2020", null, (AvOptionFlags)65552},
+                    {1, "bt709", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {9, "bt2020", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
                 }),
-            new OptionDefEnum("range", "set color range", -1, (AvOptionFlags)65552, -1, 2147483647, null, new EnumValueCollection
+            new OptionDefEnum("range", "set color range", -1, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, -1, 2147483647, null, new EnumValueCollection
                 {
-                    {1, "tv", null, (AvOptionFlags)65552},
-                    {2, "pc", null, (AvOptionFlags)65552},
-                    {1, "limited", null, (AvOptionFlags)65552},
-                    {2, "full", null, (AvOptionFlags)65552},
+                    {1, "tv", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {2, "pc", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {1, "limited", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {2, "full", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
                 }),
-            new OptionDefEnum("r", "set color range", -1, (AvOptionFlags)65552, -1, 2147483647, null, new EnumValueCollection
+            new OptionDefEnum("r", "set color range", -1, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, -1, 2147483647, null, new EnumValueCollection
                 {
-                    {1, "tv", null, (AvOptionFlags)65552},
-                    {2, "pc", null, (AvOptionFlags)65552},
-                    {1, "limited", null, (AvOptionFlags)65552},
-                    {2, "full", null, (AvOptionFlags)65552},
+                    {1, "tv", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {2, "pc", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {1, "limited", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
+                    {2, "full", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering},
                 }),
-            new OptionDefPixFmt("format", "output pixel format", null, (AvOptionFlags)65552),
-            new OptionDefDouble("peak", "signal peak override", 0, (AvOptionFlags)65552, 0, 1.7976931348623157E+308),
-            new OptionDefDouble("param", "tonemap parameter", null, (AvOptionFlags)65552, null, 1.7976931348623157E+308),
-            new OptionDefDouble("desat", "desaturation parameter", 0.5, (AvOptionFlags)65552, 0, 1.7976931348623157E+308),
+            new OptionDefPixFmt("format", "output pixel format", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+            new OptionDefDouble("peak", "signal peak override", 0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 1.7976931348623157E+308),
+            new OptionDefDouble("param", "tonemap parameter", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, null, 1.7976931348623157E+308),
+            new OptionDefDouble("desat", "desaturation parameter", 0.5, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 1.7976931348623157E+308),
         };
     }
 }

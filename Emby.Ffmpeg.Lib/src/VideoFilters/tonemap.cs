@@ -18,7 +18,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// The same flag value is also written inline in each option definition. Only the enum
         /// entries read this constant, so changing it leaves the options' own flags as they are.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)65552;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         /// <summary>
         /// This key also names the algorithm option below, so renaming it renames that option too.
         /// The constructor repeats the literal rather than reading this constant.
@@ -94,7 +94,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDefEnum(ConstKey, @"tonemap algorithm selection", (int?)0, (AvOptionFlags)65552, (int?)0, (int?)6, (Type)null, new EnumValueCollection
+            new OptionDefEnum(ConstKey, @"tonemap algorithm selection", (int?)0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, (int?)0, (int?)6, (Type)null, new EnumValueCollection
             {
                 { 0, @"none", null, ConstFlags1 },
                 { 1, @"linear", null, ConstFlags1 },
@@ -104,9 +104,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 { 5, @"hable", null, ConstFlags1 },
                 { 6, @"mobius", null, ConstFlags1 },
             }),
-            new OptionDefDouble(@"param", @"tonemap parameter", (double?)null, (AvOptionFlags)65552, (double?)null, (double?)double.MaxValue),
-            new OptionDefDouble(@"desat", @"desaturation strength", (double?)2, (AvOptionFlags)65552, (double?)0D, (double?)double.MaxValue),
-            new OptionDefDouble(@"peak", @"signal peak override", (double?)0D, (AvOptionFlags)65552, (double?)0D, (double?)double.MaxValue),
+            new OptionDefDouble(@"param", @"tonemap parameter", (double?)null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, (double?)null, (double?)double.MaxValue),
+            new OptionDefDouble(@"desat", @"desaturation strength", (double?)2, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, (double?)0D, (double?)double.MaxValue),
+            new OptionDefDouble(@"peak", @"signal peak override", (double?)0D, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, (double?)0D, (double?)double.MaxValue),
         };
         
         /// <summary>

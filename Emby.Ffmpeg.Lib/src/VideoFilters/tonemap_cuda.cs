@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// The same flag value appears inline in every option definition. Only the enum entries
         /// read this constant.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)65552;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam | AvOptionFlags.Filtering;
         /// <summary>
         /// This must match the filter name, which the constructor passes as a separate literal.
         /// </summary>
@@ -91,7 +91,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDefEnum(@"tonemap", @"tonemap algorithm selection", (int?)0, (AvOptionFlags)65552, (int?)0, (int?)6, (Type)null, new EnumValueCollection
+            new OptionDefEnum(@"tonemap", @"tonemap algorithm selection", (int?)0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, (int?)0, (int?)6, (Type)null, new EnumValueCollection
             {
                 { 0, @"none", null, ConstFlags1 },
                 { 1, @"linear", null, ConstFlags1 },
@@ -101,9 +101,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 { 5, @"hable", null, ConstFlags1 },
                 { 6, @"mobius", null, ConstFlags1 },
             }),
-            new OptionDefString(@"format", @"Output format", (string)null, (AvOptionFlags)65552),
-            new OptionDefDouble(@"param", @"tonemap parameter", (double?)0D, (AvOptionFlags)65552, (double?)0D, (double?)double.MaxValue),
-            new OptionDefDouble(@"desat", @"desaturation parameter", (double?)0.5D, (AvOptionFlags)65552, (double?)0D, (double?)double.MaxValue),
+            new OptionDefString(@"format", @"Output format", (string)null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+            new OptionDefDouble(@"param", @"tonemap parameter", (double?)0D, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, (double?)0D, (double?)double.MaxValue),
+            new OptionDefDouble(@"desat", @"desaturation parameter", (double?)0.5D, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, (double?)0D, (double?)double.MaxValue),
         };
         
         /// <summary>

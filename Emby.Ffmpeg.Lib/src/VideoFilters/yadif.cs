@@ -30,20 +30,20 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         /// </summary>
         private static readonly InputPin[] ConstInputs = {
             new VideoInputPin(@"default", 0, new ColorFormats[] {
-                                                                    (ColorFormats) 73,
-                                                                    (ColorFormats) 74,
-                                                                    (ColorFormats) 75,
-                                                                    (ColorFormats) 75,
-                                                                    (ColorFormats) 85
+                                                                    ColorFormats.nv16,
+                                                                    ColorFormats.nv20,
+                                                                    ColorFormats.rgba64,
+                                                                    ColorFormats.rgba64,
+                                                                    ColorFormats._0rgb
                                                                 })
         };
         private static readonly OutputPin[] ConstOutputs = {
             new VideoOutputPin(@"default", 0, new ColorFormats[] {
-                                                                     (ColorFormats) 73,
-                                                                     (ColorFormats) 74,
-                                                                     (ColorFormats) 75,
-                                                                     (ColorFormats) 75,
-                                                                     (ColorFormats) 85
+                                                                     ColorFormats.nv16,
+                                                                     ColorFormats.nv20,
+                                                                     ColorFormats.rgba64,
+                                                                     ColorFormats.rgba64,
+                                                                     ColorFormats._0rgb
                                                                  })
         };
         /// <summary>

@@ -25,10 +25,10 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         /// pins.
         /// </summary>
         private static readonly InputPin[] ConstInputs = {
-            new VideoInputPin("default", 0, new ColorFormats[] { (ColorFormats) 84 })
+            new VideoInputPin("default", 0, new ColorFormats[] { ColorFormats.cuda })
         };
         private static readonly OutputPin[] ConstOutputs = {
-            new VideoOutputPin("default", 0, new ColorFormats[] { (ColorFormats) 84 })
+            new VideoOutputPin("default", 0, new ColorFormats[] { ColorFormats.cuda })
         };
         /// <summary>
         /// Unlike yadif, slice threading is off here, while timeline support stays on.
