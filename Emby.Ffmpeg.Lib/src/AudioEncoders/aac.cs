@@ -109,7 +109,7 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// aac_ms is the only option here whose definition default is null rather than true or
         /// false. The attribute records that same null.
         /// </summary>
-        [DefaultValue((string) null)]
+        [DefaultValue(null)]
         [Description("Force M/S stereo coding")]
         public bool? aac_ms
         {

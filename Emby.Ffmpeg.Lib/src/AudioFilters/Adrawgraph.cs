@@ -111,7 +111,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set 1st metadata key
         /// </summary>
         [Description("Set 1st metadata key")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string m1
         {
             get => Options.String["m1"];
@@ -122,7 +122,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set 1st foreground color expression
         /// </summary>
         [Description("Set 1st foreground color expression")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string fg1
         {
             get => Options.String["fg1"];
@@ -133,7 +133,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set 2nd metadata key
         /// </summary>
         [Description("Set 2nd metadata key")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string m2
         {
             get => Options.String["m2"];
@@ -144,7 +144,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set 2nd foreground color expression
         /// </summary>
         [Description("Set 2nd foreground color expression")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string fg2
         {
             get => Options.String["fg2"];
@@ -155,7 +155,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set 3rd metadata key
         /// </summary>
         [Description("Set 3rd metadata key")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string m3
         {
             get => Options.String["m3"];
@@ -166,7 +166,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set 3rd foreground color expression
         /// </summary>
         [Description("Set 3rd foreground color expression")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string fg3
         {
             get => Options.String["fg3"];
@@ -177,7 +177,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set 4th metadata key
         /// </summary>
         [Description("Set 4th metadata key")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string m4
         {
             get => Options.String["m4"];
@@ -188,7 +188,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set 4th foreground color expression
         /// </summary>
         [Description("Set 4th foreground color expression")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string fg4
         {
             get => Options.String["fg4"];
@@ -199,7 +199,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set background color
         /// </summary>
         [Description("Set background color")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string bg
         {
             // The color is stored and returned as a string, not parsed into a Color.
@@ -259,7 +259,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set graph size
         /// </summary>
         [Description("Set graph size")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Size? size
         {
             get => Options.ImageSize["size"];
@@ -270,7 +270,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set graph size
         /// </summary>
         [Description("Set graph size")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Size? s
         {
             get => Options.ImageSize["s"];
@@ -281,7 +281,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set video rate
         /// </summary>
         [Description("Set video rate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Rational? rate
         {
             get => Options.VideoRate["rate"];
@@ -292,7 +292,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Set video rate
         /// </summary>
         [Description("Set video rate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Rational? r
         {
             get => Options.VideoRate["r"];

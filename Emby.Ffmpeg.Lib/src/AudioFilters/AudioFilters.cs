@@ -453,7 +453,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// "params", so the option key has no @ in it.
         /// </summary>
         [Description("The params")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string @params
         {
             get => Options.String[nameof(this.@params)];
@@ -473,7 +473,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// size is set.
         /// </summary>
         [Description("Set video size")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Size? size
         {
             get => Options.ImageSize[nameof(this.size)];
@@ -503,7 +503,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Both colors and params are free-form strings; their contents are not checked here.
         /// </summary>
         [Description("Set channels curves colors")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string colors
         {
             get => Options.String[nameof(this.colors)];

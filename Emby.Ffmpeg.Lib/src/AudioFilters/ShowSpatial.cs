@@ -195,7 +195,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <para> Required: <c>False</c> </para>
         /// </summary>
         [Description("Set video size")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Size? size
         {
             // size and s are separate keys, each with its own entry in OptionDefinitions. Setting
@@ -209,7 +209,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <para> Required: <c>False</c> </para>
         /// </summary>
         [Description("Set video size")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Size? s
         {
             // This is the short name for the picture size. It is stored under "s", not "size", so

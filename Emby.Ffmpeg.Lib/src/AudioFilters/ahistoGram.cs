@@ -154,7 +154,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Gets or sets the video rate.
         /// </summary>
         [Description("Set video rate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Rational? rate
         {
             get { return this.Options.VideoRate["rate"]; }
@@ -165,7 +165,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Gets or sets the video rate.
         /// </summary>
         [Description("Set video rate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Rational? r
         {
             get { return this.Options.VideoRate["r"]; }
@@ -176,7 +176,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Gets or sets the video size.
         /// </summary>
         [Description("Set video size")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Size? size
         {
             get { return this.Options.ImageSize["size"]; }
@@ -187,7 +187,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// Gets or sets the video size.
         /// </summary>
         [Description("Set video size")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Size? s
         {
             get { return this.Options.ImageSize["s"]; }

@@ -197,7 +197,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
 		}
 
 		[Description("Set gain curve")]
-		[DefaultValue((string)null)]
+		[DefaultValue(null)]
 		public string gain
 		{
 			get

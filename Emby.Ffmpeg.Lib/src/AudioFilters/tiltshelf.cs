@@ -230,7 +230,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             set => Options.Double["m"] = value;
         }
         [Description("Set channels to filter")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string channels
         {
             // The default is null, which leaves the channel selection unset rather than naming any
@@ -239,7 +239,7 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             set => Options.String[nameof(channels)] = value;
         }
         [Description("Set channels to filter")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string ChannelsAlias
         {
             get => Options.String["c"];

@@ -59,7 +59,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         }
 
         [Description("Set video frame rate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Rational? framerate
         {
             get => Options.VideoRate["framerate"];

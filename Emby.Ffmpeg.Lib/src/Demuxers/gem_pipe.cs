@@ -53,7 +53,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         }
 
         [Description("Set the video framerate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Rational? framerate
         {
             get => Options.VideoRate["framerate"];

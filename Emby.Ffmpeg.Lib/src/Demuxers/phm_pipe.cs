@@ -52,9 +52,9 @@ namespace Emby.Ffmpeg.Lib.Demuxers
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
             new OptionDefInt("frame_size", "force frame size in bytes", 0, ConstFlags1, 0, int.MaxValue),
-            new OptionDefVideoRate("framerate", "set the video framerate", (string) null, ConstFlags1),
-            new OptionDefString("pixel_format", "set video pixel format", (string) null, ConstFlags1),
-            new OptionDefImageSize("video_size", "set video size", (string) null, ConstFlags1),
+            new OptionDefVideoRate("framerate", "set the video framerate", null, ConstFlags1),
+            new OptionDefString("pixel_format", "set video pixel format", null, ConstFlags1),
+            new OptionDefImageSize("video_size", "set video size", null, ConstFlags1),
             new OptionDefBool("loop", "force loop over input file sequence", false, "False", ConstFlags1)
         };
 

@@ -70,7 +70,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
 
         /// <summary>Gets or sets Set the video framerate</summary>
         [Description("Set the video framerate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Rational? framerate
         {
             get => Options.VideoRate["framerate"];

@@ -70,7 +70,7 @@ namespace Emby.Ffmpeg.Lib.Demuxers
 
         /// <summary>Gets or sets Set framerate (frames per second)</summary>
         [Description("Set framerate (frames per second)")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Rational? framerate
         {
             // Null leaves the frame rate unset, matching the null default given in the definition.

@@ -410,7 +410,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// DASH-templated name to used for the initialization segment
         /// </summary>
         [Description("DASH-templated name to used for the initialization segment")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string init_seg_name
         {
             get { return Options.String["init_seg_name"]; }
@@ -421,7 +421,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// DASH-templated name to used for the media segments
         /// </summary>
         [Description("DASH-templated name to used for the media segments")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string media_seg_name
         {
             get { return Options.String["media_seg_name"]; }
@@ -484,7 +484,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// HLS master playlist name
         /// </summary>
         [Description("HLS master playlist name")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string hls_master_name
         {
             get { return Options.String["hls_master_name"]; }
@@ -617,7 +617,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// Write producer reference time element
         /// </summary>
         [Description("Write producer reference time element")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public bool? write_prft
         {
             // The definition gives no default value, only the display text "auto". Null here is
@@ -630,7 +630,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// Set profiles. Elements and values used in the manifest may be constrained by them
         /// </summary>
         [Description("Set profiles. Elements and values used in the manifest may be constrained by them")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public mpd_profileEnum? mpd_profile
         {
             // This option is stored as a flags string, not an int. The flag names in the

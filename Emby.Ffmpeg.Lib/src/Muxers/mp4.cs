@@ -78,7 +78,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
                 { "negative_cts_offsets", "Use negative CTS offsets (reducing the need for edit lists)", ConstFlags1 },
 
             }),
-            new OptionDefInt("moov_size", "maximum moov size so it can be placed at the begin", (int?) 0, ConstFlags1, (int?) 0, Int32.MaxValue),
+            new OptionDefInt("moov_size", "maximum moov size so it can be placed at the begin", 0, ConstFlags1, 0, Int32.MaxValue),
             new OptionDefFlags("rtpflags", "RTP muxer flags", null, ConstFlags1, new FlagValueCollection
             {
                 { "latm", "Use MP4A-LATM packetization instead of MPEG4-GENERIC for AAC", ConstFlags1 },
@@ -90,26 +90,26 @@ namespace Emby.Ffmpeg.Lib.Muxers
             new OptionDefBool("skip_iods", "Skip writing iods atom.", true, "True", ConstFlags1),
             new OptionDefInt("iods_audio_profile", "iods audio profile atom.", (int?) (-1), ConstFlags1, (int?) (-1), 255),
             new OptionDefInt("iods_video_profile", "iods video profile atom.", (int?) (-1), ConstFlags1, (int?) (-1), 255),
-            new OptionDefInt("frag_duration", "Maximum fragment duration", (int?) 0, ConstFlags1, (int?) 0, Int32.MaxValue),
-            new OptionDefInt("min_frag_duration", "Minimum fragment duration", (int?) 0, ConstFlags1, (int?) 0, Int32.MaxValue),
-            new OptionDefInt("frag_size", "Maximum fragment size", (int?) 0, ConstFlags1, (int?) 0, Int32.MaxValue),
-            new OptionDefInt("ism_lookahead", "Number of lookahead entries for ISM files", (int?) 0, ConstFlags1, (int?) 0, 255),
-            new OptionDefInt("video_track_timescale", "set timescale of all video tracks", (int?) 0, ConstFlags1, (int?) 0, Int32.MaxValue),
+            new OptionDefInt("frag_duration", "Maximum fragment duration", 0, ConstFlags1, 0, Int32.MaxValue),
+            new OptionDefInt("min_frag_duration", "Minimum fragment duration", 0, ConstFlags1, 0, Int32.MaxValue),
+            new OptionDefInt("frag_size", "Maximum fragment size", 0, ConstFlags1, 0, Int32.MaxValue),
+            new OptionDefInt("ism_lookahead", "Number of lookahead entries for ISM files", 0, ConstFlags1, 0, 255),
+            new OptionDefInt("video_track_timescale", "set timescale of all video tracks", 0, ConstFlags1, 0, Int32.MaxValue),
             new OptionDefString("brand", "Override major brand", null, ConstFlags1),
             new OptionDefBool("use_editlist", "use edit list", null, "auto", ConstFlags1),
-            new OptionDefInt("fragment_index", "Fragment number of the next fragment", (int?) 1, ConstFlags1, (int?) 1, Int32.MaxValue),
-            new OptionDefFloat("mov_gamma", "gamma value for gama atom", (float?) 0.0, ConstFlags1, (float?) 0.0, 10.0f),
-            new OptionDefInt("frag_interleave", "Interleave samples within fragments (max number of consecutive samples, lower is tighter interleaving, but with more overhead)", (int?) 0, ConstFlags1, (int?) 0, Int32.MaxValue),
+            new OptionDefInt("fragment_index", "Fragment number of the next fragment", 1, ConstFlags1, 1, Int32.MaxValue),
+            new OptionDefFloat("mov_gamma", "gamma value for gama atom", 0.0, ConstFlags1, 0.0, 10.0f),
+            new OptionDefInt("frag_interleave", "Interleave samples within fragments (max number of consecutive samples, lower is tighter interleaving, but with more overhead)", 0, ConstFlags1, 0, Int32.MaxValue),
             new OptionDefString("encryption_scheme", "Configures the encryption scheme, allowed values are none, cenc-aes-ctr", null, ConstFlags1),
             new OptionDefBinary("encryption_key", "The media encryption key (hex)", null, ConstFlags1),
             new OptionDefBinary("encryption_kid", "The media encryption key identifier (hex)", null, ConstFlags1),
             new OptionDefBool("use_stream_ids_as_track_ids", "use stream ids as track ids", false, "False", ConstFlags1),
             new OptionDefBool("write_btrt", "force or disable writing btrt", null, "auto", ConstFlags1),
             new OptionDefBool("write_tmcd", "force or disable writing tmcd", null, "auto", ConstFlags1),
-            new OptionDefEnum("write_prft", "Write producer reference time box with specified time source", (int?) 0, ConstFlags1, (int?) 0, (int?) 2,null,new EnumValueCollection{ 
+            new OptionDefEnum("write_prft", "Write producer reference time box with specified time source", 0, ConstFlags1, 0, 2,null,new EnumValueCollection{ 
                 { 1 , "wallclock", null, ConstFlags1 }, { 2 , "pts", null, ConstFlags1 } }),
             new OptionDefBool("empty_hdlr_name", "write zero-length name string in hdlr atoms within mdia and minf atoms", false, "False", ConstFlags1),
-            new OptionDefInt("movie_timescale", "set movie timescale", (int?) 1000, ConstFlags1, (int?) 1, Int32.MaxValue)
+            new OptionDefInt("movie_timescale", "set movie timescale", 1000, ConstFlags1, 1, Int32.MaxValue)
 
         };
 

@@ -118,7 +118,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         /// <summary>
         /// NUT syncpoint behaviour
         /// </summary>
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         [Description("NUT syncpoint behaviour")]
         public syncpointsEnum? syncpoints
         {

@@ -34,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.Options
             // These entries carry the same values as strictEnum, and "normal" has a null info
             // string. The allowed range runs from int.MinValue to int.MaxValue, which is wider
             // than the named values -2 to 2.
-            optionsdefs.Add(new OptionDefEnum(key: "strict", description: "how strictly to follow the standards", defaultValue: 0, flags: constFlags5, min: int.MinValue, max: 2147483647, (Type)null, values: new EnumValueCollection()
+            optionsdefs.Add(new OptionDefEnum(key: "strict", description: "how strictly to follow the standards", defaultValue: 0, flags: constFlags5, min: int.MinValue, max: 2147483647, null, values: new EnumValueCollection()
             {
                 {
                     2, "very", "strictly conform to a older more strict version of the spec or reference software", constFlags5
@@ -64,7 +64,7 @@ namespace Emby.Ffmpeg.Lib.Options
             optionsdefs.Add(new OptionDefInt(key: "ticks_per_frame", description: "", defaultValue: 1, flags: constFlags5, min: 1, max: 2147483647));
             // min 0 and max 8 bound exactly the nine entries below. A new entry needs the range
             // widened as well.
-            optionsdefs.Add(new OptionDefEnum(key: "audio_service_type", description: "audio service type", defaultValue: 0, flags: constFlags2, min: 0, max: 8, (Type)null, values: new EnumValueCollection()
+            optionsdefs.Add(new OptionDefEnum(key: "audio_service_type", description: "audio service type", defaultValue: 0, flags: constFlags2, min: 0, max: 8, null, values: new EnumValueCollection()
             {
                 { 0, "ma", "Main Audio Service", constFlags2 }, { 1, "ef", "Effects", constFlags2 }, {
                     2, "vi", "Visually Impaired", constFlags2

@@ -141,7 +141,7 @@ namespace Emby.Ffmpeg.Lib.Options
             };
 
         [Description("The avioflags")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public avioflagsEnum? avioflags
         {
             // The avioflagsEnum member names mirror the flag names in the "avioflags" definition.
@@ -161,7 +161,7 @@ namespace Emby.Ffmpeg.Lib.Options
         }
 
         [Description("The fflags")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public fflagsEnum? fflags
         {
             // The fflagsEnum member names mirror the seven flag names in the "fflags" definition.
@@ -171,7 +171,7 @@ namespace Emby.Ffmpeg.Lib.Options
         }
 
         [Description("Print specific debug info")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public fdebugEnum? fdebug
         {
             get { return FlagsConverter.ParseAsFlags<fdebugEnum>(Flags["fdebug"]); }
@@ -293,7 +293,7 @@ namespace Emby.Ffmpeg.Lib.Options
         }
 
         [Description("Set information dump field separator")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string dump_separator
         {
             get { return String["dump_separator"]; }

@@ -41,11 +41,11 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
 		public static Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection OptionDefinitions { get; } = new Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection
 {
 	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_app", "Name of application to connect to on the RTMP server", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_buffer", "Set buffer time in milliseconds. The default is 3000.", (int?)3000, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)0, (int?)int.MaxValue),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_buffer", "Set buffer time in milliseconds. The default is 3000.", 3000, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, 0, int.MaxValue),
 	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_conn", "Append arbitrary AMF data to the Connect message", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
 	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_flashver", "Version of the Flash plugin used to run the SWF player.", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_flush_interval", "Number of packets flushed in the same request (RTMPT only).", (int?)10, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding, (int?)0, (int?)int.MaxValue),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("rtmp_live", "Specify that the media is a live stream.", (int?)(-2), Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)int.MinValue, (int?)int.MaxValue, null, new Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_flush_interval", "Number of packets flushed in the same request (RTMPT only).", 10, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding, 0, int.MaxValue),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("rtmp_live", "Specify that the media is a live stream.", (int?)(-2), Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, int.MinValue, int.MaxValue, null, new Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection
 {
 	{ -2, "any", "both", Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding },
 	{ -1, "live", "live stream", Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding },
@@ -55,14 +55,14 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
 	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_playpath", "Stream identifier to play or to publish", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
 	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_subscribe", "Name of live stream to subscribe to. Defaults to rtmp_playpath.", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
 	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefBinary("rtmp_swfhash", "SHA256 hash of the decompressed SWF file (32 bytes).", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_swfsize", "Size of the decompressed SWF file, required for SWFVerification.", (int?)0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)0, (int?)int.MaxValue),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_swfsize", "Size of the decompressed SWF file, required for SWFVerification.", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, 0, int.MaxValue),
 	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_swfurl", "URL of the SWF player. By default no value will be sent", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
 	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_swfverify", "URL to player swf file, compute hash/size automatically.", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
 	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefString("rtmp_tcurl", "URL of the target stream. Defaults to proto://host[:port]/app.", null, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_listen", "Listen for incoming rtmp connections", (int?)0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)int.MinValue, (int?)int.MaxValue),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("listen", "Listen for incoming rtmp connections", (int?)0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)int.MinValue, (int?)int.MaxValue),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("tcp_nodelay", "Use TCP_NODELAY to disable Nagle's algorithm", (int?)0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)0, (int?)1),
-	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("timeout", "Maximum timeout (in seconds) to wait for incoming connections. -1 is infinite. Implies -rtmp_listen 1", (int?)(-1), Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, (int?)int.MinValue, (int?)int.MaxValue),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("rtmp_listen", "Listen for incoming rtmp connections", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, int.MinValue, int.MaxValue),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("listen", "Listen for incoming rtmp connections", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, int.MinValue, int.MaxValue),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("tcp_nodelay", "Use TCP_NODELAY to disable Nagle's algorithm", 0, Emby.Ffmpeg.Model.Enums.AvOptionFlags.Encoding | Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, 0, 1),
+	new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("timeout", "Maximum timeout (in seconds) to wait for incoming connections. -1 is infinite. Implies -rtmp_listen 1", (int?)(-1), Emby.Ffmpeg.Model.Enums.AvOptionFlags.Decoding, int.MinValue, int.MaxValue),
 };
 
 		[Description("Name of application to connect to on the RTMP server")]

@@ -110,11 +110,11 @@ namespace Emby.Ffmpeg.Lib.OutputProtocols
         /// "auto".
         /// </summary>
         [Description("Explicitly allow reusing UDP sockets")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public bool? reuse { get => Options.Bool["reuse"]; set => Options.Bool["reuse"] = value; }
 
         [Description("Explicitly allow reusing UDP sockets")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public bool? reuse_socket { get => Options.Bool["reuse_socket"]; set => Options.Bool["reuse_socket"] = value; }
 
         [Description("Explicitly allow or disallow broadcast destination")]

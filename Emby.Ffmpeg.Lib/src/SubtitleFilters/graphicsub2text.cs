@@ -110,7 +110,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         public double? font_size_factor { get => Options.Double["font_size_factor"]; set => Options.Double["font_size_factor"] = value; }
 
         [Description("Ocr language")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string language { get => Options.String["language"]; set => Options.String["language"] = value; }
 
         [Description("Set ocr mode")]
@@ -126,7 +126,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         /// get and set.
         /// </summary>
         [Description("Detect fonts, styles and colors")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public recognizeEnum? recognize { get => Options.Flags["recognize"].ParseAsFlags<recognizeEnum>(); set => Options.Flags["recognize"] = value.ToFlagsString(); }
 
         [Description("Path to tesseract data")]

@@ -141,7 +141,7 @@ public enum mpv_flagsEnum
         ///     Flags common for all mpegvideo-based encoders.
         /// </summary>
         [Description("Flags common for all mpegvideo-based encoders.")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public mpv_flagsEnum? mpv_flags
         {
             // Flags are stored as text in Options.Flags, not as an integer. Reading parses that

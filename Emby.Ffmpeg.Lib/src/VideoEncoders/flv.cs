@@ -346,7 +346,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// <summary>
         /// Flags common for all mpegvideo-based encoders.
         /// </summary>
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         [Description("Flags common for all mpegvideo-based encoders.")]
         public mpv_flagsEnum? mpv_flags
         {

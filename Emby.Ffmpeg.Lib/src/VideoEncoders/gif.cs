@@ -74,7 +74,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Gif flags.
         /// </summary>
         [Description("Set GIF flags")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public gifflagsEnum? gifflags
         {
             get { return Common.FlagsConverter.ParseAsFlags<gifflagsEnum>(Options.Flags["gifflags"]); }

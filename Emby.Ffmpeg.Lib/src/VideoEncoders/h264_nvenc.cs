@@ -728,7 +728,7 @@ public sealed class h264_nvenc
     /// Throws if the set value is not valid.
     /// </exception>
     [Description("Use 2pass encoding mode")]
-    [DefaultValue((string)null)]
+    [DefaultValue(null)]
     public bool? _2pass 
     {
         // The property name starts with an underscore because a C# identifier cannot begin with a

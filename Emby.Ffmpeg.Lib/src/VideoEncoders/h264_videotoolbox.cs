@@ -353,7 +353,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// Prioritize encoding speed
         /// </summary>
         [Description("Prioritize encoding speed")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public bool? prio_speed
         {
             // Three states: null matches the "auto" default text in the definition, so only true

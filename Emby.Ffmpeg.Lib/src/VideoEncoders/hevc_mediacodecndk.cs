@@ -134,7 +134,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// the unset state that the definition lists as auto.
         /// </summary>
         [System.ComponentModel.Description("Whether the encoder is Realtek's")]
-        [System.ComponentModel.DefaultValue((string)null)]
+        [System.ComponentModel.DefaultValue(null)]
         public bool? IsRealtek
         {
             get { return ((BaseOptions)this.Options).Bool["is-rtk"]; }

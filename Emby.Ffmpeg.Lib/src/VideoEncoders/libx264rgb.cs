@@ -459,7 +459,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// Plain string options default to null, meaning no value is set.
 		/// </summary>
 		[System.ComponentModel.Description("Set the encoding preset (cf. x264 --fullhelp)")]
-		[System.ComponentModel.DefaultValue((string)null)]
+		[System.ComponentModel.DefaultValue(null)]
 		public String preset
 		{
 			get
@@ -639,7 +639,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		}
 
 		[System.ComponentModel.Description("Use psychovisual optimizations.")]
-		[System.ComponentModel.DefaultValue((string)null)]
+		[System.ComponentModel.DefaultValue(null)]
 		public bool? psy
 		{
 			get
@@ -680,7 +680,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		}
 
 		[System.ComponentModel.Description("Weighted prediction for B-frames.")]
-		[System.ComponentModel.DefaultValue((string)null)]
+		[System.ComponentModel.DefaultValue(null)]
 		public bool? weightb
 		{
 			get
@@ -694,7 +694,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		}
 
 		[System.ComponentModel.Description("Calculate and print SSIM stats.")]
-		[System.ComponentModel.DefaultValue((string)null)]
+		[System.ComponentModel.DefaultValue(null)]
 		public bool? ssim
 		{
 			get
@@ -708,7 +708,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		}
 
 		[System.ComponentModel.Description("Use Periodic Intra Refresh instead of IDR frames.")]
-		[System.ComponentModel.DefaultValue((string)null)]
+		[System.ComponentModel.DefaultValue(null)]
 		public bool? intra_refresh
 		{
 			get
@@ -722,7 +722,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		}
 
 		[System.ComponentModel.Description("Bluray compatibility workarounds.")]
-		[System.ComponentModel.DefaultValue((string)null)]
+		[System.ComponentModel.DefaultValue(null)]
 		public bool? bluray_compat
 		{
 			get
@@ -753,7 +753,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		}
 
 		[System.ComponentModel.Description("One reference per partition, as opposed to one reference per macroblock")]
-		[System.ComponentModel.DefaultValue((string)null)]
+		[System.ComponentModel.DefaultValue(null)]
 		public bool? mixed_refs
 		{
 			get
@@ -771,7 +771,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		/// key, 8x8dct.
 		/// </summary>
 		[System.ComponentModel.Description("High profile 8x8 transform.")]
-		[System.ComponentModel.DefaultValue((string)null)]
+		[System.ComponentModel.DefaultValue(null)]
 		public bool? Dct8x8
 		{
 			get
@@ -785,7 +785,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		}
 
 		[System.ComponentModel.Description("The fast-pskip")]
-		[System.ComponentModel.DefaultValue((string)null)]
+		[System.ComponentModel.DefaultValue(null)]
 		public bool? fast_pskip
 		{
 			get
@@ -799,7 +799,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		}
 
 		[System.ComponentModel.Description("Use access unit delimiters.")]
-		[System.ComponentModel.DefaultValue((string)null)]
+		[System.ComponentModel.DefaultValue(null)]
 		public bool? aud
 		{
 			get
@@ -813,7 +813,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		}
 
 		[System.ComponentModel.Description("Use macroblock tree ratecontrol.")]
-		[System.ComponentModel.DefaultValue((string)null)]
+		[System.ComponentModel.DefaultValue(null)]
 		public bool? mbtree
 		{
 			get

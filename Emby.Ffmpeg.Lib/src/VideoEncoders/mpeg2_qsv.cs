@@ -103,7 +103,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// A null default means no value is assumed when the option is unset.
         /// </summary>
         [Description("Enable low power mode(experimental: many limitations by mfx version, BRC modes, etc.)")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public bool? low_power
         {
             get => Options.Bool[nameof(low_power)];

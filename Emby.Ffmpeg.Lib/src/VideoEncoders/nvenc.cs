@@ -379,7 +379,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders {
     /// A DefaultValue of null declares no default for this flag, unlike the other boolean options.
     /// </summary>
     [Description("Use 2pass encoding mode")]
-    [DefaultValue((string) null)]
+    [DefaultValue(null)]
     public bool? _2pass {
       // The option key is "2pass". The property needs a leading underscore because a C# identifier
       // cannot start with a digit.

@@ -166,7 +166,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </para>
         /// </remarks>
         [System.ComponentModel.Description("Use 2pass encoding mode")]
-        [System.ComponentModel.DefaultValue((string)null)]
+        [System.ComponentModel.DefaultValue(null)]
         public bool? _2pass
         {
             // The property takes a leading underscore because a C# identifier cannot start with a

@@ -40,7 +40,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         public static OptionDefCollection OptionDefinitions {get;}
 
         /// <summary>Set the contrast adjustment, negative values give a negative image</summary>
-        [DefaultValue((string) null)]
+        [DefaultValue(null)]
         [Description("Set the contrast adjustment, negative values give a negative image")]
         public string contrast {
             // The adjustment options are strings so they can hold expressions instead of fixed
@@ -51,7 +51,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         }
 
         /// <summary>Set the brightness adjustment</summary>
-        [DefaultValue((string) null)]
+        [DefaultValue(null)]
         [Description("Set the brightness adjustment")]
         public string brightness {
             get => Options.String[nameof(brightness)];
@@ -59,7 +59,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         }
 
         /// <summary>Set the saturation adjustment</summary>
-        [DefaultValue((string) null)]
+        [DefaultValue(null)]
         [Description("Set the saturation adjustment")]
         public string saturation {
             get => Options.String[nameof(saturation)];
@@ -67,7 +67,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         }
 
         /// <summary>Set the initial gamma value</summary>
-        [DefaultValue((string) null)]
+        [DefaultValue(null)]
         [Description("Set the initial gamma value")]
         public string gamma {
             // gamma is the initial value. gamma_r, gamma_g and gamma_b are separate options, one
@@ -77,7 +77,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         }
 
         /// <summary>Gamma value for red</summary>
-        [DefaultValue((string) null)]
+        [DefaultValue(null)]
         [Description("Gamma value for red")]
         public string gamma_r {
             get => Options.String[nameof(gamma_r)];
@@ -85,7 +85,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         }
 
         /// <summary>Gamma value for green</summary>
-        [DefaultValue((string) null)]
+        [DefaultValue(null)]
         [Description("Gamma value for green")]
         public string gamma_g {
             get => Options.String[nameof(gamma_g)];
@@ -93,7 +93,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         }
 
         /// <summary>Gamma value for blue</summary>
-        [DefaultValue((string) null)]
+        [DefaultValue(null)]
         [Description("Gamma value for blue")]
         public string gamma_b {
             get => Options.String[nameof(gamma_b)];
@@ -101,7 +101,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         }
 
         /// <summary>Set the gamma weight which reduces the effect of gamma on bright areas</summary>
-        [DefaultValue((string) null)]
+        [DefaultValue(null)]
         [Description("Set the gamma weight which reduces the effect of gamma on bright areas")]
         public string gamma_weight {
             // Weight that reduces how strongly gamma affects bright areas. Like the other strings,

@@ -73,7 +73,7 @@ public sealed class boxblur : VideoFilterBase
     }
 
     /// <summary>Radius of the luma blurring box</summary>
-    [Description("Radius of the luma blurring box"), DefaultValue((string)null)]
+    [Description("Radius of the luma blurring box"), DefaultValue(null)]
     public string luma_radius
     {
         get => Options.String["luma_radius"];
@@ -81,7 +81,7 @@ public sealed class boxblur : VideoFilterBase
     }
 
     /// <summary>Radius of the luma blurring box</summary>
-    [Description("Radius of the luma blurring box"), DefaultValue((string)null)]
+    [Description("Radius of the luma blurring box"), DefaultValue(null)]
     public string lr
     {
         // lr is stored under its own key. Setting it leaves luma_radius untouched in this object,

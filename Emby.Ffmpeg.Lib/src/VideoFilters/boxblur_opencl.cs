@@ -75,7 +75,7 @@ public sealed class boxblur_opencl : VideoFilterBase
     }
 
     /// <summary>Radius of the luma blurring box</summary>
-    [Description("Radius of the luma blurring box"), DefaultValue((string)null)]
+    [Description("Radius of the luma blurring box"), DefaultValue(null)]
     public string luma_radius
     {
         get => Options.String["luma_radius"];
@@ -83,7 +83,7 @@ public sealed class boxblur_opencl : VideoFilterBase
     }
 
     /// <summary>Radius of the luma blurring box</summary>
-    [Description("Radius of the luma blurring box"), DefaultValue((string)null)]
+    [Description("Radius of the luma blurring box"), DefaultValue(null)]
     public string lr
     {
         get => Options.String["lr"];

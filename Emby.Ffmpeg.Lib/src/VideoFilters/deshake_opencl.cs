@@ -58,10 +58,10 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             definitions.Add(new OptionDefBool("refine_features", "refine feature point locations at a sub-pixel level", true, "True", AvOptionFlags.VideoParam | AvOptionFlags.Filtering));
             // Range is 0 to 1. The default 0 asks for the strength to be chosen adaptively; it
             // does not mean no smoothing.
-            definitions.Add(new OptionDefFloat("smooth_strength", "smoothing strength (0 attempts to adaptively determine optimal strength)", (float?)0f, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, (float?)0f, (float?)1f));
+            definitions.Add(new OptionDefFloat("smooth_strength", "smoothing strength (0 attempts to adaptively determine optimal strength)", 0f, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0f, 1f));
             // Range is 0.1 to 10, default 2.0. For example, 2.0 doubles the number of frames
             // buffered for motion data.
-            definitions.Add(new OptionDefFloat("smooth_window_multiplier", "multiplier for number of frames to buffer for motion data", (double?)2.0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, (double?)0.1, (double?)10.0));
+            definitions.Add(new OptionDefFloat("smooth_window_multiplier", "multiplier for number of frames to buffer for motion data", 2.0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0.1, 10.0));
             OptionDefinitions = definitions;
         }
 

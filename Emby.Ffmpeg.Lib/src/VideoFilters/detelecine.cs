@@ -78,7 +78,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Stored as free text and not checked here. Null leaves the option unset.
         /// </summary>
         [Description("Pattern that describe for how many fields a frame is to be displayed")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string pattern
         {
             get

@@ -108,7 +108,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters {
         }
 
         /// <summary>Set planes to filter</summary>
-        [DefaultValue((string) null)]
+        [DefaultValue(null)]
         [Description("Set planes to filter")]
         public edgedetect.planesEnum? planes {
             // The key comes from nameof, so renaming this property renames the option key too. The

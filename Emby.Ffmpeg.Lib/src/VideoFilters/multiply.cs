@@ -78,7 +78,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         
         public  float? offset { get { return Options.Float["offset"] ; } set { Options.Float["offset"] = value; } }
         
-        [Description("Set planes")][DefaultValue((string)null)]
+        [Description("Set planes")][DefaultValue(null)]
         
         public  string planes { get { return Options.String["planes"] ; } set { Options.String["planes"] = value; } }
     }

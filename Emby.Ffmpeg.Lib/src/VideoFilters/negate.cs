@@ -159,7 +159,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             optionDefinitions.Add(new OptionDefBool ("negate_alpha"  ,"the negate_alpha"         ,false ,ConstFlags1));
             OptionDefinitions = optionDefinitions;
         }
-        [Description("Set components to negate")][DefaultValue((string)null)]
+        [Description("Set components to negate")][DefaultValue(null)]
         
         
         public negate.componentsEnum? components { get { return FlagsConverter.ParseAsFlags<negate.componentsEnum>(Options.Flags["components"]) ; } set { Options.Flags["components"] = FlagsConverter.ToFlagsString<negate.componentsEnum>(value); } }

@@ -143,7 +143,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Set top left x coordinate
         /// </summary>
         [Description("Set top left x coordinate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public String x0
         {
             // Corner coordinates are expression strings, not numbers. Unset, the property reads
@@ -158,7 +158,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Set top left y coordinate
         /// </summary>
         [Description("Set top left y coordinate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public String y0
         {
             get { return Options.String["y0"]; }
@@ -169,7 +169,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Set top right x coordinate
         /// </summary>
         [Description("Set top right x coordinate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public String x1
         {
             // Index 1 is top right and index 2 is bottom left, so the points run across the top
@@ -183,7 +183,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Set top right y coordinate
         /// </summary>
         [Description("Set top right y coordinate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public String y1
         {
             get { return Options.String["y1"]; }
@@ -194,7 +194,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Set bottom left x coordinate
         /// </summary>
         [Description("Set bottom left x coordinate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public String x2
         {
             // The bottom row starts here: x2 and y2 default to "0" and "H", the lower left corner.
@@ -206,7 +206,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Set bottom left y coordinate
         /// </summary>
         [Description("Set bottom left y coordinate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public String y2
         {
             get { return Options.String["y2"]; }
@@ -217,7 +217,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Set bottom right x coordinate
         /// </summary>
         [Description("Set bottom right x coordinate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public String x3
         {
             get { return Options.String["x3"]; }
@@ -228,7 +228,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Set bottom right y coordinate
         /// </summary>
         [Description("Set bottom right y coordinate")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public String y3
         {
             get { return Options.String["y3"]; }

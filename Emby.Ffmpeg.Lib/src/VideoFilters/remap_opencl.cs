@@ -88,7 +88,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             set
             {
                 // Null clears the option; otherwise the enum's int is stored.
-                Options.Int["interp"] = (value.HasValue ? ((int)value.Value) : ((int?) null));
+                Options.Int["interp"] = (value.HasValue ? ((int)value.Value) : (null));
             }
         }
       

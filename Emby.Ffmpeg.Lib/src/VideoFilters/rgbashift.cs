@@ -248,7 +248,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             set
             {
                 // The enum's int is stored, and null clears it.
-                Options.Int["edge"] = (value.HasValue ? ((int)value.Value) : ((int?) null));
+                Options.Int["edge"] = (value.HasValue ? ((int)value.Value) : (null));
             }
         }
     

@@ -91,7 +91,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
-            new OptionDefEnum(@"tonemap", @"tonemap algorithm selection", (int?)0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, (int?)0, (int?)6, (Type)null, new EnumValueCollection
+            new OptionDefEnum(@"tonemap", @"tonemap algorithm selection", 0, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0, 6, null, new EnumValueCollection
             {
                 { 0, @"none", null, ConstFlags1 },
                 { 1, @"linear", null, ConstFlags1 },
@@ -101,9 +101,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 { 5, @"hable", null, ConstFlags1 },
                 { 6, @"mobius", null, ConstFlags1 },
             }),
-            new OptionDefString(@"format", @"Output format", (string)null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
-            new OptionDefDouble(@"param", @"tonemap parameter", (double?)0D, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, (double?)0D, (double?)double.MaxValue),
-            new OptionDefDouble(@"desat", @"desaturation parameter", (double?)0.5D, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, (double?)0D, (double?)double.MaxValue),
+            new OptionDefString(@"format", @"Output format", null, AvOptionFlags.VideoParam | AvOptionFlags.Filtering),
+            new OptionDefDouble(@"param", @"tonemap parameter", 0D, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0D, double.MaxValue),
+            new OptionDefDouble(@"desat", @"desaturation parameter", 0.5D, AvOptionFlags.VideoParam | AvOptionFlags.Filtering, 0D, double.MaxValue),
         };
         
         /// <summary>
@@ -125,7 +125,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// Output format.
         /// </summary>
         [Description(@"Output format")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public string format
         {
             // There is no default: both the definition and the attribute use null.
