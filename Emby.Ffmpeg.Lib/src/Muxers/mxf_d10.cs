@@ -53,7 +53,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 			const AvOptionFlags flags1 = AvOptionFlags.Encoding;
 			int? minimum1 = -1;
 			int? maximum1 = 7;
-			var valueCollection1 = new EnumValueCollection
+			var signalStandardValues = new EnumValueCollection
 			{
 				{ 1, "bt601", "ITU-R BT.601 and BT.656, also SMPTE 125M (525 and 625 line interlaced)", AvOptionFlags.Encoding },
 				{ 2, "bt1358", "ITU-R BT.1358 and ITU-R BT.799-3, also SMPTE 293M (525 and 625 line progressive)", flags1 },
@@ -64,7 +64,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
 				{ 7, "smpte428", "SMPTE 428-1 DCDM", flags1 }
 			};
 			Type objType1 = null;
-			EnumValueCollection values1 = valueCollection1;
+			EnumValueCollection values1 = signalStandardValues;
 			definitions.Add(new OptionDefEnum(key1, desc1, defaultValue1, flags1, minimum1, maximum1, objType1, values1));
 			// Unlike mxf and mxf_opatom, D-10 defaults store_user_comments to false. The
 			// DefaultValue on the property must match.

@@ -39,7 +39,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
             // Output buffers default to 16 with a floor of 6. Capture buffers default to 4, which
             // is also their floor. Keep these defaults in step with the DefaultValue attributes on
             // the properties.
-            var temp0 = new OptionDefCollection
+            var definitions = new OptionDefCollection
             {
                 new OptionDefInt("num_output_buffers", "Number of buffers in the output context",
                     16, ConstFlags1,
@@ -50,7 +50,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
             };
             // The instance constructor passes this collection to the base, so it must be assigned
             // here. The static constructor runs before the first instance is built.
-            OptionDefinitions = temp0;
+            OptionDefinitions = definitions;
         }
 
         public hevc_v4l2m2m() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions)

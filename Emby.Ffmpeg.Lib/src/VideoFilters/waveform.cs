@@ -596,8 +596,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             // default, range, flags and members. The two entries are separate definitions, so a
             // change to one must be copied to its partner or the name and the alias will validate
             // differently.
-            var list1 = new OptionDefCollection();
-            list1.Add(new OptionDefEnum(
+            var definitions = new OptionDefCollection();
+            definitions.Add(new OptionDefEnum(
                 key: "mode",
                 description: "set mode",
                 defaultValue: 1,
@@ -612,7 +612,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                     { 1 , "column", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "m",
                 description: "set mode",
                 defaultValue: 1,
@@ -629,7 +629,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ));
             // Range 0 to 1, default 0.04. The DefaultValue(0.04) attributes on intensity and
             // IntensityAlias repeat this default and should change with it.
-            list1.Add(new OptionDefFloat(
+            definitions.Add(new OptionDefFloat(
                 key: "intensity",
                 description: "set intensity",
                 defaultValue: 0.04,
@@ -637,7 +637,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 min: 0,
                 max: 1
             ));
-            list1.Add(new OptionDefFloat(
+            definitions.Add(new OptionDefFloat(
                 key: "i",
                 description: "set intensity",
                 defaultValue: 0.04,
@@ -647,14 +647,14 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ));
             // defaultValue and strDefault state the same default twice and must agree. The
             // DefaultValue(true) attributes on mirror and MirrorAlias repeat it a third time.
-            list1.Add(new OptionDefBool(
+            definitions.Add(new OptionDefBool(
                 key: "mirror",
                 description: "set mirroring",
                 defaultValue: true,
                 defaultValueText: "True",
                 flags: AvOptionFlags.VideoParam | AvOptionFlags.Filtering
             ));
-            list1.Add(new OptionDefBool(
+            definitions.Add(new OptionDefBool(
                 key: "r",
                 description: "set mirroring",
                 defaultValue: true,
@@ -663,7 +663,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ));
             // Default 1 selects stack. The range 0 to 2 covers overlay, stack and parade, matching
             // displayEnum and dEnum.
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "display",
                 description: "set display mode",
                 defaultValue: 1,
@@ -679,7 +679,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                     { 2 , "parade", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "d",
                 description: "set display mode",
                 defaultValue: 1,
@@ -697,7 +697,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ));
             // The minimum is 1, not 0, so at least one component stays selected; 0 is outside the
             // range.
-            list1.Add(new OptionDefInt(
+            definitions.Add(new OptionDefInt(
                 key: "components",
                 description: "set components to display",
                 defaultValue: 1,
@@ -705,7 +705,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 min: 1,
                 max: 15
             ));
-            list1.Add(new OptionDefInt(
+            definitions.Add(new OptionDefInt(
                 key: "c",
                 description: "set components to display",
                 defaultValue: 1,
@@ -715,7 +715,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ));
             // Value 3 is registered under the string "peak+instant", which differs from the enum
             // member name peak_instant. Match on the number, not on the member name.
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "envelope",
                 description: "set envelope to display",
                 defaultValue: 0,
@@ -732,7 +732,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                     { 3 , "peak+instant", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "e",
                 description: "set envelope to display",
                 defaultValue: 0,
@@ -751,7 +751,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ));
             // Eight members, numbered 0 to 7. maxValue must grow with the list if a member is
             // added, or the new value fails range checks.
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "filter",
                 description: "set filter",
                 defaultValue: 0,
@@ -772,7 +772,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                     { 7 , "yflat", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "f",
                 description: "set filter",
                 defaultValue: 0,
@@ -795,7 +795,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ));
             // Default 0 is none, so no graticule is drawn unless one is chosen. The "flags" and
             // "opacity" options are described as graticule settings.
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "graticule",
                 description: "set graticule",
                 defaultValue: 0,
@@ -812,7 +812,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                     { 3 , "invert", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "g",
                 description: "set graticule",
                 defaultValue: 0,
@@ -831,7 +831,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ));
             // Graticule opacity shares its range, 0 to 1, and its default, 0.75, with bgopacity.
             // The two are still separate keys.
-            list1.Add(new OptionDefFloat(
+            definitions.Add(new OptionDefFloat(
                 key: "opacity",
                 description: "set graticule opacity",
                 defaultValue: 0.75,
@@ -839,7 +839,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 min: 0,
                 max: 1
             ));
-            list1.Add(new OptionDefFloat(
+            definitions.Add(new OptionDefFloat(
                 key: "o",
                 description: "set graticule opacity",
                 defaultValue: 0.75,
@@ -850,7 +850,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             // Flag members are matched by name, so this definition has no min or max. The null
             // default means no flag is set unless the caller asks for one; none (0) is the empty
             // combination and carries no name.
-            list1.Add(new OptionDefFlags(
+            definitions.Add(new OptionDefFlags(
                 key: "flags",
                 description: "set graticule flags",
                 defaultValue: null,
@@ -863,7 +863,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 }
             ));
             // The short key is "fl" rather than "f" because "f" is already the alias of "filter".
-            list1.Add(new OptionDefFlags(
+            definitions.Add(new OptionDefFlags(
                 key: "fl",
                 description: "set graticule flags",
                 defaultValue: null,
@@ -877,7 +877,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ));
             // Default 0 selects digital. The range 0 to 2 covers digital, millivolts and ire in
             // that order, matching scaleEnum and sEnum.
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "scale",
                 description: "set scale",
                 defaultValue: 0,
@@ -893,7 +893,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                     { 2 , "ire", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "s",
                 description: "set scale",
                 defaultValue: 0,
@@ -909,7 +909,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                     { 2 , "ire", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
-            list1.Add(new OptionDefFloat(
+            definitions.Add(new OptionDefFloat(
                 key: "bgopacity",
                 description: "set background opacity",
                 defaultValue: 0.75,
@@ -917,7 +917,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 min: 0,
                 max: 1
             ));
-            list1.Add(new OptionDefFloat(
+            definitions.Add(new OptionDefFloat(
                 key: "b",
                 description: "set background opacity",
                 defaultValue: 0.75,
@@ -927,7 +927,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ));
             // The tints are the only options here whose range goes below zero: -1 to 1, with 0 as
             // the default.
-            list1.Add(new OptionDefFloat(
+            definitions.Add(new OptionDefFloat(
                 key: "tint0",
                 description: "set 1st tint",
                 defaultValue: 0,
@@ -935,7 +935,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 min: -1,
                 max: 1
             ));
-            list1.Add(new OptionDefFloat(
+            definitions.Add(new OptionDefFloat(
                 key: "t0",
                 description: "set 1st tint",
                 defaultValue: 0,
@@ -943,7 +943,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 min: -1,
                 max: 1
             ));
-            list1.Add(new OptionDefFloat(
+            definitions.Add(new OptionDefFloat(
                 key: "tint1",
                 description: "set 2nd tint",
                 defaultValue: 0,
@@ -951,7 +951,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 min: -1,
                 max: 1
             ));
-            list1.Add(new OptionDefFloat(
+            definitions.Add(new OptionDefFloat(
                 key: "t1",
                 description: "set 2nd tint",
                 defaultValue: 0,
@@ -960,7 +960,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 max: 1
             ));
             // Default 0 selects none. The alias is "fm" because "f" is already used by filter.
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "fitmode",
                 description: "set fit mode",
                 defaultValue: 0,
@@ -975,7 +975,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                     { 1 , "size", null , AvOptionFlags.VideoParam | AvOptionFlags.Filtering}
                 }
             ));
-            list1.Add(new OptionDefEnum(
+            definitions.Add(new OptionDefEnum(
                 key: "fm",
                 description: "set fit mode",
                 defaultValue: 0,
@@ -992,7 +992,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             ));
             // OptionDefinitions is a get-only static property, so this is the only place it can be
             // assigned. It is set once, after every definition has been added.
-            OptionDefinitions = list1;
+            OptionDefinitions = definitions;
         }
         #endregion
     }
