@@ -1,3 +1,12 @@
+using System;
+using System.ComponentModel;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Filters;
+using Emby.Ffmpeg.Model.Features.Filters.Pins;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Media.Model.Enums;
+
 namespace Emby.Ffmpeg.Lib.AudioFilters
 {
     /// <summary>
@@ -5,49 +14,39 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
     /// All three pins list the same single sample format. The desired stream has to be connected as
     /// the second input.
     /// </summary>
-    [System.Serializable]
-    public sealed class LeastMeanFourthFilter
-      : Emby.Ffmpeg.Model.Features.Filters.AudioFilterBase
+    [Serializable]
+    public sealed class LeastMeanFourthFilter : AudioFilterBase
     {
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544);
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = "anlmf";
         private const string ConstDescription = "Apply Normalized Least-Mean-Fourth algorithm to first audio stream";
-        private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] ConstInputs = new Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] { new Emby.Ffmpeg.Model.Features.Filters.Pins.AudioInputPin("input", 0, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Enums.SampleFormats>) new Emby.Media.Model.Enums.SampleFormats[] { ((Emby.Media.Model.Enums.SampleFormats) 8) }), new Emby.Ffmpeg.Model.Features.Filters.Pins.AudioInputPin("desired", 1, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Enums.SampleFormats>) new Emby.Media.Model.Enums.SampleFormats[] { ((Emby.Media.Model.Enums.SampleFormats) 8) }) };
-        private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] ConstOutputs = new Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] { new Emby.Ffmpeg.Model.Features.Filters.Pins.AudioOutputPin("default", 0, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Enums.SampleFormats>) new Emby.Media.Model.Enums.SampleFormats[] { ((Emby.Media.Model.Enums.SampleFormats) 8) }) };
+        private static readonly InputPin[] ConstInputs = new InputPin[] { new AudioInputPin("input", 0, new SampleFormats[] { SampleFormats.FLTP }), new AudioInputPin("desired", 1, new SampleFormats[] { SampleFormats.FLTP }) };
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.FLTP }) };
         private const bool ConstSliceThreading = true;
         private const bool ConstTimeline = true;
         private const bool ConstCommands = false;
         
         /// <summary>
         /// As in the denoise filter, the static constructor has set OptionDefinitions before this
-        /// runs. The literal arguments repeat the Const fields and must change with them.
+        /// runs.
         /// </summary>
         public LeastMeanFourthFilter()
-          : base("anlmf", "Apply Normalized Least-Mean-Fourth algorithm to first audio stream", (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin>)LeastMeanFourthFilter.ConstInputs, (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin>)LeastMeanFourthFilter.ConstOutputs, true, true, false, LeastMeanFourthFilter.OptionDefinitions)
+            : base(ConstKey, ConstDescription, ConstInputs, ConstOutputs, ConstSliceThreading, ConstTimeline, ConstCommands, OptionDefinitions)
         {
         }
 
-        public static Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection OptionDefinitions
-        {
-          get;
-        }
+        public static OptionDefCollection OptionDefinitions { get; }
 
         /// <summary>
         /// order is registered from 1 to 32767, the largest signed 16-bit value, with a default of
         /// 256.
         /// </summary>
-        [System.ComponentModel.Description("Set the filter order")]
-        [System.ComponentModel.DefaultValue(256)]
+        [Description("Set the filter order")]
+        [DefaultValue(256)]
         public int? order
         {
-          get
-          {
-            return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Int["order"];
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Int["order"] = value;
-          }
+            get => Options.Int["order"];
+            set => Options.Int["order"] = value;
         }
 
         /// <summary>
@@ -55,46 +54,28 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// default of 1 at the top of the range. leakage runs from 0 to 1 with its default of 0 at
         /// the bottom.
         /// </summary>
-        [System.ComponentModel.Description("Set the filter mu")]
-        [System.ComponentModel.DefaultValue(0.75)]
+        [Description("Set the filter mu")]
+        [DefaultValue(0.75)]
         public float? mu
         {
-          get
-          {
-            return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["mu"];
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["mu"] = value;
-          }
+            get => Options.Float["mu"];
+            set => Options.Float["mu"] = value;
         }
 
-        [System.ComponentModel.Description("Set the filter eps")]
-        [System.ComponentModel.DefaultValue(1)]
+        [Description("Set the filter eps")]
+        [DefaultValue(1)]
         public float? eps
         {
-          get
-          {
-            return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["eps"];
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["eps"] = value;
-          }
+            get => Options.Float["eps"];
+            set => Options.Float["eps"] = value;
         }
 
-        [System.ComponentModel.Description("Set the filter leakage")]
-        [System.ComponentModel.DefaultValue(0)]
+        [Description("Set the filter leakage")]
+        [DefaultValue(0)]
         public float? leakage
         {
-          get
-          {
-            return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["leakage"];
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["leakage"] = value;
-          }
+            get => Options.Float["leakage"];
+            set => Options.Float["leakage"] = value;
         }
 
         /// <summary>
@@ -102,19 +83,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// an undefined out_modeEnum member. Null comes back only when the stored value is null.
         /// The default 2 selects output.
         /// </summary>
-        [System.ComponentModel.Description("Set output mode")]
-        [System.ComponentModel.DefaultValue(2)]
-        public LeastMeanFourthFilter.out_modeEnum? out_mode
+        [Description("Set output mode")]
+        [DefaultValue(2)]
+        public out_modeEnum? out_mode
         {
-          get
-          {
-            int? nullable = ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Int["out_mode"];
-            return !nullable.HasValue ? new LeastMeanFourthFilter.out_modeEnum?() : new LeastMeanFourthFilter.out_modeEnum?((LeastMeanFourthFilter.out_modeEnum) nullable.GetValueOrDefault());
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Int["out_mode"] = value.HasValue ? new int?((int) value.GetValueOrDefault()) : new int?();
-          }
+            get => (out_modeEnum?)Options.Int["out_mode"];
+            set => Options.Int["out_mode"] = (int?)value;
         }
 
         /// <summary>
@@ -123,28 +97,20 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         static LeastMeanFourthFilter()
         {
-            var num = new Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection();
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)num).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("order", "set the filter order", new int?(256), ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544), new int?(1), new int?(32767)));
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)num).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefFloat("mu", "set the filter mu", new double?(0.75), ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544), new double?((double)0), new double?((double)2)));
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)num).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefFloat("eps", "set the filter eps", new float?(1f), ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544), new float?(0f), new float?(1f)));
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)num).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefFloat("leakage", "set the filter leakage", new float?(0f), ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544), new float?(0f), new float?(1f)));
-            var optionDefCollection = num;
+            var definitions = new OptionDefCollection();
+            definitions.Add(new OptionDefInt("order", "set the filter order", 256, ConstFlags1, 1, 32767));
+            definitions.Add(new OptionDefFloat("mu", "set the filter mu", 0.75, ConstFlags1, 0, 2));
+            definitions.Add(new OptionDefFloat("eps", "set the filter eps", 1f, ConstFlags1, 0f, 1f));
+            definitions.Add(new OptionDefFloat("leakage", "set the filter leakage", 0f, ConstFlags1, 0f, 1f));
             // out_mode has four entries: 0 i input, 1 d desired, 2 o output, 3 n noise. The 0 to 3
             // range must grow with any added entry.
-            var option = "out_mode";
-            var instance = "set output mode";
-            var valueType1 = new int?(2);
-            var flags = ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544);
-            var valueType2 = new int?(0);
-            var valueType3 = new int?(3);
-            var optionEnumValueCollection = new Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection();
-            ((Emby.Ffmpeg.Model.Options.Collections.EnumValueCollectionBase<int, Emby.Ffmpeg.Model.Options.Definitions.OptionEnumValue>) optionEnumValueCollection).Add(0, "i", "input", ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544));
-            ((Emby.Ffmpeg.Model.Options.Collections.EnumValueCollectionBase<int, Emby.Ffmpeg.Model.Options.Definitions.OptionEnumValue>) optionEnumValueCollection).Add(1, "d", "desired", ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544));
-            ((Emby.Ffmpeg.Model.Options.Collections.EnumValueCollectionBase<int, Emby.Ffmpeg.Model.Options.Definitions.OptionEnumValue>) optionEnumValueCollection).Add(2, "o", "output", ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544));
-            ((Emby.Ffmpeg.Model.Options.Collections.EnumValueCollectionBase<int, Emby.Ffmpeg.Model.Options.Definitions.OptionEnumValue>) optionEnumValueCollection).Add(3, "n", "noise", ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544));
-            var enumValueCollection = optionEnumValueCollection;
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)optionDefCollection).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum(option, instance, valueType1, flags, valueType2, valueType3, (System.Type) null, enumValueCollection));
-            LeastMeanFourthFilter.OptionDefinitions = num;
+            var outModeValues = new EnumValueCollection();
+            outModeValues.Add(0, "i", "input", ConstFlags1);
+            outModeValues.Add(1, "d", "desired", ConstFlags1);
+            outModeValues.Add(2, "o", "output", ConstFlags1);
+            outModeValues.Add(3, "n", "noise", ConstFlags1);
+            definitions.Add(new OptionDefEnum("out_mode", "set output mode", 2, ConstFlags1, 0, 3, null, outModeValues));
+            OptionDefinitions = definitions;
         }
 
         /// <summary>
@@ -153,13 +119,13 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         public enum out_modeEnum
         {
-            [System.ComponentModel.Description("Input")]
+            [Description("Input")]
             Input,
-            [System.ComponentModel.Description("Desired")]
+            [Description("Desired")]
             Desired,
-            [System.ComponentModel.Description("Output")]
+            [Description("Output")]
             Output,
-            [System.ComponentModel.Description("Noise")]
+            [Description("Noise")]
             Noise,
         }
     }

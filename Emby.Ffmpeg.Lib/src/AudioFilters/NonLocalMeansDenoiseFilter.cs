@@ -1,18 +1,26 @@
+using System;
+using System.ComponentModel;
+using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Filters;
+using Emby.Ffmpeg.Model.Features.Filters.Pins;
+using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Media.Model.Enums;
+
 namespace Emby.Ffmpeg.Lib.AudioFilters
 {
     /// <summary>
     /// Wraps the anlmdn filter with one audio input pin and one audio output pin, both listing the
     /// same single sample format. Each option is exposed under its long name and its short name.
     /// </summary>
-    [System.Serializable]
-    public sealed class NonLocalMeansDenoiseFilter
-      : Emby.Ffmpeg.Model.Features.Filters.AudioFilterBase
+    [Serializable]
+    public sealed class NonLocalMeansDenoiseFilter : AudioFilterBase
     {
-        private const Emby.Ffmpeg.Model.Enums.AvOptionFlags ConstFlags1 = ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544);
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.AudioParam | AvOptionFlags.Filtering;
         private const string ConstKey = "anlmdn";
         private const string ConstDescription = "Reduce broadband noise from stream using Non-Local Means";
-        private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] ConstInputs = new Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin[] { new Emby.Ffmpeg.Model.Features.Filters.Pins.AudioInputPin("default", 0, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Enums.SampleFormats>) new Emby.Media.Model.Enums.SampleFormats[] { ((Emby.Media.Model.Enums.SampleFormats) 8) }) };
-        private static readonly Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] ConstOutputs = new Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin[] { new Emby.Ffmpeg.Model.Features.Filters.Pins.AudioOutputPin("default", 0, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Enums.SampleFormats>) new Emby.Media.Model.Enums.SampleFormats[] { ((Emby.Media.Model.Enums.SampleFormats) 8) }) };
+        private static readonly InputPin[] ConstInputs = new InputPin[] { new AudioInputPin("default", 0, new SampleFormats[] { SampleFormats.FLTP }) };
+        private static readonly OutputPin[] ConstOutputs = new OutputPin[] { new AudioOutputPin("default", 0, new SampleFormats[] { SampleFormats.FLTP }) };
         private const bool ConstSliceThreading = true;
         private const bool ConstTimeline = true;
         private const bool ConstCommands = false;
@@ -20,115 +28,74 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// <summary>
         /// The constructor reads OptionDefinitions, which the static constructor fills. C# runs the
         /// static constructor before the first instance is built, so the definitions are already
-        /// set here. The key, the description and the three booleans repeat the values of ConstKey,
-        /// ConstDescription, ConstSliceThreading, ConstTimeline and ConstCommands, so change them
-        /// together.
+        /// set here.
         /// </summary>
         public NonLocalMeansDenoiseFilter()
-          : base("anlmdn", "Reduce broadband noise from stream using Non-Local Means", (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Features.Filters.Pins.InputPin>)NonLocalMeansDenoiseFilter.ConstInputs, (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Features.Filters.Pins.OutputPin>)NonLocalMeansDenoiseFilter.ConstOutputs, true, true, false, NonLocalMeansDenoiseFilter.OptionDefinitions)
+            : base(ConstKey, ConstDescription, ConstInputs, ConstOutputs, ConstSliceThreading, ConstTimeline, ConstCommands, OptionDefinitions)
         {
         }
 
-        public static Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection OptionDefinitions
-        {
-          get;
-        }
+        public static OptionDefCollection OptionDefinitions { get; }
         
         /// <summary>
         /// Setting strength leaves s unchanged, because they are separate keys. The default is also
         /// the lower bound of the 1e-05 to 10000 range registered for both names. This DefaultValue
         /// and the one on ShortStrength must follow the definition if it changes.
         /// </summary>
-        [System.ComponentModel.Description("Set denoising strength")]
-        [System.ComponentModel.DefaultValue(1E-05)]
+        [Description("Set denoising strength")]
+        [DefaultValue(1E-05)]
         public float? strength
         {
-          get
-          {
-            return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["strength"];
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["strength"] = value;
-          }
+            get => Options.Float["strength"];
+            set => Options.Float["strength"] = value;
         }
 
-        [System.ComponentModel.Description("Set denoising strength")]
-        [System.ComponentModel.DefaultValue(1E-05)]
+        [Description("Set denoising strength")]
+        [DefaultValue(1E-05)]
         public float? ShortStrength
         {
-          get
-          {
-            return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["s"];
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["s"] = value;
-          }
+            get => Options.Float["s"];
+            set => Options.Float["s"] = value;
         }
 
         /// <summary>
         /// The definition holds the default as 0.002 seconds, which is 2 ms, or 96 samples at a 48
         /// kHz sample rate. The patch and p definitions pass no minimum or maximum.
         /// </summary>
-        [System.ComponentModel.Description("Set patch duration")]
-        [System.ComponentModel.DefaultValue(0.002)]
-        public System.TimeSpan? patch
+        [Description("Set patch duration")]
+        [DefaultValue(0.002)]
+        public TimeSpan? patch
         {
-          get
-          {
-            return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Duration["patch"];
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Duration["patch"] = value;
-          }
+            get => Options.Duration["patch"];
+            set => Options.Duration["patch"] = value;
         }
 
-        [System.ComponentModel.Description("Set patch duration")]
-        [System.ComponentModel.DefaultValue(0.002)]
-        public System.TimeSpan? ShortPatch
+        [Description("Set patch duration")]
+        [DefaultValue(0.002)]
+        public TimeSpan? ShortPatch
         {
-          get
-          {
-            return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Duration["p"];
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Duration["p"] = value;
-          }
+            get => Options.Duration["p"];
+            set => Options.Duration["p"] = value;
         }
 
         /// <summary>
         /// The research default of 0.006 seconds is 6 ms, three times the patch default, or 288
         /// samples at 48 kHz. Like patch, it is registered without bounds.
         /// </summary>
-        [System.ComponentModel.Description("Set research duration")]
-        [System.ComponentModel.DefaultValue(0.006)]
-        public System.TimeSpan? research
+        [Description("Set research duration")]
+        [DefaultValue(0.006)]
+        public TimeSpan? research
         {
-          get
-          {
-            return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Duration["research"];
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Duration["research"] = value;
-          }
+            get => Options.Duration["research"];
+            set => Options.Duration["research"] = value;
         }
 
-        [System.ComponentModel.Description("Set research duration")]
-        [System.ComponentModel.DefaultValue(0.006)]
-        public System.TimeSpan? ShortResearch
+        [Description("Set research duration")]
+        [DefaultValue(0.006)]
+        public TimeSpan? ShortResearch
         {
-          get
-          {
-            return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Duration["r"];
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Duration["r"] = value;
-          }
+            get => Options.Duration["r"];
+            set => Options.Duration["r"] = value;
         }
 
         /// <summary>
@@ -136,72 +103,46 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// cast. A stored value outside 0 to 2 comes back as an undefined member rather than null,
         /// and null comes back only when the stored value is null.
         /// </summary>
-        [System.ComponentModel.Description("Set output mode")]
-        [System.ComponentModel.DefaultValue(1)]
-        public NonLocalMeansDenoiseFilter.outputEnum? output
+        [Description("Set output mode")]
+        [DefaultValue(1)]
+        public outputEnum? output
         {
-          get
-          {
-            int? nullable = ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Int["output"];
-            return !nullable.HasValue ? new NonLocalMeansDenoiseFilter.outputEnum?() : new NonLocalMeansDenoiseFilter.outputEnum?((NonLocalMeansDenoiseFilter.outputEnum) nullable.GetValueOrDefault());
-          }
-          // Null is stored as null; otherwise the member's integer is stored. This is why the
-          // member order must match the registered values.
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Int["output"] = value.HasValue ? new int?((int) value.GetValueOrDefault()) : new int?();
-          }
+            get => (outputEnum?)Options.Int["output"];
+            // Null is stored as null; otherwise the member's integer is stored. This is why the
+            // member order must match the registered values.
+            set => Options.Int["output"] = (int?)value;
         }
 
         /// <summary>
         /// ShortOutputMode writes the o key through oEnum, a separate type from outputEnum with the
         /// same members. Values move between the two types only through their integers.
         /// </summary>
-        [System.ComponentModel.Description("Set output mode")]
-        [System.ComponentModel.DefaultValue(1)]
-        public NonLocalMeansDenoiseFilter.oEnum? ShortOutputMode
+        [Description("Set output mode")]
+        [DefaultValue(1)]
+        public oEnum? ShortOutputMode
         {
-          get
-          {
-            int? nullable = ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Int["o"];
-            return !nullable.HasValue ? new NonLocalMeansDenoiseFilter.oEnum?() : new NonLocalMeansDenoiseFilter.oEnum?((NonLocalMeansDenoiseFilter.oEnum) nullable.GetValueOrDefault());
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Int["o"] = value.HasValue ? new int?((int) value.GetValueOrDefault()) : new int?();
-          }
+            get => (oEnum?)Options.Int["o"];
+            set => Options.Int["o"] = (int?)value;
         }
 
         /// <summary>
         /// smooth and m accept 1 to 1000, with 11 as the default. The type is float, so fractional
         /// values within that range can be set.
         /// </summary>
-        [System.ComponentModel.Description("Set smooth factor")]
-        [System.ComponentModel.DefaultValue(11)]
+        [Description("Set smooth factor")]
+        [DefaultValue(11)]
         public float? smooth
         {
-          get
-          {
-            return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["smooth"];
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["smooth"] = value;
-          }
+            get => Options.Float["smooth"];
+            set => Options.Float["smooth"] = value;
         }
 
-        [System.ComponentModel.Description("Set smooth factor")]
-        [System.ComponentModel.DefaultValue(11)]
+        [Description("Set smooth factor")]
+        [DefaultValue(11)]
         public float? ShortSmooth
         {
-          get
-          {
-            return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["m"];
-          }
-          set
-          {
-            ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions) this.Options).Float["m"] = value;
-          }
+            get => Options.Float["m"];
+            set => Options.Float["m"] = value;
         }
 
         static NonLocalMeansDenoiseFilter()
@@ -209,46 +150,30 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             // Every option is registered twice, under its long name and its one-letter alias, with
             // the same description, default, flags and range. Keep each pair identical, because
             // the typed properties read and write them as separate keys.
-            var num = new Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection();
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)num).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefFloat("strength", "set denoising strength", new double?(1E-05), ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544), new double?(1E-05), new double?((double)10000)));
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)num).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefFloat("s", "set denoising strength", new double?(1E-05), ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544), new double?(1E-05), new double?((double)10000)));
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)num).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefDuration("patch", "set patch duration", new double?(0.002), ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544), new double?(), new double?()));
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)num).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefDuration("p", "set patch duration", new double?(0.002), ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544), new double?(), new double?()));
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)num).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefDuration("research", "set research duration", new double?(0.006), ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544), new double?(), new double?()));
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)num).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefDuration("r", "set research duration", new double?(0.006), ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544), new double?(), new double?()));
+            var definitions = new OptionDefCollection();
+            definitions.Add(new OptionDefFloat("strength", "set denoising strength", 1E-05, ConstFlags1, 1E-05, 10000));
+            definitions.Add(new OptionDefFloat("s", "set denoising strength", 1E-05, ConstFlags1, 1E-05, 10000));
+            definitions.Add(new OptionDefDuration("patch", "set patch duration", 0.002, ConstFlags1, null, null));
+            definitions.Add(new OptionDefDuration("p", "set patch duration", 0.002, ConstFlags1, null, null));
+            definitions.Add(new OptionDefDuration("research", "set research duration", 0.006, ConstFlags1, null, null));
+            definitions.Add(new OptionDefDuration("r", "set research duration", 0.006, ConstFlags1, null, null));
             // The output option and its o alias each build their own list with the same three
             // entries: 0 i input, 1 o output, 2 n noise. The default 1 selects output, and the
             // range 0 to 2 covers exactly these entries.
-            var optionDefCollection1 = num;
-            var option1 = "output";
-            var instance = "set output mode";
-            var valueType1 = new int?(1);
-            var flags1 = ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544);
-            var valueType2 = new int?(0);
-            var valueType3 = new int?(2);
-            var optionEnumValueCollection1 = new Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection();
-            ((Emby.Ffmpeg.Model.Options.Collections.EnumValueCollectionBase<int, Emby.Ffmpeg.Model.Options.Definitions.OptionEnumValue>) optionEnumValueCollection1).Add(0, "i", "input", ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544));
-            ((Emby.Ffmpeg.Model.Options.Collections.EnumValueCollectionBase<int, Emby.Ffmpeg.Model.Options.Definitions.OptionEnumValue>) optionEnumValueCollection1).Add(1, "o", "output", ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544));
-            ((Emby.Ffmpeg.Model.Options.Collections.EnumValueCollectionBase<int, Emby.Ffmpeg.Model.Options.Definitions.OptionEnumValue>) optionEnumValueCollection1).Add(2, "n", "noise", ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544));
-            var enumValueCollection1 = optionEnumValueCollection1;
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)optionDefCollection1).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum(option1, instance, valueType1, flags1, valueType2, valueType3, (System.Type) null, enumValueCollection1));
-            var optionDefCollection2 = num;
-            var option2 = "o";
-            var instance1 = "set output mode";
-            var valueType4 = new int?(1);
-            var flags2 = ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544);
-            var valueType5 = new int?(0);
-            var valueType6 = new int?(2);
-            var optionEnumValueCollection2 = new Emby.Ffmpeg.Model.Options.Collections.EnumValueCollection();
-            ((Emby.Ffmpeg.Model.Options.Collections.EnumValueCollectionBase<int, Emby.Ffmpeg.Model.Options.Definitions.OptionEnumValue>) optionEnumValueCollection2).Add(0, "i", "input", ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544));
-            ((Emby.Ffmpeg.Model.Options.Collections.EnumValueCollectionBase<int, Emby.Ffmpeg.Model.Options.Definitions.OptionEnumValue>) optionEnumValueCollection2).Add(1, "o", "output", ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544));
-            ((Emby.Ffmpeg.Model.Options.Collections.EnumValueCollectionBase<int, Emby.Ffmpeg.Model.Options.Definitions.OptionEnumValue>) optionEnumValueCollection2).Add(2, "n", "noise", ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544));
-            var enumValueCollection2 = optionEnumValueCollection2;
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)optionDefCollection2).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum(option2, instance1, valueType4, flags2, valueType5, valueType6, (System.Type) null, enumValueCollection2));
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)num).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefFloat("smooth", "set smooth factor", new float?(11f), ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544), new float?(1f), new float?(1000f)));
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)num).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefFloat("m", "set smooth factor", new float?(11f), ((Emby.Ffmpeg.Model.Enums.AvOptionFlags) 65544), new float?(1f), new float?(1000f)));
+            var outputValues = new EnumValueCollection();
+            outputValues.Add(0, "i", "input", ConstFlags1);
+            outputValues.Add(1, "o", "output", ConstFlags1);
+            outputValues.Add(2, "n", "noise", ConstFlags1);
+            definitions.Add(new OptionDefEnum("output", "set output mode", 1, ConstFlags1, 0, 2, null, outputValues));
+            var oValues = new EnumValueCollection();
+            oValues.Add(0, "i", "input", ConstFlags1);
+            oValues.Add(1, "o", "output", ConstFlags1);
+            oValues.Add(2, "n", "noise", ConstFlags1);
+            definitions.Add(new OptionDefEnum("o", "set output mode", 1, ConstFlags1, 0, 2, null, oValues));
+            definitions.Add(new OptionDefFloat("smooth", "set smooth factor", 11f, ConstFlags1, 1f, 1000f));
+            definitions.Add(new OptionDefFloat("m", "set smooth factor", 11f, ConstFlags1, 1f, 1000f));
             // Every constructor call passes this same collection object to the base.
-            NonLocalMeansDenoiseFilter.OptionDefinitions = num;
+            OptionDefinitions = definitions;
         }
 
         /// <summary>
@@ -257,11 +182,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         public enum oEnum
         {
-            [System.ComponentModel.Description("Input")]
+            [Description("Input")]
             Input,
-            [System.ComponentModel.Description("Output")]
+            [Description("Output")]
             Output,
-            [System.ComponentModel.Description("Noise")]
+            [Description("Noise")]
             Noise,
         }
 
@@ -270,11 +195,11 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         public enum outputEnum
         {
-            [System.ComponentModel.Description("Input")]
+            [Description("Input")]
             Input,
-            [System.ComponentModel.Description("Output")]
+            [Description("Output")]
             Output,
-            [System.ComponentModel.Description("Noise")]
+            [Description("Noise")]
             Noise,
         }
     }
