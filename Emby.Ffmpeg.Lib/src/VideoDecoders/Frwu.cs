@@ -1,33 +1,32 @@
+using System;
 using System.ComponentModel;
-using System.Collections.Generic;
 using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Media.Model.Types;
 
 namespace Emby.Ffmpeg.Lib.VideoDecoders
 {
     //
     // Summary:
     //     Forward Uncompressed (frwu) (decoders: frwu )
-    [System.Serializable]
-    public sealed class frwu : Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase
+    [Serializable]
+    public sealed class frwu : VideoDecoderBase
     {
         /// <summary>
         /// These flags are used for the change_field_order definition built in the static
         /// constructor.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)18;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
 
-        /// <summary>
-        /// Key and description repeat as literals in the base call; keep both in step.
-        /// </summary>
         private const string ConstKey = "frwu";
 
         private const string ConstDescription = "Forward Uncompressed";
 
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)2;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
-        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps)0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// These fields and OptionDefinitions are assigned in the static constructor, which runs
@@ -35,7 +34,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private static readonly HardwareDevice[] ConstHwDevices;
 
-        private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats;
+        private static readonly PixelFormat[] ConstPixelFormats;
 
         //
         // Summary:
@@ -53,28 +52,28 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         {
             get 
             {
-                return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)base.Options).Bool["change_field_order"];
+                return Options.Bool["change_field_order"];
             }
             set
             {
-                ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)base.Options).Bool["change_field_order"] = value;
+                Options.Bool["change_field_order"] = value;
             }
         }
 
         public frwu()
-            : base("frwu", "Forward Uncompressed", new GeneralCaps?((GeneralCaps)2), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>((Emby.Ffmpeg.Model.Enums.ThreadingCaps)0), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
+            : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions)
         {
         }
 
         static frwu()
         {
-            ConstHwDevices = new Emby.Ffmpeg.Model.Enums.HardwareDevice[0];
-            ConstPixelFormats = new Emby.Media.Model.Types.PixelFormat[0];
+            ConstHwDevices = new HardwareDevice[0];
+            ConstPixelFormats = new PixelFormat[0];
             // The collection is filled in a local before being assigned, so the property goes from
             // unset straight to complete.
-            OptionDefCollection optionDefCollection = new Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection();
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)(object)optionDefCollection).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)(object)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefBool("change_field_order", "Change field order", new bool?(false), "False", ConstFlags1));
-            OptionDefinitions = optionDefCollection;
+            var definitions = new OptionDefCollection();
+            definitions.Add(new OptionDefBool("change_field_order", "Change field order", false, "False", ConstFlags1));
+            OptionDefinitions = definitions;
         }
 
 

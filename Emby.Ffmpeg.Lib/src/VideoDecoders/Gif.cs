@@ -1,32 +1,31 @@
+using System;
 using System.ComponentModel;
-using System.Collections.Generic;
 using Emby.Ffmpeg.Model.Enums;
+using Emby.Ffmpeg.Model.Features.Decoders;
 using Emby.Ffmpeg.Model.Options.Collections;
 using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Media.Model.Types;
 
 namespace Emby.Ffmpeg.Lib.VideoDecoders
 {
     //
     // Summary:
     //     GIF (Graphics Interchange Format) (gif) (decoders: gif )
-    [System.Serializable]
-    public sealed class gif : Emby.Ffmpeg.Model.Features.Decoders.VideoDecoderBase
+    [Serializable]
+    public sealed class gif : VideoDecoderBase
     {
         /// <summary>
         /// These flags are used for the trans_color definition built in the static constructor.
         /// </summary>
-        private const AvOptionFlags ConstFlags1 = (AvOptionFlags)18;
+        private const AvOptionFlags ConstFlags1 = AvOptionFlags.Decoding | AvOptionFlags.VideoParam;
 
-        /// <summary>
-        /// Key and description repeat as literals in the base call; change both together.
-        /// </summary>
         private const string ConstKey = "gif";
 
         private const string ConstDescription = "GIF (Graphics Interchange Format)";
 
-        private const GeneralCaps ConstGeneralCaps = (GeneralCaps)2;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
 
-        private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps)0;
+        private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
         /// Assigned in the static constructor, which runs before any instance constructor reads
@@ -34,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// </summary>
         private static readonly HardwareDevice[] ConstHwDevices;
 
-        private static readonly Emby.Media.Model.Types.PixelFormat[] ConstPixelFormats;
+        private static readonly PixelFormat[] ConstPixelFormats;
 
         //
         // Summary:
@@ -53,28 +52,28 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         {
             get
             {
-                return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)base.Options).Int["trans_color"];
+                return Options.Int["trans_color"];
             }
             set
             {
-                ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)base.Options).Int["trans_color"] = value;
+                Options.Int["trans_color"] = value;
             }
         }
 
         public gif()
-            : base("gif", "GIF (Graphics Interchange Format)", new System.Nullable<Emby.Ffmpeg.Model.Enums.GeneralCaps>((Emby.Ffmpeg.Model.Enums.GeneralCaps)2), new System.Nullable<Emby.Ffmpeg.Model.Enums.ThreadingCaps>((Emby.Ffmpeg.Model.Enums.ThreadingCaps)0), (System.Collections.Generic.IEnumerable<Emby.Ffmpeg.Model.Enums.HardwareDevice>)ConstHwDevices, (System.Collections.Generic.IEnumerable<Emby.Media.Model.Types.PixelFormat>)ConstPixelFormats, OptionDefinitions)
+            : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstHwDevices, ConstPixelFormats, OptionDefinitions)
         {
         }
 
         static gif()
         {
-            ConstHwDevices = new Emby.Ffmpeg.Model.Enums.HardwareDevice[0];
-            ConstPixelFormats = new Emby.Media.Model.Types.PixelFormat[0];
+            ConstHwDevices = new HardwareDevice[0];
+            ConstPixelFormats = new PixelFormat[0];
             // The allowed range is 0 to 2147483647 (int.MaxValue), so only colors whose alpha byte
             // is at most 0x7F fit; ARGB values from 0x80000000 up would be negative as an int.
-            OptionDefCollection optionDefCollection = new Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection();
-            ((System.Collections.Generic.List<Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase>)(object)optionDefCollection).Add((Emby.Ffmpeg.Model.Options.Definitions.OptionDefBase)(object)new Emby.Ffmpeg.Model.Options.Definitions.OptionDefInt("trans_color", "color value (ARGB) that is used instead of transparent color", new int?(16777215), ConstFlags1, new int?(0), new int?(2147483647)));
-            OptionDefinitions = optionDefCollection;
+            var definitions = new OptionDefCollection();
+            definitions.Add(new OptionDefInt("trans_color", "color value (ARGB) that is used instead of transparent color", 16777215, ConstFlags1, 0, int.MaxValue));
+            OptionDefinitions = definitions;
         }
 
     }
