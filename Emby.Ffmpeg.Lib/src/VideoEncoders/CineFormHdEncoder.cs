@@ -83,10 +83,10 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
             // An unset value stays null rather than turning into film3_, whose value is 0. A
             // stored int outside 0..12 is still cast, and comes back as an unnamed qualityEnum
             // value.
-            get => ((BaseOptions)this.Options).Int["quality"] == null ? (qualityEnum?)null : (qualityEnum?)((BaseOptions)this.Options).Int["quality"];
+            get => Options.Int["quality"] == null ? (qualityEnum?)null : (qualityEnum?)Options.Int["quality"];
             // The enum is stored as its number, so film1_5 is written as 4; null passes through as
             // null.
-            set => ((BaseOptions)this.Options).Int["quality"] = value == null ? (int?)null : (int?)((int?)value);
+            set => Options.Int["quality"] = value == null ? (int?)null : (int?)((int?)value);
         }
 
         /// <summary>

@@ -62,8 +62,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         [DefaultValue(1)]
         public int? dither_type
         {
-            get => ((BaseOptions)this.Options).Int["dither_type"];
-            set => ((BaseOptions)this.Options).Int["dither_type"] = value;
+            get => Options.Int["dither_type"];
+            set => Options.Int["dither_type"] = value;
         }
 
         #endregion

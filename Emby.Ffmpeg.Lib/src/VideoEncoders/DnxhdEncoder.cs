@@ -75,16 +75,16 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         [DefaultValue(false)]
         public bool? nitris_compat
         {
-            get => ((BaseOptions)this.Options).Bool["nitris_compat"];
-            set => ((BaseOptions)this.Options).Bool["nitris_compat"] = value;
+            get => Options.Bool["nitris_compat"];
+            set => Options.Bool["nitris_compat"] = value;
         }
 
         [Description("Intra quant bias")]
         [DefaultValue(0)]
         public int? ibias
         {
-            get => ((BaseOptions)this.Options).Int["ibias"];
-            set => ((BaseOptions)this.Options).Int["ibias"] = value;
+            get => Options.Int["ibias"];
+            set => Options.Int["ibias"] = value;
         }
 
         [Description("The profile")]
@@ -93,8 +93,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         {
             // An unset value stays null instead of becoming Dnxhd (0). A stored int outside 0..5
             // comes back as an unnamed profileEnum value.
-            get => ((BaseOptions)this.Options).Int["profile"] == null ? (profileEnum?)null : (profileEnum?)((BaseOptions)this.Options).Int["profile"];
-            set => ((BaseOptions)this.Options).Int["profile"] = value == null ? (int?)null : (int?)((int?)value);
+            get => Options.Int["profile"] == null ? (profileEnum?)null : (profileEnum?)Options.Int["profile"];
+            set => Options.Int["profile"] = value == null ? (int?)null : (int?)((int?)value);
         }
 
         /// <summary>

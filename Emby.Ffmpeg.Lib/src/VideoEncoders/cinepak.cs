@@ -71,16 +71,16 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         [DefaultValue(2)]
         public int? max_extra_cb_iterations
         {
-            get => ((BaseOptions)this.Options).Int["max_extra_cb_iterations"];
-            set => ((BaseOptions)this.Options).Int["max_extra_cb_iterations"] = value;
+            get => Options.Int["max_extra_cb_iterations"];
+            set => Options.Int["max_extra_cb_iterations"] = value;
         }
 
         [Description("Avoid wasting bytes, ignore vintage MacOS decoder")]
         [DefaultValue(false)]
         public bool? skip_empty_cb
         {
-            get => ((BaseOptions)this.Options).Bool["skip_empty_cb"];
-            set => ((BaseOptions)this.Options).Bool["skip_empty_cb"] = value;
+            get => Options.Bool["skip_empty_cb"];
+            set => Options.Bool["skip_empty_cb"] = value;
         }
 
         /// <summary>
@@ -91,8 +91,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         [DefaultValue(3)]
         public int? max_strips
         {
-            get => ((BaseOptions)this.Options).Int["max_strips"];
-            set => ((BaseOptions)this.Options).Int["max_strips"] = value;
+            get => Options.Int["max_strips"];
+            set => Options.Int["max_strips"] = value;
         }
 
         /// <summary>
@@ -103,8 +103,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         [DefaultValue(1)]
         public int? min_strips
         {
-            get => ((BaseOptions)this.Options).Int["min_strips"];
-            set => ((BaseOptions)this.Options).Int["min_strips"] = value;
+            get => Options.Int["min_strips"];
+            set => Options.Int["min_strips"] = value;
         }
 
         /// <summary>
@@ -114,8 +114,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         [DefaultValue(0)]
         public int? strip_number_adaptivity
         {
-            get => ((BaseOptions)this.Options).Int["strip_number_adaptivity"];
-            set => ((BaseOptions)this.Options).Int["strip_number_adaptivity"] = value;
+            get => Options.Int["strip_number_adaptivity"];
+            set => Options.Int["strip_number_adaptivity"] = value;
         }
 
         #endregion

@@ -77,8 +77,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         [System.ComponentModel.DefaultValue(16)]
         public int? num_output_buffers
         {
-            get { return ((BaseOptions)this.Options).Int["num_output_buffers"]; }
-            set { ((BaseOptions)this.Options).Int["num_output_buffers"] = value; }
+            get { return Options.Int["num_output_buffers"]; }
+            set { Options.Int["num_output_buffers"] = value; }
         }
 
         /// <summary>
@@ -88,8 +88,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         [System.ComponentModel.DefaultValue(4)]
         public int? num_capture_buffers
         {
-            get { return ((BaseOptions)this.Options).Int["num_capture_buffers"]; }
-            set { ((BaseOptions)this.Options).Int["num_capture_buffers"] = value; }
+            get { return Options.Int["num_capture_buffers"]; }
+            set { Options.Int["num_capture_buffers"] = value; }
         }
 
         #endregion

@@ -105,8 +105,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         {
             // The key must match the definition name exactly, because it is the only link between
             // this property and its option.
-            get { return ((BaseOptions)this.Options).String["mediacodec_name"]; }
-            set { ((BaseOptions)this.Options).String["mediacodec_name"] = value; }
+            get { return Options.String["mediacodec_name"]; }
+            set { Options.String["mediacodec_name"] = value; }
         }
 
         [System.ComponentModel.Description("The bitrate mode to use")]
@@ -115,8 +115,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         {
             // Casting int? to rc_modeEnum? keeps null as null. Any other stored integer is cast
             // without a range check.
-            get { return (rc_modeEnum?)((BaseOptions)this.Options).Int["rc-mode"]; }
-            set { ((BaseOptions)this.Options).Int["rc-mode"] = (int?)value; }
+            get { return (rc_modeEnum?)Options.Int["rc-mode"]; }
+            set { Options.Int["rc-mode"] = (int?)value; }
         }
 
         /// <summary>
@@ -125,8 +125,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         [System.ComponentModel.Description("Temporary hack to support scaling on output")]
         public Size? mediacodec_output_size
         {
-            get { return ((BaseOptions)this.Options).ImageSize["mediacodec_output_size"]; }
-            set { ((BaseOptions)this.Options).ImageSize["mediacodec_output_size"] = value; }
+            get { return Options.ImageSize["mediacodec_output_size"]; }
+            set { Options.ImageSize["mediacodec_output_size"] = value; }
         }
 
         /// <summary>
@@ -137,8 +137,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         [System.ComponentModel.DefaultValue(null)]
         public bool? IsRealtek
         {
-            get { return ((BaseOptions)this.Options).Bool["is-rtk"]; }
-            set { ((BaseOptions)this.Options).Bool["is-rtk"] = value; }
+            get { return Options.Bool["is-rtk"]; }
+            set { Options.Bool["is-rtk"] = value; }
         }
 
         #endregion

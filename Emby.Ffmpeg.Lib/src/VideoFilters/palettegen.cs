@@ -69,24 +69,24 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // The cast assumes Options is a BaseOptions. Any other type throws
             // InvalidCastException on every property access.
-            get { return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["max_colors"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["max_colors"] = value; }
+            get { return Options.Int["max_colors"]; }
+            set { Options.Int["max_colors"] = value; }
         }
 
         [Description("Reserve a palette entry for transparency")]
         [DefaultValue(true)]
         public bool? reserve_transparent
         {
-            get { return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Bool["reserve_transparent"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Bool["reserve_transparent"] = value; }
+            get { return Options.Bool["reserve_transparent"]; }
+            set { Options.Bool["reserve_transparent"] = value; }
         }
 
         [Description("Set a background color for transparency")]
         [DefaultValue(null)]
         public string transparency_color
         {
-            get { return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Color["transparency_color"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Color["transparency_color"] = value; }
+            get { return Options.Color["transparency_color"]; }
+            set { Options.Color["transparency_color"] = value; }
         }
 
         [Description("Set statistics mode")]
@@ -95,8 +95,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // Stored as a plain int. The nullable casts map null to null both ways, so the enum
             // numbers must equal those in the definition.
-            get { return (stats_modeEnum?)((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["stats_mode"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["stats_mode"] = (int?)value; }
+            get { return (stats_modeEnum?)Options.Int["stats_mode"]; }
+            set { Options.Int["stats_mode"] = (int?)value; }
         }
 
         /// <summary>
@@ -117,8 +117,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(false)]
         public bool? use_alpha
         {
-            get { return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Bool["use_alpha"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Bool["use_alpha"] = value; }
+            get { return Options.Bool["use_alpha"]; }
+            set { Options.Bool["use_alpha"] = value; }
         }
     }
 }

@@ -88,8 +88,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // A stored 0 casts to a ditherEnum with no named member. Callers receive
             // (ditherEnum)0, not null.
-            get { return (ditherEnum?)((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["dither"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["dither"] = (int?)value; }
+            get { return (ditherEnum?)Options.Int["dither"]; }
+            set { Options.Int["dither"] = (int?)value; }
         }
 
         /// <summary>
@@ -114,8 +114,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public int? bayer_scale
         {
             // This value only matters when dither is bayer. The definition bounds it to 0..5.
-            get { return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["bayer_scale"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["bayer_scale"] = value; }
+            get { return Options.Int["bayer_scale"]; }
+            set { Options.Int["bayer_scale"] = value; }
         }
 
         [Description("Set frame difference mode")]
@@ -124,8 +124,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // The default 0 has no member in diff_modeEnum, so the getter can return an unnamed
             // enum value rather than null.
-            get { return (diff_modeEnum?)((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["diff_mode"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["diff_mode"] = (int?)value; }
+            get { return (diff_modeEnum?)Options.Int["diff_mode"]; }
+            set { Options.Int["diff_mode"] = (int?)value; }
         }
 
         public enum diff_modeEnum
@@ -139,8 +139,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public bool? @new
         {
             // The @ only escapes the C# keyword. The option key stays "new".
-            get { return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Bool["new"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Bool["new"] = value; }
+            get { return Options.Bool["new"]; }
+            set { Options.Bool["new"] = value; }
         }
 
         [Description("Set the alpha threshold for transparency")]
@@ -149,16 +149,16 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // The definition bounds this to 0..255 with default 128, for example 128 for a
             // mid-range cut-off.
-            get { return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["alpha_threshold"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["alpha_threshold"] = value; }
+            get { return Options.Int["alpha_threshold"]; }
+            set { Options.Int["alpha_threshold"] = value; }
         }
 
         [Description("Use alpha channel for mapping")]
         [DefaultValue(false)]
         public bool? use_alpha
         {
-            get { return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Bool["use_alpha"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Bool["use_alpha"] = value; }
+            get { return Options.Bool["use_alpha"]; }
+            set { Options.Bool["use_alpha"] = value; }
         }
 
         [Description("Save Graphviz graph of the kdtree in specified file")]
@@ -166,8 +166,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // The value is a file path for the Graphviz dump and goes into the options as a plain
             // string.
-            get { return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).String["debug_kdtree"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).String["debug_kdtree"] = value; }
+            get { return Options.String["debug_kdtree"]; }
+            set { Options.String["debug_kdtree"] = value; }
         }
 
         [Description("Set reverse colormap color search method")]
@@ -176,8 +176,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // All three stored values 0..2 have named members, so this cast always yields a named
             // value or null.
-            get { return (color_searchEnum?)((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["color_search"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Int["color_search"] = (int?)value; }
+            get { return (color_searchEnum?)Options.Int["color_search"]; }
+            set { Options.Int["color_search"] = (int?)value; }
         }
 
         public enum color_searchEnum
@@ -194,8 +194,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(false)]
         public bool? mean_err
         {
-            get { return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Bool["mean_err"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Bool["mean_err"] = value; }
+            get { return Options.Bool["mean_err"]; }
+            set { Options.Bool["mean_err"] = value; }
         }
 
         [Description("Test color search accuracy")]
@@ -203,8 +203,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public bool? debug_accuracy
         {
             // Like mean_err, this is a diagnostic switch and defaults to false.
-            get { return ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Bool["debug_accuracy"]; }
-            set { ((Emby.Ffmpeg.Model.Options.Collections.BaseOptions)this.Options).Bool["debug_accuracy"] = value; }
+            get { return Options.Bool["debug_accuracy"]; }
+            set { Options.Bool["debug_accuracy"] = value; }
         }
     }
 }
