@@ -135,20 +135,20 @@ namespace Emby.TV.Dtv.Model.ElementaryStreams
             var newPart = (byte)((newValue.Value >> 29) & 0xe);
             data[offs] = (byte)(firstPart | newPart);
 
-            var valueSpan2 = new Span<byte>(data, offs + 1, 2);
-            ushort value16 = (ushort)(BinaryPrimitives.ReadUInt16BigEndian(valueSpan2) & 0x1);
+            var middlePair = new Span<byte>(data, offs + 1, 2);
+            ushort value16 = (ushort)(BinaryPrimitives.ReadUInt16BigEndian(middlePair) & 0x1);
             // Bits 29..15 of the value land in bits 15..1 of the middle pair; bit 0 stays the
             // marker.
             ushort newValue16 = (ushort)(((newValue.Value >> 14) & 0xFFFE) | value16);
-            MemoryMarshal.Write(valueSpan2, ref newValue16);
+            MemoryMarshal.Write(middlePair, ref newValue16);
             // The big-endian write replaces whatever the raw write stored, so the byte order in
             // the buffer is big-endian.
-            BinaryPrimitives.WriteUInt16BigEndian(valueSpan2, newValue16);
+            BinaryPrimitives.WriteUInt16BigEndian(middlePair, newValue16);
 
-            var valueSpan3 = new Span<byte>(data, offs + 3, 2);
-            value16 = (ushort)(BinaryPrimitives.ReadUInt16BigEndian(valueSpan3) & 0x1);
+            var lastPair = new Span<byte>(data, offs + 3, 2);
+            value16 = (ushort)(BinaryPrimitives.ReadUInt16BigEndian(lastPair) & 0x1);
             newValue16 = (ushort)(((newValue.Value << 1) & 0xFFFE) | value16);
-            BinaryPrimitives.WriteUInt16BigEndian(valueSpan3, newValue16);
+            BinaryPrimitives.WriteUInt16BigEndian(lastPair, newValue16);
             return;
         }
 
