@@ -132,18 +132,18 @@ namespace Emby.TV.Dtv.Hls.PlayLists.Entries
         {
             // Falls back from Title to Uri to "unknown URI", treating empty strings the same as
             // null.
-            var str = Title;
-            if (string.IsNullOrEmpty(str))
+            var description = Title;
+            if (string.IsNullOrEmpty(description))
             {
-                str = Uri;
+                description = Uri;
             }
 
-            if (string.IsNullOrEmpty(str))
+            if (string.IsNullOrEmpty(description))
             {
-                str = "unknown URI";
+                description = "unknown URI";
             }
 
-            return str;
+            return description;
         }
 
         #endregion

@@ -113,11 +113,11 @@ namespace Emby.TV.Dtv.Hls.PlayLists.Entries
       if (Uri.StartsWith("/"))
       {
         p = BaseUri.IndexOf('/', 10);
-        var temp = BaseUri;
+        var origin = BaseUri;
         if (p > 0)
-          temp = temp.Substring(0, p);
+          origin = origin.Substring(0, p);
 
-        return temp + Uri;
+        return origin + Uri;
       }
 
       // Remove base slash or variant slash for concatenation
@@ -133,41 +133,41 @@ namespace Emby.TV.Dtv.Hls.PlayLists.Entries
     /// <returns>A string that represents the current object.</returns>
     public override string ToString()
     {
-      var str = Title;
-      if (string.IsNullOrEmpty(str))
+      var description = Title;
+      if (string.IsNullOrEmpty(description))
       {
-        str = Uri;
+        description = Uri;
       }
 
-      if (string.IsNullOrEmpty(str))
+      if (string.IsNullOrEmpty(description))
       {
-        str = "unknown URI";
+        description = "unknown URI";
       }
 
       if (Width > 0 || Height > 0)
       {
-        str += string.Format(", {0}x{1}", Width, Height);
+        description += string.Format(", {0}x{1}", Width, Height);
       }
 
       if (Bandwidth > 0)
       {
         // The peak Bandwidth is shown when it is known; AverageBandwidth is shown only when the
         // peak is 0.
-        str += string.Format(", {0:D} b/s", Bandwidth);
+        description += string.Format(", {0:D} b/s", Bandwidth);
       }
       else if (AverageBandwidth > 0)
       {
-        str += string.Format(", {0:D} b/s", AverageBandwidth);
+        description += string.Format(", {0:D} b/s", AverageBandwidth);
       }
 
       if (FrameRate > 0)
       {
         // FrameRate is in thousandths, so 29970 prints as "29.970 fps". The invariant culture
         // keeps the '.' decimal point.
-        str += string.Format(CultureInfo.InvariantCulture, ", {0:F3} fps", (FrameRate / 1000.0));
+        description += string.Format(CultureInfo.InvariantCulture, ", {0:F3} fps", (FrameRate / 1000.0));
       }
 
-      return str;
+      return description;
     }
 
     #endregion
