@@ -133,8 +133,8 @@ namespace Emby.TV.Dtv.Hls.Input
                                 currentSegment.EncryptionInfo.Key == null)
                             {
                                 WebRequest encryptionKeyRequest = new WebRequest(this.httpClient, currentSegment.EncryptionInfo.Uri, 5);
-                                byte[] array = await encryptionKeyRequest.DownloadByteArray(cancellationToken).ConfigureAwait(false);
-                                currentSegment.EncryptionInfo.Key = array;
+                                byte[] key = await encryptionKeyRequest.DownloadByteArray(cancellationToken).ConfigureAwait(false);
+                                currentSegment.EncryptionInfo.Key = key;
 
                                 if (currentSegment.EncryptionInfo.Key == null)
                                 {
