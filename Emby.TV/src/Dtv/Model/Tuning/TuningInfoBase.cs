@@ -69,8 +69,8 @@ namespace Emby.TV.Dtv.Model.Tuning
 		/// </summary>
 		public static TuningInfoBase DeserializeFromString(string infoString, IJsonSerializer jsonSerializer)
 		{
-			Dictionary<string, string> obj = jsonSerializer.DeserializeFromString<Dictionary<string, string>>(infoString);
-			if (!Enum.TryParse(obj["TunerType"], out TunerType tunerType))
+			Dictionary<string, string> properties = jsonSerializer.DeserializeFromString<Dictionary<string, string>>(infoString);
+			if (!Enum.TryParse(properties["TunerType"], out TunerType tunerType))
 				return null;
 			switch (tunerType)
 			{
