@@ -51,9 +51,9 @@ namespace Emby.TV.TsProcessor.Decoding.Video.Common
 
         private void IncreaseSize()
         {
-            var tmp = buffer;
-            buffer = new byte[tmp.Length * 2];
-            Buffer.BlockCopy(tmp, 0, buffer, 0, tmp.Length);
+            var oldBuffer = buffer;
+            buffer = new byte[oldBuffer.Length * 2];
+            Buffer.BlockCopy(oldBuffer, 0, buffer, 0, oldBuffer.Length);
         }
     }
 }
