@@ -148,9 +148,9 @@ namespace Emby.TV.TsProcessor.Decoding.Video.Common
             }
 
             // Read Mantissa
-            uint value2 = (uint)ReadInt(bits);
+            uint mantissa = (uint)ReadInt(bits);
 
-            return ((1u << bits) - 1) + value2;
+            return ((1u << bits) - 1) + mantissa;
         }
 
         /// <summary>
