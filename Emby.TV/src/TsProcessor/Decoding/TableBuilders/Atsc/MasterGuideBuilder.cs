@@ -73,11 +73,11 @@ namespace Emby.TV.TsProcessor.Decoding.TableBuilders.Atsc
           return;
         }
 
-        var descriptorsLength2 = BinaryPrimitives.ReadUInt16BigEndian(payloadSpan.Slice(0, 2)) & 0xFFF;
+        var tableDescriptorsLength = BinaryPrimitives.ReadUInt16BigEndian(payloadSpan.Slice(0, 2)) & 0xFFF;
         payloadSpan = payloadSpan.Slice(2);
 
-        descriptorsLength2 = Math.Min(descriptorsLength2, payloadSpan.Length);
-        table.Descriptors = DescriptorParser.ParseDescriptors(payloadSpan.Slice(0, descriptorsLength2),
+        tableDescriptorsLength = Math.Min(tableDescriptorsLength, payloadSpan.Length);
+        table.Descriptors = DescriptorParser.ParseDescriptors(payloadSpan.Slice(0, tableDescriptorsLength),
             DtvStandard.Atsc);
       }
       // Update Context
