@@ -509,9 +509,9 @@ namespace Tvdb
 
             if (episode.remoteIds != null)
             {
-                foreach (var obj in episode.remoteIds)
+                foreach (var remoteId in episode.remoteIds)
                 {
-                    var provider = obj.GetProviderId();
+                    var provider = remoteId.GetProviderId();
                     result.ProviderIds[provider.Key] = provider.Value;
                 }
             }
