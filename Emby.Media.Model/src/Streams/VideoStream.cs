@@ -141,13 +141,13 @@ namespace Emby.Media.Model.Streams {
 		/// after the codec name, and a Level with no Profile is left out.
 		/// </summary>
 		public override string ToString() {
-			string str = null;
+			string profileAndLevel = null;
 			if (Profile.IsNotEmpty()) {
-				str = Profile;
-				if (Level.IsNotEmpty()) str += $", {Level}";
-				str = $" ({str})";
+				profileAndLevel = Profile;
+				if (Level.IsNotEmpty()) profileAndLevel += $", {Level}";
+				profileAndLevel = $" ({profileAndLevel})";
 			}
-			return $"{CodecName}: {string.Empty}{str}";
+			return $"{CodecName}: {string.Empty}{profileAndLevel}";
 		}
 	}
 }
