@@ -40,25 +40,25 @@ namespace Emby.Ffmpeg.Model.Containers
     /// Null, not an exception, when no track of that kind exists; each read rebuilds the filtered
     /// list.
     /// </summary>
-    public VideoStream VideoStream0 => this.VideoStreams.Count > 0 ? this.VideoStreams[0] : (VideoStream) null;
+    public VideoStream VideoStream0 => this.VideoStreams.Count > 0 ? this.VideoStreams[0] : null;
 
-    public AudioStream AudioStream0 => this.AudioStreams.Count > 0 ? this.AudioStreams[0] : (AudioStream) null;
+    public AudioStream AudioStream0 => this.AudioStreams.Count > 0 ? this.AudioStreams[0] : null;
 
-    public AudioStream AudioStream1 => this.AudioStreams.Count > 1 ? this.AudioStreams[1] : (AudioStream) null;
+    public AudioStream AudioStream1 => this.AudioStreams.Count > 1 ? this.AudioStreams[1] : null;
 
-    public SubtitleStream SubtitleStream0 => this.SubtitleStreams.Count > 0 ? this.SubtitleStreams[0] : (SubtitleStream) null;
+    public SubtitleStream SubtitleStream0 => this.SubtitleStreams.Count > 0 ? this.SubtitleStreams[0] : null;
 
-    public SubtitleStream SubtitleStream1 => this.SubtitleStreams.Count > 1 ? this.SubtitleStreams[1] : (SubtitleStream) null;
+    public SubtitleStream SubtitleStream1 => this.SubtitleStreams.Count > 1 ? this.SubtitleStreams[1] : null;
 
     public override string ToString()
     {
-      List<string> list = this.streams.Select<StreamBase, string>(new System.Func<StreamBase, string>(StreamContainerBase.FormatStream)).ToList<string>();
-      list.Insert(0, "  Streams:");
-      string str = string.Join(System.Environment.NewLine, (IEnumerable<string>) list);
+      List<string> streamStrings = this.streams.Select(StreamContainerBase.FormatStream).ToList();
+      streamStrings.Insert(0, "  Streams:");
+      string streamString = string.Join(System.Environment.NewLine, streamStrings);
       // The header line ends with "\n" while stream lines use Environment.NewLine.
-      return string.Format("Protocol: {0}, Url: {1}, ContainerFormat: {2}", (object) this.Protocol, (object) this.Url, (object) this.ContainerFormat) + "\n" + str;
+      return string.Format("Protocol: {0}, Url: {1}, ContainerFormat: {2}", this.Protocol, this.Url, this.ContainerFormat) + "\n" + streamString;
     }
 
-    private static string FormatStream(StreamBase stream) => string.Format("    #{0}: {1} - {2}", (object) stream.Index, (object) stream.StreamType, (object) stream.CodecName);
+    private static string FormatStream(StreamBase stream) => string.Format("    #{0}: {1} - {2}", stream.Index, stream.StreamType, stream.CodecName);
   }
 }
