@@ -114,25 +114,25 @@ namespace Emby.TV.TsProcessor.DataFlow.Transforms
               continue;
             }
           // Packets sent to infoPacketTarget
-          case 0x10:
-          case 0x13:
+          case PidType.NitPid:
+          case PidType.RstPid:
             {
               // These PIDs mark the stream as DVB before the packet is forwarded.
               decodingContext.TrySetDvbStandard();
               infoPacketTarget?.Post(tsPacket);
               continue;
             }
-          case 0x01:
-          case 0x12:
-          case 0x800:
+          case PidType.CatPid:
+          case PidType.EitPid:
+          case PidType.SpliceInfoPid:
             {
               infoPacketTarget?.Post(tsPacket);
               continue;
             }
           // These PIDs only mark the stream as ATSC, and their packets are not routed.
-          case 0x1FF0:
-          case 0x1FF7:
-          case 0x1FF9:
+          case PidType.AtscFirstPid:
+          case PidType.AtscPatEPid:
+          case PidType.AtscPsipTsePid:
             {
               decodingContext.TrySetAtscStandard();
               continue;
