@@ -113,12 +113,12 @@ namespace Emby.TV.TsProcessor.DataFlow.Transforms
             // and add code here to ignore the NULL bit of the adaptation field if the AdapatationFieldExists is false.
             // That would be less safe than just getting rid of these obviously bad packets, because we might prematurely end up in the NullPacket FieldSection 
             // which would be a failure that none of the adapatation-related code would look for.
-            if (tsPacket.Pid == (ushort)PidType.NullPid || tsPacket.TransportErrorIndicator)
+            if (tsPacket.Pid == PidType.NullPid || tsPacket.TransportErrorIndicator)
             {
                 return tsPacket;
             }
 
-            if (tsPacket.Pid == (ushort)PidType.PatPid || tsPacket.Pid == 0x1000)
+            if (tsPacket.Pid == PidType.PatPid || tsPacket.Pid == 0x1000)
             {
                 return tsPacket;
             }
