@@ -147,7 +147,7 @@ namespace Emby.Media.Model.Streams {
 				if (Level.IsNotEmpty()) profileAndLevel += $", {Level}";
 				profileAndLevel = $" ({profileAndLevel})";
 			}
-			return $"{CodecName}: {string.Empty}{profileAndLevel}";
+			return $"{CodecName}: {profileAndLevel}";
 		}
 	}
 }
