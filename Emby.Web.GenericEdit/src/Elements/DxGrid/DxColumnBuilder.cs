@@ -23,8 +23,8 @@ namespace Emby.Web.GenericEdit.Elements.DxGrid
         /// </summary>
         public static DxGridColumnList CreateColumns<T>(EditorBuildOptions options)
         {
-            var item1 = Activator.CreateInstance<T>();
-            return CreateColumns(item1, options);
+            var editObject = Activator.CreateInstance<T>();
+            return CreateColumns(editObject, options);
         }
 
         public static DxGridColumnList CreateColumns(object editObject, EditorBuildOptions options)
