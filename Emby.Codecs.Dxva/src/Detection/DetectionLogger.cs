@@ -95,10 +95,10 @@ public class DetectionLogger : ILogger
         // The message must be a valid composite format for paramList, or string.Format throws. The
         // ReadOnlyMemory overloads pass "{0}" to keep their text out of parsing.
         var msg = string.Format(CultureInfo.InvariantCulture, message, paramList);
-        var str = string.Format(CultureInfo.InvariantCulture, Format, severity + ":", msg);
+        var line = string.Format(CultureInfo.InvariantCulture, Format, severity + ":", msg);
 
         sb.AppendLine(",");
-        sb.Append(jsonSerializer.SerializeToString(str));
+        sb.Append(jsonSerializer.SerializeToString(line));
     }
 
     /// <summary>
