@@ -107,8 +107,8 @@ namespace Emby.Web.GenericUI.Control.PageHosts
             // edited values. Empty data keeps the current content.
             if (CurrentUIView.ContentData != null && requestData.IsNotEmpty())
             {
-                var obj = CurrentUIView.ContentData.DeserializeFromJsonString(requestData, GetService<IJsonSerializer>());
-                CurrentUIView.ContentData = obj;
+                var contentData = CurrentUIView.ContentData.DeserializeFromJsonString(requestData, GetService<IJsonSerializer>());
+                CurrentUIView.ContentData = contentData;
             }
 
             var newSetupPage = await CurrentUIView.RunCommand(requestItemId, requestCommandId, requestData).ConfigureAwait(false);
