@@ -733,33 +733,33 @@ namespace Emby.Sqlite
         /// </summary>
         protected static void Append(StringBuilder builder, List<string> parts, string delimeter)
         {
-            var num = 0;
+            var appendedCount = 0;
 
             foreach (var part in parts)
             {
-                if (num > 0)
+                if (appendedCount > 0)
                 {
                     builder.Append(delimeter);
                 }
 
                 builder.Append(part);
-                num++;
+                appendedCount++;
             }
         }
 
         protected static void Append(StringBuilder builder, string[] parts, string delimeter)
         {
-            var num = 0;
+            var appendedCount = 0;
 
             foreach (var part in parts)
             {
-                if (num > 0)
+                if (appendedCount > 0)
                 {
                     builder.Append(delimeter);
                 }
 
                 builder.Append(part);
-                num++;
+                appendedCount++;
             }
         }
 
