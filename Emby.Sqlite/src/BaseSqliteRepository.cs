@@ -1007,18 +1007,18 @@ namespace Emby.Sqlite
 
             foreach (ReadOnlyMemory<char> chunk in sb.GetChunks())
             {
-                Span<byte> span = destination.Slice(written);
-                encoder.Convert(chunk.Span, span, flush: false, out _, out int bytes, out _);
-                written += bytes;
+                Span<byte> chunkDestination = destination.Slice(written);
+                encoder.Convert(chunk.Span, chunkDestination, flush: false, out _, out int chunkBytes, out _);
+                written += chunkBytes;
             }
 
-            Span<byte> span2 = destination.Slice(written);
+            Span<byte> flushDestination = destination.Slice(written);
             // The final flush with empty input writes out any state still held by the encoder,
             // such as a dangling high surrogate. Its byte count must be added to the running
             // total.
-            encoder.Convert("".AsSpan(), span2, flush: true, out _, out int bytes2, out _);
+            encoder.Convert("".AsSpan(), flushDestination, flush: true, out _, out int flushBytes, out _);
 
-            return written + bytes2;
+            return written + flushBytes;
         }
 
         public static IStatement PrepareStatement(IDatabaseConnection connection, ReadOnlySpan<char> sql)
