@@ -1173,8 +1173,7 @@ namespace Emby.Sqlite
         internal static Exception CreateException(ErrorCode rc, string msg)
         {
             // actually, it's too expensive to call sqlite3_errmsg here, so we just make it nice for .NET world
-            var text = msg;
-            return new Exception(text);
+            return new Exception(msg);
         }
 
         private string _defaultWal;
