@@ -68,10 +68,10 @@ namespace Emby.ApiClient.Api
             // throwing, so callers must check the returned status; only a missing id or container
             // throws here. ConfigureAwait(false) keeps the continuation off the caller's
             // synchronization context, so a UI thread that blocks on this task does not deadlock.
-            var instance_ = await client_.RestClient.ExecuteAsync<System.Object>(request_).ConfigureAwait(false);
+            var response_ = await client_.RestClient.ExecuteAsync<System.Object>(request_).ConfigureAwait(false);
             // The cast only narrows the declared type; the body is requested as System.Object
             // because the endpoint returns an audio stream, not a typed model.
-            return (RestSharp.RestResponse<System.Object>)instance_;
+            return (RestSharp.RestResponse<System.Object>)response_;
         }
 
         /// <summary>
@@ -103,8 +103,8 @@ namespace Emby.ApiClient.Api
             if (startTimeTicks != null) request_.AddQueryParameter("StartTimeTicks", this.ApiClient.ParameterToString(startTimeTicks)); // query parameter
 
 
-            var instance_ = await client_.RestClient.ExecuteAsync<System.Object>(request_).ConfigureAwait(false);
-            return (RestSharp.RestResponse<System.Object>)instance_;
+            var response_ = await client_.RestClient.ExecuteAsync<System.Object>(request_).ConfigureAwait(false);
+            return (RestSharp.RestResponse<System.Object>)response_;
         }
 
         /// <summary>
@@ -131,8 +131,8 @@ namespace Emby.ApiClient.Api
             if (startTimeTicks != null) request_.AddQueryParameter("StartTimeTicks", this.ApiClient.ParameterToString(startTimeTicks)); // query parameter
 
 
-            var instance_ = await client_.RestClient.ExecuteAsync<System.Object>(request_).ConfigureAwait(false);
-            return (RestSharp.RestResponse<System.Object>)instance_;
+            var response_ = await client_.RestClient.ExecuteAsync<System.Object>(request_).ConfigureAwait(false);
+            return (RestSharp.RestResponse<System.Object>)response_;
         }
 
         /// <summary>
@@ -163,8 +163,8 @@ namespace Emby.ApiClient.Api
             if (startTimeTicks != null) request_.AddQueryParameter("StartTimeTicks", this.ApiClient.ParameterToString(startTimeTicks)); // query parameter
 
 
-            var instance_ = await client_.RestClient.ExecuteAsync<System.Object>(request_).ConfigureAwait(false);
-            return (RestSharp.RestResponse<System.Object>)instance_;
+            var response_ = await client_.RestClient.ExecuteAsync<System.Object>(request_).ConfigureAwait(false);
+            return (RestSharp.RestResponse<System.Object>)response_;
         }
     }
 }
