@@ -217,12 +217,12 @@ namespace Emby.WinInteropPlayer.Players
 
             var list = new List<CodecProfile>();
 
-            var conditionAV1 = new List<ProfileCondition>();
+            var conditionHevc = new List<ProfileCondition>();
             // When the limit is enabled, this codec profile allows up to 30000000 bps (30 Mbps)
             // and a width of 3840; otherwise only the width cap applies.
             if (!disableBandWidthLimit)
             {
-                conditionAV1.Add(new ProfileCondition
+                conditionHevc.Add(new ProfileCondition
                 {
                     Condition = ProfileConditionType.LessThanEqual,
                     Property = ProfileConditionValue.VideoBitrate,
@@ -230,7 +230,7 @@ namespace Emby.WinInteropPlayer.Players
                 });
             }
 
-            conditionAV1.Add(new ProfileCondition
+            conditionHevc.Add(new ProfileCondition
             {
                 Condition = ProfileConditionType.LessThanEqual,
                 Property = ProfileConditionValue.Width,
@@ -241,7 +241,7 @@ namespace Emby.WinInteropPlayer.Players
             {
                 Type = CodecType.Video,
                 Codec = "hevc",
-                Conditions = conditionAV1
+                Conditions = conditionHevc
             });
 
             var conditionH264Part1 = new List<ProfileCondition>();
