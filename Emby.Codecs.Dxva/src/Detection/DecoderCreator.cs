@@ -190,11 +190,11 @@ internal class DecoderCreator : IDisposable
 
         // Levels with no ordinal sort as 9999, so they are picked only when no level with an
         // ordinal qualifies.
-        var h264Level = levels
+        var lowestLevel = levels
             .OrderBy(l => ((Enum)l).GetOrdinal() ?? 9999)
             .First();
 
-        return h264Level;
+        return lowestLevel;
     }
 
     /// <summary>
