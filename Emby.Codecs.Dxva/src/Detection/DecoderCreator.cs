@@ -177,7 +177,7 @@ internal class DecoderCreator : IDisposable
     {
         var levels = Enum.GetValues(typeof(T))
             .Cast<T>()
-            .Where(l => ((Enum)l)
+            .Where(l => l
                 .GetResRates()
                 .Any(r =>
                     r.FrameRate >= 23.9 && r.Resolution >= res
@@ -191,7 +191,7 @@ internal class DecoderCreator : IDisposable
         // Levels with no ordinal sort as 9999, so they are picked only when no level with an
         // ordinal qualifies.
         var lowestLevel = levels
-            .OrderBy(l => ((Enum)l).GetOrdinal() ?? 9999)
+            .OrderBy(l => l.GetOrdinal() ?? 9999)
             .First();
 
         return lowestLevel;
