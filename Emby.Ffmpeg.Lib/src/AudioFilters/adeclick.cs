@@ -109,8 +109,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // The DefaultValue above mirrors the definition default of 55, so keep the two equal
             // when either changes. The definition limits the value to 10 through 100.
-            get => ((BaseOptions)Options).Double[@"window"];
-            set => ((BaseOptions)Options).Double[@"window"] = value;
+            get => Options.Double[@"window"];
+            set => Options.Double[@"window"] = value;
         }
 
         /// <summary>Set window size</summary>
@@ -122,8 +122,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             // OptionDefinitions with the same default and the same 10 to 100 range. A value set
             // through one property is not read back through the other here, so both definitions
             // must change together.
-            get => ((BaseOptions)Options).Double[@"w"];
-            set => ((BaseOptions)Options).Double[@"w"] = value;
+            get => Options.Double[@"w"];
+            set => Options.Double[@"w"] = value;
         }
 
         /// <summary>Set window overlap</summary>
@@ -133,8 +133,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // Range 50 through 95, default 75. As a percentage of the window, the defaults give
             // successive windows about 41 of 55 units in common (55 × 0.75 = 41.25).
-            get => ((BaseOptions)Options).Double[@"overlap"];
-            set => ((BaseOptions)Options).Double[@"overlap"] = value;
+            get => Options.Double[@"overlap"];
+            set => Options.Double[@"overlap"] = value;
         }
 
         /// <summary>Set window overlap</summary>
@@ -142,8 +142,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         [DefaultValue(75)]
         public double? OverlapShort
         {
-            get => ((BaseOptions)Options).Double[@"o"];
-            set => ((BaseOptions)Options).Double[@"o"] = value;
+            get => Options.Double[@"o"];
+            set => Options.Double[@"o"] = value;
         }
 
         /// <summary>Set autoregression order</summary>
@@ -152,8 +152,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         public double? arorder
         {
             // Held as a double even though it is an order. Range 0 through 25, default 2.
-            get => ((BaseOptions)Options).Double[@"arorder"];
-            set => ((BaseOptions)Options).Double[@"arorder"] = value;
+            get => Options.Double[@"arorder"];
+            set => Options.Double[@"arorder"] = value;
         }
 
         /// <summary>Set autoregression order</summary>
@@ -161,8 +161,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         [DefaultValue(2)]
         public double? ArOrderShort
         {
-            get => ((BaseOptions)Options).Double[@"a"];
-            set => ((BaseOptions)Options).Double[@"a"] = value;
+            get => Options.Double[@"a"];
+            set => Options.Double[@"a"] = value;
         }
 
         /// <summary>Set threshold</summary>
@@ -171,8 +171,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         public double? threshold
         {
             // Range 1 through 100, default 2. The minimum of 1 rules out zero.
-            get => ((BaseOptions)Options).Double[@"threshold"];
-            set => ((BaseOptions)Options).Double[@"threshold"] = value;
+            get => Options.Double[@"threshold"];
+            set => Options.Double[@"threshold"] = value;
         }
 
         /// <summary>Set threshold</summary>
@@ -180,8 +180,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         [DefaultValue(2)]
         public double? ThresholdShort
         {
-            get => ((BaseOptions)Options).Double[@"t"];
-            set => ((BaseOptions)Options).Double[@"t"] = value;
+            get => Options.Double[@"t"];
+            set => Options.Double[@"t"] = value;
         }
 
         /// <summary>Set burst fusion</summary>
@@ -190,8 +190,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         public double? burst
         {
             // Range 0 through 10, default 2, and 0 is allowed.
-            get => ((BaseOptions)Options).Double[@"burst"];
-            set => ((BaseOptions)Options).Double[@"burst"] = value;
+            get => Options.Double[@"burst"];
+            set => Options.Double[@"burst"] = value;
         }
 
         /// <summary>Set burst fusion</summary>
@@ -199,8 +199,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         [DefaultValue(2)]
         public double? BurstShort
         {
-            get => ((BaseOptions)Options).Double[@"b"];
-            set => ((BaseOptions)Options).Double[@"b"] = value;
+            get => Options.Double[@"b"];
+            set => Options.Double[@"b"] = value;
         }
 
         /// <summary>Set overlap method</summary>
@@ -211,8 +211,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             // The cast does not check the value. A stored int outside 0 and 1 comes back as an
             // undefined methodEnum, and null stays null. Because AddAlias and SaveAlias share
             // values with add and save, ToString on a result may give either name.
-            get => (methodEnum?)((BaseOptions)Options).Int[@"method"];
-            set => ((BaseOptions)Options).Int[@"method"] = (int?)value;
+            get => (methodEnum?)Options.Int[@"method"];
+            set => Options.Int[@"method"] = (int?)value;
         }
 
         /// <summary>Set overlap method</summary>
@@ -222,8 +222,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // Stored under "m", apart from "method". mEnum has the same values as methodEnum, so
             // converting one to the other through int keeps the meaning.
-            get => (mEnum?)((BaseOptions)Options).Int[@"m"];
-            set => ((BaseOptions)Options).Int[@"m"] = (int?)value;
+            get => (mEnum?)Options.Int[@"m"];
+            set => Options.Int[@"m"] = (int?)value;
         }
 
         #endregion

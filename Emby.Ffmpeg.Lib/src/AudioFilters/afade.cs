@@ -288,12 +288,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             // pairs are kept under separate keys, so one member never reads or updates its
             // partner. Setting both members of a pair stores two independent entries, and they can
             // disagree.
-            get => (cEnum?) ((BaseOptions)Options).Int["c"];
+            get => (cEnum?) Options.Int["c"];
 
             // A null value stays null through the int? cast. Any int, including one outside the
             // enum, casts back to cEnum? without error on read, and nofade round-trips as -1.
             set =>
-                ((BaseOptions)Options).Int["c"] = (int?) value;
+                Options.Int["c"] = (int?) value;
         }
 
         /// <summary>
@@ -305,8 +305,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // The TimeSpan is stored under "d" and is not tied to "ns". Setting a duration here
             // leaves SampleCountShort and nb_samples unchanged.
-            get => ((BaseOptions) Options).Duration["d"];
-            set => ((BaseOptions) Options).Duration["d"] = value;
+            get => Options.Duration["d"];
+            set => Options.Duration["d"] = value;
         }
 
         /// <summary>
@@ -318,8 +318,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // The [DefaultValue] attributes on these members are metadata only and do not preset
             // what the getter returns.
-            get => ((BaseOptions) Options).Duration["duration"];
-            set => ((BaseOptions) Options).Duration["duration"] = value;
+            get => Options.Duration["duration"];
+            set => Options.Duration["duration"] = value;
         }
 
         /// <summary>
@@ -332,10 +332,10 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             // This is the long-name twin of CurveShort and stores under "curve" rather than "c".
             // curveEnum and cEnum share the same numbers, so a value can be copied across by
             // casting through int.
-            get => (curveEnum?) ((BaseOptions)Options).Int["curve"];
+            get => (curveEnum?) Options.Int["curve"];
 
             set =>
-                ((BaseOptions)Options).Int["curve"] = (int?) value;
+                Options.Int["curve"] = (int?) value;
         }
 
         /// <summary>
@@ -347,8 +347,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // This is the long-name twin of SampleCountShort. A value set here is stored under
             // "nb_samples" only, and "ns" is left untouched.
-            get => ((BaseOptions) Options).Int64["nb_samples"];
-            set => ((BaseOptions) Options).Int64["nb_samples"] = value;
+            get => Options.Int64["nb_samples"];
+            set => Options.Int64["nb_samples"] = value;
         }
 
         /// <summary>
@@ -360,8 +360,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // The count is in samples, not time, so its length depends on the stream rate. The
             // 44100 default lasts 1 s at 44100 Hz but about 0.919 s at 48000 Hz.
-            get => ((BaseOptions) Options).Int64["ns"];
-            set => ((BaseOptions) Options).Int64["ns"] = value;
+            get => Options.Int64["ns"];
+            set => Options.Int64["ns"] = value;
         }
 
         /// <summary>
@@ -373,10 +373,10 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // The cast maps 0 to in and 1 to out. Any other stored int still casts to tEnum? but
             // matches neither named member.
-            get => (tEnum?) ((BaseOptions)Options).Int["t"];
+            get => (tEnum?) Options.Int["t"];
 
             set =>
-                ((BaseOptions)Options).Int["t"] = (int?) value;
+                Options.Int["t"] = (int?) value;
         }
 
         /// <summary>
@@ -388,10 +388,10 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // This is the long-name twin of DirectionShort and stores under "type". typeEnum and
             // tEnum share values 0 and 1, so they can be converted through int.
-            get => (typeEnum?) ((BaseOptions)Options).Int["type"];
+            get => (typeEnum?) Options.Int["type"];
 
             set =>
-                ((BaseOptions)Options).Int["type"] = (int?) value;
+                Options.Int["type"] = (int?) value;
         }
 
         /// <summary>
@@ -401,8 +401,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         [DefaultValue(0)]
         public long? start_sample
         {
-            get => ((BaseOptions) Options).Int64["start_sample"];
-            set => ((BaseOptions) Options).Int64["start_sample"] = value;
+            get => Options.Int64["start_sample"];
+            set => Options.Int64["start_sample"] = value;
         }
 
         /// <summary>
@@ -414,8 +414,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // This is a sample index, so its time depends on the rate. For example, 88200 starts
             // the fade at 2 s for 44100 Hz audio and at 1.8375 s for 48000 Hz audio.
-            get => ((BaseOptions) Options).Int64["ss"];
-            set => ((BaseOptions) Options).Int64["ss"] = value;
+            get => Options.Int64["ss"];
+            set => Options.Int64["ss"] = value;
         }
 
         /// <summary>
@@ -427,8 +427,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         {
             // This is a time, unlike start_sample, which is a sample index. Each one is written
             // only under its own key.
-            get => ((BaseOptions) Options).Duration["start_time"];
-            set => ((BaseOptions) Options).Duration["start_time"] = value;
+            get => Options.Duration["start_time"];
+            set => Options.Duration["start_time"] = value;
         }
 
         /// <summary>
@@ -438,8 +438,8 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         [DefaultValue(0)]
         public TimeSpan? StartTimeShort
         {
-            get => ((BaseOptions) Options).Duration["st"];
-            set => ((BaseOptions) Options).Duration["st"] = value;
+            get => Options.Duration["st"];
+            set => Options.Duration["st"] = value;
         }
 
         #endregion Public Properties

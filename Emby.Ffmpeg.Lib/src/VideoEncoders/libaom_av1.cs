@@ -287,14 +287,14 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		{
 			get
 			{
-				int? num = Options.Int["aq-mode"];
-				if (!num.HasValue)
+				int? value = Options.Int["aq-mode"];
+				if (!value.HasValue)
 				{
 					return null;
 				}
 				// GetValueOrDefault is reached only after the HasValue check, so the 0 fallback is
 				// never returned for an unset option.
-				return (aq_modeEnum)num.GetValueOrDefault();
+				return (aq_modeEnum)value.GetValueOrDefault();
 			}
 			set
 			{
@@ -624,12 +624,12 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 			{
 				// Follows the same null handling as aq_mode. An unset option maps to null rather
 				// than to good.
-				int? num = Options.Int["usage"];
-				if (!num.HasValue)
+				int? value = Options.Int["usage"];
+				if (!value.HasValue)
 				{
 					return null;
 				}
-				return (usageEnum)num.GetValueOrDefault();
+				return (usageEnum)value.GetValueOrDefault();
 			}
 			set
 			{
@@ -649,12 +649,12 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
 		{
 			get
 			{
-				int? num = Options.Int["tune"];
-				if (!num.HasValue)
+				int? value = Options.Int["tune"];
+				if (!value.HasValue)
 				{
 					return null;
 				}
-				return (tuneEnum)num.GetValueOrDefault();
+				return (tuneEnum)value.GetValueOrDefault();
 			}
 			set
 			{

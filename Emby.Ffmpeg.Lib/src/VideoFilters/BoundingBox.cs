@@ -76,8 +76,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(16)]
             public int? min_val
             {
-                get => ((BaseOptions)Options).Int["min_val"];
-                set => ((BaseOptions)Options).Int["min_val"] = value;
+                get => Options.Int["min_val"];
+                set => Options.Int["min_val"] = value;
             }
 
             #endregion

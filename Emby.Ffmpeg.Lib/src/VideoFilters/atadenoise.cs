@@ -113,8 +113,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 // Options is cast to BaseOptions on every access, and the float store is indexed
                 // by the raw option key. The value is defined with a double literal but read back
                 // as float?.
-                get => ((BaseOptions)Options).Float["0a"];
-                set => ((BaseOptions)Options).Float["0a"] = value;
+                get => Options.Float["0a"];
+                set => Options.Float["0a"] = value;
             }
 
             #endregion
@@ -134,8 +134,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(0.04D)]
             public float? Plane0ThresholdB
             {
-                get => ((BaseOptions)Options).Float["0b"];
-                set => ((BaseOptions)Options).Float["0b"] = value;
+                get => Options.Float["0b"];
+                set => Options.Float["0b"] = value;
             }
 
             #endregion
@@ -155,8 +155,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(0.02D)]
             public float? Plane1ThresholdA
             {
-                get => ((BaseOptions)Options).Float["1a"];
-                set => ((BaseOptions)Options).Float["1a"] = value;
+                get => Options.Float["1a"];
+                set => Options.Float["1a"] = value;
             }
 
             #endregion
@@ -176,8 +176,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(0.04D)]
             public float? Plane1ThresholdB
             {
-                get => ((BaseOptions)Options).Float["1b"];
-                set => ((BaseOptions)Options).Float["1b"] = value;
+                get => Options.Float["1b"];
+                set => Options.Float["1b"] = value;
             }
 
             #endregion
@@ -197,8 +197,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(0.02D)]
             public float? Plane2ThresholdA
             {
-                get => ((BaseOptions)Options).Float["2a"];
-                set => ((BaseOptions)Options).Float["2a"] = value;
+                get => Options.Float["2a"];
+                set => Options.Float["2a"] = value;
             }
 
             #endregion
@@ -218,8 +218,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(0.04D)]
             public float? Plane2ThresholdB
             {
-                get => ((BaseOptions)Options).Float["2b"];
-                set => ((BaseOptions)Options).Float["2b"] = value;
+                get => Options.Float["2b"];
+                set => Options.Float["2b"] = value;
             }
 
             #endregion
@@ -240,8 +240,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             public int? FrameCount
             {
                 // The frame window runs from 5 to 129 frames, both inclusive, with a default of 9.
-                get => ((BaseOptions)Options).Int["s"];
-                set => ((BaseOptions)Options).Int["s"] = value;
+                get => Options.Int["s"];
+                set => Options.Int["s"] = value;
             }
 
             #endregion
@@ -258,8 +258,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             {
                 // This is the only option here whose default is null, so no default plane
                 // selection is declared.
-                get => ((BaseOptions)Options).String["p"];
-                set => ((BaseOptions)Options).String["p"] = value;
+                get => Options.String["p"];
+                set => Options.String["p"] = value;
             }
 
             #endregion
@@ -297,8 +297,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             {
                 // The enum is stored as its integer, and a null value stays null through both
                 // casts.
-                get => (aEnum?)((BaseOptions)Options).Int["a"];
-                set => ((BaseOptions)Options).Int["a"] = (int?)value;
+                get => (aEnum?)Options.Int["a"];
+                set => Options.Int["a"] = (int?)value;
             }
 
             #endregion
@@ -320,8 +320,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             {
                 // The sigma default equals its upper bound of 32767, so each plane starts at the
                 // maximum. The lower bound is 1, not 0.
-                get => ((BaseOptions)Options).Float["0s"];
-                set => ((BaseOptions)Options).Float["0s"] = value;
+                get => Options.Float["0s"];
+                set => Options.Float["0s"] = value;
             }
 
             #endregion
@@ -341,8 +341,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(32767D)]
             public float? Plane1Sigma
             {
-                get => ((BaseOptions)Options).Float["1s"];
-                set => ((BaseOptions)Options).Float["1s"] = value;
+                get => Options.Float["1s"];
+                set => Options.Float["1s"] = value;
             }
 
             #endregion
@@ -362,8 +362,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(32767D)]
             public float? Plane2Sigma
             {
-                get => ((BaseOptions)Options).Float["2s"];
-                set => ((BaseOptions)Options).Float["2s"] = value;
+                get => Options.Float["2s"];
+                set => Options.Float["2s"] = value;
             }
 
             #endregion

@@ -80,8 +80,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(1)]
             public int? sizeX
             {
-                get => ((BaseOptions)Options).Int["sizeX"];
-                set => ((BaseOptions)Options).Int["sizeX"] = value;
+                get => Options.Int["sizeX"];
+                set => Options.Int["sizeX"] = value;
             }
 
             #endregion
@@ -96,8 +96,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(15)]
             public int? planes
             {
-                get => ((BaseOptions)Options).Int["planes"];
-                set => ((BaseOptions)Options).Int["planes"] = value;
+                get => Options.Int["planes"];
+                set => Options.Int["planes"] = value;
             }
 
             #endregion
@@ -119,8 +119,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             {
                 // FFmpeg's avgblur treats a vertical size of 0 as "use sizeX". So with the default
                 // values, the horizontal and vertical sizes are equal.
-                get => ((BaseOptions)Options).Int["sizeY"];
-                set => ((BaseOptions)Options).Int["sizeY"] = value;
+                get => Options.Int["sizeY"];
+                set => Options.Int["sizeY"] = value;
             }
 
             #endregion

@@ -87,8 +87,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(1)]
             public int? sizeX
             {
-                get => ((BaseOptions)Options).Int["sizeX"];
-                set => ((BaseOptions)Options).Int["sizeX"] = value;
+                get => Options.Int["sizeX"];
+                set => Options.Int["sizeX"] = value;
             }
 
             #endregion
@@ -103,8 +103,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(15)]
             public int? planes
             {
-                get => ((BaseOptions)Options).Int["planes"];
-                set => ((BaseOptions)Options).Int["planes"] = value;
+                get => Options.Int["planes"];
+                set => Options.Int["planes"] = value;
             }
 
             #endregion
@@ -124,8 +124,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(0)]
             public int? sizeY
             {
-                get => ((BaseOptions)Options).Int["sizeY"];
-                set => ((BaseOptions)Options).Int["sizeY"] = value;
+                get => Options.Int["sizeY"];
+                set => Options.Int["sizeY"] = value;
             }
 
             #endregion

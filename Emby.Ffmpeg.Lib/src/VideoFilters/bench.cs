@@ -93,8 +93,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             public actionEnum? action
             {
                 // The enum is stored as an integer, and null passes through both casts unchanged.
-                get => (actionEnum?)((BaseOptions)Options).Int["action"];
-                set => ((BaseOptions)Options).Int["action"] = (int?)value;
+                get => (actionEnum?)Options.Int["action"];
+                set => Options.Int["action"] = (int?)value;
             }
 
             #endregion

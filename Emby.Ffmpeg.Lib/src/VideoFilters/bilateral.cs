@@ -78,8 +78,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             public float? sigmaS
             {
                 // The value is defined with a double literal but stored and read as float?.
-                get => ((BaseOptions)Options).Float["sigmaS"];
-                set => ((BaseOptions)Options).Float["sigmaS"] = value;
+                get => Options.Float["sigmaS"];
+                set => Options.Float["sigmaS"] = value;
             }
 
             #endregion
@@ -100,8 +100,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             public float? sigmaR
             {
                 // The range sigma is limited to the range 0 to 1.
-                get => ((BaseOptions)Options).Float["sigmaR"];
-                set => ((BaseOptions)Options).Float["sigmaR"] = value;
+                get => Options.Float["sigmaR"];
+                set => Options.Float["sigmaR"] = value;
             }
 
             #endregion
@@ -116,8 +116,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             [DefaultValue(1)]
             public int? planes
             {
-                get => ((BaseOptions)Options).Int["planes"];
-                set => ((BaseOptions)Options).Int["planes"] = value;
+                get => Options.Int["planes"];
+                set => Options.Int["planes"] = value;
             }
 
             #endregion

@@ -77,8 +77,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             {
                 // Values outside the range 1 to 7 fall outside the declared bounds for this
                 // option.
-                get => ((BaseOptions)Options).Int["bitplane"];
-                set => ((BaseOptions)Options).Int["bitplane"] = value;
+                get => Options.Int["bitplane"];
+                set => Options.Int["bitplane"] = value;
             }
 
             #endregion
@@ -94,8 +94,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             public bool? filter
             {
                 // This is a nullable bool, so null is passed to the bool store as is.
-                get => ((BaseOptions)Options).Bool["filter"];
-                set => ((BaseOptions)Options).Bool["filter"] = value;
+                get => Options.Bool["filter"];
+                set => Options.Bool["filter"] = value;
             }
 
             #endregion

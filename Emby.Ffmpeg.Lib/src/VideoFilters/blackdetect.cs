@@ -87,8 +87,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             {
                 // This is the short key "d" for the same setting as black_min_duration. Note that
                 // the accessor name differs from the key.
-                get => ((BaseOptions)Options).Double["d"];
-                set => ((BaseOptions)Options).Double["d"] = value;
+                get => Options.Double["d"];
+                set => Options.Double["d"] = value;
             }
 
             #endregion
@@ -110,8 +110,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             {
                 // The duration is in seconds. With the default of 2, a black run shorter than 2
                 // seconds is not reported.
-                get => ((BaseOptions)Options).Double["black_min_duration"];
-                set => ((BaseOptions)Options).Double["black_min_duration"] = value;
+                get => Options.Double["black_min_duration"];
+                set => Options.Double["black_min_duration"] = value;
             }
 
             #endregion
@@ -134,8 +134,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
                 // This is the fraction of pixels that must be black for a picture to count as
                 // black. With 0.98, a 1920x1080 frame (2,073,600 pixels) needs about 2,032,128
                 // black pixels.
-                get => ((BaseOptions)Options).Double["picture_black_ratio_th"];
-                set => ((BaseOptions)Options).Double["picture_black_ratio_th"] = value;
+                get => Options.Double["picture_black_ratio_th"];
+                set => Options.Double["picture_black_ratio_th"] = value;
             }
 
             #endregion
@@ -156,8 +156,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             public double? PictureBlackRatioShort
             {
                 // This is the short key "pic_th" for the same setting as picture_black_ratio_th.
-                get => ((BaseOptions)Options).Double["pic_th"];
-                set => ((BaseOptions)Options).Double["pic_th"] = value;
+                get => Options.Double["pic_th"];
+                set => Options.Double["pic_th"] = value;
             }
 
             #endregion
@@ -179,8 +179,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             {
                 // This per-pixel threshold is a fraction of the luminance range in 0 to 1. The
                 // picture ratio then counts the pixels that pass it.
-                get => ((BaseOptions)Options).Double["pixel_black_th"];
-                set => ((BaseOptions)Options).Double["pixel_black_th"] = value;
+                get => Options.Double["pixel_black_th"];
+                set => Options.Double["pixel_black_th"] = value;
             }
 
             #endregion
@@ -201,8 +201,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             public double? PixelBlackThresholdShort
             {
                 // This is the short key "pix_th" for the same setting as pixel_black_th.
-                get => ((BaseOptions)Options).Double["pix_th"];
-                set => ((BaseOptions)Options).Double["pix_th"] = value;
+                get => Options.Double["pix_th"];
+                set => Options.Double["pix_th"] = value;
             }
 
             #endregion

@@ -70,8 +70,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // The enum cast does no range check, so a stored integer with no named member comes
             // back as that raw number.
-            get => (systemEnum?)((BaseOptions)Options).Int["system"];
-            set => ((BaseOptions)Options).Int["system"] = (int?)value;
+            get => (systemEnum?)Options.Int["system"];
+            set => Options.Int["system"] = (int?)value;
         }
 
         /// <summary>
@@ -81,8 +81,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(0)]
         public cieEnum? CieSystem
         {
-            get => (cieEnum?)((BaseOptions)Options).Int["cie"];
-            set => ((BaseOptions)Options).Int["cie"] = (int?)value;
+            get => (cieEnum?)Options.Int["cie"];
+            set => Options.Int["cie"] = (int?)value;
         }
 
         [Description("Set what gamuts to draw")]
@@ -91,8 +91,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // Stored as a string of flag names rather than an int, so the enum and its text form
             // are converted on every get and set.
-            get => ((BaseOptions)Options).Flags["gamuts"].ParseAsFlags<gamutsEnum>();
-            set => ((BaseOptions)Options).Flags["gamuts"] = value.ToFlagsString();
+            get => Options.Flags["gamuts"].ParseAsFlags<gamutsEnum>();
+            set => Options.Flags["gamuts"] = value.ToFlagsString();
         }
 
         [Description("Set ciescope size")]
@@ -101,15 +101,15 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // Size and SizeAlias use separate keys, "size" and "s". Setting one does not change
             // what the other returns.
-            get => ((BaseOptions)Options).Int["size"];
-            set => ((BaseOptions)Options).Int["size"] = value;
+            get => Options.Int["size"];
+            set => Options.Int["size"] = value;
         }
         [Description("Set ciescope size")]
         [DefaultValue(512)]
         public int? SizeAlias
         {
-            get => ((BaseOptions)Options).Int["s"];
-            set => ((BaseOptions)Options).Int["s"] = value;
+            get => Options.Int["s"];
+            set => Options.Int["s"] = value;
         }
 
 
@@ -119,15 +119,15 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public float? intensity
         {
             // Same split as Size: "intensity" and "i" are held apart.
-            get => ((BaseOptions)Options).Float["intensity"];
-            set => ((BaseOptions)Options).Float["intensity"] = value;
+            get => Options.Float["intensity"];
+            set => Options.Float["intensity"] = value;
         }
         [Description("Set ciescope intensity")]
         [DefaultValue(0.001)]
         public float? IntensityAlias
         {
-            get => ((BaseOptions)Options).Float["i"];
-            set => ((BaseOptions)Options).Float["i"] = value;
+            get => Options.Float["i"];
+            set => Options.Float["i"] = value;
         }
 
 
@@ -135,22 +135,22 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(0.75)]
         public float? contrast
         {
-            get => ((BaseOptions)Options).Float["contrast"];
-            set => ((BaseOptions)Options).Float["contrast"] = value;
+            get => Options.Float["contrast"];
+            set => Options.Float["contrast"] = value;
         }
         [Description("The corrgamma")]
         [DefaultValue(true)]
         public bool? corrgamma
         {
-            get => ((BaseOptions)Options).Bool["corrgamma"];
-            set => ((BaseOptions)Options).Bool["corrgamma"] = value;
+            get => Options.Bool["corrgamma"];
+            set => Options.Bool["corrgamma"] = value;
         }
         [Description("The showwhite")]
         [DefaultValue(false)]
         public bool? showwhite
         {
-            get => ((BaseOptions)Options).Bool["showwhite"];
-            set => ((BaseOptions)Options).Bool["showwhite"] = value;
+            get => Options.Bool["showwhite"];
+            set => Options.Bool["showwhite"] = value;
         }
 
 
@@ -159,16 +159,16 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(2.6)]
         public double? gamma
         {
-            get => ((BaseOptions)Options).Double["gamma"];
-            set => ((BaseOptions)Options).Double["gamma"] = value;
+            get => Options.Double["gamma"];
+            set => Options.Double["gamma"] = value;
         }
 
         [Description("Fill with CIE colors")]
         [DefaultValue(true)]
         public bool? Fill
         {
-            get => ((BaseOptions)Options).Bool["fill"];
-            set => ((BaseOptions)Options).Bool["fill"] = value;
+            get => Options.Bool["fill"];
+            set => Options.Bool["fill"] = value;
         }
 
 

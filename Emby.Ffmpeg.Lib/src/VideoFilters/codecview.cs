@@ -97,16 +97,16 @@ new OptionDefFlags("ft", "set frame types to visualize motion vectors of", null,
         {
             // Flag bits follow the order of pf, bf and bb in OptionDefinitions: ForwardPFrame is
             // 1, ForwardBFrame is 2 and BackwardBFrame is 4.
-            get => ((BaseOptions)Options).Flags["mv"].ParseAsFlags<mvEnum>();
-            set => ((BaseOptions)Options).Flags["mv"] = value.ToFlagsString();
+            get => Options.Flags["mv"].ParseAsFlags<mvEnum>();
+            set => Options.Flags["mv"] = value.ToFlagsString();
         }
 
         [Description("The qp")]
         [DefaultValue(false)]
         public bool? Qp
         {
-            get => ((BaseOptions)Options).Bool["qp"];
-            set => ((BaseOptions)Options).Bool["qp"] = value;
+            get => Options.Bool["qp"];
+            set => Options.Bool["qp"] = value;
         }
 
 
@@ -115,8 +115,8 @@ new OptionDefFlags("ft", "set frame types to visualize motion vectors of", null,
         [DefaultValue(null)]
         public mv_typeEnum? mv_type
         {
-            get => ((BaseOptions)Options).Flags["mv_type"].ParseAsFlags<mv_typeEnum>();
-            set => ((BaseOptions)Options).Flags["mv_type"] = value.ToFlagsString();
+            get => Options.Flags["mv_type"].ParseAsFlags<mv_typeEnum>();
+            set => Options.Flags["mv_type"] = value.ToFlagsString();
         }
 
 
@@ -127,8 +127,8 @@ new OptionDefFlags("ft", "set frame types to visualize motion vectors of", null,
         {
             // Writes "mvt", not "mv_type". The two properties hold separate values even though
             // they describe the same setting.
-            get => ((BaseOptions)Options).Flags["mvt"].ParseAsFlags<mvtEnum>();
-            set => ((BaseOptions)Options).Flags["mvt"] = value.ToFlagsString();
+            get => Options.Flags["mvt"].ParseAsFlags<mvtEnum>();
+            set => Options.Flags["mvt"] = value.ToFlagsString();
         }
 
 
@@ -137,8 +137,8 @@ new OptionDefFlags("ft", "set frame types to visualize motion vectors of", null,
         [DefaultValue(null)]
         public frame_typeEnum? frame_type
         {
-            get => ((BaseOptions)Options).Flags["frame_type"].ParseAsFlags<frame_typeEnum>();
-            set => ((BaseOptions)Options).Flags["frame_type"] = value.ToFlagsString();
+            get => Options.Flags["frame_type"].ParseAsFlags<frame_typeEnum>();
+            set => Options.Flags["frame_type"] = value.ToFlagsString();
         }
 
 
@@ -148,16 +148,16 @@ new OptionDefFlags("ft", "set frame types to visualize motion vectors of", null,
         public ftEnum? FrameTypeAlias
         {
             // Likewise, "ft" is held apart from "frame_type".
-            get => ((BaseOptions)Options).Flags["ft"].ParseAsFlags<ftEnum>();
-            set => ((BaseOptions)Options).Flags["ft"] = value.ToFlagsString();
+            get => Options.Flags["ft"].ParseAsFlags<ftEnum>();
+            set => Options.Flags["ft"] = value.ToFlagsString();
         }
 
         [Description("Set block partitioning structure to visualize")]
         [DefaultValue(false)]
         public bool? block
         {
-            get => ((BaseOptions)Options).Bool["block"];
-            set => ((BaseOptions)Options).Bool["block"] = value;
+            get => Options.Bool["block"];
+            set => Options.Bool["block"] = value;
         }
         /// <summary>
         /// Bits map to if, pf and bf in that order. For example, IFrames | BFrames = 1 + 4 = 5.

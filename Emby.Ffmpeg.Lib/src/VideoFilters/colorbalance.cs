@@ -68,24 +68,24 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(0)]
         public float? RedShadows
         {
-            get => ((BaseOptions)Options).Float["rs"];
-            set => ((BaseOptions)Options).Float["rs"] = value;
+            get => Options.Float["rs"];
+            set => Options.Float["rs"] = value;
         }
 
         [Description("Set green shadows")]
         [DefaultValue(0)]
         public float? GreenShadows
         {
-            get => ((BaseOptions)Options).Float["gs"];
-            set => ((BaseOptions)Options).Float["gs"] = value;
+            get => Options.Float["gs"];
+            set => Options.Float["gs"] = value;
         }
 
         [Description("Set blue shadows")]
         [DefaultValue(0)]
         public float? BlueShadows
         {
-            get => ((BaseOptions)Options).Float["bs"];
-            set => ((BaseOptions)Options).Float["bs"] = value;
+            get => Options.Float["bs"];
+            set => Options.Float["bs"] = value;
         }
 
 
@@ -94,24 +94,24 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(0)]
         public float? RedMidtones
         {
-            get => ((BaseOptions)Options).Float["rm"];
-            set => ((BaseOptions)Options).Float["rm"] = value;
+            get => Options.Float["rm"];
+            set => Options.Float["rm"] = value;
         }
 
         [Description("Set green midtones")]
         [DefaultValue(0)]
         public float? GreenMidtones
         {
-            get => ((BaseOptions)Options).Float["gm"];
-            set => ((BaseOptions)Options).Float["gm"] = value;
+            get => Options.Float["gm"];
+            set => Options.Float["gm"] = value;
         }
 
         [Description("Set blue midtones")]
         [DefaultValue(0)]
         public float? BlueMidtones
         {
-            get => ((BaseOptions)Options).Float["bm"];
-            set => ((BaseOptions)Options).Float["bm"] = value;
+            get => Options.Float["bm"];
+            set => Options.Float["bm"] = value;
         }
 
 
@@ -120,24 +120,24 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(0)]
         public float? RedHighlights
         {
-            get => ((BaseOptions)Options).Float["rh"];
-            set => ((BaseOptions)Options).Float["rh"] = value;
+            get => Options.Float["rh"];
+            set => Options.Float["rh"] = value;
         }
 
         [Description("Set green highlights")]
         [DefaultValue(0)]
         public float? GreenHighlights
         {
-            get => ((BaseOptions)Options).Float["gh"];
-            set => ((BaseOptions)Options).Float["gh"] = value;
+            get => Options.Float["gh"];
+            set => Options.Float["gh"] = value;
         }
 
         [Description("Set blue highlights")]
         [DefaultValue(0)]
         public float? BlueHighlights
         {
-            get => ((BaseOptions)Options).Float["bh"];
-            set => ((BaseOptions)Options).Float["bh"] = value;
+            get => Options.Float["bh"];
+            set => Options.Float["bh"] = value;
         }
 
 
@@ -149,8 +149,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(false)]
         public bool? PreserveLightness
         {
-            get => ((BaseOptions)Options).Bool["pl"];
-            set => ((BaseOptions)Options).Bool["pl"] = value;
+            get => Options.Bool["pl"];
+            set => Options.Bool["pl"] = value;
         }
 
     }

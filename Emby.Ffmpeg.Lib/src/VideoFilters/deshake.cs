@@ -58,11 +58,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["x"];
+                return Options.Int["x"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["x"] = value;
+                Options.Int["x"] = value;
             }
         }
 
@@ -72,11 +72,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["y"];
+                return Options.Int["y"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["y"] = value;
+                Options.Int["y"] = value;
             }
         }
 
@@ -86,11 +86,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["w"];
+                return Options.Int["w"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["w"] = value;
+                Options.Int["w"] = value;
             }
         }
 
@@ -100,11 +100,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["h"];
+                return Options.Int["h"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["h"] = value;
+                Options.Int["h"] = value;
             }
         }
 
@@ -114,11 +114,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["rx"];
+                return Options.Int["rx"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["rx"] = value;
+                Options.Int["rx"] = value;
             }
         }
 
@@ -128,11 +128,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["ry"];
+                return Options.Int["ry"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["ry"] = value;
+                Options.Int["ry"] = value;
             }
         }
 
@@ -145,36 +145,22 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                int? num = ((BaseOptions)base.Options).Int["edge"];
-                if (!num.HasValue)
+                int? value = Options.Int["edge"];
+                if (!value.HasValue)
                 {
                     return null;
                 }
                 // The cast does no range check. A stored 7 comes back as (edgeEnum)7, which
                 // matches no named member.
-                return (edgeEnum)num.GetValueOrDefault();
+                return (edgeEnum)value.GetValueOrDefault();
             }
 
             set
             {
-                var indexInt = ((BaseOptions)base.Options).Int;
-                string key = "edge";
-                edgeEnum ? nullable = value;
-                int? value2;
                 // Null is kept as null so the option is cleared. It is not written as 0, which
                 // would mean blank.
-                if (!nullable.HasValue)
-                {
-                    int? num = null;
-                    value2 = num;
-                }
-                else
-                {
-                    value2 = (int)nullable.GetValueOrDefault();
-                }
-
                 // Writes through the same Int store indexer that the getter reads.
-                indexInt[key] = value2;
+                Options.Int["edge"] = (int?)value;
             }
         }
 
@@ -184,11 +170,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["blocksize"];
+                return Options.Int["blocksize"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["blocksize"] = value;
+                Options.Int["blocksize"] = value;
             }
         }
 
@@ -198,11 +184,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["contrast"];
+                return Options.Int["contrast"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["contrast"] = value;
+                Options.Int["contrast"] = value;
             }
         }
 
@@ -215,31 +201,17 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                int? num = ((BaseOptions)base.Options).Int["search"];
-                if (!num.HasValue)
+                int? value = Options.Int["search"];
+                if (!value.HasValue)
                 {
                     return null;
                 }
-                return (searchEnum)num.GetValueOrDefault();
+                return (searchEnum)value.GetValueOrDefault();
             }
 
             set
             {
-                var indexInt = ((BaseOptions)base.Options).Int;
-                string key = "search";
-                searchEnum ? nullable = value;
-                int? value2;
-                if (!nullable.HasValue)
-                {
-                    int? num = null;
-                    value2 = num;
-                }
-                else
-                {
-                    value2 = (int)nullable.GetValueOrDefault();
-                }
-
-                indexInt[key] = value2;
+                Options.Int["search"] = (int?)value;
             }
         }
 
@@ -251,11 +223,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).FilePath["filename"];
+                return Options.FilePath["filename"];
             }
             set
             {
-                ((BaseOptions)base.Options).FilePath["filename"] = value;
+                Options.FilePath["filename"] = value;
             }
         }
 
@@ -265,11 +237,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Bool["opencl"];
+                return Options.Bool["opencl"];
             }
             set
             {
-                ((BaseOptions)base.Options).Bool["opencl"] = value;
+                Options.Bool["opencl"] = value;
             }
         }
 

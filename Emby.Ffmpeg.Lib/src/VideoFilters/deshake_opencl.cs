@@ -80,11 +80,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Bool["tripod"];
+                return Options.Bool["tripod"];
             }
             set
             {
-                ((BaseOptions)base.Options).Bool["tripod"] = value;
+                Options.Bool["tripod"] = value;
             }
         }
 
@@ -94,11 +94,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Bool["debug"];
+                return Options.Bool["debug"];
             }
             set
             {
-                ((BaseOptions)base.Options).Bool["debug"] = value;
+                Options.Bool["debug"] = value;
             }
         }
 
@@ -108,11 +108,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Bool["adaptive_crop"];
+                return Options.Bool["adaptive_crop"];
             }
             set
             {
-                ((BaseOptions)base.Options).Bool["adaptive_crop"] = value;
+                Options.Bool["adaptive_crop"] = value;
             }
         }
 
@@ -122,11 +122,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Bool["refine_features"];
+                return Options.Bool["refine_features"];
             }
             set
             {
-                ((BaseOptions)base.Options).Bool["refine_features"] = value;
+                Options.Bool["refine_features"] = value;
             }
         }
 
@@ -140,11 +140,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Float["smooth_strength"];
+                return Options.Float["smooth_strength"];
             }
             set
             {
-                ((BaseOptions)base.Options).Float["smooth_strength"] = value;
+                Options.Float["smooth_strength"] = value;
             }
         }
 
@@ -154,11 +154,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Float["smooth_window_multiplier"];
+                return Options.Float["smooth_window_multiplier"];
             }
             set
             {
-                ((BaseOptions)base.Options).Float["smooth_window_multiplier"] = value;
+                Options.Float["smooth_window_multiplier"] = value;
             }
         }
     }

@@ -50,34 +50,20 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                int? num = ((BaseOptions)base.Options).Int["type"];
-                if (!num.HasValue)
+                int? value = Options.Int["type"];
+                if (!value.HasValue)
                 {
                     return null;
                 }
                 // No range check is done. A stored value other than 0 or 1 yields an unnamed
                 // typeEnum.
-                return (typeEnum)num.GetValueOrDefault();
+                return (typeEnum)value.GetValueOrDefault();
             }
 
             set
             {
-                var indexInt = ((BaseOptions)base.Options).Int;
-                string key = "type";
-                typeEnum ? nullable = value;
-                int? value2;
                 // Null clears the option instead of storing 0, which would select greenscreen.
-                if (!nullable.HasValue)
-                {
-                    int? num = null;
-                    value2 = num;
-                }
-                else
-                {
-                    value2 = (int)nullable.GetValueOrDefault();
-                }
-
-                indexInt[key] = value2;
+                Options.Int["type"] = (int?)value;
             }
         }
 
@@ -87,11 +73,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Float["mix"];
+                return Options.Float["mix"];
             }
             set
             {
-                ((BaseOptions)base.Options).Float["mix"] = value;
+                Options.Float["mix"] = value;
             }
         }
 
@@ -101,11 +87,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Float["expand"];
+                return Options.Float["expand"];
             }
             set
             {
-                ((BaseOptions)base.Options).Float["expand"] = value;
+                Options.Float["expand"] = value;
             }
         }
 
@@ -115,11 +101,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Float["red"];
+                return Options.Float["red"];
             }
             set
             {
-                ((BaseOptions)base.Options).Float["red"] = value;
+                Options.Float["red"] = value;
             }
         }
 
@@ -132,11 +118,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Float["green"];
+                return Options.Float["green"];
             }
             set
             {
-                ((BaseOptions)base.Options).Float["green"] = value;
+                Options.Float["green"] = value;
             }
         }
 
@@ -146,11 +132,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Float["blue"];
+                return Options.Float["blue"];
             }
             set
             {
-                ((BaseOptions)base.Options).Float["blue"] = value;
+                Options.Float["blue"] = value;
             }
         }
 
@@ -160,11 +146,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Float["brightness"];
+                return Options.Float["brightness"];
             }
             set
             {
-                ((BaseOptions)base.Options).Float["brightness"] = value;
+                Options.Float["brightness"] = value;
             }
         }
 
@@ -174,11 +160,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Bool["alpha"];
+                return Options.Bool["alpha"];
             }
             set
             {
-                ((BaseOptions)base.Options).Bool["alpha"] = value;
+                Options.Bool["alpha"] = value;
             }
         }
 

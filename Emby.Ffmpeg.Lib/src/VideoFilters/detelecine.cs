@@ -45,32 +45,18 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                int? num = ((BaseOptions)base.Options).Int["first_field"];
-                if (!num.HasValue)
+                int? value = Options.Int["first_field"];
+                if (!value.HasValue)
                 {
                     return null;
                 }
-                return (first_fieldEnum)num.GetValueOrDefault();
+                return (first_fieldEnum)value.GetValueOrDefault();
             }
 
             set
             {
-                var indexInt = ((BaseOptions)base.Options).Int;
-                string key = "first_field";
-                first_fieldEnum ? nullable = value;
-                int? value2;
                 // Null clears the option. Otherwise the enum's integer, 0 or 1, is stored.
-                if (!nullable.HasValue)
-                {
-                    int? num = null;
-                    value2 = num;
-                }
-                else
-                {
-                    value2 = (int)nullable.GetValueOrDefault();
-                }
-
-                indexInt[key] = value2;
+                Options.Int["first_field"] = (int?)value;
             }
         }
 
@@ -83,11 +69,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).String["pattern"];
+                return Options.String["pattern"];
             }
             set
             {
-                ((BaseOptions)base.Options).String["pattern"] = value;
+                Options.String["pattern"] = value;
             }
         }
 
@@ -101,11 +87,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["start_frame"];
+                return Options.Int["start_frame"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["start_frame"] = value;
+                Options.Int["start_frame"] = value;
             }
         }
 

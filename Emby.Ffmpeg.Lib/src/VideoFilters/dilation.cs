@@ -45,11 +45,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["coordinates"];
+                return Options.Int["coordinates"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["coordinates"] = value;
+                Options.Int["coordinates"] = value;
             }
         }
 
@@ -63,11 +63,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["threshold0"];
+                return Options.Int["threshold0"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["threshold0"] = value;
+                Options.Int["threshold0"] = value;
             }
         }
 
@@ -77,11 +77,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["threshold1"];
+                return Options.Int["threshold1"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["threshold1"] = value;
+                Options.Int["threshold1"] = value;
             }
         }
 
@@ -91,11 +91,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["threshold2"];
+                return Options.Int["threshold2"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["threshold2"] = value;
+                Options.Int["threshold2"] = value;
             }
         }
 
@@ -105,11 +105,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             get
             {
-                return ((BaseOptions)base.Options).Int["threshold3"];
+                return Options.Int["threshold3"];
             }
             set
             {
-                ((BaseOptions)base.Options).Int["threshold3"] = value;
+                Options.Int["threshold3"] = value;
             }
         }
     }

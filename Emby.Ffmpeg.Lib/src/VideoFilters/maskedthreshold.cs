@@ -171,7 +171,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(1)]
         [Description("Set threshold")]
-        public int? threshold { get => ((BaseOptions)Options).Int["threshold"]; set => ((BaseOptions)Options).Int["threshold"] = value; }
+        public int? threshold { get => Options.Int["threshold"]; set => Options.Int["threshold"] = value; }
         #endregion Indexed Property
         #region Indexed Property
 
@@ -181,7 +181,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(15)]
         [Description("Set planes")]
-        public int? planes { get => ((BaseOptions)Options).Int["planes"]; set => ((BaseOptions)Options).Int["planes"] = value; }
+        public int? planes { get => Options.Int["planes"]; set => Options.Int["planes"] = value; }
         #endregion Indexed Property
         #endregion Options
     }

@@ -172,7 +172,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(10)]
         [Description("Set low threshold")]
-        public int? low { get => ((BaseOptions)Options).Int["low"]; set => ((BaseOptions)Options).Int["low"] = value; }
+        public int? low { get => Options.Int["low"]; set => Options.Int["low"] = value; }
         #endregion Indexed Property
         #region Indexed Property
 
@@ -182,7 +182,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(10)]
         [Description("Set high threshold")]
-        public int? high { get => ((BaseOptions)Options).Int["high"]; set => ((BaseOptions)Options).Int["high"] = value; }
+        public int? high { get => Options.Int["high"]; set => Options.Int["high"] = value; }
         #endregion Indexed Property
         #region Indexed Property
 
@@ -191,7 +191,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(15)]
         [Description("Set planes")]
-        public int? planes { get => ((BaseOptions)Options).Int["planes"]; set => ((BaseOptions)Options).Int["planes"] = value; }
+        public int? planes { get => Options.Int["planes"]; set => Options.Int["planes"] = value; }
         #endregion Indexed Property
         #region Indexed Property
 
@@ -200,7 +200,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(0)]
         [Description("Set fill value")]
-        public int? fill { get => ((BaseOptions)Options).Int["fill"]; set => ((BaseOptions)Options).Int["fill"] = value; }
+        public int? fill { get => Options.Int["fill"]; set => Options.Int["fill"] = value; }
         #endregion Indexed Property
         #region Indexed Property
 
@@ -209,7 +209,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(10)]
         [Description("Set sum value")]
-        public int? sum { get => ((BaseOptions)Options).Int["sum"]; set => ((BaseOptions)Options).Int["sum"] = value; }
+        public int? sum { get => Options.Int["sum"]; set => Options.Int["sum"] = value; }
         #endregion Indexed Property
         #endregion Options
     }

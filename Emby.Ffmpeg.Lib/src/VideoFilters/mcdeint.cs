@@ -117,13 +117,13 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             get
             {
                 // An unset option yields null, not fast.
-                int? enumResult = ((BaseOptions)Options).Int["mode"];
+                int? enumResult = Options.Int["mode"];
                 // The cast does not check the range, so a stored value outside 0 to 3 comes back
                 // as an unnamed modeEnum.
                 return !enumResult.HasValue ? default(modeEnum?) : (modeEnum)enumResult;
             }
             // The value is stored as the same integer registered in modeValues.
-            set => ((BaseOptions)Options).Int["mode"] = (int?)value;
+            set => Options.Int["mode"] = (int?)value;
         }
         #endregion Indexed Property
         #region Indexed Property
@@ -136,29 +136,29 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             {
                 // A stored -1, which the range allows, comes back through the cast as an unnamed
                 // parityEnum.
-                int? enumResult = ((BaseOptions)Options).Int["parity"];
+                int? enumResult = Options.Int["parity"];
                 return !enumResult.HasValue ? default(parityEnum?) : (parityEnum)enumResult;
             }
-            set => ((BaseOptions)Options).Int["parity"] = (int?)value;
+            set => Options.Int["parity"] = (int?)value;
         }
         #endregion Indexed Property
         #region Indexed Property
 
         [DefaultValue(1)]
         [Description("Set qp")]
-        public int? qp { get => ((BaseOptions)Options).Int["qp"]; set => ((BaseOptions)Options).Int["qp"] = value; }
+        public int? qp { get => Options.Int["qp"]; set => Options.Int["qp"] = value; }
         #endregion Indexed Property
         #region Indexed Property
 
         [DefaultValue(0)]
         [Description("Allowed number of threads")]
-        public int? threads { get => ((BaseOptions)Options).Int["threads"]; set => ((BaseOptions)Options).Int["threads"] = value; }
+        public int? threads { get => Options.Int["threads"]; set => Options.Int["threads"] = value; }
         #endregion Indexed Property
         #region Indexed Property
 
         [DefaultValue(-1)]
         [Description("Number of extra hardware frames to allocate for the user")]
-        public int? extra_hw_frames { get => ((BaseOptions)Options).Int["extra_hw_frames"]; set => ((BaseOptions)Options).Int["extra_hw_frames"] = value; }
+        public int? extra_hw_frames { get => Options.Int["extra_hw_frames"]; set => Options.Int["extra_hw_frames"] = value; }
         #endregion Indexed Property
         #endregion Options
         /// <summary>

@@ -165,7 +165,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(1)]
         [Description("Set median radius")]
-        public int? radius { get => ((BaseOptions)Options).Int["radius"]; set => ((BaseOptions)Options).Int["radius"] = value; }
+        public int? radius { get => Options.Int["radius"]; set => Options.Int["radius"] = value; }
         #endregion Indexed Property
         #region Indexed Property
 
@@ -174,7 +174,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(15)]
         [Description("Set planes to filter")]
-        public int? planes { get => ((BaseOptions)Options).Int["planes"]; set => ((BaseOptions)Options).Int["planes"] = value; }
+        public int? planes { get => Options.Int["planes"]; set => Options.Int["planes"] = value; }
         #endregion Indexed Property
         #region Indexed Property
 
@@ -183,7 +183,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(0)]
         [Description("Set median vertical radius")]
-        public int? radiusV { get => ((BaseOptions)Options).Int["radiusV"]; set => ((BaseOptions)Options).Int["radiusV"] = value; }
+        public int? radiusV { get => Options.Int["radiusV"]; set => Options.Int["radiusV"] = value; }
         #endregion Indexed Property
         #region Indexed Property
 
@@ -193,7 +193,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(0.5)]
         [Description("Set median percentile")]
-        public float? percentile { get => ((BaseOptions)Options).Float["percentile"]; set => ((BaseOptions)Options).Float["percentile"] = value; }
+        public float? percentile { get => Options.Float["percentile"]; set => Options.Float["percentile"] = value; }
         #endregion Indexed Property
         #endregion Options
     }

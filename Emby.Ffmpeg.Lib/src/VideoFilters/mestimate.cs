@@ -116,11 +116,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             {
                 // An unset option yields null. methodEnum has no member 0, so a stored 0 would
                 // come back from the cast as an unnamed value.
-                int? enumResult = ((BaseOptions)Options).Int["method"];
+                int? enumResult = Options.Int["method"];
                 return !enumResult.HasValue ? default(methodEnum?) : (methodEnum)enumResult;
             }
             // The value is stored as its integer, the same number registered in methodValues.
-            set => ((BaseOptions)Options).Int["method"] = (int?)value;
+            set => Options.Int["method"] = (int?)value;
         }
         #endregion Indexed Property
         #region Indexed Property
@@ -130,7 +130,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(16)]
         [Description("Macroblock size")]
-        public int? mb_size { get => ((BaseOptions)Options).Int["mb_size"]; set => ((BaseOptions)Options).Int["mb_size"] = value; }
+        public int? mb_size { get => Options.Int["mb_size"]; set => Options.Int["mb_size"] = value; }
         #endregion Indexed Property
         #region Indexed Property
 
@@ -139,7 +139,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// </summary>
         [DefaultValue(7)]
         [Description("Search parameter")]
-        public int? search_param { get => ((BaseOptions)Options).Int["search_param"]; set => ((BaseOptions)Options).Int["search_param"] = value; }
+        public int? search_param { get => Options.Int["search_param"]; set => Options.Int["search_param"] = value; }
         #endregion Indexed Property
         #endregion Options
         /// <summary>

@@ -13,8 +13,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // A null stored value reads back as null. Any stored integer casts to the enum without
             // error, even one with no named member.
-            get => (tonemapEnum?)((BaseOptions)Options).Int["tonemap"];
-            set => ((BaseOptions)Options).Int["tonemap"] = (int?)value;
+            get => (tonemapEnum?)Options.Int["tonemap"];
+            set => Options.Int["tonemap"] = (int?)value;
         }
 
         /// <summary>The transfer option</summary>
@@ -22,8 +22,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(1)]
         public transferEnum? transfer
         {
-            get => (transferEnum?)((BaseOptions)Options).Int["transfer"];
-            set => ((BaseOptions)Options).Int["transfer"] = (int?)value;
+            get => (transferEnum?)Options.Int["transfer"];
+            set => Options.Int["transfer"] = (int?)value;
         }
 
         /// <summary>The t option</summary>
@@ -33,8 +33,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // This reads and writes the "t" key only, so it stays independent of the transfer
             // property. Setting one does not change what the other returns.
-            get => (tEnum?)((BaseOptions)Options).Int["t"];
-            set => ((BaseOptions)Options).Int["t"] = (int?)value;
+            get => (tEnum?)Options.Int["t"];
+            set => Options.Int["t"] = (int?)value;
         }
 
         /// <summary>The matrix option</summary>
@@ -42,8 +42,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(-1)]
         public matrixEnum? matrix
         {
-            get => (matrixEnum?)((BaseOptions)Options).Int["matrix"];
-            set => ((BaseOptions)Options).Int["matrix"] = (int?)value;
+            get => (matrixEnum?)Options.Int["matrix"];
+            set => Options.Int["matrix"] = (int?)value;
         }
 
         /// <summary>The m option</summary>
@@ -52,8 +52,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public mEnum? MatrixAlias
         {
             // This uses the "m" key, separate from "matrix".
-            get => (mEnum?)((BaseOptions)Options).Int["m"];
-            set => ((BaseOptions)Options).Int["m"] = (int?)value;
+            get => (mEnum?)Options.Int["m"];
+            set => Options.Int["m"] = (int?)value;
         }
 
         /// <summary>The primaries option</summary>
@@ -61,8 +61,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(-1)]
         public primariesEnum? primaries
         {
-            get => (primariesEnum?)((BaseOptions)Options).Int["primaries"];
-            set => ((BaseOptions)Options).Int["primaries"] = (int?)value;
+            get => (primariesEnum?)Options.Int["primaries"];
+            set => Options.Int["primaries"] = (int?)value;
         }
 
         /// <summary>The p option</summary>
@@ -71,8 +71,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public pEnum? PrimariesAlias
         {
             // This uses the "p" key, separate from "primaries".
-            get => (pEnum?)((BaseOptions)Options).Int["p"];
-            set => ((BaseOptions)Options).Int["p"] = (int?)value;
+            get => (pEnum?)Options.Int["p"];
+            set => Options.Int["p"] = (int?)value;
         }
 
         /// <summary>The range option</summary>
@@ -81,8 +81,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public rangeEnum? range
         {
             // A stored 1 or 2 may display as either of its two enum names.
-            get => (rangeEnum?)((BaseOptions)Options).Int["range"];
-            set => ((BaseOptions)Options).Int["range"] = (int?)value;
+            get => (rangeEnum?)Options.Int["range"];
+            set => Options.Int["range"] = (int?)value;
         }
 
         /// <summary>The r option</summary>
@@ -91,8 +91,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public rEnum? RangeAlias
         {
             // This uses the "r" key, separate from "range".
-            get => (rEnum?)((BaseOptions)Options).Int["r"];
-            set => ((BaseOptions)Options).Int["r"] = (int?)value;
+            get => (rEnum?)Options.Int["r"];
+            set => Options.Int["r"] = (int?)value;
         }
 
         /// <summary>The format option</summary>
@@ -100,8 +100,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         public Media.Model.Enums.ColorFormats? format
         {
             // There is no DefaultValue attribute because the option's own default is null.
-            get => ((BaseOptions)Options).PixFmt["format"];
-            set => ((BaseOptions)Options).PixFmt["format"] = value;
+            get => Options.PixFmt["format"];
+            set => Options.PixFmt["format"] = value;
         }
 
         /// <summary>The peak option</summary>
@@ -109,8 +109,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(0)]
         public double? peak
         {
-            get => ((BaseOptions)Options).Double["peak"];
-            set => ((BaseOptions)Options).Double["peak"] = value;
+            get => Options.Double["peak"];
+            set => Options.Double["peak"] = value;
         }
 
         /// <summary>The param option</summary>
@@ -119,8 +119,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         {
             // There is no DefaultValue attribute and no lower bound, matching the null default and
             // null minimum in the option table.
-            get => ((BaseOptions)Options).Double["param"];
-            set => ((BaseOptions)Options).Double["param"] = value;
+            get => Options.Double["param"];
+            set => Options.Double["param"] = value;
         }
 
         /// <summary>The desat option</summary>
@@ -128,8 +128,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         [DefaultValue(0.5D)]
         public double? desat
         {
-            get => ((BaseOptions)Options).Double["desat"];
-            set => ((BaseOptions)Options).Double["desat"] = value;
+            get => Options.Double["desat"];
+            set => Options.Double["desat"] = value;
         }
     }
 }

@@ -132,252 +132,252 @@ public sealed class v360 : VideoFilterBase
 	/// </summary>
 	[Description("Set input projection")]
 	[DefaultValue(0)]
-	public inputEnum? input { get => (inputEnum?)((BaseOptions)Options).Int["input"]; set => ((BaseOptions)Options).Int["input"] = (int?)value; }
+	public inputEnum? input { get => (inputEnum?)Options.Int["input"]; set => Options.Int["input"] = (int?)value; }
 
 	/// <summary>
 	/// Gets or sets the output projection.
 	/// </summary>
 	[Description("Set output projection")]
 	[DefaultValue(1)]
-	public outputEnum? output { get => (outputEnum?)((BaseOptions)Options).Int["output"]; set => ((BaseOptions)Options).Int["output"] = (int?)value; }
+	public outputEnum? output { get => (outputEnum?)Options.Int["output"]; set => Options.Int["output"] = (int?)value; }
 
 	/// <summary>
 	/// Gets or sets the interpolation method.
 	/// </summary>
 	[Description("Set interpolation method")]
 	[DefaultValue(1)]
-	public interpEnum? interp { get => (interpEnum?)((BaseOptions)Options).Int["interp"]; set => ((BaseOptions)Options).Int["interp"] = (int?)value; }
+	public interpEnum? interp { get => (interpEnum?)Options.Int["interp"]; set => Options.Int["interp"] = (int?)value; }
 
 	/// <summary>
 	/// Gets or sets the output width.
 	/// </summary>
 	[Description("Output width")]
 	[DefaultValue(0)]
-	public int? OutputWidth { get => ((BaseOptions)Options).Int["w"]; set => ((BaseOptions)Options).Int["w"] = value; }
+	public int? OutputWidth { get => Options.Int["w"]; set => Options.Int["w"] = value; }
 
 	/// <summary>
 	/// Gets or sets the output height.
 	/// </summary>
 	[Description("Output height")]
 	[DefaultValue(0)]
-	public int? OutputHeight { get => ((BaseOptions)Options).Int["h"]; set => ((BaseOptions)Options).Int["h"] = value; }
+	public int? OutputHeight { get => Options.Int["h"]; set => Options.Int["h"] = value; }
 
 	/// <summary>
 	/// Gets or sets the input stereo format.
 	/// </summary>
 	[Description("Input stereo format")]
 	[DefaultValue(0)]
-	public in_stereoEnum? in_stereo { get => (in_stereoEnum?)((BaseOptions)Options).Int["in_stereo"]; set => ((BaseOptions)Options).Int["in_stereo"] = (int?)value; }
+	public in_stereoEnum? in_stereo { get => (in_stereoEnum?)Options.Int["in_stereo"]; set => Options.Int["in_stereo"] = (int?)value; }
 
 	/// <summary>
 	/// Gets or sets the output stereo format.
 	/// </summary>
 	[Description("Output stereo format")]
 	[DefaultValue(0)]
-	public out_stereoEnum? out_stereo { get => (out_stereoEnum?)((BaseOptions)Options).Int["out_stereo"]; set => ((BaseOptions)Options).Int["out_stereo"] = (int?)value; }
+	public out_stereoEnum? out_stereo { get => (out_stereoEnum?)Options.Int["out_stereo"]; set => Options.Int["out_stereo"] = (int?)value; }
 
 	/// <summary>
 	/// Gets or sets the input cubemap face order.
 	/// </summary>
 	[Description("Input cubemap face order")]
 	[DefaultValue(null)]
-	public string in_forder { get => ((BaseOptions)Options).String["in_forder"]; set => ((BaseOptions)Options).String["in_forder"] = value; }
+	public string in_forder { get => Options.String["in_forder"]; set => Options.String["in_forder"] = value; }
 
 	/// <summary>
 	/// Gets or sets the output cubemap face order.
 	/// </summary>
 	[Description("Output cubemap face order")]
 	[DefaultValue(null)]
-	public string out_forder { get => ((BaseOptions)Options).String["out_forder"]; set => ((BaseOptions)Options).String["out_forder"] = value; }
+	public string out_forder { get => Options.String["out_forder"]; set => Options.String["out_forder"] = value; }
 
 	/// <summary>
 	/// Gets or sets the input cubemap face rotation.
 	/// </summary>
 	[Description("Input cubemap face rotation")]
 	[DefaultValue(null)]
-	public string in_frot { get => ((BaseOptions)Options).String["in_frot"]; set => ((BaseOptions)Options).String["in_frot"] = value; }
+	public string in_frot { get => Options.String["in_frot"]; set => Options.String["in_frot"] = value; }
 
 	/// <summary>
 	/// Gets or sets the output cubemap face rotation.
 	/// </summary>
 	[Description("Output cubemap face rotation")]
 	[DefaultValue(null)]
-	public string out_frot { get => ((BaseOptions)Options).String["out_frot"]; set => ((BaseOptions)Options).String["out_frot"] = value; }
+	public string out_frot { get => Options.String["out_frot"]; set => Options.String["out_frot"] = value; }
 
 	/// <summary>
 	/// Gets or sets the percent input cubemap pads.
 	/// </summary>
 	[Description("Percent input cubemap pads")]
 	[DefaultValue(0)]
-	public float? InputPad { get => ((BaseOptions)Options).Float["in_pad"]; set => ((BaseOptions)Options).Float["in_pad"] = value; }
+	public float? InputPad { get => Options.Float["in_pad"]; set => Options.Float["in_pad"] = value; }
 
 	/// <summary>
 	/// Gets or sets the percent output cubemap pads.
 	/// </summary>
 	[Description("Percent output cubemap pads")]
 	[DefaultValue(0)]
-	public float? out_pad { get => ((BaseOptions)Options).Float["out_pad"]; set => ((BaseOptions)Options).Float["out_pad"] = value; }
+	public float? out_pad { get => Options.Float["out_pad"]; set => Options.Float["out_pad"] = value; }
 
 	/// <summary>
 	/// Gets or sets the fixed input cubemap pads.
 	/// </summary>
 	[Description("Fixed input cubemap pads")]
 	[DefaultValue(0)]
-	public int? FixedInputPad { get => ((BaseOptions)Options).Int["fin_pad"]; set => ((BaseOptions)Options).Int["fin_pad"] = value; }
+	public int? FixedInputPad { get => Options.Int["fin_pad"]; set => Options.Int["fin_pad"] = value; }
 
 	/// <summary>
 	/// Gets or sets the fixed output cubemap pads.
 	/// </summary>
 	[Description("Fixed output cubemap pads")]
 	[DefaultValue(0)]
-	public int? fout_pad { get => ((BaseOptions)Options).Int["fout_pad"]; set => ((BaseOptions)Options).Int["fout_pad"] = value; }
+	public int? fout_pad { get => Options.Int["fout_pad"]; set => Options.Int["fout_pad"] = value; }
 
 	/// <summary>
 	/// Gets or sets the yaw rotation.
 	/// </summary>
 	[Description("Yaw rotation")]
 	[DefaultValue(0)]
-	public float? Yaw { get => ((BaseOptions)Options).Float["yaw"]; set => ((BaseOptions)Options).Float["yaw"] = value; }
+	public float? Yaw { get => Options.Float["yaw"]; set => Options.Float["yaw"] = value; }
 
 	/// <summary>
 	/// Gets or sets the pitch rotation.
 	/// </summary>
 	[Description("Pitch rotation")]
 	[DefaultValue(0)]
-	public float? pitch { get => ((BaseOptions)Options).Float["pitch"]; set => ((BaseOptions)Options).Float["pitch"] = value; }
+	public float? pitch { get => Options.Float["pitch"]; set => Options.Float["pitch"] = value; }
 
 	/// <summary>
 	/// Gets or sets the roll rotation.
 	/// </summary>
 	[Description("Roll rotation")]
 	[DefaultValue(0)]
-	public float? Roll { get => ((BaseOptions)Options).Float["roll"]; set => ((BaseOptions)Options).Float["roll"] = value; }
+	public float? Roll { get => Options.Float["roll"]; set => Options.Float["roll"] = value; }
 
 	/// <summary>
 	/// Gets or sets the rotation order.
 	/// </summary>
 	[Description("Rotation order")]
 	[DefaultValue(null)]
-	public string rorder { get => ((BaseOptions)Options).String["rorder"]; set => ((BaseOptions)Options).String["rorder"] = value; }
+	public string rorder { get => Options.String["rorder"]; set => Options.String["rorder"] = value; }
 
 	/// <summary>
 	/// Gets or sets the output horizontal field of view.
 	/// </summary>
 	[Description("Output horizontal field of view")]
 	[DefaultValue(0)]
-	public float? OutputHorizontalFov { get => ((BaseOptions)Options).Float["h_fov"]; set => ((BaseOptions)Options).Float["h_fov"] = value; }
+	public float? OutputHorizontalFov { get => Options.Float["h_fov"]; set => Options.Float["h_fov"] = value; }
 
 	/// <summary>
 	/// Gets or sets the output vertical field of view.
 	/// </summary>
 	[Description("Output vertical field of view")]
 	[DefaultValue(0)]
-	public float? OutputVerticalFov { get => ((BaseOptions)Options).Float["v_fov"]; set => ((BaseOptions)Options).Float["v_fov"] = value; }
+	public float? OutputVerticalFov { get => Options.Float["v_fov"]; set => Options.Float["v_fov"] = value; }
 
 	/// <summary>
 	/// Gets or sets the output diagonal field of view.
 	/// </summary>
 	[Description("Output diagonal field of view")]
 	[DefaultValue(0)]
-	public float? OutputDiagonalFov { get => ((BaseOptions)Options).Float["d_fov"]; set => ((BaseOptions)Options).Float["d_fov"] = value; }
+	public float? OutputDiagonalFov { get => Options.Float["d_fov"]; set => Options.Float["d_fov"] = value; }
 
 	/// <summary>
 	/// Gets or sets the flip out video horizontally.
 	/// </summary>
 	[Description("Flip out video horizontally")]
 	[DefaultValue(false)]
-	public bool? h_flip { get => ((BaseOptions)Options).Bool["h_flip"]; set => ((BaseOptions)Options).Bool["h_flip"] = value; }
+	public bool? h_flip { get => Options.Bool["h_flip"]; set => Options.Bool["h_flip"] = value; }
 
 	/// <summary>
 	/// Gets or sets the flip out video vertically.
 	/// </summary>
 	[Description("Flip out video vertically")]
 	[DefaultValue(false)]
-	public bool? v_flip { get => ((BaseOptions)Options).Bool["v_flip"]; set => ((BaseOptions)Options).Bool["v_flip"] = value; }
+	public bool? v_flip { get => Options.Bool["v_flip"]; set => Options.Bool["v_flip"] = value; }
 
 	/// <summary>
 	/// Gets or sets the flip out video indepth.
 	/// </summary>
 	[Description("Flip out video indepth")]
 	[DefaultValue(false)]
-	public bool? d_flip { get => ((BaseOptions)Options).Bool["d_flip"]; set => ((BaseOptions)Options).Bool["d_flip"] = value; }
+	public bool? d_flip { get => Options.Bool["d_flip"]; set => Options.Bool["d_flip"] = value; }
 
 	/// <summary>
 	/// Gets or sets the flip in video horizontally.
 	/// </summary>
 	[Description("Flip in video horizontally")]
 	[DefaultValue(false)]
-	public bool? ih_flip { get => ((BaseOptions)Options).Bool["ih_flip"]; set => ((BaseOptions)Options).Bool["ih_flip"] = value; }
+	public bool? ih_flip { get => Options.Bool["ih_flip"]; set => Options.Bool["ih_flip"] = value; }
 
 	/// <summary>
 	/// Gets or sets the flip in video vertically.
 	/// </summary>
 	[Description("Flip in video vertically")]
 	[DefaultValue(false)]
-	public bool? iv_flip { get => ((BaseOptions)Options).Bool["iv_flip"]; set => ((BaseOptions)Options).Bool["iv_flip"] = value; }
+	public bool? iv_flip { get => Options.Bool["iv_flip"]; set => Options.Bool["iv_flip"] = value; }
 
 	/// <summary>
 	/// Gets or sets the transpose video input.
 	/// </summary>
 	[Description("Transpose video input")]
 	[DefaultValue(false)]
-	public bool? in_trans { get => ((BaseOptions)Options).Bool["in_trans"]; set => ((BaseOptions)Options).Bool["in_trans"] = value; }
+	public bool? in_trans { get => Options.Bool["in_trans"]; set => Options.Bool["in_trans"] = value; }
 
 	/// <summary>
 	/// Gets or sets the transpose video output.
 	/// </summary>
 	[Description("Transpose video output")]
 	[DefaultValue(false)]
-	public bool? out_trans { get => ((BaseOptions)Options).Bool["out_trans"]; set => ((BaseOptions)Options).Bool["out_trans"] = value; }
+	public bool? out_trans { get => Options.Bool["out_trans"]; set => Options.Bool["out_trans"] = value; }
 
 	/// <summary>
 	/// Gets or sets the input horizontal field of view.
 	/// </summary>
 	[Description("Input horizontal field of view")]
 	[DefaultValue(0)]
-	public float? InputHorizontalFov { get => ((BaseOptions)Options).Float["ih_fov"]; set => ((BaseOptions)Options).Float["ih_fov"] = value; }
+	public float? InputHorizontalFov { get => Options.Float["ih_fov"]; set => Options.Float["ih_fov"] = value; }
 
 	/// <summary>
 	/// Gets or sets the input vertical field of view.
 	/// </summary>
 	[Description("Input vertical field of view")]
 	[DefaultValue(0)]
-	public float? InputVerticalFov { get => ((BaseOptions)Options).Float["iv_fov"]; set => ((BaseOptions)Options).Float["iv_fov"] = value; }
+	public float? InputVerticalFov { get => Options.Float["iv_fov"]; set => Options.Float["iv_fov"] = value; }
 
 	/// <summary>
 	/// Gets or sets the input diagonal field of view.
 	/// </summary>
 	[Description("Input diagonal field of view")]
 	[DefaultValue(0)]
-	public float? InputDiagonalFov { get => ((BaseOptions)Options).Float["id_fov"]; set => ((BaseOptions)Options).Float["id_fov"] = value; }
+	public float? InputDiagonalFov { get => Options.Float["id_fov"]; set => Options.Float["id_fov"] = value; }
 
 	/// <summary>
 	/// Gets or sets the output horizontal off-axis offset.
 	/// </summary>
 	[Description("Output horizontal off-axis offset")]
 	[DefaultValue(0)]
-	public float? h_offset { get => ((BaseOptions)Options).Float["h_offset"]; set => ((BaseOptions)Options).Float["h_offset"] = value; }
+	public float? h_offset { get => Options.Float["h_offset"]; set => Options.Float["h_offset"] = value; }
 
 	/// <summary>
 	/// Gets or sets the output vertical off-axis offset.
 	/// </summary>
 	[Description("Output vertical off-axis offset")]
 	[DefaultValue(0)]
-	public float? v_offset { get => ((BaseOptions)Options).Float["v_offset"]; set => ((BaseOptions)Options).Float["v_offset"] = value; }
+	public float? v_offset { get => Options.Float["v_offset"]; set => Options.Float["v_offset"] = value; }
 
 	/// <summary>
 	/// Gets or sets the build mask in alpha plane.
 	/// </summary>
 	[Description("Build mask in alpha plane")]
 	[DefaultValue(false)]
-	public bool? alpha_mask { get => ((BaseOptions)Options).Bool["alpha_mask"]; set => ((BaseOptions)Options).Bool["alpha_mask"] = value; }
+	public bool? alpha_mask { get => Options.Bool["alpha_mask"]; set => Options.Bool["alpha_mask"] = value; }
 
 	/// <summary>
 	/// Gets or sets the reset rotation.
 	/// </summary>
 	[Description("Reset rotation")]
 	[DefaultValue(false)]
-	public bool? reset_rot { get => ((BaseOptions)Options).Bool["reset_rot"]; set => ((BaseOptions)Options).Bool["reset_rot"] = value; }
+	public bool? reset_rot { get => Options.Bool["reset_rot"]; set => Options.Bool["reset_rot"] = value; }
 
 	#endregion
 

@@ -92,7 +92,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         [DefaultValue(2)]
         [Description("Set filtering strength")]
-        public float? threshold { get => ((BaseOptions)Options).Float["threshold"]; set => ((BaseOptions)Options).Float["threshold"] = (value); }
+        public float? threshold { get => Options.Float["threshold"]; set => Options.Float["threshold"] = (value); }
 
         /// <summary>
         /// Set filtering method
@@ -100,7 +100,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         [DefaultValue(2)]
         [Description("Set filtering method")]
-        public methodEnum? method { get => (methodEnum?)((BaseOptions)Options).Int["method"]; set => ((BaseOptions)Options).Int["method"] = (int?)(value); }
+        public methodEnum? method { get => (methodEnum?)Options.Int["method"]; set => Options.Int["method"] = (int?)(value); }
 
         /// <summary>
         /// These numbers are what the int option stores and sends to FFmpeg, so they must stay
@@ -126,7 +126,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         [DefaultValue(6)]
         [Description("Set number of steps")]
-        public int? nsteps { get => ((BaseOptions)Options).Int["nsteps"]; set => ((BaseOptions)Options).Int["nsteps"] = (value); }
+        public int? nsteps { get => Options.Int["nsteps"]; set => Options.Int["nsteps"] = (value); }
 
         /// <summary>
         /// Set percent of full denoising
@@ -135,7 +135,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         [DefaultValue(85)]
         [Description("Set percent of full denoising")]
-        public float? percent { get => ((BaseOptions)Options).Float["percent"]; set => ((BaseOptions)Options).Float["percent"] = (value); }
+        public float? percent { get => Options.Float["percent"]; set => Options.Float["percent"] = (value); }
 
         /// <summary>
         /// Set planes to filter
@@ -144,7 +144,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         [DefaultValue(15)]
         [Description("Set planes to filter")]
-        public int? planes { get => ((BaseOptions)Options).Int["planes"]; set => ((BaseOptions)Options).Int["planes"] = (value); }
+        public int? planes { get => Options.Int["planes"]; set => Options.Int["planes"] = (value); }
 
         /// <summary>
         /// Set threshold type
@@ -152,7 +152,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         [DefaultValue(0)]
         [Description("Set threshold type")]
-        public typeEnum? type { get => (typeEnum?)((BaseOptions)Options).Int["type"]; set => ((BaseOptions)Options).Int["type"] = (int?)(value); }
+        public typeEnum? type { get => (typeEnum?)Options.Int["type"]; set => Options.Int["type"] = (int?)(value); }
 
         /// <summary>
         /// Stored as ints like methodEnum, so the numbers must stay equal to FFmpeg's. The default

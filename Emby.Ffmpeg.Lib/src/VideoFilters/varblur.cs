@@ -85,7 +85,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         [DefaultValue(0)]
         [Description("Set min blur radius")]
-        public int? min_r { get => ((BaseOptions)Options).Int["min_r"]; set => ((BaseOptions)Options).Int["min_r"] = (value); }
+        public int? min_r { get => Options.Int["min_r"]; set => Options.Int["min_r"] = (value); }
 
         /// <summary>
         /// Set max blur radius
@@ -94,7 +94,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         [DefaultValue(8)]
         [Description("Set max blur radius")]
-        public int? max_r { get => ((BaseOptions)Options).Int["max_r"]; set => ((BaseOptions)Options).Int["max_r"] = (value); }
+        public int? max_r { get => Options.Int["max_r"]; set => Options.Int["max_r"] = (value); }
 
         /// <summary>
         /// Set planes to filter
@@ -103,6 +103,6 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         /// <summary>
         [DefaultValue(15)]
         [Description("Set planes to filter")]
-        public int? planes { get => ((BaseOptions)Options).Int["planes"]; set => ((BaseOptions)Options).Int["planes"] = (value); }
+        public int? planes { get => Options.Int["planes"]; set => Options.Int["planes"] = (value); }
     }
 }
