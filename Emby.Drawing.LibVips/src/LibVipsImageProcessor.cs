@@ -473,11 +473,11 @@ public class LibVipsImageProcessor : IImageEncoder, ISupportsImageData
         // With an explicit width or height the thumbnail may be enlarged. With only maximums it is
         // only ever shrunk.
         var wantedSize = DrawingUtils.Resize(size, options.Width, options.Height, options.MaxWidth, options.MaxHeight);
-        var width2 = Convert.ToInt32(Math.Round(wantedSize.Width));
-        var height2 = Convert.ToInt32(Math.Round(wantedSize.Height));
+        var wantedWidth = Convert.ToInt32(Math.Round(wantedSize.Width));
+        var wantedHeight = Convert.ToInt32(Math.Round(wantedSize.Height));
 
         return new Tuple<NetVips.Image, ImageSize, ImageOrientation?>(
-            LoadThumbnail(path, width2, height2,
+            LoadThumbnail(path, wantedWidth, wantedHeight,
                 options.Width > 0 || options.Height > 0 ? NetVips.Enums.Size.Both : NetVips.Enums.Size.Down,
                 autoOrient), size, orientation);
     }
@@ -711,13 +711,13 @@ public class LibVipsImageProcessor : IImageEncoder, ISupportsImageData
             // The EXIF style "yyyy:MM:dd HH:mm:ss" is tried first, then a general
             // invariant-culture parse. A text without an offset is taken as server local time, so
             // 12:00:00 read on a server at +02:00 is stored as 10:00 UTC.
-            if (DateTimeOffset.TryParseExact(dateText, DateTimeFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTimeOffset dateTimeOffset))
+            if (DateTimeOffset.TryParseExact(dateText, DateTimeFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTimeOffset exifDate))
             {
-                data.DateTime = dateTimeOffset.ToUniversalTime();
+                data.DateTime = exifDate.ToUniversalTime();
             }
-            else if (DateTimeOffset.TryParse(dateText, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTimeOffset dateTimeOffset2))
+            else if (DateTimeOffset.TryParse(dateText, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTimeOffset parsedDate))
             {
-                data.DateTime = dateTimeOffset2.ToUniversalTime();
+                data.DateTime = parsedDate.ToUniversalTime();
             }
         }
 
@@ -778,10 +778,10 @@ public class LibVipsImageProcessor : IImageEncoder, ISupportsImageData
             // Only EXIF orientations 1 to 8 map onto ImageOrientation. Any other number, a missing
             // field or a read error gives null.
             int[] range = [1, 2, 3, 4, 5, 6, 7, 8];
-            var num = (int)value;
-            if (range.Contains(num))
+            var exifOrientation = (int)value;
+            if (range.Contains(exifOrientation))
             {
-                return (ImageOrientation)num;
+                return (ImageOrientation)exifOrientation;
             }
 
             return null;
