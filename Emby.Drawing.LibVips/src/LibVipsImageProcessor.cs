@@ -455,9 +455,8 @@ public class LibVipsImageProcessor : IImageEncoder, ISupportsImageData
 
     private Tuple<NetVips.Image, ImageSize, ImageOrientation?> LoadThumbnail(string path, bool autoOrient, ImageOrientation? orientation, ItemImageInfo imageInfo, int quality, ImageProcessingOptions options)
     {
-        var dims = imageInfo;
-        var width = dims.Width;
-        var height = dims.Height;
+        var width = imageInfo.Width;
+        var height = imageInfo.Height;
 
         // Missing stored dimensions are read from the file, and the orientation read there
         // replaces the one passed in.
