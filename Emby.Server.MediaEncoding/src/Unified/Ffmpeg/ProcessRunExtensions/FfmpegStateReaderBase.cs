@@ -184,9 +184,9 @@ namespace Emby.Server.MediaEncoding.Unified.Ffmpeg.ProcessRunExtensions
                         var kbIndex = nextSpan.IndexOf(KbToken.Span);
                         if (kbIndex > 0)
                         {
-                            var nextSpan2 = nextSpan.Slice(0, kbIndex);
+                            var numberSpan = nextSpan.Slice(0, kbIndex);
 
-                            if (long.TryParse(nextSpan2.ToString(),
+                            if (long.TryParse(numberSpan.ToString(),
                                     NumberStyles.Any,
                                     CultureInfo.InvariantCulture,
                                     out var val))
@@ -213,9 +213,9 @@ namespace Emby.Server.MediaEncoding.Unified.Ffmpeg.ProcessRunExtensions
 
                         if (kbitIndex > 0)
                         {
-                            var nextSpan2 = nextSpan.Slice(0, kbitIndex);
+                            var numberSpan = nextSpan.Slice(0, kbitIndex);
                             
-                            if (float.TryParse(nextSpan2.ToString(),
+                            if (float.TryParse(numberSpan.ToString(),
                                     NumberStyles.Any,
                                     CultureInfo.InvariantCulture,
                                     out var val))
