@@ -101,54 +101,54 @@ public sealed class TranscodingStateReader : FfmpegStateReaderBase
             // consumes its value with i++.
             for (var i = 0; i < arrayLen - 1; i++)
             {
-                var slice = parts[i];
-                var value = memSpan[slice];
+                var keySlice = parts[i];
+                var key = memSpan[keySlice];
 
                 var valueSlice = parts[i + 1];
-                var valueValue = memSpan[valueSlice];
+                var value = memSpan[valueSlice];
 
                 // The null checks make the first occurrence of each key win. A number that fails
                 // to parse is not consumed, so its token is tried as a key next.
-                if (name is null && value.SequenceEqual(this.segmentCompleteToken.Span))
+                if (name is null && key.SequenceEqual(this.segmentCompleteToken.Span))
                 {
-                    name = valueValue.ToString();
+                    name = value.ToString();
                     i++;
                 }
-                else if (index is null && value.SequenceEqual(this.indexToken.Span))
+                else if (index is null && key.SequenceEqual(this.indexToken.Span))
                 {
-                    if (int.TryParse(valueValue.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out var intConvert))
+                    if (int.TryParse(value.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out var intConvert))
                     {
                         index = intConvert;
                         i++;
                     }
                 }
-                else if (segStart is null && value.SequenceEqual(this.startToken.Span))
+                else if (segStart is null && key.SequenceEqual(this.startToken.Span))
                 {
-                    if (double.TryParse(valueValue.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out var doubleConvert))
+                    if (double.TryParse(value.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out var doubleConvert))
                     {
                         segStart = doubleConvert;
                         i++;
                     }
                 }
-                else if (segEnd is null && value.SequenceEqual(this.endToken.Span))
+                else if (segEnd is null && key.SequenceEqual(this.endToken.Span))
                 {
-                    if (double.TryParse(valueValue.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out var doubleConvert))
+                    if (double.TryParse(value.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out var doubleConvert))
                     {
                         segEnd = doubleConvert;
                         i++;
                     }
                 }
-                else if (duration is null && value.SequenceEqual(this.durationToken.Span))
+                else if (duration is null && key.SequenceEqual(this.durationToken.Span))
                 {
-                    if (double.TryParse(valueValue.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out var doubleConvert))
+                    if (double.TryParse(value.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out var doubleConvert))
                     {
                         duration = doubleConvert;
                         i++;
                     }
                 }
-                else if (path is null && value.SequenceEqual(this.filenameToken.Span))
+                else if (path is null && key.SequenceEqual(this.filenameToken.Span))
                 {
-                    path = valueValue.ToString();
+                    path = value.ToString();
                     i++;
                 }
             }
