@@ -128,8 +128,8 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
             {
                 transpose_vaapi? transposeFilter = null;
                 scale_vaapi? scaleVaapiFilter = null;
-                tonemap_opencl? tonemapFilter = null;
-                tonemap_vaapi? tonemapFilter2 = null;
+                tonemap_opencl? openClTonemapFilter = null;
+                tonemap_vaapi? vaapiTonemapFilter = null;
 
                 EnsureHardwareContext(filterBuilder);
 
@@ -204,34 +204,34 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                                 {
                                     // With the OpenCL variant, tone mapping runs after frames are
                                     // mapped out of VAAPI.
-                                    tonemapFilter = new tonemap_opencl();
-                                    tonemapFilter.format = outputPixelFormat;
-                                    tonemapFilter.tonemap = (tonemap_opencl.tonemapEnum)tonemapping.OpenClToneMapAlgorithm;
+                                    openClTonemapFilter = new tonemap_opencl();
+                                    openClTonemapFilter.format = outputPixelFormat;
+                                    openClTonemapFilter.tonemap = (tonemap_opencl.tonemapEnum)tonemapping.OpenClToneMapAlgorithm;
                                     if (tonemapping.DesaturationStrength.HasValue)
                                     {
-                                        tonemapFilter.desat = tonemapping.DesaturationStrength.Value;
+                                        openClTonemapFilter.desat = tonemapping.DesaturationStrength.Value;
                                     }
 
                                     if (tonemapping.TonemapParameter.HasValue)
                                     {
-                                        tonemapFilter.param = tonemapping.TonemapParameter.Value;
+                                        openClTonemapFilter.param = tonemapping.TonemapParameter.Value;
                                     }
                                 }
                                 else if (vaapi.VaapiToneMapVariant == VaapiToneMapVariants.Native)
                                 {
                                     // The native variant stays on VAAPI surfaces and targets
                                     // BT.709 primaries, transfer and matrix.
-                                    tonemapFilter2 = new tonemap_vaapi();
-                                    tonemapFilter2.format = outputPixelFormat.ToString();
-                                    tonemapFilter2.primaries = ColorPrimaries.bt709.ToString();
-                                    tonemapFilter2.transfer = ColorTransfers.bt709.ToString();
-                                    tonemapFilter2.matrix = ColorSpaces.bt709.ToString();
+                                    vaapiTonemapFilter = new tonemap_vaapi();
+                                    vaapiTonemapFilter.format = outputPixelFormat.ToString();
+                                    vaapiTonemapFilter.primaries = ColorPrimaries.bt709.ToString();
+                                    vaapiTonemapFilter.transfer = ColorTransfers.bt709.ToString();
+                                    vaapiTonemapFilter.matrix = ColorSpaces.bt709.ToString();
                                 }
                             }
 
                             // Without a tone-mapping filter, scale_vaapi does the format change.
                             // It is created without a size when there is no scaling demand.
-                            if (tonemapFilter == null && tonemapFilter2 == null)
+                            if (openClTonemapFilter == null && vaapiTonemapFilter == null)
                             {
                                 scaleVaapiFilter ??= new scale_vaapi();
 
@@ -255,7 +255,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                     filterBuilder.Append(scaleVaapiFilter);
                 }
 
-                if (tonemapFilter != null)
+                if (openClTonemapFilter != null)
                 {
                     // P010 keeps 10-bit samples going into OpenCL tone mapping, so precision is
                     // not cut before the HDR conversion.
@@ -271,17 +271,17 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video
                         derive_device = "opencl",
                         mode = hwmap.modeEnum.read
                     });
-                    filterBuilder.Append(tonemapFilter);
+                    filterBuilder.Append(openClTonemapFilter);
 
                     // Frames now sit in OpenCL. Later code must map them back to VAAPI either
                     // before an overlay or at the end of the chain.
                     hwToneMappingApplied = true;
                 }
 
-                if (tonemapFilter2 != null)
+                if (vaapiTonemapFilter != null)
                 {
                     // tonemap_vaapi does not leave VAAPI, so the mapping flag stays unset.
-                    filterBuilder.Append(tonemapFilter2);
+                    filterBuilder.Append(vaapiTonemapFilter);
                 }
             }
 
