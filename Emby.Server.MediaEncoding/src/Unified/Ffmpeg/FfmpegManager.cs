@@ -119,19 +119,19 @@ public sealed class FfmpegManager : IFfmpegManager, ITranscoderSupport
         // ffmpeg lists encoders by library name, so codec names are mapped first: "opus" becomes
         // "libopus" and "mp3" becomes "libmp3lame". The switch is case-sensitive, so "Opus" is not
         // mapped.
-        string text = codec.ToString();
-        switch (text)
+        string encoderName = codec.ToString();
+        switch (encoderName)
         {
             case "opus":
-                text = "libopus";
+                encoderName = "libopus";
                 break;
             case "mp3":
-                text = "libmp3lame";
+                encoderName = "libmp3lame";
                 break;
         }
 
         // Returns false until Initialize has filled FfmpegCapabilities.
-        return FfmpegCapabilities?.AudioEncoders?.ContainsKey(text) ?? false;
+        return FfmpegCapabilities?.AudioEncoders?.ContainsKey(encoderName) ?? false;
     }
 
     /// <inheritdoc />
