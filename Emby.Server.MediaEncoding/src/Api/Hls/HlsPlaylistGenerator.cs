@@ -172,7 +172,7 @@ namespace Emby.Server.MediaEncoding.Api.Hls
             // a start offset.
             var isEventPlaylist = state.MediaSource?.Controller is not null;
 
-            var startPositionTicks = false;
+            var startTagWritten = false;
 
             if (state.StartTimeTicks != null)
             {
@@ -185,12 +185,12 @@ namespace Emby.Server.MediaEncoding.Api.Hls
                 if (showStartTime > 0 || isEventPlaylist)
                 {
                     builder.AppendLine(string.Format(CultureInfo.InvariantCulture, "#EXT-X-START:TIME-OFFSET={0}", showStartTime.ToString(CultureInfo.InvariantCulture)));
-                    startPositionTicks = true;
+                    startTagWritten = true;
                 }
             }
 
             // Covers event playlists without a start time, so they still start at offset 0.
-            if (!startPositionTicks && isEventPlaylist)
+            if (!startTagWritten && isEventPlaylist)
             {
                 builder.AppendLine(string.Format(CultureInfo.InvariantCulture, "#EXT-X-START:TIME-OFFSET=0"));
             }
