@@ -33,14 +33,14 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.ProcessingSteps
         }
 
         /// <summary>
-        /// Despite the local variable's name, this is true when the first processing step can run
-        /// in hardware. It is false when the list is empty or starts with a software step.
+        /// True when the first processing step can run in hardware. It is false when the list is
+        /// empty or starts with a software step.
         /// </summary>
         public bool HaveHwProcessingBeforeSoftwareProcessing
         {
             get
             {
-                bool swRecognized = false;
+                bool haveHwProcessing = false;
                 foreach (ProcessingStep step in ProcessingSteps)
                 {
                     if (!step.CanDoInHardware)
@@ -48,10 +48,10 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.ProcessingSteps
                         break;
                     }
 
-                    swRecognized = true;
+                    haveHwProcessing = true;
                 }
 
-                return swRecognized;
+                return haveHwProcessing;
             }
         }
 
