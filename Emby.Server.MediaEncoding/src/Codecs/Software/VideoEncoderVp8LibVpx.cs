@@ -25,15 +25,12 @@ namespace Emby.Server.MediaEncoding.Codecs.Software
             {
                 var codec = (VideoEncoderVp8LibVpx)codecBase;
 
-                // Get Setting Value
-                var settingValue = setting;
-
                 // Get Default Setting
                 var defaultSetting = codec.GetDefaultSetting();
 
                 // A null setting, or a null rate factor, falls back to the default setting's value
                 // of 10.
-                int? crf = settingValue?.ConstantRateFactor ?? defaultSetting.ConstantRateFactor;
+                int? crf = setting?.ConstantRateFactor ?? defaultSetting.ConstantRateFactor;
 
                 // Values outside 4..63 are replaced by 10 instead of being clamped into range.
                 if (crf == null || crf < codec.MinConstantRateFactor || crf > codec.MaxConstantRateFactor)
