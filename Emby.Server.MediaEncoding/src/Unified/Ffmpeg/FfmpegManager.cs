@@ -147,7 +147,7 @@ public sealed class FfmpegManager : IFfmpegManager, ITranscoderSupport
         // PGS is always refused. Other codecs are always allowed in the Static context, and
         // otherwise depend on the extraction setting.
         var subType = codec.EnumFromStringOrAlias<SubtitleMediaTypes>();
-        if (subType.HasValue && subType.GetValueOrDefault() == SubtitleMediaTypes.hdmv_pgs_subtitle) // can't extract PGS
+        if (subType == SubtitleMediaTypes.hdmv_pgs_subtitle) // can't extract PGS
         {
             return false;
         }
