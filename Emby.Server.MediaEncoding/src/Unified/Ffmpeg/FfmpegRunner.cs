@@ -130,9 +130,9 @@ namespace Emby.Server.MediaEncoding.Unified.Ffmpeg
         /// <summary>
         /// Execution Methods
         /// </summary>
-        public Task<bool> Start(FfmpegCommand command1, CancellationToken cancellationToken)
+        public Task<bool> Start(FfmpegCommand ffmpegCommand, CancellationToken cancellationToken)
         {
-            command = command1;
+            command = ffmpegCommand;
 
             // Derives the graph report path from the log path, e.g. "ffmpeg-transcode-x_1.txt"
             // becomes "ffmpeg-transcode-x_1graph.txt". Replace acts on every ".txt" match,
