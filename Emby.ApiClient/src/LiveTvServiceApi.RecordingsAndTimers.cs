@@ -818,16 +818,14 @@ namespace Emby.ApiClient.Api
         /// Gets a live tv series timer
         /// </summary>
         /// <param name="id">Timer Id </param>
-        /// <returns>Task of RestResponse&lt;LiveTvTimerInfoDto&gt;</returns>
-        public async Task<RestResponse<LiveTvTimerInfoDto>> GetLivetvSeriestimersById (string id)
+        /// <returns>Task of RestResponse&lt;LiveTvSeriesTimerInfoDto&gt;</returns>
+        public async Task<RestResponse<LiveTvSeriesTimerInfoDto>> GetLivetvSeriestimersById (string id)
         {
             
     
             // verify the required parameter 'id' is set
             if (id == null) throw new ApiException("Missing required parameter 'id' when calling LiveTvServiceApi->GetLivetvSeriestimersById");
             
-            // A series timer is read into LiveTvTimerInfoDto, the same type the single-timer call
-            // returns.
             var path_ = "/LiveTv/SeriesTimers/{Id}";
     
             var request_ = new RestRequest(path_, Method.Get);
@@ -838,7 +836,7 @@ namespace Emby.ApiClient.Api
             
             // make the HTTP request
             
-            return await ApiClient.RestClient.ExecuteAsync<LiveTvTimerInfoDto>(request_).ConfigureAwait(false);
+            return await ApiClient.RestClient.ExecuteAsync<LiveTvSeriesTimerInfoDto>(request_).ConfigureAwait(false);
 
         }
         /// <summary>
