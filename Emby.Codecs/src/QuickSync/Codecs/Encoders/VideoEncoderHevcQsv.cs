@@ -178,10 +178,10 @@ namespace Emby.Codecs.QuickSync.Codecs.Encoders
 
             public override bool SetupHardwareDeviceForFiltering(VideoEncoderBase codecBase, EncoderParametersBase parameters, FfmpegCommand command)
             {
-                // D3D11 and D3D12 contexts pick the device by adapter index. Every other framework
+                // D3D9 and D3D11 contexts pick the device by adapter index. Every other framework
                 // picks it by DRM node.
                 var thisCodec = (VideoEncoderHevcQsv)codecBase;
-                if (thisCodec.CodecDeviceInfo.HardwareContextFramework == SecondaryFrameworks.D3d11va || thisCodec.CodecDeviceInfo.HardwareContextFramework == SecondaryFrameworks.D3d12va)
+                if (thisCodec.CodecDeviceInfo.HardwareContextFramework == SecondaryFrameworks.DxVa || thisCodec.CodecDeviceInfo.HardwareContextFramework == SecondaryFrameworks.D3d11va)
                 {
                     return QsvDecoderCommandsWindows.SetupHardwareDeviceForFiltering(codecBase, parameters, command);
                 }
