@@ -4,7 +4,15 @@ using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using Emby.Ffmpeg.Lib.Muxers;
+using Emby.Ffmpeg.Lib.VideoEncoders;
+using Emby.Ffmpeg.Model;
+using Emby.Ffmpeg.Model.Containers;
+using Emby.Media.Model.Enums;
+using Emby.Media.Model.Streams;
+using Emby.Server.MediaEncoding.Codecs.Common.Types;
+using Emby.Server.MediaEncoding.Codecs.Common.Validation;
 using Emby.Server.MediaEncoding.Encoder;
+using Emby.Server.MediaEncoding.Encoder.Pipelines.FilterBuilder;
 using MediaBrowser.Controller.Entities.Movies;
 using MediaBrowser.Controller.Library;
 using MediaBrowser.Controller.MediaEncoding;
@@ -75,6 +83,28 @@ namespace Tests.EmbyServerMediaEncoding
             Assert.Contains("scale=width=160:height=120", line);
             Assert.Contains("-c:v:0 libx264", line);
             Assert.Contains("-f segment /tmp/hls/live_%d.ts", line);
+        }
+
+        /// <summary>A filter chain on a stream that a decoder left in a hardware context, with its software pixel format there.</summary>
+        private static StateTrackingFilterBuilder HardwareChain(HardwareContexts context, ColorFormats swPixelFormat, out FfmpegCommand command, out ValidationLog log)
+        {
+            command = new FfmpegCommand();
+            var input = command.AddInput(new InputStreamContainer(new StreamBase[] { new VideoStream() }) { Url = "in.mkv" });
+            log = new ValidationLog(new NullLogger());
+            var state = new VideoProcessingState { HardwareContext = context, PixelFormat = HardwareColorHelper.GetHwPixelFormatFromHwContext(context), SwPixelFormat = swPixelFormat };
+            return new StateTrackingFilterBuilder(command, input.Video0, state, log);
+        }
+
+        [Fact]
+        public void DownloadedFramesKeepTheirBitDepth()
+        {
+            // VAAPI cannot map to CUDA: the 10-bit frames go through software and keep their 10 bits.
+            var chain = HardwareChain(HardwareContexts.VAAPI, ColorFormats.yuv420p10, out var command, out _);
+            chain.EnsureHardwareContext(HardwareContexts.CUDA, null);
+            command.AddOutput("out.mkv", null, null).MapInputStream(chain.ChainOutput, new libx265());
+
+            Assert.Equal(ColorFormats.yuv420p10, chain.CurrentState.SwPixelFormat);
+            Assert.Contains("hwdownload[f0];[f0]format=pix_fmts=yuv420p10[f1];[f1]hwupload", command.BuildCommandLine());
         }
 
         [Fact]

@@ -207,10 +207,8 @@ public sealed class StateTrackingFilterBuilder : FilterBuilderBase, IStateTracki
             // they were in hardware.
             state.PixelFormat = CurrentState.SwPixelFormat;
             SetState(state);
-            // The first format filter pins the downloaded format, and the second converts it to
-            // yuv420p. Each Append records its own state.
+            // The format filter pins the downloaded format, so bit depth and chroma are kept.
             Append(new format() { pix_fmts = state.PixelFormat.ToString() });
-            Append(new format() { pix_fmts = ColorFormats.yuv420p.ToString() });
         }
     }
 

@@ -181,10 +181,8 @@ namespace Emby.Server.MediaEncoding.Encoder.VideoPipeline.Filters
                 // The state is set before the format filters so that those Appends see a software
                 // context.
                 SetState(targetState);
-                // The first format pins the downloaded format. The second then converts to
-                // yuv420p, so the output is always yuv420p.
+                // The format pins the downloaded format, so bit depth and chroma are kept.
                 Append(new format() { pix_fmts = targetState.PixelFormat.ToString() });
-                Append(new format() { pix_fmts = ColorFormats.yuv420p.ToString() });
             }
         }
 
