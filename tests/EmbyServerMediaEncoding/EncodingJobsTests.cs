@@ -108,6 +108,20 @@ namespace Tests.EmbyServerMediaEncoding
         }
 
         [Fact]
+        public void LowBitrateScalesDownUnderAHeightCapThatCoversTheInput()
+        {
+            // 1 Mbps out of a 10 Mbps 1920x1080 source: the table allows 720 wide, whatever the 1080 cap.
+            var options = ResolutionNormalizer.Normalize(10000000, 1920, 1080, "h264", 1000000, 1.0, null, 1080);
+            Assert.Equal(720, options.MaxWidth);
+            Assert.Null(options.MaxHeight);
+
+            // 10 Mbps out of 20 Mbps: the table width covers the source, but the caller's 720 height cap still holds.
+            options = ResolutionNormalizer.Normalize(20000000, 1920, 1080, "h264", 10000000, 1.0, null, 720);
+            Assert.Null(options.MaxWidth);
+            Assert.Equal(720, options.MaxHeight);
+        }
+
+        [Fact]
         public void PaddedProgressLineMovesALiveJob()
         {
             // ffmpeg pads its progress values ("fps= 25"); a live source has no runtime, so the report rests on the frame rate.

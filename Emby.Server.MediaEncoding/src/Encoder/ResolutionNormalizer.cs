@@ -94,17 +94,15 @@ namespace Emby.Server.MediaEncoding.Encoder
                 }
             }
 
-            // A cap that already covers the input dimension clears both caps, so the source size
-            // is kept.
+            // A cap that already covers the input dimension is cleared; the other cap still
+            // limits the output.
             if (maxWidth.HasValue && inputWidth.HasValue && maxWidth >= inputWidth.Value)
             {
                 maxWidth = null;
-                maxHeight = null;
             }
 
             if (maxHeight.HasValue && inputHeight.HasValue && maxHeight >= inputHeight.Value)
             {
-                maxWidth = null;
                 maxHeight = null;
             }
 
