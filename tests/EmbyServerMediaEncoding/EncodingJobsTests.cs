@@ -5,8 +5,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using Emby.Ffmpeg.Lib.Muxers;
 using Emby.Ffmpeg.Lib.VideoEncoders;
+using Emby.Ffmpeg.Lib.VideoFilters;
 using Emby.Ffmpeg.Model;
 using Emby.Ffmpeg.Model.Containers;
+using Emby.Media.Common.Extensions;
 using Emby.Media.Model.Enums;
 using Emby.Media.Model.Streams;
 using Emby.Server.MediaEncoding.Codecs.Common.Types;
@@ -20,6 +22,7 @@ using MediaBrowser.Model.Dlna;
 using MediaBrowser.Model.Dto;
 using MediaBrowser.Model.Logging;
 using MediaBrowser.Model.MediaInfo;
+using MediaBrowser.Model.Session.Transcoding;
 using MediaBrowser.Model.Tasks;
 using Tests.Common;
 using Xunit;
@@ -105,6 +108,17 @@ namespace Tests.EmbyServerMediaEncoding
 
             Assert.Equal(ColorFormats.yuv420p10, chain.CurrentState.SwPixelFormat);
             Assert.Contains("hwdownload[f0];[f0]format=pix_fmts=yuv420p10[f1];[f1]hwupload", command.BuildCommandLine());
+        }
+
+        [Fact]
+        public void QsvScaleIsRecordedAsAQsvStep()
+        {
+            var chain = HardwareChain(HardwareContexts.QSV, ColorFormats.nv12, out _, out var log);
+            chain.Append(new scale_qsv { Width = "1280", Height = "720" });
+
+            var step = log.VideoPipelineInfo.Single();
+            Assert.Equal(VpStepTypes.Scale, step.StepType);
+            Assert.Equal(HardwareContexts.QSV.GetDescription(), step.HardwareContextName);
         }
 
         [Fact]

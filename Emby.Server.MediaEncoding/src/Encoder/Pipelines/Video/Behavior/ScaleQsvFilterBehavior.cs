@@ -45,7 +45,7 @@ namespace Emby.Server.MediaEncoding.Encoder.Pipelines.Video.Behavior
                 {
                     ret.VideoSize = null;
                 }
-                stepsList.Add(new VpStepInfoScale(HardwareContexts.VAAPI, filter, filter.Width, filter.Height));
+                stepsList.Add(new VpStepInfoScale(HardwareContexts.QSV, filter, filter.Width, filter.Height));
             }
 
             // Size handling above runs first. If the format then fails to parse, the early return
