@@ -103,5 +103,17 @@ namespace Tests.EmbyFfmpeg
             Assert.Null(FeatureFactory.CreateVideoDecoder("no_such_decoder"));
             Assert.Throws<InvalidEnumArgumentException>(() => FeatureFactory.CreateSubtitleEncoder((RegisteredSubtitleEncoders)9999));
         }
+
+        [Fact]
+        public void AudioDelayFilterFromFeatureFactoryTakesTheAudioStreamAndFeedsTheOutput()
+        {
+            var command = CreateCommand(PathEscapingStyle.Posix, "in.mkv", out var input);
+            command.Options.y = false;
+            var delay = command.Filters.AddFilter(FeatureFactory.CreateAudioFilter("adelay"), input.Audio0);
+            ((Emby.Ffmpeg.Lib.AudioFilters.adelay)delay.Filter).delays = "500";
+            command.AddOutput("out.mka", null, new matroska()).MapInputStream((Emby.Ffmpeg.Model.Interfaces.IAudioStreamSource)delay.Outputs[0], FeatureFactory.CreateAudioEncoder("aac"));
+
+            Assert.Equal("-i in.mkv -filter_complex \"[0:a:0]adelay=delays=500[f0]\" -map \"[f0]\" -c:a:0 aac -f matroska out.mka", command.BuildCommandLine());
+        }
     }
 }

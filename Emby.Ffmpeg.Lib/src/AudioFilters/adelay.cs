@@ -53,5 +53,21 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
             get => Options.Bool["all"];
             set => Options.Bool["all"] = value;
         }
+
+        static adelay()
+        {
+            ConstInputs = new InputPin[]
+            {
+                new AudioInputPin("default", 0, new SampleFormats[]{SampleFormats.U8P, SampleFormats.S16P, SampleFormats.S32P, SampleFormats.FLTP, SampleFormats.DBLP})
+            };
+            ConstOutputs = new OutputPin[]
+            {
+                new AudioOutputPin("default", 0, new SampleFormats[]{SampleFormats.U8P, SampleFormats.S16P, SampleFormats.S32P, SampleFormats.FLTP, SampleFormats.DBLP})
+            };
+            OptionDefCollection optionDefs = new OptionDefCollection();
+            optionDefs.Add(new OptionDefString("delays", "set list of delays for each channel", null, ConstFlags1));
+            optionDefs.Add(new OptionDefBool("all", "use last available delay for remained channels", false, ConstFlags1));
+            OptionDefinitions = optionDefs;
+        }
     }
 }
