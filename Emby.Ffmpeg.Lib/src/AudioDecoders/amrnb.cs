@@ -26,8 +26,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         {};
 
         /// <summary>
-        /// Only LPlanarFltp is listed. The amrwb class lists Flt instead, so the two narrow and
-        /// wide band classes do not share a format.
+        /// Only FLTP is listed, the same planar float as the wide band amrwb class.
         /// </summary>
         private static readonly IEnumerable<SampleFormats> ConstSampleFormats = new SampleFormats[]
         {

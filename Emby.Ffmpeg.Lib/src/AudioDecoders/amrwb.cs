@@ -26,12 +26,11 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         {};
 
         /// <summary>
-        /// Only Flt is listed. The amrnb class lists LPlanarFltp instead, so do not copy one list
-        /// over the other.
+        /// Only FLTP is listed: the decoder puts out planar float, as amrnb does.
         /// </summary>
         private static readonly IEnumerable<SampleFormats> ConstSampleFormats = new SampleFormats[]
         {
-            SampleFormats.FLT
+            SampleFormats.FLTP
         };
 
         /// <summary>
