@@ -49,6 +49,6 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
         {
         }
 
-        public new static OptionDefCollection OptionDefinitions { get; }
+        public new static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection();
     }
 }
