@@ -18,21 +18,19 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         private static readonly Media.Model.Enums.SampleRates[] ConstSampleRates = Array.Empty<Media.Model.Enums.SampleRates>();
         private static readonly Media.Model.Enums.SampleFormats[] ConstSampleFormats = new[]
         {
-            Media.Model.Enums.SampleFormats.S16P
+            Media.Model.Enums.SampleFormats.S32
         };
 
         /// <summary>
-        /// Seven layouts from mono up to 7.1, the widest list among these encoders.
+        /// Five layouts from mono up to 5.1(side); the encoder takes no more channels.
         /// </summary>
         private static readonly Media.Model.Enums.ChannelLayouts[] ConstChannelLayouts = new[]
         {
             Media.Model.Enums.ChannelLayouts.LayoutMono,
             Media.Model.Enums.ChannelLayouts.LayoutStereo,
-            Media.Model.Enums.ChannelLayouts.Layout2Point1,
+            Media.Model.Enums.ChannelLayouts.Layout22,
             Media.Model.Enums.ChannelLayouts.Layout5Point0,
-            Media.Model.Enums.ChannelLayouts.Layout5Point1Back,
-            Media.Model.Enums.ChannelLayouts.Layout6Point1,
-            Media.Model.Enums.ChannelLayouts.Layout7Point1
+            Media.Model.Enums.ChannelLayouts.Layout5Point1
         };
 
         public dca() : base(ConstKey, ConstDescription, ConstGeneralCaps, ConstThreadingCaps, ConstSampleRates, ConstSampleFormats, ConstChannelLayouts, OptionDefinitions)
