@@ -80,6 +80,9 @@ namespace Emby.Ffmpeg.Lib.AudioEncoders
         /// <value>The option definitions.</value>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
         {
+            new OptionDefBool("reservoir", "use bit reservoir", true, ConstFlags1),
+            new OptionDefBool("joint_stereo", "use joint stereo", true, ConstFlags1),
+            new OptionDefBool("abr", "use ABR", false, ConstFlags1)
         };
         
         /// <summary>
