@@ -46,15 +46,15 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         #region Static Constructors
 
         /// <summary>
-        /// Input and output pins list the same two formats, U8 and Dbl, in the same order.
+        /// Input and output pins list the same two formats, FLTP and DBLP, in the same order.
         /// </summary>
         static asubcut()
         {
             Inputs = new InputPin[] {
-                new AudioInputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.DBL }),
+                new AudioInputPin("default", 0, new[] { SampleFormats.FLTP, SampleFormats.DBLP }),
             };
             Outputs = new OutputPin[] {
-                new AudioOutputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.DBL }),
+                new AudioOutputPin("default", 0, new[] { SampleFormats.FLTP, SampleFormats.DBLP }),
             };
             // Cutoff ranges from 2 to 200 with a default of 20. Order is an integer option, unlike
             // the doubles, ranging from 3 to 20 with a default of 10.

@@ -51,12 +51,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         static asupercut()
         {
-            // Input and output both offer the same U8 and Dbl formats.
+            // Input and output both offer the same planar float and double formats.
             Inputs = new InputPin[] {
-                new AudioInputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.DBL }),
+                new AudioInputPin("default", 0, new[] { SampleFormats.FLTP, SampleFormats.DBLP }),
             };
             Outputs = new OutputPin[] {
-                new AudioOutputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.DBL }),
+                new AudioOutputPin("default", 0, new[] { SampleFormats.FLTP, SampleFormats.DBLP }),
             };
             // The cutoff default of 20000 is also its minimum, so it can only be raised, up to
             // 192000. Order and level use the same ranges as asubcut.

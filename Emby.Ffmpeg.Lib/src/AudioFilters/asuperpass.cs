@@ -51,12 +51,12 @@ namespace Emby.Ffmpeg.Lib.AudioFilters
         /// </summary>
         static asuperpass()
         {
-            // Both pins use U8 and Dbl, as in asubcut and asupercut.
+            // Both pins use FLTP and DBLP, as in asubcut and asupercut.
             Inputs = new InputPin[] {
-                new AudioInputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.DBL }),
+                new AudioInputPin("default", 0, new[] { SampleFormats.FLTP, SampleFormats.DBLP }),
             };
             Outputs = new OutputPin[] {
-                new AudioOutputPin("default", 0, new[] { SampleFormats.U8, SampleFormats.DBL }),
+                new AudioOutputPin("default", 0, new[] { SampleFormats.FLTP, SampleFormats.DBLP }),
             };
             // The order default of 4 is also its minimum. Level goes up to 2, where the cut
             // filters stop at 1. Centerf runs from 2 to 999999 with a default of 1000, and qfactor
