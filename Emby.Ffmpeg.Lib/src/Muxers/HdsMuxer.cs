@@ -22,7 +22,7 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstDescription = "HDS Muxer";
         private static readonly string[] ConstExtensions = { };
         private const string ConstMimeType = null;
-        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.flv1;
+        private static readonly VideoMediaTypes? ConstVideoCodec = VideoMediaTypes.h264;
         private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.aac;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
