@@ -118,10 +118,10 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstMimeType = null;
 
         private static readonly VideoMediaTypes?
-            ConstVideoCodec = VideoMediaTypes.mpeg4;
+            ConstVideoCodec = VideoMediaTypes.h264;
 
         private static readonly AudioMediaTypes?
-            ConstAudioCodec = AudioMediaTypes.mp3;
+            ConstAudioCodec = AudioMediaTypes.aac;
 
         /// <summary>
         /// There is no default subtitle codec; the base receives null for it, just as it does for
