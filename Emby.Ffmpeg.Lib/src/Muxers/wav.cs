@@ -35,10 +35,10 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstMimeType = "audio/x-wav";
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
         /// <summary>
-        /// The default audio codec is unsigned 8-bit PCM. Video and subtitle defaults are null, so
+        /// The default audio codec is signed 16-bit little-endian PCM. Video and subtitle defaults are null, so
         /// only an audio stream gets a default codec.
         /// </summary>
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_u8;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16le;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         /// <summary>
