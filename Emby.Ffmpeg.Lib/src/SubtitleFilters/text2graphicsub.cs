@@ -12,7 +12,8 @@ using Emby.Media.Model.Enums;
 namespace Emby.Ffmpeg.Lib.SubtitleFilters
 {
     /// <summary>
-    /// Filter that takes ASS subtitles on its single input and declares SSA on its single output.
+    /// Filter that takes ASS subtitles on its single input and declares bitmap subtitles on its
+    /// single output.
     /// Slice threading, timeline support and runtime commands are all reported as unsupported.
     /// </summary>
     [Serializable]
@@ -55,7 +56,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
                     0,
                     new[]
                     {
-                        SubtitleFormats.Ass
+                        SubtitleFormats.Bitmap
                     })
             };
 
