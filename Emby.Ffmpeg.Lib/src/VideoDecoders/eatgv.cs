@@ -20,7 +20,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private static readonly HardwareDevice[] ConstHwDevices = new HardwareDevice[0];
         private static readonly PixelFormat[] ConstPixelFormats = new PixelFormat[0];
         private const string ConstDescription = @"Electronic Arts TGV video";
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
         /// <summary>
         /// Static, so one collection, empty at start, is shared by every eatgv instance.
