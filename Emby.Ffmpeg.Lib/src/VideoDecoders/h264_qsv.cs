@@ -19,7 +19,7 @@ public sealed class h264_qsv : VideoDecoderBase
     private const GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.Hardware | GeneralCaps.Experimental);
     private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
     private static readonly HardwareDevice[] ConstHwDevices = { HardwareDevice.Qsv, };
-    private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats = { new(Media.Model.Enums.ColorFormats.nv12, Media.Model.Enums.Endian.LittleEndian), new(Media.Model.Enums.ColorFormats.p010, Media.Model.Enums.Endian.BigEndian), new(Media.Model.Enums.ColorFormats.yuyv422, Media.Model.Enums.Endian.LittleEndian), new(Media.Model.Enums.ColorFormats.qsv, Media.Model.Enums.Endian.LittleEndian), };
+    private static readonly Media.Model.Types.PixelFormat[] ConstPixelFormats = { new(Media.Model.Enums.ColorFormats.nv12, Media.Model.Enums.Endian.LittleEndian), new(Media.Model.Enums.ColorFormats.p010, Media.Model.Enums.Endian.LittleEndian), new(Media.Model.Enums.ColorFormats.yuyv422, Media.Model.Enums.Endian.LittleEndian), new(Media.Model.Enums.ColorFormats.qsv, Media.Model.Enums.Endian.LittleEndian), };
     public enum gpu_copyEnum
     {
         [Description("The default value")]
