@@ -16,7 +16,7 @@ public sealed class hevc : VideoDecoderBase
     private const AvOptionFlags ConstFlags1 = (AvOptionFlags.VideoParam | AvOptionFlags.Decoding);
     private const string ConstKey = "hevc";
     private const string ConstDescription = "HEVC (High Efficiency Video Coding)";
-    private const GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.Delay | GeneralCaps.AvoidProbing);
+    private const GeneralCaps ConstGeneralCaps = (GeneralCaps.DR1 | GeneralCaps.Delay);
     private const ThreadingCaps ConstThreadingCaps = (ThreadingCaps.Frame | ThreadingCaps.Slice);
 
     private static readonly HardwareDevice[] ConstHwDevices = System.Array.Empty<HardwareDevice>();
