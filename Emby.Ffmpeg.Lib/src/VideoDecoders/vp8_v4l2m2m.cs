@@ -33,7 +33,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         private const string ConstKey = "vp8_v4l2m2m";
         private const string ConstDescription = "V4L2 mem2mem VP8 decoder wrapper";
 
-        private const GeneralCaps ConstGeneralCaps = GeneralCaps.None | GeneralCaps.OtherThreads;
+        private const GeneralCaps ConstGeneralCaps = GeneralCaps.Delay | GeneralCaps.AvoidProbing | GeneralCaps.Hardware;
         private const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         /// <summary>
