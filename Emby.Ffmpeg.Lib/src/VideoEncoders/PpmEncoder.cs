@@ -16,7 +16,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
             "PPM (Portable PixelMap) image";
 
         private const GeneralCaps ConstGeneralCaps =
-            GeneralCaps.Experimental;
+            GeneralCaps.DR1;
 
         private const ThreadingCaps ConstThreadingCaps =
             ThreadingCaps.None;
