@@ -48,8 +48,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-            new PixelFormat(ColorFormats.Unknown, default(Endian)) // yuv444p
-            , new PixelFormat(ColorFormats.Unknown, default(Endian)) // yuv420p
+            new PixelFormat(ColorFormats.nv12, default(Endian))
+            , new PixelFormat(ColorFormats.yuv420p, default(Endian))
         };
 
         #endregion Constants
