@@ -44,7 +44,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-        new PixelFormat(ColorFormats.rgba, Endian.Unspecified),
+        new PixelFormat(ColorFormats.gray, Endian.Unspecified),
         new PixelFormat(ColorFormats.rgb555, Endian.BigEndian),
         new PixelFormat(ColorFormats.rgb24, Endian.Unspecified),
         new PixelFormat(ColorFormats.argb, Endian.Unspecified)
