@@ -3,6 +3,8 @@ using System.ComponentModel;
 using Emby.Ffmpeg.Model.Enums;
 using Emby.Ffmpeg.Model.Features.Encoders;
 using Emby.Ffmpeg.Model.Options.Collections;
+using Emby.Ffmpeg.Model.Options.Definitions;
+using Emby.Media.Model.Enums;
 using Emby.Media.Model.Types;
 
 namespace Emby.Ffmpeg.Lib.VideoEncoders
@@ -26,6 +28,23 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
                                   ConstPixelFormats,
                                   OptionDefinitions)
         {
+        }
+
+        static mpeg2_qsv()
+        {
+            ConstHwDevices = new[] { HardwareDevice.Qsv };
+            ConstPixelFormats = new[] { new PixelFormat(ColorFormats.nv12, Endian.Unspecified), new PixelFormat(ColorFormats.qsv, Endian.Unspecified) };
+            OptionDefinitions = new OptionDefCollection
+            {
+                new OptionDefInt("async_depth", "Maximum processing parallelism", 4, ConstFlags1, 1, int.MaxValue),
+                new OptionDefInt("avbr_accuracy", "Accuracy of the AVBR ratecontrol (unit of tenth of percent)", 1, ConstFlags1, 1, 65535),
+                new OptionDefInt("avbr_convergence", "Convergence of the AVBR ratecontrol (unit of 100 frames)", 1, ConstFlags1, 1, 65535),
+                new OptionDefEnum("preset", "The preset", 4, ConstFlags1, 1, 7, typeof(presetEnum)),
+                new OptionDefBool("forced_idr", "Forcing I frames as IDR frames", false, ConstFlags1),
+                new OptionDefBool("low_power", "Enable low power mode(experimental: many limitations by mfx version, BRC modes, etc.)", null, ConstFlags1),
+                new OptionDefInt("rdo", "Enable rate distortion optimization", -1, ConstFlags1, -1, 1),
+                new OptionDefEnum("profile", "The profile", 0, ConstFlags1, 0, int.MaxValue, typeof(profileEnum)),
+            };
         }
 
         public static OptionDefCollection OptionDefinitions { get; }
