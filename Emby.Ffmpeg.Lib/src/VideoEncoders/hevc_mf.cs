@@ -27,8 +27,7 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         private const string ConstDescription  = "HEVC via MediaFoundation";
 
         /// <summary>
-        /// The capability bits are given as a raw mask instead of named flags and are passed to the
-        /// base class unchanged.
+        /// The capability bits are passed to the base class unchanged.
         /// </summary>
         private const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.Truncated | GeneralCaps.OtherThreads;
         
