@@ -78,7 +78,7 @@ namespace Tests.EmbyWebGenericEdit
             Assert.Equal(new[] { "EnableLimit", "Limit", "Quality", "Subtitles", "Paths", "Sources" }, root.EditorItems.Select(e => e.Id));
 
             var limit = Assert.IsType<EditorNumeric>(root.EditorItems[1]);
-            Assert.Equal((1L, 100L), (limit.MinValue.Value, limit.MaxValue.Value));
+            Assert.Equal((1L, 100L, false), (limit.MinValue.Value, limit.MaxValue.Value, limit.AllowEmpty));
 
             var quality = Assert.IsType<EditorSelectSingle>(root.EditorItems[2]);
             Assert.False(quality.AllowEmpty);

@@ -296,9 +296,9 @@ internal class EditorFactoryBase
             result.DecimalPlaces = decimalAttribute.DecimalPlaces;
         }
 
+        ApplyCommonSettings(result, descriptor, options);
         result.AllowEmpty = isNullable;
 
-        ApplyCommonSettings(result, descriptor, options);
         return result;
     }
 
