@@ -62,6 +62,7 @@ namespace Tests.EmbyCodecsDxva
             Assert.Equal(WindowsColorFormats.P010, ColorMaps.GetFormatGuidFromFormatId(0x30313050)); // 'P010'
             Assert.Null(ColorMaps.GetFormatGuidFromFormatId(22)); // D3DFMT_X8R8G8B8, no video format
             Assert.Equal(ColorFormats.yuv420p10, ColorMaps.ColorMap[WindowsColorFormats.P010]);
+            Assert.Equal((ColorFormats.yuv422p10, ColorFormats.yuv422p16), (ColorMaps.ColorMap[WindowsColorFormats.P210], ColorMaps.ColorMap[WindowsColorFormats.P216]));
             Assert.Equal(ColorFormats.yuv420p10, ColorMaps.DxgiColorMap[DxgiFormat.P010]);
             Assert.Equal(ColorFormats.Unknown, ColorMaps.DxgiColorMap[DxgiFormat.BC6H_Uf16]);
         }
