@@ -7,6 +7,6 @@ namespace Emby.Web.GenericEdit.Elements.DxGrid
         /// <summary>
         /// Starts as an empty instance, so texts is not null unless it is reassigned.
         /// </summary>
-        public DxGridHeaderFilterTexts texts { get; set; } = new DxGridHeaderFilterTexts();
+        public DxGridFilterPanelTexts texts { get; set; } = new DxGridFilterPanelTexts();
     }
 }
