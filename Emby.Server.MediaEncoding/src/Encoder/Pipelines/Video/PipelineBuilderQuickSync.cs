@@ -428,11 +428,12 @@ public sealed class PipelineBuilderQuickSync : PipelineBuilderBase
 
                         var subtitleChain = CreateTextSubtitleChain(command, filterBuilder, subtitleBurnIn, outputSize, demands);
 
-                        // The rendered text subtitles are converted and uploaded to QSV surfaces
-                        // so overlay_qsv can blend them with the hardware video.
+                        // The rendered text subtitles are converted to BGRA, keeping their alpha,
+                        // and uploaded to QSV surfaces so overlay_qsv can blend them with the
+                        // hardware video.
                         subtitleChain.Append(new format()
                         {
-                            pix_fmts = ColorFormats.vaapi_vld.ToString()
+                            pix_fmts = ColorFormats.bgra.ToString()
                         });
 
                         subtitleChain.Append(new hwupload()
