@@ -49,9 +49,9 @@ namespace Emby.Server.MediaEncoding.Codecs.Software
 
             protected override string GetPixFmtParam(VideoEncoderHevcBase codecBase, EncoderSetting setting)
             {
-                // The trailing space is part of the returned value, so callers get the separator
-                // with it.
-                return "-pix_fmt yuv420p ";
+                // No pixel format is forced, so the encoder keeps the format the colour conversion
+                // step chose, a 10-bit one included.
+                return string.Empty;
             }
         }
 
