@@ -52,6 +52,17 @@ namespace Tests.EmbyMediaModel
             Assert.Equal(SubtitleMediaTypes.hdmv_pgs_subtitle, subtitle.SubtitleCodec);
         }
 
+        [Fact]
+        public void PacketOffsetsPastTwoGigabytesAreRead()
+        {
+            // ffprobe prints a packet's byte offset as a string; this one lies 3 GB into the file.
+            var json = @"{ ""packets"": [ { ""codec_type"": ""video"", ""stream_index"": 0, ""pos"": ""3000000000"", ""size"": ""6144"" } ] }";
+
+            var result = new JsonSerializer().DeserializeFromString<ProbeResult>(json);
+
+            Assert.Equal(3000000000L, result.packets.Single().pos);
+        }
+
         [Theory]
         [InlineData("smpte2084", "HDR Dynamic Metadata SMPTE2094-40 (HDR10+)", ExtendedVideoTypes.Hdr10Plus)]
         [InlineData("smpte2084", "Unknown thing", ExtendedVideoTypes.Hdr10)]

@@ -7,7 +7,7 @@ namespace Emby.Media.Model.ProbeModel {
 	[Serializable]
 	public class ProbePacket {
 		public int stream_index { get; set; }
-		public int pos { get; set; }
+		public long pos { get; set; }
 		public int? size { get; set; }
 
 		public string codec_type { get; set; }
