@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -60,6 +61,15 @@ namespace Tests.EmbyTV
             // Saved in frequency order.
             Assert.Equal(new long[] { 522000, 658000 }, transponders.Select(t => (long)t.FrequencyKHz));
             Assert.Equal((BandWidth.BW_8MHZ, GuardInterval.GI_1_4, DeliverySystem.DVB_T), (transponders[1].Bandwidth, transponders[1].GuardInterval, transponders[1].DeliverySystem));
+        }
+
+        [Fact]
+        public void FrequencyInKilohertzIsStoredInHertz()
+        {
+            var converter = TypeDescriptor.GetProperties(typeof(TuningInfoDvbS))[nameof(TuningInfoDvbS.Frequency)].Converter;
+
+            Assert.Equal(11778000L, converter.ConvertFrom("11778 kHz"));
+            Assert.Equal(11778000L, converter.ConvertFrom("11778000 Hz"));
         }
 
         [Fact]

@@ -21,10 +21,12 @@ namespace Emby.TV.Dtv.Model.Tuning.TypeConverters
 			if (value is string str)
 			{
 				// Separators and unit suffixes are removed before parsing, so "11,778,000 Hz"
-				// produced by ConvertTo reads back as 11778000. Any other leftover text makes
-				// long.Parse throw FormatException.
+				// produced by ConvertTo reads back as 11778000, and a kHz value is scaled to Hz,
+				// so "11,778 kHz" gives the same. Any other leftover text makes long.Parse throw
+				// FormatException.
+				var kiloHertz = str.ContainsIgnoreCase("khz");
 				str = str.RemoveAndTrim(new[] { ".", ",", ";", ":", CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "khz", "kHz", "KHz", "hz", "Hz", "HZ" });
-				return long.Parse(str);
+				return kiloHertz ? long.Parse(str) * 1000 : long.Parse(str);
 			}
 			return base.ConvertFrom(context, culture, value);
 		}
