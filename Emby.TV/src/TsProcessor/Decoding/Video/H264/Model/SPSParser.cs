@@ -78,7 +78,7 @@ namespace Emby.TV.TsProcessor.Decoding.Video.H264.Model
                     vsi.H264Profile = AvcProfiles.AvcProfileHigh;
                     break;
                 case ProfileIdc.FREXT_Hi10P:
-                    vsi.H264Profile = AvcProfiles.AvcProfileHigh10Intra;
+                    vsi.H264Profile = AvcProfiles.AvcProfileHigh10;
                     break;
                 case ProfileIdc.FREXT_Hi422:
                     vsi.H264Profile = AvcProfiles.AvcProfileHigh422;
