@@ -79,6 +79,19 @@ namespace Tests.EmbyTV
         }
 
         [Fact]
+        public async Task ReadsTheMpeg2Level()
+        {
+            var context = NewContext();
+            var program = new ProgramDecodingContext(new ProgramFilterOptions());
+            var filter = new ProgramFilterTransform(Root, context, program, program.ProgramOptions, new List<IOutputBlock>(), Logger);
+
+            await Run(new FileSource(Av("m.ts", "mpeg2video", 1)), context, filter);
+
+            // ffmpeg marks a 320x240 picture Main level, level code 8.
+            Assert.Equal(Mpeg2Levels.Mpeg2LevelML, ((VideoStreamMpeg2)program.VideoStreamInfo).Mpeg2Level);
+        }
+
+        [Fact]
         public async Task SendsAndReceivesOverUdp()
         {
             var source = Av("u.ts", "libx264", 8);

@@ -320,10 +320,10 @@ namespace Emby.TV.TsProcessor.Decoding.Video.MP2Video
 
                         switch (level)
                         {
-                            case 10: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelHL; break;
-                            case 8: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelH14; break;
-                            case 6: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelML; break;
-                            case 4: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelLL; break;
+                            case 10: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelLL; break;
+                            case 8: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelML; break;
+                            case 6: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelH14; break;
+                            case 4: this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelHL; break;
                         }
                     }
                     else
