@@ -115,5 +115,17 @@ namespace Tests.EmbyFfmpeg
 
             Assert.Equal("-i in.mkv -filter_complex \"[0:a:0]adelay=delays=500[f0]\" -map \"[f0]\" -c:a:0 aac -f matroska out.mka", command.BuildCommandLine());
         }
+
+        [Fact]
+        public void SceneChangeFilterFromFeatureFactoryChainsBetweenInputAndOutput()
+        {
+            var command = CreateCommand(PathEscapingStyle.Posix, "in.mkv", out var input);
+            command.Options.y = false;
+            var chain = new VideoFilterChainBuilder(command, input.Video0);
+            ((scdet)chain.AppendFilter(FeatureFactory.CreateVideoFilter("scdet")).Filter).threshold = 20;
+            command.AddOutput("out.mkv", null, new matroska()).MapInputStream(chain.ChainOutput, new libx264());
+
+            Assert.Equal("-i in.mkv -filter_complex \"[0:v:0]scdet=threshold=20[f0]\" -map \"[f0]\" -c:v:0 libx264 -f matroska out.mkv", command.BuildCommandLine());
+        }
     }
 }

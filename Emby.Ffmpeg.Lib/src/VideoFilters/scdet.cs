@@ -21,8 +21,8 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private const AvOptionFlags ConstFlags1 = AvOptionFlags.VideoParam|AvOptionFlags.Filtering;
         private const string ConstKey= "scdet";
         private const string ConstDescription= "Detect video scene change";
-        private static readonly InputPin[] ConstInputs;
-        private static readonly OutputPin[] ConstOutputs;
+        private static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, new[] { ColorFormats.rgb24, ColorFormats.bgr24, ColorFormats.rgba, ColorFormats.abgr, ColorFormats.bgra, ColorFormats.gray, ColorFormats.yuv420p, ColorFormats.yuvj420p, ColorFormats.yuv422p, ColorFormats.yuvj422p, ColorFormats.yuv440p, ColorFormats.yuvj440p, ColorFormats.yuv444p, ColorFormats.yuvj444p, ColorFormats.yuv420p9, ColorFormats.yuv422p9, ColorFormats.yuv444p9, ColorFormats.yuv420p10, ColorFormats.yuv422p10, ColorFormats.yuv444p10, ColorFormats.yuv420p12, ColorFormats.yuv422p12, ColorFormats.yuv444p12 }) };
+        private static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new[] { ColorFormats.rgb24, ColorFormats.bgr24, ColorFormats.rgba, ColorFormats.abgr, ColorFormats.bgra, ColorFormats.gray, ColorFormats.yuv420p, ColorFormats.yuvj420p, ColorFormats.yuv422p, ColorFormats.yuvj422p, ColorFormats.yuv440p, ColorFormats.yuvj440p, ColorFormats.yuv444p, ColorFormats.yuvj444p, ColorFormats.yuv420p9, ColorFormats.yuv422p9, ColorFormats.yuv444p9, ColorFormats.yuv420p10, ColorFormats.yuv422p10, ColorFormats.yuv444p10, ColorFormats.yuv420p12, ColorFormats.yuv422p12, ColorFormats.yuv444p12 }) };
         private const bool ConstSliceThreading = false;
         private const bool ConstTimeline = false;
         private const bool ConstCommands = false;
