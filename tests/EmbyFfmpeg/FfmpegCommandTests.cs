@@ -117,15 +117,16 @@ namespace Tests.EmbyFfmpeg
         }
 
         [Fact]
-        public void SceneChangeFilterFromFeatureFactoryChainsBetweenInputAndOutput()
+        public void HistogramAndSceneChangeFiltersFromFeatureFactoryChainBetweenInputAndOutput()
         {
             var command = CreateCommand(PathEscapingStyle.Posix, "in.mkv", out var input);
             command.Options.y = false;
             var chain = new VideoFilterChainBuilder(command, input.Video0);
+            ((histeq)chain.AppendFilter(FeatureFactory.CreateVideoFilter("histeq")).Filter).antibanding = histeq.antibandingEnum.strong;
             ((scdet)chain.AppendFilter(FeatureFactory.CreateVideoFilter("scdet")).Filter).threshold = 20;
             command.AddOutput("out.mkv", null, new matroska()).MapInputStream(chain.ChainOutput, new libx264());
 
-            Assert.Equal("-i in.mkv -filter_complex \"[0:v:0]scdet=threshold=20[f0]\" -map \"[f0]\" -c:v:0 libx264 -f matroska out.mkv", command.BuildCommandLine());
+            Assert.Equal("-i in.mkv -filter_complex \"[0:v:0]histeq=antibanding=strong[f0];[f0]scdet=threshold=20[f1]\" -map \"[f1]\" -c:v:0 libx264 -f matroska out.mkv", command.BuildCommandLine());
         }
     }
 }

@@ -18,9 +18,9 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         
         const string ConstDescription = "Apply global color histogram equalization";
         
-        static readonly InputPin[] ConstInputs;
+        static readonly InputPin[] ConstInputs = { new VideoInputPin("default", 0, new[] { Emby.Media.Model.Enums.ColorFormats.argb, Emby.Media.Model.Enums.ColorFormats.rgba, Emby.Media.Model.Enums.ColorFormats.abgr, Emby.Media.Model.Enums.ColorFormats.bgra, Emby.Media.Model.Enums.ColorFormats.rgb24, Emby.Media.Model.Enums.ColorFormats.bgr24 }) };
         
-        static readonly OutputPin[] ConstOutputs;
+        static readonly OutputPin[] ConstOutputs = { new VideoOutputPin("default", 0, new[] { Emby.Media.Model.Enums.ColorFormats.argb, Emby.Media.Model.Enums.ColorFormats.rgba, Emby.Media.Model.Enums.ColorFormats.abgr, Emby.Media.Model.Enums.ColorFormats.bgra, Emby.Media.Model.Enums.ColorFormats.rgb24, Emby.Media.Model.Enums.ColorFormats.bgr24 }) };
         
         /// <summary>
         /// Frames are processed without slice threading, unlike the other two filters.
@@ -38,7 +38,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         
         public static Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection OptionDefinitions {
             get;
-        }
+        } = new Emby.Ffmpeg.Model.Options.Collections.OptionDefCollection {
+            new Emby.Ffmpeg.Model.Options.Definitions.OptionDefFloat("strength", "Set the strength", 0.2, ConstFlags1, 0, 1),
+            new Emby.Ffmpeg.Model.Options.Definitions.OptionDefFloat("intensity", "Set the intensity", 0.21, ConstFlags1, 0, 1),
+            new Emby.Ffmpeg.Model.Options.Definitions.OptionDefEnum("antibanding", "Set the antibanding level", 0, ConstFlags1, 0, 2, typeof(antibandingEnum)),
+        };
         
         /// <summary>
         /// The getter returns null while the option is unset; 0.2 is advertised metadata and is
