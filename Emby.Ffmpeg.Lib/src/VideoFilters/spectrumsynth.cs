@@ -24,7 +24,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private const string ConstKey = "spectrumsynth";
         private const string ConstDescription = "Convert input spectrum videos to audio output";
         private static readonly InputPin[] ConstInputs = {new VideoInputPin("magnitude", 0, ColorFormats.Yuv3), new VideoInputPin("phase", 1, ColorFormats.Yuv3)};
-        private static readonly OutputPin[] ConstOutputs = {new VideoOutputPin("default", 0, ColorFormats.Yuv3)};
+        private static readonly OutputPin[] ConstOutputs = {new AudioOutputPin("default", 0, SampleFormats.FLTP)};
         private const bool ConstSliceThreading = false;
         private const bool ConstTimeline = false;
         private const bool ConstCommands = false;
