@@ -38,11 +38,11 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             new VideoInputPin(
                 name: "main",
                 index: 0,
-                colorFormats: new[] { ColorFormats.vulkan }),
+                colorFormats: new[] { ColorFormats.opencl }),
             new VideoInputPin(
                 name: "xfade",
                 index: 1,
-                colorFormats: new[] { ColorFormats.vulkan }),
+                colorFormats: new[] { ColorFormats.opencl }),
         };
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
             new VideoOutputPin(
                 name: "default",
                 index: 0,
-                colorFormats: new[] { ColorFormats.vulkan }),
+                colorFormats: new[] { ColorFormats.opencl }),
         };
 
         /// <summary>
