@@ -71,7 +71,14 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         private const bool
             ConstCommands = false;
 
-        public static OptionDefCollection OptionDefinitions { get; }
+        public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection
+        {
+            new OptionDefInt("cbh", "Shift chroma-blue horizontally", 0, ConstFlags1, -255, 255),
+            new OptionDefInt("cbv", "Shift chroma-blue vertically", 0, ConstFlags1, -255, 255),
+            new OptionDefInt("crh", "Shift chroma-red horizontally", 0, ConstFlags1, -255, 255),
+            new OptionDefInt("crv", "Shift chroma-red vertically", 0, ConstFlags1, -255, 255),
+            new OptionDefEnum("edge", "Set edge operation", 0, ConstFlags1, 0, 1, typeof(edgeEnum)),
+        };
 
         #endregion FFmpeg Filter Properties
 
