@@ -42,10 +42,14 @@ namespace Emby.Ffmpeg.Lib.VideoFilters
         }
 
         /// <summary>
-        /// No definitions are listed, so m0 to m3 read and write Options.Int directly by key.
+        /// One mode per plane, 0 to 24; m0 to m3 read and write Options.Int directly by key.
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new OptionDefCollection()
         {
+            new OptionDefInt("m0", "Set mode for 1st plane", 0, ConstFlags1, 0, 24),
+            new OptionDefInt("m1", "Set mode for 2nd plane", 0, ConstFlags1, 0, 24),
+            new OptionDefInt("m2", "Set mode for 3rd plane", 0, ConstFlags1, 0, 24),
+            new OptionDefInt("m3", "Set mode for 4th plane", 0, ConstFlags1, 0, 24)
         };
         
         /// <summary>
