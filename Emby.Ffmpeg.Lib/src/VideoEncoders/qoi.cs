@@ -44,8 +44,8 @@ namespace Emby.Ffmpeg.Lib.VideoEncoders
         /// </summary>
         private static readonly PixelFormat[] ConstPixelFormats =
         {
-        new PixelFormat(ColorFormats.bgra, Endian.Unspecified),
-        new PixelFormat(ColorFormats.rgba, Endian.Unspecified)            };
+        new PixelFormat(ColorFormats.rgba, Endian.Unspecified),
+        new PixelFormat(ColorFormats.rgb24, Endian.Unspecified)            };
 
         /// <summary>
         /// Gets the option definitions.
