@@ -19,7 +19,7 @@ namespace Emby.Ffmpeg.Lib.VideoDecoders
         /// <summary>
         /// The sets of recognized pixel formats by decoder.
         /// </summary>
-        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.yuvj420p, Endian.LittleEndian), new PixelFormat(ColorFormats.nv12, Endian.LittleEndian), new PixelFormat(ColorFormats.qsv, Endian.Unspecified), new PixelFormat(ColorFormats.p010, Endian.Unspecified) };
+        private static readonly PixelFormat[] ConstPixelFormats = { new PixelFormat(ColorFormats.yuv420p, Endian.LittleEndian), new PixelFormat(ColorFormats.nv12, Endian.LittleEndian), new PixelFormat(ColorFormats.qsv, Endian.Unspecified), new PixelFormat(ColorFormats.cuda, Endian.Unspecified) };
 
         /// <summary>
         /// The const key
