@@ -23,10 +23,10 @@ namespace Emby.Ffmpeg.Lib.Muxers
         private const string ConstMimeType = null;
         private static readonly VideoMediaTypes? ConstVideoCodec = null;
         /// <summary>
-        /// This is audio-only, with unsigned 8-bit PCM as the default codec and no writing options
-        /// defined.
+        /// This is audio-only, with signed 16-bit little-endian PCM as the default codec and no
+        /// writing options defined.
         /// </summary>
-        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_u8;
+        private static readonly AudioMediaTypes? ConstAudioCodec = AudioMediaTypes.pcm_s16le;
         private static readonly SubtitleMediaTypes? ConstSubtitleCodec = null;
 
         /// <summary>
