@@ -41,7 +41,7 @@ namespace Emby.Ffmpeg.Lib.SubtitleFilters
         /// </summary>
         public static OptionDefCollection OptionDefinitions { get; } = new()
         {
-            new OptionDefEnum(@"format", @"speaker name formatting", 0, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, 0, 2, null, new EnumValueCollection { { 0, @"square_brackets", @"[speaker] text", AvOptionFlags.Subtitles | AvOptionFlags.Filtering }, { 1, @"round_brackets", @"(speaker) text", AvOptionFlags.Subtitles | AvOptionFlags.Filtering }, { 2, @"colon", @"speaker: text", AvOptionFlags.Subtitles | AvOptionFlags.Filtering }, { 3, @"plain", @"speaker text", AvOptionFlags.Subtitles | AvOptionFlags.Filtering } }),
+            new OptionDefEnum(@"format", @"speaker name formatting", 0, AvOptionFlags.Subtitles | AvOptionFlags.Filtering, 0, 3, null, new EnumValueCollection { { 0, @"square_brackets", @"[speaker] text", AvOptionFlags.Subtitles | AvOptionFlags.Filtering }, { 1, @"round_brackets", @"(speaker) text", AvOptionFlags.Subtitles | AvOptionFlags.Filtering }, { 2, @"colon", @"speaker: text", AvOptionFlags.Subtitles | AvOptionFlags.Filtering }, { 3, @"plain", @"speaker text", AvOptionFlags.Subtitles | AvOptionFlags.Filtering } }),
             new OptionDefBool(@"line_break", @"insert line break", false, @"False", AvOptionFlags.Subtitles | AvOptionFlags.Filtering),
             new OptionDefString(@"style", @"ass type name or style code", null, AvOptionFlags.Subtitles | AvOptionFlags.Filtering)
         };
