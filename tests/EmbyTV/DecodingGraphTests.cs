@@ -78,17 +78,20 @@ namespace Tests.EmbyTV
             Assert.True(program.InitialStreamInfoTask.IsCompletedSuccessfully);
         }
 
-        [Fact]
-        public async Task ReadsTheMpeg2Level()
+        [Theory]
+        [InlineData("yuv420p", Mpeg2Profiles.Mpeg2ProfileMain)]
+        [InlineData("yuv422p", Mpeg2Profiles.Mpeg2Profile422)]
+        public async Task ReadsTheMpeg2ProfileAndLevel(string pixelFormat, Mpeg2Profiles profile)
         {
             var context = NewContext();
             var program = new ProgramDecodingContext(new ProgramFilterOptions());
             var filter = new ProgramFilterTransform(Root, context, program, program.ProgramOptions, new List<IOutputBlock>(), Logger);
 
-            await Run(new FileSource(Av("m.ts", "mpeg2video", 1)), context, filter);
+            await Run(new FileSource(Make($"m_{pixelFormat}.ts", $"-f lavfi -i testsrc=size=320x240:rate=25 -t 1 -c:v mpeg2video -pix_fmt {pixelFormat} -f mpegts")), context, filter);
 
-            // ffmpeg marks a 320x240 picture Main level, level code 8.
-            Assert.Equal(Mpeg2Levels.Mpeg2LevelML, ((VideoStreamMpeg2)program.VideoStreamInfo).Mpeg2Level);
+            // ffmpeg marks a 320x240 picture Main level: level code 8, or with the escape bit 4:2:2 at Main, 0x85.
+            var video = (VideoStreamMpeg2)program.VideoStreamInfo;
+            Assert.Equal((profile, Mpeg2Levels.Mpeg2LevelML), (video.Mpeg2Profile, video.Mpeg2Level));
         }
 
         [Fact]

@@ -311,11 +311,11 @@ namespace Emby.TV.TsProcessor.Decoding.Video.MP2Video
                         switch (profile)
                         {
                             case 0: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2Profile422; break;
-                            case 1: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2Profile422; break;
-                            case 2: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2Profile422; break;
+                            case 1: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileHigh; break;
+                            case 2: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileSpatial; break;
                             case 3: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileSnr; break;
                             case 4: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileMain; break;
-                            case 5: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileMain; break;
+                            case 5: this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileSimple; break;
                         }
 
                         switch (level)
@@ -331,28 +331,28 @@ namespace Emby.TV.TsProcessor.Decoding.Video.MP2Video
                         switch (level)
                         {
                             case 14:
-                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileHigh;
-                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelHL;
+                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileMvp;
+                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelLL;
                                 break;
                             case 13:
-                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileHigh;
-                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelH14;
-                                break;
-                            case 11:
-                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileHigh;
+                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileMvp;
                                 this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelML;
                                 break;
-                            case 10:
-                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileHigh;
-                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelLL;
-                                break;
-                            case 5:
-                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileSpatial;
+                            case 11:
+                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileMvp;
                                 this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelH14;
                                 break;
+                            case 10:
+                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileMvp;
+                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelHL;
+                                break;
+                            case 5:
+                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2Profile422;
+                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelML;
+                                break;
                             case 2:
-                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2ProfileSpatial;
-                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelLL;
+                                this.videoStreamInfo.Mpeg2Profile = Media.Model.Enums.Mpeg2Profiles.Mpeg2Profile422;
+                                this.videoStreamInfo.Mpeg2Level = Media.Model.Enums.Mpeg2Levels.Mpeg2LevelHL;
                                 break;
                             case 12:
                                 // HP @ H14 [9 (0x0F)] is undefined for Mpeg2
