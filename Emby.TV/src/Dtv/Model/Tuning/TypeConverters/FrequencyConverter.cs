@@ -26,7 +26,7 @@ namespace Emby.TV.Dtv.Model.Tuning.TypeConverters
 				// FormatException.
 				var kiloHertz = str.ContainsIgnoreCase("khz");
 				str = str.RemoveAndTrim(new[] { ".", ",", ";", ":", CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "khz", "kHz", "KHz", "hz", "Hz", "HZ" });
-				return kiloHertz ? long.Parse(str) * 1000 : long.Parse(str);
+				return long.Parse(str) * (kiloHertz ? 1000 : 1);
 			}
 			return base.ConvertFrom(context, culture, value);
 		}
