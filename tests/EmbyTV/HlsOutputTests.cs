@@ -29,6 +29,9 @@ using MediaBrowser.Model.Entities;
 using MediaBrowser.Model.MediaInfo;
 using MediaBrowser.Model.Querying;
 using Emby.Server.MediaEncoding.Configuration;
+using Emby.Media.Model.Containers;
+using Emby.Media.Model.Enums;
+using Emby.Media.Model.Streams;
 using Tests.Common;
 using CollectionType = MediaBrowser.Controller.Channels.CollectionType;
 using Xunit;
@@ -103,6 +106,24 @@ namespace Tests.EmbyTV
             session.Dispose();
             runner.Cancel();
             ffmpeg.Kill();
+            output.Dispose();
+        }
+
+        [Fact]
+        public void ASessionDisposedBeforeTheStreamsAreKnown_IsNotStartedWhenTheyArrive()
+        {
+            var dir = Directory.CreateTempSubdirectory("r039").FullName;
+            var program = new ProgramDecodingContext(new ProgramFilterOptions());
+            var output = new HlsOutput(new ServiceRoot(server.Host.LogManager, server.Host), new Luid(1), NewContext(), program, new HlsOutputOptions { TargetFolder = Path.Combine(dir, "hls"), SegmentLength = 1 }, Logger, dir, new EncodingOptions(), new EncodingDiagnosticOptions());
+            output.OpenOutput();
+            var session = output.AddClientSession(new Luid(1), "t", 1, new HlsClientSessionConfig("live", new HlsClientProfile()), new StreamInfo(), null, Logger);
+            session.Dispose();
+
+            var video = new VideoStream { VideoCodec = VideoMediaTypes.h264 };
+            program.ProgramStreams = new TvChannelStreams(new StreamBase[] { video, new AudioStream { AudioCodec = AudioMediaTypes.mp2 } });
+            program.VideoStreamInfo = video;
+
+            Assert.Null(session.SegmentHub);
             output.Dispose();
         }
 

@@ -238,10 +238,11 @@ namespace Emby.TV.TsProcessor.Hls.Clients
             }
 
             // Handlers are detached before the hub is disposed so no event reaches a disposed
-            // session.
+            // session. The source context's handler is attached while the streams are not yet
+            // known, before there is a hub.
+            sourceSegmentHub!.ProgramDecodingContext.PropertyChanged -= ProgramDecodingContext_PropertyChanged;
             if (SegmentHub != null)
             {
-                SegmentHub.ProgramDecodingContext.PropertyChanged -= ProgramDecodingContext_PropertyChanged;
                 SegmentHub.IsOpenChanged -= SegmentHub_IsOpenChanged;
                 SegmentHub.InProgressSegmentAdded -= SegmentHub_InProgressSegmentAdded;
                 SegmentHub.NewNextUpSegment -= SegmentHub_NewNextUpSegment;
