@@ -231,11 +231,6 @@ public abstract class WinTransportControllerBase : WinPlayerFeatureBase, ITransp
 
 
     public Task Stop(bool destroyPlayer) {
-        // The playback state is reset even when no player exists, so a later Play starts from
-        // clean values.
-        this.PlaybackItem = null;
-        this.PlaybackOptions = null;
-
         this.CurrentAudioStreamIndex = -1;
         this.CurrentSubtitleStreamIndex = -1;
 
@@ -255,8 +250,8 @@ public abstract class WinTransportControllerBase : WinPlayerFeatureBase, ITransp
                 this.FfmpegMss = null;
             }
 
-            // RaiseStop runs after PlaybackOptions is cleared, so the Stopped event carries null
-            // Src and Item here, unlike MediaEnded.
+            // RaiseStop runs before PlaybackOptions is cleared, so the Stopped event carries the
+            // Src and Item that stopped, as MediaEnded does.
             RaiseStop();
 
             this.MediaPlaybackList?.Items.Clear();
@@ -266,6 +261,11 @@ public abstract class WinTransportControllerBase : WinPlayerFeatureBase, ITransp
                 this.playerBase.Destroy();
             }
         }
+
+        // The playback state is reset even when no player exists, so a later Play starts from
+        // clean values.
+        this.PlaybackItem = null;
+        this.PlaybackOptions = null;
 
         // Clears the list again for the case with no player, where the block above was skipped.
         this.MediaPlaybackList?.Items.Clear();
