@@ -24,6 +24,7 @@ using Emby.WinInteropPlayer.Options.Resources;
 using Emby.WinInteropPlayer.Features.PlaybackRateControl;
 using Windows.Foundation;
 using Windows.Media.Playback;
+using Microsoft.UI.Input;
 using Microsoft.UI.Windowing;
 using Emby.Client.Model.Players.Features.PlaybackRateControl;
 using SysDebug = System.Diagnostics.Debug;
@@ -225,21 +226,22 @@ public class WinVideoPlayer : WinPlayerBase
         var tcs = new TaskCompletionSource<object>();
         // Any activation state other than Deactivated completes the wait, so the first return to
         // the window resumes the flow.
-        TypedEventHandler<object, WindowActivatedEventArgs> handler = (s, e) =>
+        TypedEventHandler<InputActivationListener, InputActivationListenerActivationChangedEventArgs> handler = (s, e) =>
         {
-            if (e.WindowActivationState != WindowActivationState.Deactivated)
+            if (s.State != InputActivationState.Deactivated)
             {
                 tcs.TrySetResult(null);
             }
         };
-        // Throws if there is no current window; the wait has no timeout, so it ends only when the
-        // window is activated.
-        Window.Current!.Activated += handler;
+        // The player's window is found by its id, as a desktop app has no current window; the
+        // wait has no timeout, so it ends only when the window is activated.
+        var activation = InputActivationListener.GetForWindowId(GetWindowId());
+        activation.InputActivationChanged += handler;
 
         await tcs.Task;
 
         // Detached after the wait so the handler is not kept alive by the window.
-        Window.Current.Activated -= handler;
+        activation.InputActivationChanged -= handler;
 
         await CodecChecker.RefreshAsync();
     }
