@@ -95,13 +95,9 @@ public class WinTransportControllerAudio : WinTransportControllerBase {
             player.AutoPlay = true;
             // Setting Source after StartingItem and shuffle are settled makes playback open at the
             // chosen item.
+            // The start position is applied in OnMediaOpened: right after Source is set the
+            // session is still opening and cannot seek.
             player.Source = this.MediaPlaybackList;
-
-            if (options.PlayerStartPositionTicks > 0) {
-                // Seek is skipped silently if the session cannot seek yet when Source has just
-                // been set.
-                Seek((long)TimeSpan.FromTicks(options.PlayerStartPositionTicks).TotalMilliseconds);
-            }
         }
 
         var playingItem = options.Item ?? options.Items.FirstOrDefault();
@@ -119,6 +115,12 @@ public class WinTransportControllerAudio : WinTransportControllerBase {
         var streamController = FeatureProvider.GetFeatureImplementation<IStreamController>();
         streamController.SetAudioStreamIndex(this.CurrentAudioStreamIndex);
         streamController.SetSubtitleStreamIndex(this.CurrentSubtitleStreamIndex);
+
+        // The start position applies to the first item opened only, so it is cleared once used.
+        if (this.PlaybackOptions?.PlayerStartPositionTicks > 0) {
+            Seek((long)TimeSpan.FromTicks(this.PlaybackOptions.PlayerStartPositionTicks).TotalMilliseconds);
+            this.PlaybackOptions.PlayerStartPositionTicks = 0;
+        }
     }
 
     private void SetPosition(int valueMs) {
