@@ -116,10 +116,9 @@ namespace Emby.Server.Implementations.LiveTv.TunerHosts.Hauppauge
             // The helper receives the command name and board id as separately quoted arguments.
             var args = "\"GetChannels\" \"" + EscapeArgument(info.DeviceId) + "\"";
 
-            var channels = await GetClientMessageFromStdOut<List<ChannelInfo>>(args, cancellationToken).ConfigureAwait(false);
+            // A null result, from empty or invalid XML, is treated as no channels found.
+            var channels = await GetClientMessageFromStdOut<List<ChannelInfo>>(args, cancellationToken).ConfigureAwait(false) ?? new List<ChannelInfo>();
 
-            // A null result from the helper output would throw here, because deserialization
-            // failures come back as the default value.
             foreach (ChannelInfo info1 in channels)
             {
                 // Ids get the "hauppauge_" prefix so they do not collide with other tuner types;
