@@ -22,7 +22,7 @@ public class SuperTonemapOpenClFilterBehavior : FilterBehaviorBase
         var superTonemap = (supertonemap_opencl)videoFilter;
         var outputState = new VideoProcessingState(inputState);
 
-        if (inputState.HardwareContext != HardwareContexts.openCl)
+        if (inputState.HardwareContext != HardwareContexts.OPENCL)
         {
             log.AddWarning("{0}: supertonemap_opencl filter requires an OpenCL hardware context.",
                 nameof(CalcProcessingOutputState));
@@ -34,7 +34,7 @@ public class SuperTonemapOpenClFilterBehavior : FilterBehaviorBase
         if (superTonemap.format.HasValue)
         {
             outputState.SwPixelFormat = superTonemap.format.Value;
-            stepsList.Add(new VpStepInfoToneMap(HardwareContexts.openCl, superTonemap, superTonemap.tonemap?.ToString().Capitalize()));
+            stepsList.Add(new VpStepInfoToneMap(HardwareContexts.OPENCL, superTonemap, superTonemap.tonemap?.ToString().Capitalize()));
         }
 
         return outputState;
