@@ -10,11 +10,7 @@ namespace Emby.Ffmpeg.Lib.AudioDecoders
     {
         const string ConstKey = "pcm_dvd";
         const string ConstDescription = "PCM signed 16|20|24-bit big-endian for DVD media";
-        /// <summary>
-        /// Unlike the other decoders here, this one also carries DELAY. The flags are combined
-        /// bitwise, so both must stay set.
-        /// </summary>
-        const GeneralCaps ConstGeneralCaps = GeneralCaps.SmallLastFrame | GeneralCaps.Delay;
+        const GeneralCaps ConstGeneralCaps = GeneralCaps.DR1 | GeneralCaps.ChannelConf;
         const ThreadingCaps ConstThreadingCaps = ThreadingCaps.None;
 
         private static readonly SampleRates[] ConstSampleRates = [];
