@@ -30,7 +30,6 @@ using Emby.Client.Model.Players.Features.PlaybackRateControl;
 using SysDebug = System.Diagnostics.Debug;
 using Emby.Client.Model.Plugins.Interfaces;
 using Emby.WinInteropPlayer.Options;
-using Microsoft.UI.Xaml;
 
 namespace Emby.WinInteropPlayer.Players;
 
